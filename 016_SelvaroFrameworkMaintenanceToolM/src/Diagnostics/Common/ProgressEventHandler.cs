@@ -1,0 +1,4 @@
+namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Diagnostics.Common
+{
+    public delegate void ProgressEventHandler(object sender, ProgressEventArgs args);
+}

@@ -1,0 +1,7 @@
+namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
+{
+    public interface IMCDC
+    {
+        bool IsNewType { get; }
+    }
+}

@@ -1,0 +1,131 @@
+using System.Collections.Generic;
+using System.Text;
+using Microsoft.VisualBasic;
+
+namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
+{
+    /// <summary>
+    /// M-NETコマンド文字列をHD、CM、オペランドに分解して保持するクラスです。
+    /// </summary>
+    public class MnetCommand
+    {
+        #region メンバ変数
+        private string _HD;
+        private string _CM;
+        private MnetCommand.Operand _Operand;
+        #endregion
+
+        #region プロパティ
+        /// <summary>
+        /// HD部を取得します。
+        /// </summary>
+        public string HD { get => this._HD; }
+        /// <summary>
+        /// CM部を取得します。
+        /// </summary>
+        public string CM { get => this._CM; }
+        /// <summary>
+        /// オペランドを取得します。
+        /// </summary>
+        public MnetCommand.Operand OP { get => this._Operand; }
+        #endregion
+
+        #region メソッド
+        /// <summary>
+        /// コマンド文字列に組み立てて取得します。
+        /// </summary>
+        /// <returns>コマンド文字列</returns>
+        public new string ToString()
+        {
+            StringBuilder operands = new StringBuilder();
+            // Index 0 is an empty placeholder, so operands are assembled starting from 1.
+            for (int i = 1; i < this._Operand.Count; i++)
+            {
+                string op = this._Operand[i];
+                // Each operand is forced to exactly two characters: a single character is
+                // left-padded with '0', and anything longer is cut to its first two.
+                operands.Append(op.PadLeft(2, '0').Substring(0, 2));
+            }
+            // HD and CM are padded but not truncated, and they throw NullReferenceException if the
+            // object was built from a null string.
+            return this._HD.PadLeft(2, '0') + this._CM.PadLeft(2, '0') + operands.ToString();
+        }
+        #endregion
+
+        #region コンストラクタ
+        /// <summary>
+        /// コンストラクタです。
+        /// </summary>
+        /// <param name="cmd">コマンド文字列</param>
+        public MnetCommand(string cmd)
+        {
+            // A null string leaves HD, CM and OP all null, so reading OP or calling ToString on
+            // that object throws.
+            if (cmd != null)
+            {
+                // Layout: characters 1–2 are HD, 3–4 are CM, then two characters per operand;
+                // Strings.Mid is 1-based and returns a shorter or empty string when the input runs
+                // out.
+                this._HD = Strings.Mid(cmd, 1, 2);
+                this._CM = Strings.Mid(cmd, 3, 2);
+                List<string> operandList = new List<string>();
+                // The dummy first element makes operand numbers 1-based, matching Operand's
+                // indexer.
+                operandList.Add("");
+                // An odd trailing character is dropped; for example a 9-character string gives
+                // 9/2-2 = 2 operands, and a string shorter than 6 gives none.
+                int operandCount = cmd.Length / 2 - 2;
+                for (int i = 1; i <= operandCount; i++)
+                {
+                    // Operand i starts at character (2+i)*2-1, so operand 1 is characters 5–6 and
+                    // operand 2 is characters 7–8.
+                    operandList.Add(Strings.Mid(cmd, (2 + i) * 2 - 1, 2));
+                }
+                this._Operand = new MnetCommand.Operand(operandList);
+            }
+        }
+        #endregion
+
+        /// <summary>
+        /// オペランドを1始まりの番号で参照するクラスです。
+        /// </summary>
+        public class Operand
+        {
+            /// <summary>
+            /// 先頭の空要素を含む要素数を取得します。
+            /// </summary>
+            public int Count { get => this._Data.Count; }
+
+            /// <summary>
+            /// 指定したオペランド番号の値を取得します。範囲外の場合は空文字を返します。
+            /// </summary>
+            /// <param name="opNo">オペランド番号</param>
+            public string this[int opNo]
+            {
+                get
+                {
+                    // Index 0 and any index past the end both return an empty string, so callers
+                    // can read fixed positions of short replies without checking the length.
+                    if (opNo <= 0 || opNo >= this._Data.Count)
+                    {
+                        return "";
+                    }
+                    return this._Data[opNo];
+                }
+            }
+
+            private List<string> _Data = new List<string>();
+
+            /// <summary>
+            /// コンストラクタです。
+            /// </summary>
+            /// <param name="data">オペランドのリスト</param>
+            public Operand(List<string> data)
+            {
+                // The list is stored as passed, not copied, and is expected to hold the empty
+                // placeholder at index 0.
+                this._Data = data;
+            }
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace Selvaro.Framework.CommunicationEngine.Kernel.Mnet {
+	/// <summary>
+	/// 未定義
+	/// </summary>
+	public interface IMnetResponser {
+		/// <summary>
+		/// 未定義
+		/// </summary>
+		void Response(int txAddress, string txCommand, string requestID);
+	}
+}

@@ -1,0 +1,16 @@
+namespace Selvaro.Framework.CommunicationEngine.Kernel.Mnet {
+	/// <summary>
+	/// MNコンバータ接続タイプ
+	/// </summary>
+	public enum MNConverterConnect
+	{
+		/// <summary>
+		/// RS232C型
+		/// </summary>
+		RS232C		= 0,
+		/// <summary>
+		/// モデム型
+		/// </summary>
+		modem		
+	}
+}

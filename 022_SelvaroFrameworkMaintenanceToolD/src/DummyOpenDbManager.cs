@@ -1,0 +1,9 @@
+namespace Selvaro.Framework.MaintenanceTool.Database
+{
+	/// <summary>
+	/// ダミーのデータベースマネージャ
+	/// </summary>
+    public class DummyOpenDbManager
+    {
+    }
+}
