@@ -5,4 +5,4 @@ cd "$(dirname "$0")/.."
 dotnet build MaintenanceTool.sln -nologo -v:q -clp:NoSummary
 cd tests/bin
 export MONO_IOMAP=all
-xvfb-run -a mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe" MaintenanceTool.Tests.dll -noappdomain -parallel none "$@"
+xvfb-run -a mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe" MaintenanceTool.Tests.dll -noshadow -parallel none "$@"

@@ -3,6 +3,8 @@ using MntToolNetUpdater.Database;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Security.AccessControl;
+using System.Security.Principal;
 
 namespace MntToolNetUpdater
 {
@@ -133,6 +135,88 @@ namespace MntToolNetUpdater
                 //TxRx
                 conv.ConvertTxRxDb(srcDir, dstDir, requestIds, callback);
 
+                SetExitValue(MntUpdateExitCode.Success, "");
+            }
+            catch (Exception ex)
+            {
+                SetExitValue(ex, ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// MainDBが無い時に空のMainDBを作成する
+        /// </summary>
+        /// <param name="dbDir">MainDB Directory</param>
+        public void UpdateSetting(string dbDir)
+        {
+            try
+            {
+                if (!File.Exists(Path.Combine(dbDir, MntToolNetDbConverter.NEW_SYSTEM_DB_FILENAME)))
+                {
+                    Directory.CreateDirectory(dbDir);
+                    new MntToolNetDbConverter().CreateEmptySystemDb(dbDir);
+                }
+                SetExitValue(MntUpdateExitCode.Success, "");
+            }
+            catch (Exception ex)
+            {
+                SetExitValue(ex, ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// MainDBの判定とバージョンアップ (v4のSystemDBがあれば変換する)
+        /// </summary>
+        /// <param name="srcDir">入力ソースパス(v4) Directory</param>
+        /// <param name="dstDir">出力DBパス(v5) Directory</param>
+        /// <param name="callback">進捗率通知callback</param>
+        public void Decision_MntDB_And_Verup(string srcDir, string dstDir, Func<double, bool> callback)
+        {
+            if (File.Exists(Path.Combine(srcDir, MntToolNetDbConverter.OLD_SYSTEM_DB_FILENAME)))
+            {
+                Init(srcDir, dstDir, callback);
+                return;
+            }
+            SetExitValue(MntUpdateExitCode.Success, "");
+        }
+
+        /// <summary>
+        /// MainDBファイルの権限更新 (Usersにフルコントロール、権限の無いOSでは読み取り専用の解除)
+        /// </summary>
+        /// <param name="srcDir">入力ソースパス Directory</param>
+        /// <param name="dstDir">MainDB Directory</param>
+        public void UpdateAuth(string srcDir, string dstDir)
+        {
+            try
+            {
+                string dbFile = Path.Combine(dstDir, MntToolNetDbConverter.NEW_SYSTEM_DB_FILENAME);
+                if (!File.Exists(dbFile)) { throw new FileNotFoundException(string.Format("{0} is not found.", dbFile)); }
+
+                File.SetAttributes(dbFile, File.GetAttributes(dbFile) & ~FileAttributes.ReadOnly);
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                {
+                    FileSecurity security = File.GetAccessControl(dbFile);
+                    security.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.BuiltinUsersSid, null), FileSystemRights.FullControl, AccessControlType.Allow));
+                    File.SetAccessControl(dbFile, security);
+                }
+                SetExitValue(MntUpdateExitCode.Success, "");
+            }
+            catch (Exception ex)
+            {
+                SetExitValue(ex, ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// MainDBを空のDBで作り直す
+        /// </summary>
+        /// <param name="srcDir">入力ソースパス Directory</param>
+        /// <param name="dstDir">MainDB Directory</param>
+        public void RecreateMainDb(string srcDir, string dstDir)
+        {
+            try
+            {
+                new MntToolNetDbConverter().CreateEmptySystemDb(dstDir);
                 SetExitValue(MntUpdateExitCode.Success, "");
             }
             catch (Exception ex)
