@@ -1,0 +1,42 @@
+/*
+ * Stand-in for Win32 calls made through P/Invoke under Mono on Linux (mapped by dllmap in the exe's .config):
+ * kernel32 LoadLibrary/GetProcAddress/FreeLibrary over dlopen/dlsym/dlclose, and the DPI queries of DpiSetting
+ * (user32 MonitorFromWindow, SHCore GetDpiForMonitor, gdi32 GetDeviceCaps) answered as for one 96 dpi screen.
+ */
+#include <dlfcn.h>
+#include <stdio.h>
+
+#define LOGPIXELSX 88
+#define LOGPIXELSY 90
+
+void *LoadLibrary(const char *fileName) {
+	char path[4096];
+	char *p;
+	snprintf(path, sizeof path, "%s", fileName);
+	for (p = path; *p; p++) if (*p == '\\') *p = '/';
+	return dlopen(path, RTLD_NOW);
+}
+
+void *GetProcAddress(void *module, const char *procName) {
+	return module ? dlsym(module, procName) : NULL;
+}
+
+int FreeLibrary(void *module) {
+	return module && dlclose(module) == 0;
+}
+
+/* The one screen's monitor handle. */
+void *MonitorFromWindow(void *window, unsigned int flags) {
+	return (void *)1;
+}
+
+/* HRESULT S_OK, 96 dpi on both axes. */
+int GetDpiForMonitor(void *monitor, int dpiType, unsigned int *dpiX, unsigned int *dpiY) {
+	*dpiX = 96;
+	*dpiY = 96;
+	return 0;
+}
+
+int GetDeviceCaps(void *hdc, int index) {
+	return index == LOGPIXELSX || index == LOGPIXELSY ? 96 : 0;
+}
