@@ -179,7 +179,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             // 待機メッセージ開始
             WaitMonitorForm waitForm = new WaitMonitorForm(false);
-            waitForm.CommunicationProgressBarStyle(System.Windows.Forms.ProgressBarStyle.Marquee);
+            waitForm.SetProgressBarStyle(System.Windows.Forms.ProgressBarStyle.Marquee);
 
             BackgroundWorker worker = new BackgroundWorker();
 

@@ -230,7 +230,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             // モニタ中ウィンドウを表示させながら情報取得
             var waitForm = new WaitMonitorForm(false);
-            waitForm.SetProgressStyle(ProgressBarStyle.Marquee);
+            waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
             var backgroundWorker = new BackgroundWorker();
             backgroundWorker.DoWork +=
                 delegate (object sender, DoWorkEventArgs args)

@@ -155,7 +155,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             Dictionary<int, MNetInterlockControlModel> interlockContactListBuffer = new Dictionary<int, MNetInterlockControlModel>();
             InterlockRunConditionModel specialConditionBuffer = new InterlockRunConditionModel();
             WaitMonitorForm waitForm = new WaitMonitorForm(false);
-            waitForm.SetStyle(ProgressBarStyle.Marquee);
+            waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
             BackgroundWorker bw = new BackgroundWorker();
             bw.DoWork += (object sender, DoWorkEventArgs e) =>
             {
@@ -377,7 +377,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             bool result = false;
             System.ComponentModel.BackgroundWorker bw = new System.ComponentModel.BackgroundWorker();
             WaitMonitorForm waitForm = new WaitMonitorForm(false);
-            waitForm.SetStyle(ProgressBarStyle.Marquee);
+            waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
             bw.DoWork += delegate(object sender, DoWorkEventArgs e)
             {
                 result = this.DcController.IsEnvMcConfigured(dcAddress);
@@ -605,7 +605,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             System.ComponentModel.BackgroundWorker bw = new System.ComponentModel.BackgroundWorker();
             WaitMonitorForm waitForm = new WaitMonitorForm(false);
             waitForm.SetMessage(Resources.Message_WaitForSetting);
-            waitForm.SetStyle(ProgressBarStyle.Marquee);
+            waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
             bw.DoWork += delegate(object sender, DoWorkEventArgs e)
             {
                 try

@@ -215,7 +215,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			// The wait dialog is modal, so ShowDialog blocks until the worker closes it through
 			// Invoke on the UI thread. monResult and chRunStopState are read only after that.
 			WaitMonitorForm form = new WaitMonitorForm(false);
-			form.SetBarStyle(ProgressBarStyle.Marquee);
+			form.SetProgressBarStyle(ProgressBarStyle.Marquee);
 
 			var monResult = false;
 			// Six entries are created up front and passed by ref, so DispState sees whatever array

@@ -50,7 +50,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             //ݏDC莞Ĵð
             WaitMonitorForm waitForm = new WaitMonitorForm(false);
-            waitForm.SetMarqueeProgressBar(ProgressBarStyle.Marquee);
+            waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
 
             BackgroundWorker bw = new BackgroundWorker();
             // Runs on a worker thread. monResult and dcDateTime are both written before the

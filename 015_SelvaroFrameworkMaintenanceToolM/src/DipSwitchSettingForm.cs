@@ -156,7 +156,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             var waitForm = new WaitMonitorForm(false);
 
             //通信待ち画面を表示してモニタ処理を実施する
-            waitForm.inf(ProgressBarStyle.Marquee);
+            waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
             bool monResult = false;
             //モニタ結果を持たせる
             BackgroundWorker worker = new BackgroundWorker();

@@ -2282,8 +2282,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 // RunWorkerCompleted closes the wait form.
                 this.m_BackgroundWorkerSetting.RunWorkerAsync(arg);
                 this._waitForm = new WaitMonitorForm();
-                this._waitForm.SetWaitMessage(Resources.DriveOperationForm_WaitCaption_Setting);
-                this._waitForm.SetProgressStyle(ProgressBarStyle.Marquee);
+                this._waitForm.SetMessage(Resources.DriveOperationForm_WaitCaption_Setting);
+                this._waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
                 this._waitForm.ShowDialog();
             }
             finally
@@ -2344,7 +2344,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
         private void backgroundWorkerSetting_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
-            this._waitForm.SetAdditionalMessage(string.Format("({0}:{1})", Resources.DriveOperationForm_WaitCaption_Address, (int)e.UserState));
+            this._waitForm.SetSubMessage(string.Format("({0}:{1})", Resources.DriveOperationForm_WaitCaption_Address, (int)e.UserState));
         }
 
         private void backgroundWorkerSetting_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -2433,8 +2433,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     SearchDoWorkArgment arg = new SearchDoWorkArgment(validUnits, validUnitList);
                     this.m_BackgroundWorkerSearch.RunWorkerAsync(arg);
                     this._waitForm = new WaitMonitorForm();
-                    this._waitForm.SetWaitMessage(Resources.DriveOperationForm_WaitCaption_Search);
-                    this._waitForm.SetProgressStyle(ProgressBarStyle.Marquee);
+                    this._waitForm.SetMessage(Resources.DriveOperationForm_WaitCaption_Search);
+                    this._waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
                     this._waitForm.ShowDialog();
                     break;
                 case TargetMode.Individual:
@@ -2491,7 +2491,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
         private void backgroundWorkerSearch_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
-            this._waitForm.SetAdditionalMessage(string.Format("({0}:{1})", Resources.DriveOperationForm_WaitCaption_Address, (int)e.UserState));
+            this._waitForm.SetSubMessage(string.Format("({0}:{1})", Resources.DriveOperationForm_WaitCaption_Address, (int)e.UserState));
         }
 
         private void backgroundWorkerSearch_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)

@@ -366,7 +366,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
                 waitForm.SetMessage(Resources.SettingFunctionICForm_MsgWaitForSetting);
             }
 
-            waitForm.SetProgress(ProgressBarStyle.Marquee);
+            waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
             var bgWorker = new BackgroundWorker();
             bgWorker.DoWork += (sender_dowork, e_dowork) => {
                 sendFunc(null);

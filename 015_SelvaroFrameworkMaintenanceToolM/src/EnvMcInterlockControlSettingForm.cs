@@ -172,7 +172,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			var specialConditionBuffer = new InterlockControlSpecialConditionModel();
 
 			var waitForm = new WaitMonitorForm(false);
-			waitForm.StartWaitting(ProgressBarStyle.Marquee);
+			waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
 
 			var bw = new BackgroundWorker();
 			bw.DoWork += (sender, e) =>
@@ -340,7 +340,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
 			var waitForm = new WaitMonitorForm(false);
 			waitForm.SetMessage(Resources.Message_WaitForSetting);
-			waitForm.StartWaitting(ProgressBarStyle.Marquee);
+			waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
 
 			var bw = new BackgroundWorker();
 			bw.DoWork += delegate
@@ -491,7 +491,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 		{
 			var result = false;
 			var waitForm = new WaitMonitorForm(false);
-			waitForm.StartWaitting(ProgressBarStyle.Marquee);
+			waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
 
 			var bw = new BackgroundWorker();
 			bw.DoWork += (sender, e) =>

@@ -134,7 +134,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // 計測カテゴリ制限設定で取得
             bool result = false;
             WaitMonitorForm waitForm = new WaitMonitorForm(false);
-            waitForm.SetProgressStyle(ProgressBarStyle.Marquee);
+            waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
             BackgroundWorker bw = new BackgroundWorker();
             bw.DoWork += (m, n) =>
             {

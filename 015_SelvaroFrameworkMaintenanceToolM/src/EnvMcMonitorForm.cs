@@ -439,7 +439,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // wait form through Invoke on the UI thread. ShowDialog blocks until that close, so
             // result and buffer are read only after the worker has finished.
             WaitMonitorForm waitForm = new WaitMonitorForm(false);
-            waitForm.SetProgresBarStyle(ProgressBarStyle.Marquee);
+            waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
 
             BackgroundWorker worker = new BackgroundWorker();
             worker.DoWork += (_, __) => 
@@ -481,7 +481,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             monitorDataBuffer = null;
             Dictionary<int, EnvMcMeasuredValueModel> buffer = new Dictionary<int, EnvMcMeasuredValueModel>();
             WaitMonitorForm waitForm = new WaitMonitorForm(false);
-            waitForm.SetProgresBarStyle(ProgressBarStyle.Marquee);
+            waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
 
             BackgroundWorker worker = new BackgroundWorker();
             worker.DoWork += (_, __) =>
@@ -514,7 +514,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             dateBuffer = default(DateTime);
             DateTime buffer = default(DateTime);
             WaitMonitorForm waitForm = new WaitMonitorForm(false);
-            waitForm.SetProgresBarStyle(ProgressBarStyle.Marquee);
+            waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
 
             BackgroundWorker worker = new BackgroundWorker();
             worker.DoWork += (_, __) =>

@@ -262,7 +262,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
 			// 待ち状態フォームを作成し表示する。
 			this._waitMonitorForm = new WaitMonitorForm();
-			this._waitMonitorForm.SetProBarStyle( ProgressBarStyle.Marquee );
+			this._waitMonitorForm.SetProgressBarStyle( ProgressBarStyle.Marquee );
 			this._waitMonitorForm.ShowDialog();
 		}
 
@@ -1144,7 +1144,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 		private void backgroundWorker1_ProgressChanged(object sender, ProgressChangedEventArgs e)
 		{
 			// The first progress report switches the bar from marquee to a percentage bar.
-			this._waitMonitorForm.SetProBarStyle( ProgressBarStyle.Continuous );
+			this._waitMonitorForm.SetProgressBarStyle( ProgressBarStyle.Continuous );
 			this._waitMonitorForm.SetProgress( ( int )e.ProgressPercentage );
 
 			// 1回だけ実行（データ読み込み中画面中は

@@ -208,8 +208,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             //待機ウィンドウを表示する
             WaitMonitorForm waitForm = new WaitMonitorForm(false);
-            waitForm.p(Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties.Resources.InterlockTemporaryProhibitionForm_Msg_02);
-            waitForm.inf(ProgressBarStyle.Marquee);
+            waitForm.SetMessage(Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties.Resources.InterlockTemporaryProhibitionForm_Msg_02);
+            waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
 
             //定期受信開始
             BackgroundWorker worker = new BackgroundWorker();

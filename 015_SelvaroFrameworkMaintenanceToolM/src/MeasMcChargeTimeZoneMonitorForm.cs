@@ -188,7 +188,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
 			var waitForm = new WaitMonitorForm(false);
 
-			waitForm.SetMarquee(ProgressBarStyle.Marquee);
+			waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
 			pending.DoWork += delegate
 			{
 				// 取得する有効ＣＨ分処理する。

@@ -412,7 +412,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             MeasMcChMeasuredValueModel monitorData = new MeasMcChMeasuredValueModel();
             WaitMonitorForm waitForm = new WaitMonitorForm(false);
-            waitForm.InitializeWaitMonitorForm(ProgressBarStyle.Marquee);
+            waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
             BackgroundWorker worker = new BackgroundWorker();
             // The unit is queried on a pool thread, so the wait form stays responsive. Closing the
             // form must go through Invoke, because the form belongs to the UI thread.
@@ -445,7 +445,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             MeasMcCoreMeasuredValueModel monitorData = new MeasMcCoreMeasuredValueModel();
             WaitMonitorForm waitForm = new WaitMonitorForm(false);
-            waitForm.InitializeWaitMonitorForm(ProgressBarStyle.Marquee);
+            waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
             BackgroundWorker worker = new BackgroundWorker();
             worker.DoWork += (s, arg) =>
             {
@@ -468,7 +468,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             List<MeasMcCoreMeasuredValueModel> monitorResult = new List<MeasMcCoreMeasuredValueModel>();
             WaitMonitorForm waitForm = new WaitMonitorForm(false);
-            waitForm.InitializeWaitMonitorForm(ProgressBarStyle.Marquee);
+            waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
             BackgroundWorker worker = new BackgroundWorker();
             worker.DoWork += (s, arg) =>
             {
@@ -491,7 +491,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             List<MeasMcCoreMeasuredValueModel> monitorResult = new List<MeasMcCoreMeasuredValueModel>();
             WaitMonitorForm waitForm = new WaitMonitorForm(false);
-            waitForm.InitializeWaitMonitorForm(ProgressBarStyle.Marquee);
+            waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
             BackgroundWorker worker = new BackgroundWorker();
             worker.DoWork += (s, arg) =>
             {

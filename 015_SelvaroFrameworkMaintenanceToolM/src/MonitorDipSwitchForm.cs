@@ -292,7 +292,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             monBackWorker.RunWorkerAsync(arg);
 
             this.WaitMonitorForm = new WaitMonitorForm(false);
-            this.WaitMonitorForm.initWaitMonitor(ProgressBarStyle.Marquee);
+            this.WaitMonitorForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
             this.WaitMonitorForm.ShowDialog();
         }
 

@@ -634,7 +634,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			{
 				if (MessageBox.Show((IWin32Window)mMoniForm, Resources.MonitorMain_004, "", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
 				{
-					mWaitMonitorForm.SetWaitingMessage(Resources.MonitorMain_005);
+					mWaitMonitorForm.SetMessage(Resources.MonitorMain_005);
 					mWaitMonitorForm.SetOwner((Form)mMoniForm);
 					mBWMonitor = new BackgroundWorker();
 					mBWMonitor.DoWork += _MonitoringEnd;

@@ -109,7 +109,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // "号機アドレス" / "号機番号" 辞書
             Dictionary<int, int> addrUnitNumberSet = new Dictionary<int, int>();
             WaitMonitorForm waitForm = new WaitMonitorForm(false);
-            waitForm.hwv(ProgressBarStyle.Marquee);  // 進捗率を不明とする
+            waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);  // 進捗率を不明とする
 
             // サブプロセスの定義
             BackgroundWorker bw = new BackgroundWorker();

@@ -967,7 +967,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             this.waitMonitorForm = new WaitMonitorForm(false);
             this.waitMonitorForm.SetMessage(Properties.Resources.WaitMonitorForm_Message_Monitoring);
-            this.waitMonitorForm.SetMarqueeControlStyle(ProgressBarStyle.Marquee);
+            this.waitMonitorForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
             // ShowDialog blocks here until a completion handler closes the wait form.
             // RunWorkerCompleted is raised on this UI thread, so it cannot run before
             // waitMonitorForm is assigned above, even though the worker was started first.
@@ -991,7 +991,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             this.waitMonitorForm = new WaitMonitorForm(false);
             this.waitMonitorForm.SetMessage(Properties.Resources.WaitMonitorForm_Message_Setting);
-            this.waitMonitorForm.SetMarqueeControlStyle(ProgressBarStyle.Marquee);
+            this.waitMonitorForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
             this.waitMonitorForm.ShowDialog(this);
 
             Cursor.Current = Cursors.Default;

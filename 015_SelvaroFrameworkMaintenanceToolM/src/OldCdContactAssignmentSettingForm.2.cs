@@ -88,7 +88,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
     private bool WaitAssignmentMonitor() {
       bool result = false;
       var waitForm = new WaitMonitorForm(false);
-      waitForm.inf(ProgressBarStyle.Marquee);
+      waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
       var bw = new BackgroundWorker();
       bw.DoWork += (x, y) => {
         result = fht.C();

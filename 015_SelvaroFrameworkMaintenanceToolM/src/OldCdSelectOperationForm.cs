@@ -60,7 +60,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         {
             WaitMonitorForm waitForm = new WaitMonitorForm(false);
             bool result = false;
-            waitForm.InitWaitMonitorForm(ProgressBarStyle.Marquee);
+            waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
             BackgroundWorker backgroundWorker = new BackgroundWorker();
             backgroundWorker.DoWork += (object a, DoWorkEventArgs b) =>
             {

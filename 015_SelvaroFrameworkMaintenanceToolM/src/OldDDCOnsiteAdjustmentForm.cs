@@ -58,7 +58,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // exchange on a worker, and the worker closing the dialog. Locals written by the
             // worker are read only after ShowDialog returns.
             WaitMonitorForm of = new WaitMonitorForm(false);
-            of.Start(System.Windows.Forms.ProgressBarStyle.Marquee);
+            of.SetProgressBarStyle(System.Windows.Forms.ProgressBarStyle.Marquee);
 
             //Thread 別スレッド処理
             System.ComponentModel.BackgroundWorker bw1 = new System.ComponentModel.BackgroundWorker();
@@ -212,7 +212,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             WaitMonitorForm of = new WaitMonitorForm(false);
             of.SetMessage(Properties.Resources.Message_WaitForSetting);
-            of.Start(System.Windows.Forms.ProgressBarStyle.Marquee);
+            of.SetProgressBarStyle(System.Windows.Forms.ProgressBarStyle.Marquee);
 
             //Thread 別スレッド処理
             System.ComponentModel.BackgroundWorker bw1 = new System.ComponentModel.BackgroundWorker();
@@ -259,7 +259,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             WaitMonitorForm of = new WaitMonitorForm(false);
             of.SetMessage(Properties.Resources.Message_WaitForSetting);
-            of.Start(System.Windows.Forms.ProgressBarStyle.Marquee);
+            of.SetProgressBarStyle(System.Windows.Forms.ProgressBarStyle.Marquee);
 
             //Thread 別スレッド処理
             System.ComponentModel.BackgroundWorker bw1 = new System.ComponentModel.BackgroundWorker();
@@ -311,7 +311,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             WaitMonitorForm of = new WaitMonitorForm(false);
             of.SetMessage(Properties.Resources.Message_WaitForSetting);
-            of.Start(System.Windows.Forms.ProgressBarStyle.Marquee);
+            of.SetProgressBarStyle(System.Windows.Forms.ProgressBarStyle.Marquee);
 
             //Thread 別スレッド処理
             System.ComponentModel.BackgroundWorker bw1 = new System.ComponentModel.BackgroundWorker();
@@ -374,7 +374,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             WaitMonitorForm of = new WaitMonitorForm(false);
             of.SetMessage(Properties.Resources.Message_WaitForSetting);
-            of.Start(System.Windows.Forms.ProgressBarStyle.Marquee);
+            of.SetProgressBarStyle(System.Windows.Forms.ProgressBarStyle.Marquee);
 
             //Thread 別スレッド処理
             System.ComponentModel.BackgroundWorker bw1 = new System.ComponentModel.BackgroundWorker();
@@ -454,7 +454,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             WaitMonitorForm of = new WaitMonitorForm(false);
             of.SetMessage(Properties.Resources.Message_WaitForSetting);
-            of.Start(System.Windows.Forms.ProgressBarStyle.Marquee);
+            of.SetProgressBarStyle(System.Windows.Forms.ProgressBarStyle.Marquee);
 
             //Thread 別スレッド処理
             System.ComponentModel.BackgroundWorker bw1 = new System.ComponentModel.BackgroundWorker();

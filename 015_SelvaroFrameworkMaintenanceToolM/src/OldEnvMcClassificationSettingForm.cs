@@ -430,7 +430,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             bool setResult = false;
             var waitForm = new WaitMonitorForm(false);
             waitForm.SetMessage(Resources.Message_WaitForSetting);
-            waitForm.InitializeProgress(ProgressBarStyle.Marquee);
+            waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
 
             // 待機フォームを起動して、送信を開始させる
             System.ComponentModel.BackgroundWorker bgWorker = new System.ComponentModel.BackgroundWorker();

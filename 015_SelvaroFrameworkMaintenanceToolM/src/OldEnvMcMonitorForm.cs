@@ -116,7 +116,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             worker.RunWorkerAsync();
             // 待合せ画面
             waitForm = new WaitMonitorForm(false);
-            waitForm.Initialize(ProgressBarStyle.Marquee);
+            waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
             
             this.Invoke((MethodInvoker)delegate () {
                 // ShowDialog returns only after the worker's Invoke has closed the wait form, so

@@ -68,7 +68,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
             // last write.
             bool monResult = false;
             WaitMonitorForm waitForm = new WaitMonitorForm(false);
-            waitForm.InitializeMon(ProgressBarStyle.Marquee);
+            waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
 
             BackgroundWorker monThread = new BackgroundWorker();
             // DoWork runs on a pool thread. Only device calls and model fields are touched here.
@@ -168,7 +168,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
             // Starts true but is always overwritten by the worker before it is read.
             bool monResult = true;
             WaitMonitorForm waitForm = new WaitMonitorForm(false);
-            waitForm.InitializeMon(ProgressBarStyle.Marquee);
+            waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
 
             BackgroundWorker monThread = new BackgroundWorker();
             monThread.DoWork += (sender, e) => {

@@ -96,7 +96,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         {
             bool monResult = true;
             WaitMonitorForm waitForm = new WaitMonitorForm(false);
-            waitForm.inf(ProgressBarStyle.Marquee);
+            waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
 
             //Start async.
             BackgroundWorker gettingMonitorWorker = new BackgroundWorker();
@@ -757,8 +757,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         {
             bool setResult = false;
             WaitMonitorForm waitForm = new WaitMonitorForm(false);
-            waitForm.p(Properties.Resources.Message_WaitForSetting);
-            waitForm.inf(ProgressBarStyle.Marquee);
+            waitForm.SetMessage(Properties.Resources.Message_WaitForSetting);
+            waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
 
             //Start async.
             BackgroundWorker gettingMonitorWorker = new BackgroundWorker();

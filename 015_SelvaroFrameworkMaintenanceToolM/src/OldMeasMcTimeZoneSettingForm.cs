@@ -78,7 +78,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             bool rtnResult=false;
 
             WaitMonitorForm waitForm = new WaitMonitorForm(false);
-            waitForm.inf(ProgressBarStyle.Marquee);
+            waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
 
             BackgroundWorker worker = new BackgroundWorker();
             worker.DoWork += delegate(object sender, DoWorkEventArgs e)
@@ -187,8 +187,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             bool rtnResult=false;
 
             WaitMonitorForm waitForm = new WaitMonitorForm(false);
-            waitForm.p(Resources.Message_WaitForSetting);
-            waitForm.inf(ProgressBarStyle.Marquee);
+            waitForm.SetMessage(Resources.Message_WaitForSetting);
+            waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
 
             BackgroundWorker worker = new BackgroundWorker();
             worker.DoWork += delegate(object sender, DoWorkEventArgs e)

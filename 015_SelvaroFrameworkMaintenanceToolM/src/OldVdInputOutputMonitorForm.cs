@@ -83,7 +83,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             bool result = false;
             MltNet.OldCdSlotList monitorSlotsBuffer = new MltNet.OldCdSlotList();
             WaitMonitorForm waitForm = new WaitMonitorForm(false);
-            waitForm.SetProgressBar(ProgressBarStyle.Marquee);
+            waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
                 
             BackgroundWorker thread = new BackgroundWorker();
             // The request runs off the UI thread while the modal wait form blocks this method. The

@@ -868,7 +868,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 					}
 				});
 			};
-			form.SetStatusMessage(Lang.ShutOffValveTool_PairingData_StartSettingFromDevice);
+			form.SetMessage(Lang.ShutOffValveTool_PairingData_StartSettingFromDevice);
 			form.SetProgressBarStyle(ProgressBarStyle.Marquee);
 			form.ShowDialog(this);
 
@@ -1010,7 +1010,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 					}
 				});
 			};
-			form.SetStatusMessage(message);
+			form.SetMessage(message);
 			form.SetProgressBarStyle(ProgressBarStyle.Marquee);
 			form.ShowDialog(this);
 
@@ -1299,7 +1299,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 					}
 				});
 			};
-			form.SetStatusMessage(Lang.ShutOffValveTool_PairingData_EndSettingFromDevice);
+			form.SetMessage(Lang.ShutOffValveTool_PairingData_EndSettingFromDevice);
 			form.SetProgressBarStyle(ProgressBarStyle.Marquee);
 			form.ShowDialog(this);
 		}

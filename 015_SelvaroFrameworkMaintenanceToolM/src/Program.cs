@@ -1,5 +1,4 @@
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms;
-using Selvaro.Framework.MaintenanceTool.MaintenanceToolNetLibrary.RegInformation;
 using System;
 using System.Text;
 using System.Windows.Forms;

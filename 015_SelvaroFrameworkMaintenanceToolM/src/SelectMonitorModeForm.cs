@@ -731,7 +731,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                             // assigned before CloseWaitForm runs.
                             wait = new WaitMonitorForm(false);
                             wait.SetMessage(MaintenanceToolNet.Properties.Resources.WaitMonitorForm_Message_Connecting_G50Dialup);
-                            wait.SetProgressStyle(ProgressBarStyle.Marquee);
+                            wait.SetProgressBarStyle(ProgressBarStyle.Marquee);
 
                             wait.ShowDialog(this);
 

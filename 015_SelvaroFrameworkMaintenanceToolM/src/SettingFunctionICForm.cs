@@ -162,7 +162,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             using (var waitForm = new WaitMonitorForm(false))
             {
                 waitForm.SetMessage(Resources.SettingFunctionICForm_MsgWaitForSetting);
-                waitForm.SetProgBarStyle(ProgressBarStyle.Marquee);
+                waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
                 var woker = new System.ComponentModel.BackgroundWorker();
                 woker.DoWork += delegate
                 {
@@ -370,7 +370,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             using (var waitForm = new WaitMonitorForm(false))
             {
-                waitForm.SetProgBarStyle(ProgressBarStyle.Marquee);
+                waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
                 var woker = new System.ComponentModel.BackgroundWorker();
                 woker.DoWork += delegate
                 {

@@ -373,7 +373,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             //モニタ情報取得用のウィンドウを生成
             this.waitMonitorForm = new WaitMonitorForm(false);
             //プログレスバーの表示をマーキーにする
-            this.waitMonitorForm.PictureDisplayChange(ProgressBarStyle.Marquee);
+            this.waitMonitorForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
 
             // ウィンドウをモーダルで表示
             this.waitMonitorForm.ShowDialog();
@@ -396,7 +396,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             this.waitMonitorForm.SetMessage(Resources.SettingStep25Form_Wait_Message);
 
             //プログレスバーの表示をマーキーにする
-            this.waitMonitorForm.PictureDisplayChange(ProgressBarStyle.Marquee);
+            this.waitMonitorForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
 
             // ウィンドウをモーダルで表示
             this.waitMonitorForm.ShowDialog();

@@ -1,8 +1,5 @@
 using System.Windows.Forms;
-using Selvaro.Framework.CommunicationEngine.Kernel.Mnet.Command;
 using Selvaro.Framework.CommunicationEngine.Mnet;
-using Selvaro.Framework.CommunicationEngine.Mnet.Command;
-using Selvaro.Framework.CommunicationEngine.Mnet.MonitorLogic;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary

@@ -6,7 +6,6 @@ using System.IO;
 using Selvaro.Framework.CommunicationEngine.Mnet;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Properties;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.CommandSender;
 using Selvaro.Framework.MaintenanceTool.Database;
 using DbChillerCompMonitorModel = Selvaro.Framework.MaintenanceTool.Database.ChillerCompMonitorModel;
 

@@ -314,7 +314,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 {
                     // The archive is read with the same name encoding as zipFileExtractor. Entry
                     // names stored in a different encoding come out with altered file names.
-                    using (ZipFile manualZip = ZipFile.Read(Path.Combine(DIRECTORY_DEFAULT, FILENAME_MANUAL), Encoding.GetEncoding(Selvaro.Framework.CommunicationEngine.Mnet.yu.dso())))
+                    using (ZipFile manualZip = ZipFile.Read(Path.Combine(DIRECTORY_DEFAULT, FILENAME_MANUAL), new ReadOptions { Encoding = Encoding.GetEncoding(Selvaro.Framework.CommunicationEngine.Mnet.yu.dso()) }))
                     {
                         // Existing files are replaced without prompting, so running this again
                         // refreshes the manual. Because folders are flattened, entries with the
@@ -371,7 +371,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             {
                 // Both this archive-level option and the per-entry argument below use the same
                 // overwrite choice, so they never disagree.
-                using (ZipFile zipFile = ZipFile.Read(zipFilePath, Encoding.GetEncoding(Selvaro.Framework.CommunicationEngine.Mnet.yu.dso())))
+                using (ZipFile zipFile = ZipFile.Read(zipFilePath, new ReadOptions { Encoding = Encoding.GetEncoding(Selvaro.Framework.CommunicationEngine.Mnet.yu.dso()) }))
                 {
                     //オーバーライドの指定を行う
                     zipFile.ExtractExistingFile = overWrite;

@@ -1,7 +1,4 @@
 using Selvaro.Framework.CommunicationEngine.Mnet;
-using Selvaro.Framework.CommunicationEngine.Mnet.Command.HwhpInitialSetting;
-using Selvaro.Framework.CommunicationEngine.Mnet.Command.MonitorLogic;
-using Selvaro.Framework.CommunicationEngine.Mnet.Unit;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary

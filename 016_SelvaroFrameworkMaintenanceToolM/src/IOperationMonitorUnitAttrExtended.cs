@@ -1,9 +1,6 @@
 using System.Collections.Generic;
-using Selvaro.Framework.CommunicationEngine.Mnet.Command.MonitorLogic;
-using Selvaro.Framework.CommunicationEngine.Mnet.Command.MonitorBinaryDataElement;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command;
-using Selvaro.Framework.CommunicationEngine.Mnet.FreonGasUnits;
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary {
     public interface IOperationMonitorUnitAttrExtended {
         void SetMonitorDispTbl( int cycle, MonitorDispTbl[] dspTbl );

@@ -1,4 +1,3 @@
-using Selvaro.Framework.Package;
 
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 {

@@ -1,5 +1,4 @@
 using Selvaro.Framework.CommunicationEngine.Mnet;
-using Selvaro.Framework.MaintenanceTool.MaintenanceToolLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using Microsoft.VisualBasic;
 using System;

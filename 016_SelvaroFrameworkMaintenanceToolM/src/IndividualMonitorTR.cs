@@ -2,12 +2,8 @@ using System;
 using Microsoft.VisualBasic;
 
 using Selvaro.Framework.CommunicationEngine.Mnet;
-using Selvaro.Framework.CommonLibrary.Xml;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Common;
-using Selvaro.Framework.Utility.Sequence;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Message;
-using Selvaro.Framework.MaintenanceTool.MtNetLibraryKonwaku.Common;
 using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command.MnetCommandsGenerator;
 using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command.MnetCommandsAnalyzer;
 using Mnet = Selvaro.Framework.CommunicationEngine.Mnet;

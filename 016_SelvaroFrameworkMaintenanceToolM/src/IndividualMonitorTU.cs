@@ -1,9 +1,6 @@
 using Selvaro.Framework.CommunicationEngine.Mnet;
-using Selvaro.Framework.CommonLibrary.Xml;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Common;
-using Selvaro.Framework.Utility.Sequence;
-using Selvaro.Framework.MaintenanceTool.MtNetLibraryKonwaku.Common;
 
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 {

@@ -1,10 +1,6 @@
-using Selvaro.Framework.CommonLibrary.Xml;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Common;
-using Selvaro.Framework.Utility.Sequence;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Message;
 using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command.MnetCommandsAnalyzer;
-using Selvaro.Framework.MaintenanceTool.MtNetLibraryKonwaku.Common;
 using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command.MnetCommandsGenerator;
 using Selvaro.Framework.CommunicationEngine.Mnet;
 

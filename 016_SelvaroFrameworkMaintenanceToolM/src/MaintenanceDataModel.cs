@@ -1,5 +1,4 @@
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.OptionalConfiguration;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.StorageServer;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Selvaro.Framework.MaintenanceTool.CommonDatas;
 using Microsoft.VisualBasic;
 
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary

@@ -1,4 +1,3 @@
-using Selvaro.Framework.MaintenanceTool.MaintenanceToolLibrary;
 
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 {

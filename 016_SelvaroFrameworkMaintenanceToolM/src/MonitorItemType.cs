@@ -1,10 +1,5 @@
 using System.Xml.Serialization;
 using Selvaro.Framework.CommunicationEngine.Kernel.Mnet;
-using Selvaro.Framework.CommunicationEngine.Kernel.Mnet.Command;
-using Selvaro.Framework.CommunicationEngine.Kernel.Mnet.Command.MnetOperation;
-using Selvaro.Framework.CommunicationEngine.Kernel.Mnet.Command.ServerOperation;
-using Selvaro.Framework.CommunicationEngine.Mnet.Command;
-using Selvaro.Framework.LogManager;
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 {
     /// <summary>

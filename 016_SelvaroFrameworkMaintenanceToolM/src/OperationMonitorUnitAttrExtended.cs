@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.ChillerSystem;
 
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 {

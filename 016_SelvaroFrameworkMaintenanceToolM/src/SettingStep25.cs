@@ -1,4 +1,3 @@
-using DgsFileOperator;
 using Microsoft.VisualBasic;
 using Selvaro.Framework.CommunicationEngine.Mnet;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command;
@@ -11,7 +10,6 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
-using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.Common.UtilityCommon;
 
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 {

@@ -2,7 +2,6 @@ using Selvaro.Framework.CommunicationEngine.Mnet;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Common;
 using Selvaro.Framework.MaintenanceTool.Database;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.FileAccess;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Properties;
 using Ionic.Zip;
 using System;
@@ -15,7 +14,6 @@ using System.Text;
 using System.Text.RegularExpressions;
 
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.MaintenanceService.MaintenanceData;
 
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 {

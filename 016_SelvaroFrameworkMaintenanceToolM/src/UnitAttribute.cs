@@ -1,11 +1,8 @@
-using Selvaro.Framework.Common;
 using Selvaro.Framework.CommunicationEngine;
-using Selvaro.Framework.CommunicationEngine.Common;
 using Selvaro.Framework.CommunicationEngine.Mnet;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.OptionalConfiguration;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Sequence;
 using Microsoft.VisualBasic;
 using System;
 using System.Collections.Generic;
@@ -17,9 +14,6 @@ using static Microsoft.VisualBasic.Strings;
 using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command.MnetCommandsAnalyzer;
 using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.MonitorTableLoader;
 using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.Properties.Resources;
-using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.UnitInformationManagement;
-using static Selvaro.Framework.CommunicationEngine.Mnet.CommunicationWord;
-using static Selvaro.Framework.CommunicationEngine.Mnet.Word;
 
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 {

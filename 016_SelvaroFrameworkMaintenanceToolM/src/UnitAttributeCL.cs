@@ -1,6 +1,5 @@
 using System;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Utility;
 
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 {

@@ -1,5 +1,3 @@
-using Selvaro.Framework.Package;
-using UnitResource = Selvaro.Framework.UnitResource;
 
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 {

@@ -122,7 +122,7 @@ namespace Selvaro.Framework.CommunicationEngine.Kernel.Mnet {
 			bool[] isMultiFrameResponses,
 			bool[] isVirtualCommands,
 			string requestID,
-			out string[] rxCommands,
+			ref string[] rxCommands,
 			CommOption option
 		);
 		/// <summary>

@@ -9,6 +9,6 @@ namespace Selvaro.Framework.CommunicationEngine.Kernel.Mnet {
 		/// </summary>
 		/// <param name="txCommand">転送電文</param>
 		/// <param name="requestID">リクエストID</param>
-		void Broadcast(string txCommand, string requestID);
+		int Broadcast(string txCommand, string requestID);
 	}
 }

@@ -6,6 +6,6 @@ namespace Selvaro.Framework.CommunicationEngine.Kernel.Mnet {
 		/// <summary>
 		/// 未定義
 		/// </summary>
-		void Response(int txAddress, string txCommand, string requestID);
+		int Response(int txAddress, string txCommand, string requestID);
 	}
 }

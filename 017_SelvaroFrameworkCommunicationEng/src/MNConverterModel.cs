@@ -19,6 +19,10 @@ namespace Selvaro.Framework.CommunicationEngine.Kernel.Mnet {
 		/// <summary>
 		/// 参考②NC特注専用
 		/// </summary>
-		PAC_USCMS_MN_1
+		PAC_USCMS_MN_1,
+		/// <summary>
+		/// PAC-USCMS-MN
+		/// </summary>
+		PAC_USCMS_MN
 	}
 }

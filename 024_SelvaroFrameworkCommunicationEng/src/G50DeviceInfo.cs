@@ -9,6 +9,22 @@ namespace Selvaro.Framework.CommunicationEngine.G50Xml
     #region G50デバイス情報
 
     /// <summary>
+    /// Asks the G50 for the device information of the given addresses
+    /// </summary>
+    internal sealed class G50DeviceInfo : XmlCommandBase<G50DeviceInfoModel>
+    {
+        public G50DeviceInfoModel Send(List<int> addresses)
+        {
+            XmlCommandPacket<G50DeviceInfoModel> request = new XmlCommandPacket<G50DeviceInfoModel>(eXmlCommandRequestType.Get);
+            foreach (int address in addresses)
+            {
+                request.DatabaseManager.DeviceInfo.DeviceInfoList.Add(new MnetDeviceInfoModel { Address = address, DeviceInfoRecord = null });
+            }
+            return SendPacket(request);
+        }
+    }
+
+    /// <summary>
     /// G50デバイス情報クラス
     /// </summary>
     [Serializable]

@@ -48,7 +48,7 @@ namespace Selvaro.Framework.CommunicationEngine.G50Xml
             G50FreeContactModel outData = null;
 
             // XML送受
-            XmlIO command = (XmlIO)XmlManager.m_XmlFactory.CreateNewContactCommand();
+            XmlIO command = (XmlIO)XmlManager.g50base.CreateNewContactCommand();
             command.AddKeyValue(addr);
             String sendXmlString = command.GetRequestXml();
             G50XmlCommandSet commandSet = new G50XmlCommandSet(this.ReceivedMnet, "", false);
@@ -70,7 +70,7 @@ namespace Selvaro.Framework.CommunicationEngine.G50Xml
                 {
                     // If the reply holds several values, each one replaces outData, so only the
                     // last is returned.
-                    command = (XmlIO)XmlManager.m_XmlFactory.CreateNewContactCommand(m_ReceiveXmlString);
+                    command = (XmlIO)XmlManager.g50base.CreateNewContactCommand(m_ReceiveXmlString);
                     //要素は１つのはずなので１回しかループしない
                     foreach (XmlIO.IOValue value in command.GetAllValues())
                     {
@@ -158,7 +158,7 @@ namespace Selvaro.Framework.CommunicationEngine.G50Xml
             bool restult = false;
 
             // XML送受
-            XmlIO command = (XmlIO)XmlManager.m_XmlFactory.CreateNewContactCommand();
+            XmlIO command = (XmlIO)XmlManager.g50base.CreateNewContactCommand();
             var value = new XmlIO.IOValue();
             value.N = addr;
             value.S = "";
@@ -243,13 +243,13 @@ namespace Selvaro.Framework.CommunicationEngine.G50Xml
         private void ThreadSendXml(object commandSet)
         {
             // カルチャが変更されていた場合は実行スレッドにカルチャを設定する
-            System.Threading.Thread.CurrentThread.CurrentCulture = XmlManager.m_CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = XmlManager.MainThreadCulture;
             // The worker thread does not take the caller's culture, so both cultures are copied
             // from XmlManager before sending.
-            System.Threading.Thread.CurrentThread.CurrentUICulture = XmlManager.m_CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentUICulture = XmlManager.MainThreadCulture;
 
             G50XmlCommandSet comSet = (G50XmlCommandSet)commandSet;
-            XmlManager.m_CommManager.AsyncSendXmlString(comSet);
+            XmlManager.xmlCommManager.AsyncSendXmlString(comSet);
         }
         #endregion メソッド
 

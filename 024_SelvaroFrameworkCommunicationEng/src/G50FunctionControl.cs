@@ -45,7 +45,7 @@ namespace Selvaro.Framework.CommunicationEngine.G50Xml
         public G50FunctionControlDataModel Send(G50FunctionControlIndex userType)
         {
             //送信XML生成
-            XmlFunctionControl command = (XmlFunctionControl)XmlManager.m_XmlFactory.CreateNewFunctionControlCommand();
+            XmlFunctionControl command = (XmlFunctionControl)XmlManager.g50base.CreateNewFunctionControlCommand();
             String sendXmlString = command.GetRequestXml();
 
             //送信XML準備
@@ -63,7 +63,7 @@ namespace Selvaro.Framework.CommunicationEngine.G50Xml
             int waitResultIndex = WaitHandle.WaitAny(waitObjects, m_TimeoutSec);
 
             //ログ出力(無条件で出力)
-            XmlManager.m_Log.OutputLog("[XML SEND]" + sendXmlString + "[XML SEND]");
+            XmlManager.mLog.OutputLog("[XML SEND]" + sendXmlString + "[XML SEND]");
             G50FunctionControlDataModel outData = null;
 
             //受信結果有無の確認
@@ -74,7 +74,7 @@ namespace Selvaro.Framework.CommunicationEngine.G50Xml
                 if(waitResultIndex != WaitHandle.WaitTimeout)
                 {
                     //ログ出力
-                    XmlManager.m_Log.OutputLog("[XML RECEIVE]" + m_ReceiveXmlString + "[XML RECEIVE]");
+                    XmlManager.mLog.OutputLog("[XML RECEIVE]" + m_ReceiveXmlString + "[XML RECEIVE]");
 
                     //受信XMLからデータ取得
                     XmlFunctionControl.Index index = XmlFunctionControl.Index.ai15;
@@ -83,7 +83,7 @@ namespace Selvaro.Framework.CommunicationEngine.G50Xml
                     {
                         index = XmlFunctionControl.Index.al1;
                     }
-                    XmlFunctionControl.FunctionRecordValue functionControlDate = ((XmlFunctionControl)XmlManager.m_XmlFactory.CreateNewFunctionControlCommand(m_ReceiveXmlString)).GetRecordAllValues(index);
+                    XmlFunctionControl.FunctionRecordValue functionControlDate = ((XmlFunctionControl)XmlManager.g50base.CreateNewFunctionControlCommand(m_ReceiveXmlString)).GetRecordAllValues(index);
 
                     //取得データ格納クラス設定
                     outData = new G50FunctionControlDataModel();
@@ -138,13 +138,13 @@ namespace Selvaro.Framework.CommunicationEngine.G50Xml
         private void ThreadSendXml(object commandSet)
         {
             // カルチャが変更されていた場合は実行スレッドにカルチャを設定する
-            System.Threading.Thread.CurrentThread.CurrentCulture = XmlManager.m_CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = XmlManager.MainThreadCulture;
             // The worker thread starts without the caller's culture, so both cultures are copied
             // from XmlManager.
-            System.Threading.Thread.CurrentThread.CurrentUICulture = XmlManager.m_CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentUICulture = XmlManager.MainThreadCulture;
 
             G50XmlCommandSet comSet = (G50XmlCommandSet)commandSet;
-            XmlManager.m_CommManager.AsyncSendXmlString(comSet);
+            XmlManager.xmlCommManager.AsyncSendXmlString(comSet);
         }
         #endregion メソッド
     }

@@ -54,7 +54,7 @@ namespace Selvaro.Framework.CommunicationEngine.G50Xml
             }
 
             // XML送受
-            XmlMnet command = (XmlMnet)XmlManager.m_XmlFactory.CreateNewMnetCommand();
+            XmlMnet command = (XmlMnet)XmlManager.g50base.CreateNewMnetCommand();
             command.SetMode(XmlMnet.MnetMode.Standard);
             foreach (var addr in address)
             {
@@ -78,7 +78,7 @@ namespace Selvaro.Framework.CommunicationEngine.G50Xml
             int waitResultIndex = WaitHandle.WaitAny(waitObjects, m_TimeoutSec);
             // The request is logged after the wait, so this log line comes after the reply or the
             // timeout.
-            XmlManager.m_Log.OutputLog("[XML SEND]" + sendXmlString + "[XML SEND]");
+            XmlManager.mLog.OutputLog("[XML SEND]" + sendXmlString + "[XML SEND]");
 
             List<G50MnetDataModel> dataModels = null;
             // null is returned unless a non-empty reply arrived and the wait did not time out.
@@ -86,8 +86,8 @@ namespace Selvaro.Framework.CommunicationEngine.G50Xml
             {
                 if (waitResultIndex != WaitHandle.WaitTimeout)
                 {
-                    XmlManager.m_Log.OutputLog("[XML RECEIVE]" + m_ReceiveXmlString + "[XML RECEIVE]");
-                    command = (XmlMnet)XmlManager.m_XmlFactory.CreateNewMnetCommand(m_ReceiveXmlString);
+                    XmlManager.mLog.OutputLog("[XML RECEIVE]" + m_ReceiveXmlString + "[XML RECEIVE]");
+                    command = (XmlMnet)XmlManager.g50base.CreateNewMnetCommand(m_ReceiveXmlString);
                     List<XmlMnet.MnetValue> mnetValues = command.GetAllValues();
 
                     // A reply with no values gives an empty list, not null.
@@ -123,7 +123,7 @@ namespace Selvaro.Framework.CommunicationEngine.G50Xml
         public List<G50MnetDataModel> SendMinimum(int startAddress, int endAddress)
         {
             // XML送受
-            XmlMnet command = (XmlMnet)XmlManager.m_XmlFactory.CreateNewMnetCommand();
+            XmlMnet command = (XmlMnet)XmlManager.g50base.CreateNewMnetCommand();
             // In Minimum mode only Address and Model are filled below, and the code fields of each
             // result stay null.
             command.SetMode(XmlMnet.MnetMode.Minimum);
@@ -146,15 +146,15 @@ namespace Selvaro.Framework.CommunicationEngine.G50Xml
             m_FinishedXml = new ManualResetEvent(false);
             WaitHandle[] waitObjects = new ManualResetEvent[] { m_FinishedXml };
             int waitResultIndex = WaitHandle.WaitAny(waitObjects, m_TimeoutSec);
-            XmlManager.m_Log.OutputLog("[XML SEND]" + sendXmlString + "[XML SEND]");
+            XmlManager.mLog.OutputLog("[XML SEND]" + sendXmlString + "[XML SEND]");
 
             List<G50MnetDataModel> dataModels = null;
             if ((m_ReceiveXmlString != null) && (m_ReceiveXmlString.Length > 0))
             {
                 if (waitResultIndex != WaitHandle.WaitTimeout)
                 {
-                    XmlManager.m_Log.OutputLog("[XML RECEIVE]" + m_ReceiveXmlString + "[XML RECEIVE]");
-                    command = (XmlMnet)XmlManager.m_XmlFactory.CreateNewMnetCommand(m_ReceiveXmlString);
+                    XmlManager.mLog.OutputLog("[XML RECEIVE]" + m_ReceiveXmlString + "[XML RECEIVE]");
+                    command = (XmlMnet)XmlManager.g50base.CreateNewMnetCommand(m_ReceiveXmlString);
                     List<XmlMnet.MnetValue> mnetValues = command.GetAllValues();
 
                     dataModels = new List<G50MnetDataModel>(0);
@@ -217,13 +217,13 @@ namespace Selvaro.Framework.CommunicationEngine.G50Xml
         private void ThreadSendXml(object commandSet)
         {
             // カルチャが変更されていた場合は実行スレッドにカルチャを設定する
-            System.Threading.Thread.CurrentThread.CurrentCulture = XmlManager.m_CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = XmlManager.MainThreadCulture;
             // The worker thread does not inherit the caller's culture, so both cultures are copied
             // from XmlManager.
-            System.Threading.Thread.CurrentThread.CurrentUICulture = XmlManager.m_CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentUICulture = XmlManager.MainThreadCulture;
 
             G50XmlCommandSet comSet = (G50XmlCommandSet)commandSet;
-            XmlManager.m_CommManager.AsyncSendXmlString(comSet);
+            XmlManager.xmlCommManager.AsyncSendXmlString(comSet);
         }
         #endregion メソッド
     }

@@ -54,13 +54,13 @@ namespace Selvaro.Framework.CommunicationEngine.G50Xml
             XmlSystemData command = null;
             // Without a factory instance, the static XmlFactory.CreateXml builds the command, so a
             // missing factory does not stop the request from being built.
-            if (XmlManager.m_XmlFactory == null)
+            if (XmlManager.g50base == null)
             {
                 command = (XmlSystemData)(XmlFactory.CreateXml(typeof(XmlSystemData), null, null));
             }
             else
             {
-                command = (XmlSystemData)XmlManager.m_XmlFactory.CreateNewSystemDataCommand();
+                command = (XmlSystemData)XmlManager.g50base.CreateNewSystemDataCommand();
             }
             command.SetMode(XmlSystemData.SystemDataMode.Code);
             string sendXmlString = command.GetRequestXml();
@@ -70,7 +70,7 @@ namespace Selvaro.Framework.CommunicationEngine.G50Xml
             commandSet.AddXmlString(sendXmlString);
 
             //送受信
-            XmlManager.m_Log.OutputLog("[XML SEND]" + sendXmlString + "[XML SEND]");
+            XmlManager.mLog.OutputLog("[XML SEND]" + sendXmlString + "[XML SEND]");
             // Reset before every send so that an earlier call's status is not reported. It stays
             // NotFound unless the callback receives at least one response string.
             this.m_StatusCodeString = HttpStatusCode.NotFound;
@@ -86,16 +86,16 @@ namespace Selvaro.Framework.CommunicationEngine.G50Xml
             {
                 if (waitResultIndex != WaitHandle.WaitTimeout)
                 {
-                    XmlManager.m_Log.OutputLog("[XML RECEIVE]" + m_ReceiveXmlString + "[XML RECEIVE]");
+                    XmlManager.mLog.OutputLog("[XML RECEIVE]" + m_ReceiveXmlString + "[XML RECEIVE]");
                     command = null;
                     // Parsing uses the same fallback as building the request.
-                    if (XmlManager.m_XmlFactory == null)
+                    if (XmlManager.g50base == null)
                     {
                         command = (XmlSystemData)(XmlFactory.CreateXml(typeof(XmlSystemData), m_ReceiveXmlString, null, null));
                     }
                     else
                     {
-                        command = (XmlSystemData)XmlManager.m_XmlFactory.CreateNewSystemDataCommand(m_ReceiveXmlString);
+                        command = (XmlSystemData)XmlManager.g50base.CreateNewSystemDataCommand(m_ReceiveXmlString);
                     }
 
                     data = new G50SystemDataModel();
@@ -154,11 +154,11 @@ namespace Selvaro.Framework.CommunicationEngine.G50Xml
         private void ThreadSendXml(object commandSet)
         {
             // カルチャが変更されていた場合は実行スレッドにカルチャを設定する
-            System.Threading.Thread.CurrentThread.CurrentCulture = XmlManager.m_CurrentCulture;
-            System.Threading.Thread.CurrentThread.CurrentUICulture = XmlManager.m_CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = XmlManager.MainThreadCulture;
+            System.Threading.Thread.CurrentThread.CurrentUICulture = XmlManager.MainThreadCulture;
 
             G50XmlCommandSet comSet = (G50XmlCommandSet)commandSet;
-            XmlManager.m_CommManager.AsyncSendXmlString(comSet);
+            XmlManager.xmlCommManager.AsyncSendXmlString(comSet);
         }
 
         /// <summary>

@@ -35,7 +35,7 @@ namespace Selvaro.Framework.CommunicationEngine.G50Xml
         }
 
         /// <summary>
-        /// Any type other than BasicCommand selects the setting command string.
+        /// Any type other than Get selects the setting command string.
         /// </summary>
         public XmlCommandPacket(eXmlCommandRequestType type)
         {
@@ -43,7 +43,7 @@ namespace Selvaro.Framework.CommunicationEngine.G50Xml
 
             databaseManager = new T();
 
-            Command = (type == eXmlCommandRequestType.BasicCommand) ?
+            Command = (type == eXmlCommandRequestType.Get) ?
                 Resources.XmlCommandType_Basic :
                 Resources.XmlCommandType_Setting;
         }

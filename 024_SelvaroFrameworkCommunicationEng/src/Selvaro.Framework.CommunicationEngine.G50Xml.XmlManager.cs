@@ -69,7 +69,7 @@ namespace Selvaro.Framework.CommunicationEngine.G50Xml
             try
             {
                 // パラメーターの通信経路によって、通信部分を生成
-                if (param.G50Connect == G50ConnectMode.MailServer)
+                if (param.G50Connect == G50ConnectMode.XmlByMail)
                 {
                     // Mail mode needs both the SMTP sending settings and the POP receiving
                     // settings.
@@ -87,7 +87,7 @@ namespace Selvaro.Framework.CommunicationEngine.G50Xml
                     };
 
                     // XMLCommマネージャ生成
-                    xmlCommManager = CommunicationEngineKernel.CreateCommunicationManager(XmlCommType.Mail,param_Mail);
+                    xmlCommManager = CommunicationEngineKernel.CreateCommunicationManager(XmlCommType.XmlMailFactory,param_Mail);
                 }
                 else
                 {
@@ -99,7 +99,7 @@ namespace Selvaro.Framework.CommunicationEngine.G50Xml
                     };
 
                     // XMLCommマネージャ生成
-                    xmlCommManager = CommunicationEngineKernel.CreateCommunicationManager(XmlCommType.HTTP, param_HTTP);
+                    xmlCommManager = CommunicationEngineKernel.CreateCommunicationManager(XmlCommType.XmlHttpFactory, param_HTTP);
 
 
                 }

@@ -4,17 +4,6 @@ using System.Timers;
 
 using LogManager;
 using Selvaro.Framework.CommunicationEngine.G50Xml;
-using Selvaro.Framework.G50Xml;
-using Selvaro.Framework.G50Xml.Control;
-using Selvaro.Framework.G50Xml.Alarm;
-using Selvaro.Framework.G50Xml.Clock;
-using Selvaro.Framework.G50Xml.Mnet;
-using Selvaro.Framework.G50Xml.Loader;
-using Selvaro.Framework.G50Xml.SystemData;
-
-using Selvaro.Framework.G50Xml.IncidentReport;
-using Selvaro.Framework.G50Xml.IO;
-using Selvaro.Framework.G50Xml.ControlGroup;
 
 namespace Selvaro.Framework.CommunicationEngine.G50Xml
 {

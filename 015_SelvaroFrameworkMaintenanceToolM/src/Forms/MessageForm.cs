@@ -7,21 +7,8 @@ using System.Windows.Forms;
 
 using Microsoft.VisualBasic;
 
-using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.MainProcess;
-using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.FormProcess;
-using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.HardwareFrm;
-using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.HardwareSupportedlib;
 using System.IO.Ports;
-using Selvaro.Framework.MaintenanceTool.UnitGroupInfo;
-using C1.Win.C1Command;
-using C1.Win.C1List;
-using Selvaro.Framework.Common.LogManager;
-using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Popup;
 using Microsoft.VisualBasic.Devices;
-using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Model;
-using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Enum;
-using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Factory;
-using MsCommonFactory;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms
 {
@@ -135,6 +122,14 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms
         }
 
         /// <summary>
+        /// Builds the text of a message code with its arguments, without showing it.
+        /// </summary>
+        public static string CreateMessageText(MessageCode code, params object[] args)
+        {
+            return string.Format(Resource.GetString(System.Enum.GetName(typeof(MessageCode), code)), args);
+        }
+
+        /// <summary>
         /// メッセージ区分毎に強制的に設定するメッセージタイプのモデルリストの作成
         /// </summary>
         private static void CreateForceSettingMessageTypeDictionary()
@@ -146,7 +141,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms
             // the life of the process, even if the language mode changes afterwards.
             ForceSettingMessageTypeDictionary = new Dictionary<MessageCode, ForceSettingMessageTypeModel>();
             // 英語モードか否かをチェック
-            bool isEnglish = FunctionBehavior.IsEnglish;
+            bool isEnglish = MainProcess.FunctionBehavior.IsEnglish;
 
             // エラー
             ForceSettingMessageTypeDictionary.Add(MessageCode.E01504, new ForceSettingMessageTypeModel { Icon = MessageBoxIcon.None, Button = MessageBoxButtons.OK });
@@ -215,32 +210,31 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms
         {
             // リソースキー取得
             var codeName = System.Enum.GetName(typeof(MessageCode), code);
-            // The category is the first character of the code name, compared with MessageType
-            // member names through nameof. A character that matches no branch keeps icon None and
-            // button OK.
+            // The category is the first character of the code name, compared with the category
+            // letters above. A character that matches no branch keeps icon None and button OK.
             var typeKey = codeName.Substring(0, 1);
 
             // ボタン取得
-            button = (typeKey == nameof(MessageType.Question)) ? MessageBoxButtons.YesNo : MessageBoxButtons.OK;
+            button = (typeKey == QUESTION) ? MessageBoxButtons.YesNo : MessageBoxButtons.OK;
 
             // アイコン取得
             icon = MessageBoxIcon.None;
 
-            // Error and Comparison share the Hand icon, so the two categories look the same to the
+            // Error and common codes share the Hand icon, so the two categories look the same to the
             // user.
-            if (typeKey == nameof(MessageType.Error) || typeKey == nameof(MessageType.Comparison))
+            if (typeKey == ERROR || typeKey == COMMON)
             {
                 icon = MessageBoxIcon.Hand;
             }
-            else if (typeKey == nameof(MessageType.Warning))
+            else if (typeKey == WARNING)
             {
                 icon = MessageBoxIcon.Exclamation;
             }
-            else if (typeKey == nameof(MessageType.Infomation))
+            else if (typeKey == INFOMATION)
             {
                 icon = MessageBoxIcon.Asterisk;
             }
-            else if (typeKey == nameof(MessageType.Question))
+            else if (typeKey == QUESTION)
             {
                 icon = MessageBoxIcon.Question;
             }
@@ -364,6 +358,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms
             #region エラー
 
             E00101,
+            E00123,
+            E00127,
             E00201,
             E00202,
             E00203,
@@ -497,6 +493,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms
             E02819,
             E02820,
             E02821,
+            E02832,
+            E02834,
             E02901,
             E02902,
             E02903,
@@ -522,6 +520,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms
 
             #region 情報
 
+            I00152,
+            I00153,
             I00201,
             I00202,
             I00203,

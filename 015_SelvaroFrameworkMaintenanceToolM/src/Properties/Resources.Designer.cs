@@ -15,6 +15,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties {
         private static global::System.Resources.ResourceManager resourceMan;
         
         private static global::System.Globalization.CultureInfo resourceCulture;
+
+        private static global::System.Globalization.CultureInfo ink => resourceCulture;
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal Resources() {

@@ -537,7 +537,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunSupport
                 this.finalizeForm.SetMessage(Properties.Resources.TestRunSupport_Stop);
                 this.finalizeForm.SetSubMessage(Properties.Resources.TestRunSupport_Stop_Sub);
                 finalizeForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
-                this.finalizeForm.SetProgressBarStyle(monMain.MonForm as Form);
+                this.finalizeForm.SetOwner(monMain.MonForm as Form);
                 // While MonMain_PreUpdate already holds the monitor paused, no second pause is
                 // requested; that handler completes the stop itself.
                 if (!this.isPausing)

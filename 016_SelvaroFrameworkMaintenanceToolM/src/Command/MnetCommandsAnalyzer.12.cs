@@ -1,8 +1,4 @@
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.OptionalConfiguration;
-using Selvaro.Framework.CommunicationEngine.Mnet.MNHttpBody;
-using Selvaro.Framework.CommunicationEngine.Mnet.MNOverHttpResult;
-using Selvaro.Framework.CommunicationEngine.Mnet.MNOverHttpResult.DriveMonitorBlockResult;
-using Selvaro.Framework.CommunicationEngine.Mnet.MNOverHttpResult.DriveMonitorResult;
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -1,4 +1,3 @@
-using Selvaro.Framework.CommunicationEngine.DriverControl.Mnet;
 using Selvaro.Framework.CommunicationEngine.Mnet;
 using System;
 using System.Collections.Generic;
@@ -6,11 +5,8 @@ using System.Globalization;
 using System.Text;
 using Microsoft.VisualBasic;
 
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Library;
 using System.Linq;
 using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command.MnetCommandsAnalyzer;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Function.SystemErrors;
-using Mnet;
 
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
 {

@@ -1,28 +1,16 @@
 using System.Reflection.Emit;
 using Selvaro.Framework.CommunicationEngine.Mnet;
-using Selvaro.Framework.DatabaseManager.Access;
-using Selvaro.Framework.LogManager;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command.TypeDefine;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHC.AHCRemoteIOSettingTable;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHCFX.FXDisplayFormatTable;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHCFX.FXIODataTable;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.CommunicationContactList;
 using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHCFX.FXIODataTable.Model;
 using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command.MnetCommands;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.MultiLanguage;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.SetMonitorData;
-using Selvaro.Framework.Mnet.MnetXml;
-using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.OPMParam.OperatorSetting.OPMParamOperatorSettingUpdateSetting;
 using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command.MnetCommandsAnalyzer.UnitIdInfoResFunc;
 using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command.MnetCommandsAnalyzer.UnitIdInfoWriteResFunc;
 using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command.MnetCommandsAnalyzer.UnitIdSettingMessageItems;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHCFX.FXFunctionTable;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Common;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Resources;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Instruction;
-using Selvaro.Framework.MaintenanceTool.MtNetCommon;
 using System.Windows;
-using Selvaro.Framework.Mnet.MnetCommon;
 
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
 {

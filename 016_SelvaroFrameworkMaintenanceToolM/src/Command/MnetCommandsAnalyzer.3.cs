@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using Selvaro.Framework.CommunicationEngine;
 using Selvaro.Framework.CommunicationEngine.Mnet;
-using Selvaro.Framework.GlobalDef;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Idu;
 
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
 {

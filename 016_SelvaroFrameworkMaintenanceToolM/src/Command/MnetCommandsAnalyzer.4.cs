@@ -2,7 +2,6 @@ using Selvaro.Framework.CommunicationEngine.Mnet;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHC;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHCFX;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Common;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.IndoorUnitData;
 using Microsoft.VisualBasic;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using MainteToolNetCommon;
 
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
 {

@@ -1,5 +1,4 @@
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHC.AHCStatusMonitor;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.MCError;
 using System;
 using System.Collections.Generic;
 using Microsoft.VisualBasic;

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using UnitInformation.AHC.SensorError;
-using UnitInformation.AHC;
-using UnitInformation.AHC.Sensor;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHC.AHCStatusMonitor;
 using Microsoft.VisualBasic;
 using Selvaro.Framework.CommunicationEngine.Mnet;

@@ -1,10 +1,6 @@
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command.Monitoring;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Common.Constant;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Monitor;
 using System.Collections.Generic;
 using System.Linq;
-using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command.Monitoring.DUOperationStatusMonFunc;
 using MnetStrings = Selvaro.Framework.CommunicationEngine.Mnet.yu;
 
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command {

@@ -1,7 +1,4 @@
 using Selvaro.Framework.CommunicationEngine;
-using Selvaro.Framework.CommunicationEngine.Core;
-using Selvaro.Framework.CommunicationEngine.kernel;
-using Selvaro.Framework.CommunicationEngine.Manager;
 using Selvaro.Framework.CommunicationEngine.Mnet;
 using Microsoft.VisualBasic;
 using System;

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Text;
 using Selvaro.Framework.CommunicationEngine.Mnet;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.OptionalConfiguration.OcForcedOperation;
 
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
 {

@@ -1,4 +1,3 @@
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Util;
 
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
 {

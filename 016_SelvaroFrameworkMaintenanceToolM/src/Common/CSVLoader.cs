@@ -211,7 +211,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Common
             return Regex.Replace(unitKey, @"([\\\+\*\?\[\^\]\$\(\)\{\}\!\=\>\<\|\:])", @"\$1");
         }
 
-        public static string GetUnitKey(Selvaro.Framework.MaintenanceTool.MtNetLibrary.Common.UnitAttribute targetUnit)
+        public static string GetUnitKey(Selvaro.Framework.MaintenanceTool.MtNetLibrary.UnitAttribute targetUnit)
         {
             // Only the low four bits of the factory code and spec are kept and printed in decimal:
             // 0x2C gives 12.

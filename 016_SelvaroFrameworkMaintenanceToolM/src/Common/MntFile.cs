@@ -138,7 +138,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Common
         {
             // Folders are flattened and existing files overwritten, so when two entries share a
             // file name only the last one extracted remains.
-            using (ZipFile z = ZipFile.Read(fileName, Encoding.GetEncoding(yu.dso())))
+            using (ZipFile z = ZipFile.Read(fileName, new ReadOptions { Encoding = Encoding.GetEncoding(yu.dso()) }))
             {
                 z.Password = yu.fex();
                 z.ExtractExistingFile = ExtractExistingFileAction.OverwriteSilently;

@@ -3,10 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using Mnet = MainteToolNetLibrary;
 using System.IO;
-using OperationMonitorLibrary;
-using MuMonitorClass;
 
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Log
 {

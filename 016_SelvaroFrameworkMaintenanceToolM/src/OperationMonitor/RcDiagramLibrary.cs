@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using CommunicationEngineKernel.ProtocolFlow;
-using MtCommonMethod;
 using Selvaro;
 using RefrigerantCircuitDiagramLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Edition.FunctionManager.Behavior;

@@ -8,7 +8,6 @@ using Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor;
 using System.Windows;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Common;
 using RefrigerantCircuitDiagramLibrary;
-using RefrigerantCircuitDiagramLibrary.Components;
 using System.Timers;
 using System.Windows.Threading;
 

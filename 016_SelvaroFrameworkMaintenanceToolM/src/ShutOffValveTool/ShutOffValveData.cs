@@ -1,9 +1,6 @@
-using Mnet;
 using Selvaro.Framework.CommunicationEngine.Mnet;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Common;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.CommandSender;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.DBManage;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Properties;
 using System;
 using System.Collections.Generic;

@@ -32,7 +32,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.TestRunSupport
 
             // The settings file is located under MntCommon.ApplicationPath, not the current
             // working directory.
-            m_iniManager = new IniFileAccessManager(Path.Combine(MntCommon.ApplicationPath, yu.fhf()));
+            m_iniManager = new IniFileAccessManager(Path.Combine(MntCommon.ApplicationPath, (string)yu.fhf()));
         }
 
         /// <summary>TEM_OP2を取得します。</summary>

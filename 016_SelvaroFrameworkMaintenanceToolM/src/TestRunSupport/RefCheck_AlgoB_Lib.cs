@@ -1,11 +1,7 @@
-using LogManager;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.LinearInterpolation;
-using StorageServer.OpeData;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using TestRunGraphData;
-using TestRunSupportLib;
 
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.TestRunSupport
 {

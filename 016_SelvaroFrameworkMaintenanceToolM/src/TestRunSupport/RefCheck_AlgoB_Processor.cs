@@ -1,16 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.CommandSender;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.LinearInterpolation;
 using System.Windows;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.ComponentTestRun;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.MonitorDisplays.MainteDataFilterSelectForm;
 
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.UnitOperationState;
-using MtNetRefcheckCommon;
 
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.TestRunSupport {
     /// <summary>

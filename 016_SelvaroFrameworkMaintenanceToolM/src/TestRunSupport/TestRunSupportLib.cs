@@ -7,11 +7,8 @@ using System.Text;
 using Selvaro.Framework.CommunicationEngine.Mnet;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Common;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.CommandSender;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.LinearInterpolation;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.LogOutput;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.RecordAccess;
 
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.TestRunSupport
 {

@@ -48,10 +48,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.BatchAcquisition.
 
             //ダウンロード中のウィンドウのセットアップ
             var waitform = new WaitMonitorForm(true);
-            waitform.Title = Resources.BatchAcquisition_WaitMonitorForm_Caption_DownLoad;
-            waitform.Label1 = Resources.BatchAcquisition_WaitMonitorForm_Caption_DownLoad_Label1;
-            waitform.Label2 = MessageManager.GetMessage(MessageManager.MessageCode.M01613);
-            waitform.SetPgStyle(ProgressBarStyle.Continuous);
+            waitform.SetTitle(Resources.BatchAcquisition_WaitMonitorForm_Caption_DownLoad);
+            waitform.SetMessage(Resources.BatchAcquisition_WaitMonitorForm_Caption_DownLoad_Label1);
+            waitform.SetSubMessage(MessageManager.GetMessage(MessageManager.MessageCode.M01613));
+            waitform.SetProgressBarStyle(ProgressBarStyle.Continuous);
             // The handler blocks until the worker has stopped; see Cancel.
             waitform.OnNotifyUserCanceled += (sender, e) =>
                 {
@@ -62,7 +62,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.BatchAcquisition.
             asyncDL.ProgressChanged += (sender, e) =>
                    {
                         //ゲージの更新
-                       waitform.Gage = e.ProgressPercentage;
+                       waitform.SetProgress(e.ProgressPercentage);
                    };
             asyncDL.Completed += (sender, e) =>
                    {

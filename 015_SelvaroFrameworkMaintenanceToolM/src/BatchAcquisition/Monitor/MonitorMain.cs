@@ -79,8 +79,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.BatchAcquisition.
                 // to this UI thread and is handled only once ShowDialog pumps messages, so the
                 // Close call cannot arrive before the dialog is up.
                 worker.RunWorkerAsync(targetAddress);
-                this.m_cls_WaitMonitorForm.inf(ProgressBarStyle.Marquee);
-                this.m_cls_WaitMonitorForm.O(Resources.BatchAcquisition_WaitMonitorForm_Caption_IndividualMonitor);
+                this.m_cls_WaitMonitorForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
+                this.m_cls_WaitMonitorForm.SetTitle(Resources.BatchAcquisition_WaitMonitorForm_Caption_IndividualMonitor);
                 // This blocks until CheckUnitWorkerRunWorkerCompleted closes the dialog.
                 this.m_cls_WaitMonitorForm.ShowDialog();
 

@@ -106,7 +106,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DOASInterlockSettingControl));
 			this.radioButton01 = new System.Windows.Forms.RadioButton();
 			this.radioButton02 = new System.Windows.Forms.RadioButton();
-			this.gradientLabel1 = new MaintenanceTool.MaintenanceToolNet.Common.GradientLabel();
+			this.gradientLabel1 = new MaintenanceTool.MaintenanceToolNet.GradientLabel();
 			this.SuspendLayout();
 			this.ledImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ledImageList.ImageStream")));
 			this.ledImageList.Images.SetKeyName(0, "ledBlue.gif");

@@ -138,7 +138,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
         private void initializeComponent()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(DOASLevLevelSettingControl));
-            this.gradientLabel01 = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOperation.GradientLabel();
+            this.gradientLabel01 = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.GradientLabel();
             this.upDownDOAS_LevLevel = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperation.LevUpDown();
             ((System.ComponentModel.ISupportInitialize)(this.upDownDOAS_LevLevel)).BeginInit();
             this.SuspendLayout();

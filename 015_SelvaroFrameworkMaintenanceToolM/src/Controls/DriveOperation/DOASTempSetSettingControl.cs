@@ -347,9 +347,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
             ComponentResourceManager resources = new ComponentResourceManager(typeof(DOASTempSetSettingControl));
             this.upDownSupplyAir = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperation.TempUpDown();
             this.upDownColdCoilSL = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperation.TempUpDown();
-            this.gradientLabelTemp01 = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOperation.GradientLabel();
-            this.gradientLabelTempColdCoil = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOperation.GradientLabel();
-            this.gradientLabelTempSupplyAir = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOperation.GradientLabel();
+            this.gradientLabelTemp01 = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.GradientLabel();
+            this.gradientLabelTempColdCoil = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.GradientLabel();
+            this.gradientLabelTempSupplyAir = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.GradientLabel();
             ((System.ComponentModel.ISupportInitialize)(this.upDownSupplyAir)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.upDownColdCoilSL)).BeginInit();
             this.SuspendLayout();

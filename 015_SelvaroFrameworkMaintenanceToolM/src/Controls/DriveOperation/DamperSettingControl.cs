@@ -197,7 +197,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
 		private void InitializeComponent()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DamperSettingControl));
-			this.gradientLabel = new MaintenanceTool.MaintenanceToolNet.Common.GradientLabel();
+			this.gradientLabel = new MaintenanceTool.MaintenanceToolNet.GradientLabel();
 			this.radioButton01 = new System.Windows.Forms.RadioButton();
 			this.radioButton02 = new System.Windows.Forms.RadioButton();
 			this.radioButton03 = new System.Windows.Forms.RadioButton();

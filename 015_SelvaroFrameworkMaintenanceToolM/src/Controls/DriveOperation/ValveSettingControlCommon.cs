@@ -25,7 +25,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
             {
                 waitForm.SetMessage(Properties.Resources.SettingFunctionICForm_MsgWaitForSetting);
             }
-            waitForm.SetProgressBar(ProgressBarStyle.Marquee);
+            waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
 
             BackgroundWorker worker = new BackgroundWorker();
             // sendFunc runs on a pool thread, so it must not touch controls. An exception from it

@@ -85,9 +85,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.AHC
         {
             List<global::PrintGridForm.PrintModel> list = new List<global::PrintGridForm.PrintModel>();
             List<global::PrintGridForm.PrintModel.ItemModel> list2 = new List<global::PrintGridForm.PrintModel.ItemModel>();
-            list2.Add(new global::PrintGridForm.PrintModel.ItemModel(colRemoteIONo.HeaderText, isAdjustCenter: true));
-            list2.Add(new global::PrintGridForm.PrintModel.ItemModel(colRemoteName.HeaderText, isAdjustCenter: true));
-            list2.Add(new global::PrintGridForm.PrintModel.ItemModel(colAHCIONo.HeaderText, isAdjustCenter: true));
+            list2.Add(new global::PrintGridForm.PrintModel.ItemModel(colRemoteIONo.HeaderText, isPrint: true));
+            list2.Add(new global::PrintGridForm.PrintModel.ItemModel(colRemoteName.HeaderText, isPrint: true));
+            list2.Add(new global::PrintGridForm.PrintModel.ItemModel(colAHCIONo.HeaderText, isPrint: true));
             list.Add(new global::PrintGridForm.PrintModel
             {
                 Color = global::PrintGridForm.PrintModel.ColorSetting.Title,
@@ -96,9 +96,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.AHC
             foreach (DataGridViewRow row in dgvRemoteIOStatus.Rows)
             {
                 list2 = new List<global::PrintGridForm.PrintModel.ItemModel>();
-                list2.Add(new global::PrintGridForm.PrintModel.ItemModel(row.Cells[0].Value.ToString(), isAdjustCenter: true));
-                list2.Add(new global::PrintGridForm.PrintModel.ItemModel(row.Cells[1].Value.ToString(), isAdjustCenter: true));
-                list2.Add(new global::PrintGridForm.PrintModel.ItemModel(row.Cells[2].Value.ToString(), isAdjustCenter: true));
+                list2.Add(new global::PrintGridForm.PrintModel.ItemModel(row.Cells[0].Value.ToString(), isPrint: true));
+                list2.Add(new global::PrintGridForm.PrintModel.ItemModel(row.Cells[1].Value.ToString(), isPrint: true));
+                list2.Add(new global::PrintGridForm.PrintModel.ItemModel(row.Cells[2].Value.ToString(), isPrint: true));
                 list.Add(new global::PrintGridForm.PrintModel
                 {
                     Color = global::PrintGridForm.PrintModel.ColorSetting.Default,
@@ -138,7 +138,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.AHC
 
         private void btnPrint_Click(object sender, EventArgs e)
         {
-            global::PrintGridForm.ShowPrintGrid(GetPrintGridData(), Text, 0);
+            global::PrintGridForm.ShowPrintGrid(GetPrintGridData(), Text);
         }
 
         protected override void Dispose(bool disposing)

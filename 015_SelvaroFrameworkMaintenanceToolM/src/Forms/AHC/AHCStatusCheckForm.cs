@@ -183,8 +183,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.AHC
 
 			//待機中の画面を表示する
 			WaitMonitor = new WaitMonitorForm(true);
-			WaitMonitor.Message = Resources.WaitMonitorForm_Message_Monitoring;
-			WaitMonitor.AppearanceStyle = ProgressBarStyle.Marquee;
+			WaitMonitor.SetMessage(Resources.WaitMonitorForm_Message_Monitoring);
+			WaitMonitor.SetProgressBarStyle(ProgressBarStyle.Marquee);
 			// This blocks until RunWorkerCompleted sets the dialog's DialogResult to OK or the
 			// user cancels. The worker was started first, so it may finish while the dialog is
 			// opening.

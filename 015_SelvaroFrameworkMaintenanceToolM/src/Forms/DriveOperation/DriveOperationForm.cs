@@ -844,8 +844,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
             bgwSend.RunWorkerAsync(param);
 
             _waitForm = new WaitMonitorForm(false);
-            _waitForm.ChangeLabel(MessageManager.GetMessage(MessageManager.MessageCode.M00608));
-            _waitForm.SetPregressDescrition(System.Windows.Forms.ProgressBarStyle.Marquee);
+            _waitForm.SetMessage(MessageManager.GetMessage(MessageManager.MessageCode.M00608));
+            _waitForm.SetProgressBarStyle(System.Windows.Forms.ProgressBarStyle.Marquee);
             // Blocks until bgwSend_RunWorkerCompleted closes the wait form. As with the search,
             // _waitForm has to exist before the message loop runs the worker's handlers.
             _waitForm.ShowDialog();
@@ -874,7 +874,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
 
         private void bgwSend_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
-            this._waitForm.UpdateState(string.Format("{0} {1}", MessageManager.GetMessage(MessageManager.MessageCode.M00606), (int)e.UserState));
+            this._waitForm.SetSubMessage(string.Format("{0} {1}", MessageManager.GetMessage(MessageManager.MessageCode.M00606), (int)e.UserState));
         }
 
         private void bgwSend_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -986,8 +986,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
                     bgwSearch.RunWorkerAsync(searchUnitParam);
 
                     _waitForm = new WaitMonitorForm(false);
-                    _waitForm.ChangeLabel(MessageManager.GetMessage(MessageManager.MessageCode.M00607));
-                    _waitForm.SetPregressDescrition(System.Windows.Forms.ProgressBarStyle.Marquee);
+                    _waitForm.SetMessage(MessageManager.GetMessage(MessageManager.MessageCode.M00607));
+                    _waitForm.SetProgressBarStyle(System.Windows.Forms.ProgressBarStyle.Marquee);
                     // The wait form is modal and only bgwSearch_RunWorkerCompleted closes it, so
                     // this call returns after the search has finished and unitList holds every
                     // match. _waitForm must be assigned before messages are pumped, because the
@@ -1097,7 +1097,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
 
         private void bgwSearch_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
-            this._waitForm.UpdateState(string.Format("{0} {1}", MessageManager.GetMessage(MessageManager.MessageCode.M00606), (int)e.UserState));
+            this._waitForm.SetSubMessage(string.Format("{0} {1}", MessageManager.GetMessage(MessageManager.MessageCode.M00606), (int)e.UserState));
         }
 
         private void bgwSearch_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)

@@ -664,7 +664,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
                 };
 
                 waitForm.SetMessage(message);
-                waitForm.SetProgressBar(System.Windows.Forms.ProgressBarStyle.Marquee);
+                waitForm.SetProgressBarStyle(System.Windows.Forms.ProgressBarStyle.Marquee);
 
                 // KV9申請 - ダイアログOwner修正
                 waitForm.ShowDialog(this.owner);

@@ -342,7 +342,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
             if (e.ProgressPercentage >= 0)
             {
                 _WaitForm.SetProgressBarStyle(ProgressBarStyle.Continuous);
-                _WaitForm.SetPerformStepProgressBar(e.ProgressPercentage);
+                _WaitForm.SetProgress(e.ProgressPercentage);
             }
             else
             {
@@ -660,10 +660,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
             // 背景表示
             _WaitForm = new WaitMonitorForm(true);
             _WaitForm.OnNotifyUserCanceled += _waitForm_OnNotifyUserCanceled;
-            _WaitForm.SetFormName(MessageManager.FormNameConstants.RCInHandOperationProhibitionForm);
-            _WaitForm.SetDisplayMessage(MessageManager.GetMessage(MessageManager.MessageCode.M01603));
-            _WaitForm.SetUnitInformation("");
-            _WaitForm.SetProcessMessage(MessageManager.GetMessage(MessageManager.MessageCode.M01613));
+            _WaitForm.SetTitle(MessageManager.FormNameConstants.RCInHandOperationProhibitionForm);
+            _WaitForm.SetMessage(MessageManager.GetMessage(MessageManager.MessageCode.M01603));
+            _WaitForm.SetSubMessage("");
+            _WaitForm.SetSubMessage(MessageManager.GetMessage(MessageManager.MessageCode.M01613));
             _WaitForm.SetProgressBarStyle(ProgressBarStyle.Continuous);
             // This blocks until RunWorkerCompleted closes the form.
             _WaitForm.ShowDialog(this);
@@ -709,10 +709,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
             // 背景表示
             _WaitForm = new WaitMonitorForm(true);
             _WaitForm.OnNotifyUserCanceled += _waitForm_OnNotifyUserCanceled;
-            _WaitForm.SetFormName(MessageManager.FormNameConstants.RCInHandOperationProhibitionForm);
-            _WaitForm.SetDisplayMessage(MessageManager.GetMessage(MessageManager.MessageCode.M01604));
-            _WaitForm.SetUnitInformation("");
-            _WaitForm.SetProcessMessage(MessageManager.GetMessage(MessageManager.MessageCode.M01613));
+            _WaitForm.SetTitle(MessageManager.FormNameConstants.RCInHandOperationProhibitionForm);
+            _WaitForm.SetMessage(MessageManager.GetMessage(MessageManager.MessageCode.M01604));
+            _WaitForm.SetSubMessage("");
+            _WaitForm.SetSubMessage(MessageManager.GetMessage(MessageManager.MessageCode.M01613));
             _WaitForm.SetProgressBarStyle(ProgressBarStyle.Continuous);
             _WaitForm.ShowDialog(this);
         }
@@ -732,10 +732,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
             // 背景表示
             _WaitForm = new WaitMonitorForm(true);
             _WaitForm.OnNotifyUserCanceled += _waitForm_OnNotifyUserCanceled;
-            _WaitForm.SetFormName(MessageManager.FormNameConstants.RCInHandOperationProhibitionForm);
-            _WaitForm.SetDisplayMessage(MessageManager.GetMessage(MessageManager.MessageCode.M01605));
-            _WaitForm.SetUnitInformation("");
-            _WaitForm.SetProcessMessage(MessageManager.GetMessage(MessageManager.MessageCode.M01613));
+            _WaitForm.SetTitle(MessageManager.FormNameConstants.RCInHandOperationProhibitionForm);
+            _WaitForm.SetMessage(MessageManager.GetMessage(MessageManager.MessageCode.M01605));
+            _WaitForm.SetSubMessage("");
+            _WaitForm.SetSubMessage(MessageManager.GetMessage(MessageManager.MessageCode.M01613));
             _WaitForm.SetProgressBarStyle(ProgressBarStyle.Continuous);
             _WaitForm.ShowDialog(this);
         }

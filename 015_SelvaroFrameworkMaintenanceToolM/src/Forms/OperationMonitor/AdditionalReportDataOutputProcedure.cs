@@ -52,7 +52,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
                 1,
                 ocInfosArray.Count());
 
-            this.waitMonitorForm.SetInfoText(infoText);
+            this.waitMonitorForm.SetMessage(infoText);
 
             var bgw = new BackgroundWorker();
             // The array is also an IList, so this calls the private overload on the worker thread
@@ -94,7 +94,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
                         var dspidx = ocInfos.IndexOf(oc);
                         this.waitMonitorForm.Invoke(new MethodInvoker(() =>
                         {
-                            this.waitMonitorForm.SetInfoText(string.Format("{0}\n{1} / {2}",
+                            this.waitMonitorForm.SetMessage(string.Format("{0}\n{1} / {2}",
                                 dspadr,
                                 dspidx + 1,
                                 ocInfos.Count()));

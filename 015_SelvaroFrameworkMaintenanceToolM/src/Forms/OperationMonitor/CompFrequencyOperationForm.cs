@@ -451,10 +451,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CompFrequencyOperationForm));
 			this.Button_Cancel = new System.Windows.Forms.Button();
-			this.Data_AddressName = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMonitor.GradientLabel();
-			this.Label_HeaderAdressDisp = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMonitor.GradientLabel();
-			this.Data_AddressNum = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMonitor.GradientLabel();
-			this.Label_HeaderAdress = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMonitor.GradientLabel();
+			this.Data_AddressName = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.GradientLabel();
+			this.Label_HeaderAdressDisp = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.GradientLabel();
+			this.Data_AddressNum = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.GradientLabel();
+			this.Label_HeaderAdress = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.GradientLabel();
 			this.panel = new System.Windows.Forms.Panel();
 			this.setFrequencyValid = new System.Windows.Forms.RadioButton();
 			this.setFrequencyInvalid = new System.Windows.Forms.RadioButton();
@@ -464,8 +464,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			this.buttonFreDown2 = new System.Windows.Forms.Button();
 			this.buttonFreUp10 = new System.Windows.Forms.Button();
 			this.buttonFreUp2 = new System.Windows.Forms.Button();
-			this.fdataFrequency = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMonitor.GradientLabel();
-			this.labelFrequency = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMonitor.GradientLabel();
+			this.fdataFrequency = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.GradientLabel();
+			this.labelFrequency = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.GradientLabel();
 			this.Button_Send = new System.Windows.Forms.Button();
 			this.Button_Close = new System.Windows.Forms.Button();
 			this.panel.SuspendLayout();

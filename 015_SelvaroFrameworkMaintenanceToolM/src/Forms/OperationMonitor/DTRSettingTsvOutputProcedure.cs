@@ -135,7 +135,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 
             // 待機ビュー
             waitForm = new WaitMonitorForm(false);
-            waitForm.SetProgressStyle(ProgressBarStyle.Marquee);
+            waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
 
             // 対象台数取得
             int totalUnitCount = 0;
@@ -158,7 +158,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
                 isSettings ? "" : Resources.Message_WaitMonitoring
                 );
 
-            waitForm.SetStatus(waitMsg);
+            waitForm.SetMessage(waitMsg);
 
             var reportDataMaker = new BackgroundWorker();
             reportDataMaker.DoWork += (s, ea) =>
@@ -377,7 +377,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
                             );
                         waitForm.Invoke((MethodInvoker)delegate
                         {
-                            waitForm.SetStatus(waitMsg);
+                            waitForm.SetMessage(waitMsg);
                             waitForm.Refresh();
                         });
                         try

@@ -2938,7 +2938,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 					this.dataNothingAdrs = new List<int>();
 					this.waitErrorMonitorForm = new WaitMonitorForm(true);
 					this.waitErrorMonitorForm.SetProgressBarStyle(ProgressBarStyle.Continuous);
-					this.waitErrorMonitorForm.SetCaption(MessageManager.GetMessage(MessageManager.MessageCode.M00101, new object[0]));
+					this.waitErrorMonitorForm.SetTitle(MessageManager.GetMessage(MessageManager.MessageCode.M00101, new object[0]));
 					this.waitErrorMonitorForm.OnNotifyUserCanceled += delegate(object sender2, EventArgs tmp)
 					{
 						this.isCancel = true;

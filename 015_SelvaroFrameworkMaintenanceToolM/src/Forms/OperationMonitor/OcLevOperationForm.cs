@@ -179,7 +179,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
             BackgroundWorker AsyncProcess = new BackgroundWorker();
             AsyncProcess.DoWork += new DoWorkEventHandler(AsyncProcess_GetMonitorInfo);
             var waitForm = new WaitMonitorForm(false);
-            waitForm.SetProgressBarShow(ProgressBarStyle.Marquee);
+            waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
             object[] param = new object[3] { waitForm, new Dictionary<int, LevStatusModel>(), new Dictionary<int, OcLevMonitorResult>() };
             AsyncProcess.RunWorkerAsync(param);
             waitForm.ShowDialog(this);
@@ -283,8 +283,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
             BackgroundWorker AsyncProcess = new BackgroundWorker();
             AsyncProcess.DoWork += new DoWorkEventHandler(AsyncProcess_SetMonitorInfo);
             var waitForm = new WaitMonitorForm(false);
-            waitForm.SetFormMessage(Constants.UnitAttributeMsg.WriteStatusMes);
-            waitForm.SetProgressBarShow(ProgressBarStyle.Marquee);
+            waitForm.SetMessage(Constants.UnitAttributeMsg.WriteStatusMes);
+            waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
             object[] param = new object[2] { waitForm, new List<int>() };
             AsyncProcess.RunWorkerAsync(param);
             waitForm.ShowDialog(this);

@@ -750,10 +750,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OptionalCon
 
 		private void BackgroundSetting_ProgressChanged(object sender, ProgressChangedEventArgs e)
 		{
-			WaitMonitorForm.SetProgValue(e.ProgressPercentage);
+			WaitMonitorForm.SetProgress(e.ProgressPercentage);
 			if (e.UserState != null)
 			{
-				WaitMonitorForm.SetProgressMessage(MessageManager.GetMessage(MessageManager.MessageCode.M00906, string.Format(Resources.ICFunctionItemSettingForm_Address, (int)e.UserState)));
+				WaitMonitorForm.SetSubMessage(MessageManager.GetMessage(MessageManager.MessageCode.M00906, string.Format(Resources.ICFunctionItemSettingForm_Address, (int)e.UserState)));
 			}
 		}
 
@@ -1205,11 +1205,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OptionalCon
 			radioButtonDispAdvanced = new System.Windows.Forms.RadioButton();
 			radioButtonDispNormal = new System.Windows.Forms.RadioButton();
 			groupBoxSettingRange = new System.Windows.Forms.GroupBox();
-			gradientLabel1 = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.GradientLabel();
-			gradientLabel2 = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.GradientLabel();
+			gradientLabel1 = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.GradientLabel();
+			gradientLabel2 = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.GradientLabel();
 			buttonChangeAdr = new System.Windows.Forms.Button();
-			gradientLabel3 = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.GradientLabel();
-			gradientLabel5 = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.GradientLabel();
+			gradientLabel3 = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.GradientLabel();
+			gradientLabel5 = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.GradientLabel();
 			groupBoxFunctionInfo = new System.Windows.Forms.GroupBox();
 			textBoxFunctionValue_Adv = new System.Windows.Forms.TextBox();
 			textBoxFunctionNo_Adv = new System.Windows.Forms.TextBox();

@@ -494,11 +494,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OptionalCon
             this.WaitMonitorForm.SetMessage(message);
 
             // 進捗バースタイル設定
-            this.WaitMonitorForm.SetProgressStyle(System.Windows.Forms.ProgressBarStyle.Continuous);
+            this.WaitMonitorForm.SetProgressBarStyle(System.Windows.Forms.ProgressBarStyle.Continuous);
 
             // 提示メッセージ設定(備考欄)
             message = MessageManager.GetMessage(MessageManager.MessageCode.M00101, new object[0]);
-            this.WaitMonitorForm.SetNotifyMessage(message);
+            this.WaitMonitorForm.SetTitle(message);
 
             // BackgroundWorkerを起動
             this.Setting_BackgroundWorker.RunWorkerAsync(arg);
@@ -651,7 +651,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OptionalCon
             }
 
             // 機器情報タイトルメッセージ
-            this.WaitMonitorForm.SetInformationTitleLabel(MessageManager.GetMessage(MessageManager.MessageCode.M00906, new object[]
+            this.WaitMonitorForm.SetSubMessage(MessageManager.GetMessage(MessageManager.MessageCode.M00906, new object[]
             {
                 string.Format(Resources.Common_AddressFormat, (int)e.UserState)
             }));

@@ -189,7 +189,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OptionalCon
             this.comboBoxStatusReset.Enabled = this.comboBoxStatusReset.Visible = enable;
 
             this.WaitMonitorForm = new WaitMonitorForm( false );
-            this.WaitMonitorForm.SetupForm( ProgressBarStyle.Marquee );
+            this.WaitMonitorForm.SetProgressBarStyle( ProgressBarStyle.Marquee );
 
             // The worker is started before the modal wait screen is shown. Its completion is
             // delivered through the message loop that ShowDialog runs, so the Close call that ends

@@ -511,7 +511,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.ShutOffValv
 
             }));
 
-            waitForm.StartProgress(ProgressBarStyle.Marquee);
+            waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
             waitForm.ShowDialog(this);
 
             //結果表示
@@ -633,7 +633,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.ShutOffValv
             }));
 
             waitForm.SetMessage(Resources.Message_WaitForSetting);
-            waitForm.StartProgress(ProgressBarStyle.Marquee);
+            waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
             waitForm.ShowDialog(this);
 
             if (ngAdrList.Any())

@@ -153,7 +153,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.ShutOffValv
             vBackgroundWorker.RunWorkerAsync();// 非同期処理開始
 
             this.waitForm = new WaitMonitorForm(false);
-            this.waitForm.ComInf(ProgressBarStyle.Marquee);
+            this.waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
             // ShowDialog blocks until the completion handler closes the dialog. UpdateSvInfo
             // therefore always runs after the read has finished, on the UI thread.
             this.waitForm.ShowDialog();
@@ -561,7 +561,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.ShutOffValv
                 };
 
                 waitForm.SetMessage(Properties.Resources.WaitMonitorForm_Message_CsvExporting);
-                waitForm.ComInf(ProgressBarStyle.Marquee);
+                waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
                 waitForm.ShowDialog();
             }
             finally

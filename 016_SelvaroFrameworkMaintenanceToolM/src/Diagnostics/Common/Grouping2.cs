@@ -1,5 +1,3 @@
-using Selvaro.Framework.CommunicationEngine.Command;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.CommandSender;
 using System.Collections.Generic;
 using System.Linq;
 

@@ -1,4 +1,3 @@
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.CommandSender;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Diagnostics.Common;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.TestTool;
 using System;

@@ -14,7 +14,6 @@ using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperateMode;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.UnitInformation;
 
 namespace Selvaro.Framework.CommunicationEngine.Mnet
 {

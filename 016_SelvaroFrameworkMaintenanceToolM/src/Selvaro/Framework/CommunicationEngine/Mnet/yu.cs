@@ -1223,5 +1223,1063 @@ namespace Selvaro.Framework.CommunicationEngine.Mnet
       {
          return ((Encoding)dle).GetString((byte[])dld, 84378, 28);
       }
-   }
+         /// <summary>
+      /// The text table of this class. It holds no text: the accessors below read an empty span
+      /// of it, so they return empty text.
+      /// </summary>
+      private static object dld = new byte[0];
+      private static object dle = Encoding.UTF8;
+      internal static string dqt()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string dqv()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string drf()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string drz()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string dsa()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string dso()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string dta()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string dtc()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string dti()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string dty()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string duf()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string dug()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string duj()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string duk()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string dul()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string dun()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string duo()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string dvh()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string dvk()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string dxv()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string dxx()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string dxz()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string eqd()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string esj()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string esk()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string esp()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ess()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string eth()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string etm()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string eup()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string euw()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string evl()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string evp()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string evs()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string evt()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string evu()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string evv()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string evw()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string evx()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string evy()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string evz()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ewa()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ewb()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ewc()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ewd()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ewe()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ewf()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ewg()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ewh()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ewi()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ewj()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ewk()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ewl()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ewm()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ewn()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ewo()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ewq()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ewr()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ewy()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ewz()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string exa()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string exk()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ezd()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string fct()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string feo()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string fes()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string fet()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string feu()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string fev()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string few()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string fex()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string fey()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string fez()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ffa()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ffb()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ffc()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ffd()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ffe()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string fff()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ffg()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ffh()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ffi()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ffj()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ffk()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ffl()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ffm()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ffn()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ffo()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ffp()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ffq()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ffr()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ffs()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string fqq()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string frg()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ftf()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ftg()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string fth()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string fti()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ftj()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ftk()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ftl()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ftm()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ftn()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string fto()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ftp()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ftq()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ftr()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string fts()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ftt()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ftu()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ftv()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ftw()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ftx()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string fty()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ftz()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string fua()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string fub()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string fuc()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string fud()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string fvg()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string fvo()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string fvq()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gal()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gam()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gan()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gao()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gap()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gaq()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gar()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gat()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gau()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gav()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gaw()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gax()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gay()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gaz()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gba()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gbb()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gbc()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gbd()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gbe()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gdd()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string guh()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gui()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string guj()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string guk()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gul()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gum()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gun()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gyx()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gyy()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gyz()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gza()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gzb()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gzc()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gzd()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gze()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gzf()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gzg()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gzh()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gzi()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gzj()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gzk()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gzl()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gzm()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gzn()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gzo()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gzp()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gzq()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gzr()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gzs()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gzt()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gzu()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gzv()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gzw()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gzx()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gzy()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gzz()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string haa()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string hab()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string hac()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string had()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string hae()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string haf()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string hag()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string hah()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string hai()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string haj()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string hak()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string hal()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ham()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string han()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string hao()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string hap()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string haq()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string har()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string hcb()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string hcf()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string hjt()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string hlk()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string hll()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string hlm()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string hln()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string hlo()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string hlp()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string hpx()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string hpy()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string hpz()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string hqa()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string hqb()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string hqc()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string hqd()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string hqe()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string hqf()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string hqg()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string hqh()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string hqi()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string hqj()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string hqk()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string hql()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string hqm()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string hqn()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string hqo()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string hqp()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string hrf()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string hrt()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string hru()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string hrv()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ier()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ies()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string iet()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ieu()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string iev()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string iew()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string iex()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string iey()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string iez()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ifa()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ifb()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ifc()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ifd()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ife()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string iff()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ifg()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ifh()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ifi()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ifj()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ifk()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ifl()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ifm()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ifn()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ifo()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ifp()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string ifq()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string tca()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string tda()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string tdb()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string tgb()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gdb()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string dud()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string duc()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string due()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+      internal static string gcz()
+      {
+         return ((Encoding)dle).GetString((byte[])dld, 0, 0);
+      }
+}
 }
