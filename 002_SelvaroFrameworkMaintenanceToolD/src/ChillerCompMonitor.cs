@@ -39,7 +39,7 @@ namespace Selvaro.Framework.MaintenanceTool.Database
         }
 
         /// <summary>
-        /// Inserts each model as its own row and returns the sum of the ExecuteNonquery results, or
+        /// Inserts each model as its own row and returns the sum of the ExecuteNonQuery results, or
         /// -1 if any insert throws. An empty list inserts nothing and returns 0. A null list throws
         /// inside the try and so returns -1.
         /// </summary>
@@ -77,9 +77,9 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                                 .AppendLine(Selvaro.Framework.MaintenanceTool.MtNetLibrary.Constants.SQL_FIELDS_No5CompStartupCount)
                                 .AppendLine(Selvaro.Framework.MaintenanceTool.MtNetLibrary.Constants.SQL_FIELDS_MONITOR_DATE)
                                 .AppendLine(Selvaro.Framework.MaintenanceTool.MtNetLibrary.Constants.SQL_FIELDS_COMMENT)
-                                .AppendLine(Selvaro.Framework.MaintenanceTool.MtNetLibrary.Constants.SQL_VALUES_PARAMS_ALL);
+                                .AppendLine(Selvaro.Framework.MaintenanceTool.MtNetLibrary.Constants.SQL_VALUES_CHILLER_PARAMS_ALL);
 
-                            // Each name must match a placeholder in SQL_VALUES_PARAMS_ALL. Values
+                            // Each name must match a placeholder in SQL_VALUES_CHILLER_PARAMS_ALL. Values
                             // reach the database only as parameters, never in the SQL text.
                             DbParameter[] parameters = new DbParameter[] {
                         DBAccessManager.GetParameter(Selvaro.Framework.MaintenanceTool.MtNetLibrary.Constants.SQL_PARAM_REQUEST_ID, chillerCompModel.RequestID),
@@ -99,7 +99,7 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                         DBAccessManager.GetParameter(Selvaro.Framework.MaintenanceTool.MtNetLibrary.Constants.SQL_PARAM_COMMENT, chillerCompModel.Comment),
                     };
 
-                            createCount += DBAccessManager.ExecuteNonquery(builder.ToString(), parameters, con);
+                            createCount += DBAccessManager.ExecuteNonQuery(builder.ToString(), parameters, con);
                         });
                         // Complete is reached only after every row has been inserted. Returning
                         // inside the using blocks disposes the connection first, then the scope.
@@ -146,6 +146,7 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                         .AppendLine(Selvaro.Framework.MaintenanceTool.MtNetLibrary.Constants.SQL_FIELDS_No5CompStartupCount)
                         .AppendLine(Selvaro.Framework.MaintenanceTool.MtNetLibrary.Constants.SQL_FIELDS_MONITOR_DATE)
                         .AppendLine(Selvaro.Framework.MaintenanceTool.MtNetLibrary.Constants.SQL_FIELDS_COMMENT)
+                        .AppendLine(Selvaro.Framework.MaintenanceTool.MtNetLibrary.Constants.SQL_FROM_CHILLER_COMP_MONITOR)
                         .AppendLine(Selvaro.Framework.MaintenanceTool.MtNetLibrary.Constants.SQL_WHERE_REQUEST_ID);
 
                     DbParameter[] parameters = new DbParameter[] {
@@ -250,7 +251,7 @@ namespace Selvaro.Framework.MaintenanceTool.Database
         }
 
         /// <summary>
-        /// Deletes all rows for the request id inside one scope. Returns the ExecuteNonquery
+        /// Deletes all rows for the request id inside one scope. Returns the ExecuteNonQuery
         /// result, or -1 after logging a failure. A result of 0 is not treated as a failure.
         /// </summary>
         public int Delete(string requestID)
@@ -271,7 +272,7 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                             DBAccessManager.GetParameter(Selvaro.Framework.MaintenanceTool.MtNetLibrary.Constants.SQL_PARAM_REQUEST_ID, requestID),
                         };
 
-                        createCount += DBAccessManager.ExecuteNonquery(builder.ToString(), parameters, con);
+                        createCount += DBAccessManager.ExecuteNonQuery(builder.ToString(), parameters, con);
 
                         ts.Complete();
 
@@ -347,7 +348,7 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                     StringBuilder builder = new StringBuilder();
                     builder.Append(SqlResourceManager.GetString(Selvaro.Framework.MaintenanceTool.MtNetLibrary.Constants.SQL_CREATE_CHILLER_COMP_MONITOR));
                     DbParameter[] parameters = new DbParameter[] { };
-                    DBAccessManager.ExecuteNonquery(builder.ToString(), parameters, con);
+                    DBAccessManager.ExecuteNonQuery(builder.ToString(), parameters, con);
                 }
                 catch (Exception ex)
                 {

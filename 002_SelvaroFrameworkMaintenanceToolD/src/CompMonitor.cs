@@ -22,7 +22,7 @@ namespace Selvaro.Framework.MaintenanceTool.Database
         }
 
         /// <summary>
-        /// Inserts one row per model and returns the sum of the ExecuteNonquery results, or 0 for
+        /// Inserts one row per model and returns the sum of the ExecuteNonQuery results, or 0 for
         /// an empty list. If any insert throws, it logs and returns -1, and Complete is skipped so
         /// enlisted work rolls back.
         /// </summary>
@@ -58,7 +58,7 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                                 _DBAccessManager.GetParameter(Selvaro.Framework.MaintenanceTool.MtNetLibrary.Constants.SQL_PARAM_COMMENT, comModel.Comment),
                             };
 
-                            createCount += _DBAccessManager.ExecuteNonquery(builder.ToString(), parameters, con);
+                            createCount += _DBAccessManager.ExecuteNonQuery(builder.ToString(), parameters, con);
                         }
                         ts.Complete();
 
@@ -82,6 +82,7 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                 StringBuilder builder = new StringBuilder();
                 builder.AppendLine(Selvaro.Framework.MaintenanceTool.MtNetLibrary.Constants.SQL_SELECT_COMP_MONITOR)
             .AppendLine(Selvaro.Framework.MaintenanceTool.MtNetLibrary.Constants.SQL_FIELDS_REQUEST_ID_ALL)
+            .AppendLine(Selvaro.Framework.MaintenanceTool.MtNetLibrary.Constants.SQL_FROM_COMP_MONITOR)
             .AppendLine(Selvaro.Framework.MaintenanceTool.MtNetLibrary.Constants.SQL_WHERE_REQUEST_ID);
 
                 DbParameter[] parameters = new DbParameter[] {
@@ -159,7 +160,7 @@ namespace Selvaro.Framework.MaintenanceTool.Database
         }
 
         /// <summary>
-        /// Returns the ExecuteNonquery result for the delete, or -1 after logging. A result of 0 is
+        /// Returns the ExecuteNonQuery result for the delete, or -1 after logging. A result of 0 is
         /// not treated as a failure.
         /// </summary>
         public int Delete(string requestID)
@@ -180,7 +181,7 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                             _DBAccessManager.GetParameter(Selvaro.Framework.MaintenanceTool.MtNetLibrary.Constants.SQL_PARAM_REQUEST_ID, requestID),
                         };
 
-                        createCount += _DBAccessManager.ExecuteNonquery(builder.ToString(), parameters, con);
+                        createCount += _DBAccessManager.ExecuteNonQuery(builder.ToString(), parameters, con);
 
                         ts.Complete();
 

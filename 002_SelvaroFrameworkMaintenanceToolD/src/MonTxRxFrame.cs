@@ -244,9 +244,9 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                         {
                             if (returnXML == "")
                             {
-                                returnXML = MonitorInfo.GetXMLTag(dr);
+                                returnXML = MonitorInfo.GetTableCaption(dr);
                             }
-                            xmlBuf.Append(MonitorInfo.GetXMLTag(dr, false));
+                            xmlBuf.Append(MonitorInfo.GetDataString(dr));
                         }
                     }
                 }

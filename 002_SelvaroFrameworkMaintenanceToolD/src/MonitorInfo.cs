@@ -11,6 +11,7 @@ using System.Text.RegularExpressions;
 using System.Transactions;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Operational;
 using Microsoft.VisualBasic;
+using static Selvaro.Framework.MaintenanceTool.Database.MtDatabaseConstants;
 
 namespace Selvaro.Framework.MaintenanceTool.Database
 {
@@ -943,7 +944,7 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                         // Frame and master tables are keyed by unit key rather than by request ID.
                         // Rows for the package's lump-monitor units are replaced, and rows for
                         // other keys stay.
-                        monTxRxFrame.Delete(unitKeys, con);
+                        monTxRxFrame.DeleteFrameList(unitKeys, con);
                         ImportTableExec((string)MT_TABLE_MONTXRXFRAME_NAME, dataList[(string)MT_TABLE_MONTXRXFRAME_NAME], con);
                     }
 
@@ -1433,7 +1434,7 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                         {
                             exportList.Add((string)MT_TABLE_MONTXRXFRAMEINFO_NAME, monTxRxFrameStr);
                         }
-                        monTxRxFrameStr = monTxRxFrame.GetExportString(unitKeys, con);
+                        monTxRxFrameStr = monTxRxFrame.GetXMLFrame(unitKeys, con);
                         if (monTxRxFrameStr != "")
                         {
                             exportList.Add((string)MT_TABLE_MONTXRXFRAME_NAME, monTxRxFrameStr);
@@ -2003,7 +2004,7 @@ namespace Selvaro.Framework.MaintenanceTool.Database
 
                     if (isMonTable)
                     {
-                        monTxRxFrame.Delete(unitKeys, con);
+                        monTxRxFrame.DeleteFrameList(unitKeys, con);
                         monDspMaster.Delete(unitKeys, con);
                     }
                     if (isErrTable)
@@ -2807,7 +2808,7 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                     object[] objs = new object[reader.FieldCount];
                     reader.GetValues(objs);
                     _mainManager.ConvertNullToEmptyString(objs);
-                    ret.Add(new FieldTypeModel((int)objs[0], (string)objs[1], (int)objs[3] == 0, GetFieldType((string)objs[2])));
+                    ret.Add(new FieldTypeModel(Convert.ToInt32(objs[0]), (string)objs[1], Convert.ToInt32(objs[3]) == 0, GetFieldType((string)objs[2])));
                 }
             }
 

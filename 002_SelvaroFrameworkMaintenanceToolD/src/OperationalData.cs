@@ -577,7 +577,7 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                         txRxData.UnitAdrs = (byte)sa;
                         txRxData.HDCMOP = opCmd;
                         txRxData.XML = null;
-                        txRxData.TxOrRx = (short)CommonConst.TxOrRxClass.Tx;
+                        txRxData.TxOrRx = (byte)CommonConst.TxOrRxClass.Tx;
                         txRxData.Updated = System.DateTime.Now;
                         txRxData.Comment = null;
 

@@ -408,8 +408,8 @@ namespace Selvaro.Framework.MaintenanceTool.Database
 			}
 			// Both calls read one forward-only reader, so the second sees only what the first left
 			// unread. The results are concatenated in this order.
-			string item = MonitorInfo.GetMonitorCsv(source);
-			string item2 = MonitorInfo.GetMonitorCsv(source, false);
+			string item = MonitorInfo.GetTableCaption(source);
+			string item2 = MonitorInfo.GetDataString(source);
 			return item + item2;
 		}
 
@@ -421,6 +421,21 @@ namespace Selvaro.Framework.MaintenanceTool.Database
 				result = ExportSetupInfo(requestID, 0, cn);
 			}
 			return result;
+		}
+
+		/// <summary>
+		/// The request's unit rows as an export table. Unless id is 0 it is appended to the request
+		/// ID written in the rows.
+		/// </summary>
+		internal string GetExportString(string requestID, int id, DbConnection cn)
+		{
+			DbParameter[] values = new DbParameter[2]
+			{
+				dbMgr.CreateParam("@LK_REQUEST_ID", requestID),
+				dbMgr.CreateParam("@EXPORT_REQUEST_ID", requestID + ((id == 0) ? "" : id.ToString(MtDatabaseConstants.NUMBERFORMAT_NONE_PAD)))
+			};
+			using DbDataReader source = dbMgr.ExecuteReader(ResourcesSQL.GetCommandTextByName("SelectUnitInfoForExport"), values, cn);
+			return MonitorInfo.GetTableCaption(source) + MonitorInfo.GetDataString(source);
 		}
 	}
 }

@@ -43,9 +43,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         {
             InitializeComponent();
 
-            // MainProcess.hwa is read once here, so the CapacitySave instance keeps what it held
+            // MainProcess.mtNetLibrary is read once here, so the CapacitySave instance keeps what it held
             // when the dialog was opened.
-            this.save = new CapacitySave(MainProcess.hwa);
+            this.save = new CapacitySave(MainProcess.mtNetLibrary);
 
             this.adress = address;
 

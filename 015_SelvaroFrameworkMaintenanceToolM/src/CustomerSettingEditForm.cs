@@ -99,7 +99,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             }
 
             // G50ダイヤルアップ情報を取得
-            G50DialupSetting g50DialupSetting = new G50DialupSetting(MainProcess.hwa);
+            G50DialupSetting g50DialupSetting = new G50DialupSetting(MainProcess.mtNetLibrary);
 
             // ダイヤルアップ情報の一覧を作る
             cmbDialupEntryName.Items.Clear();

@@ -34,7 +34,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         {
             InitializeComponent();
             
-            dcInputOutputStatusMonitor = new DcInputOutputStatusMonitor(MainProcess.hwa);
+            dcInputOutputStatusMonitor = new DcInputOutputStatusMonitor(MainProcess.mtNetLibrary);
             targetAddress = address;
         }
 
@@ -49,7 +49,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             // Pads to three digits, e.g. 7 becomes "007".
             labelAddress.Text = targetAddress.ToString("D3");
-            labelAddressName.Text = MainProcess.hwa.UnitAttributeInfo[targetAddress].AttributeName;
+            labelAddressName.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[targetAddress].AttributeName;
 
 
             GetDcIoOperationStatus();
@@ -70,12 +70,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             {
                 // Only a unit with attribute code 138 and KisyuCode 244 is accepted; otherwise the
                 // previous address and grid stay as they were.
-                if (MainProcess.hwa.UnitAttributeInfo[newAddress].AttributeCode == 138 &&
-                    MainProcess.hwa.UnitAttributeInfo[newAddress].KisyuCode == 244)
+                if (MainProcess.mtNetLibrary.UnitAttributeInfo[newAddress].AttributeCode == 138 &&
+                    MainProcess.mtNetLibrary.UnitAttributeInfo[newAddress].KisyuCode == 244)
                 {
                     targetAddress = newAddress;
                     labelAddress.Text = targetAddress.ToString("D3");
-                    labelAddressName.Text = MainProcess.hwa.UnitAttributeInfo[targetAddress].AttributeName;
+                    labelAddressName.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[targetAddress].AttributeName;
                     GetDcIoOperationStatus();
                     OutputMonitorDate();
                 }
@@ -355,7 +355,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             builder.Append(Properties.Resources.MainForm_009);
             builder.Append(MainteApplication.CAPTION_KAN);
-            builder.Append(MainProcess.hwa.UnitAttributeInfo[targetAddress].AttributeName);
+            builder.Append(MainProcess.mtNetLibrary.UnitAttributeInfo[targetAddress].AttributeName);
             builder.AppendLine();
 
             builder.Append(Properties.Resources.MonitorDateString);

@@ -26,7 +26,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             InitializeComponent();
 
             dcTimeSettingAddr = addr;
-            dcTimeSetting = new DcTimeSetting(MainProcess.hwa);
+            dcTimeSetting = new DcTimeSetting(MainProcess.mtNetLibrary);
 
             dateTimePickerDcTime.Format = DateTimePickerFormat.Custom;
             // Replaces the designer's format string with the common date-time format.

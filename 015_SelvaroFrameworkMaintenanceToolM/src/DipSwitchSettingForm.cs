@@ -48,7 +48,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             address = addr;
             this.filenamePrefix = filenamePrefix;
 
-            dipSwitchSetting = new DipSwitchSetting(MainProcess.hwa);
+            dipSwitchSetting = new DipSwitchSetting(MainProcess.mtNetLibrary);
 
             // DispSetting and the CSV export look up exactly these five keys. Dropping or
             // renumbering one makes those lookups throw KeyNotFoundException.
@@ -332,7 +332,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 {
                     // The address is padded to three digits, so 5 becomes "005". The unit name
                     // comes from the shared attribute table indexed by the same address.
-                    csvWriter.WriteLine(new object[] { Resources.MainForm_008 + ":" + address.ToString("000"), Resources.MainForm_009 + ":" + MainProcess.hwa.UnitAttributeInfo[address].AttributeName });
+                    csvWriter.WriteLine(new object[] { Resources.MainForm_008 + ":" + address.ToString("000"), Resources.MainForm_009 + ":" + MainProcess.mtNetLibrary.UnitAttributeInfo[address].AttributeName });
                     csvWriter.WriteLine(new object[] { Resources.MonitorDateString, MainteAppliCommon.ToDateTimeString(this.dispWindowTime) });
                     csvWriter.WriteBlankLine();
                     // The header columns follow dictionary keys 1, 2, 3, 8 and 9. The data rows

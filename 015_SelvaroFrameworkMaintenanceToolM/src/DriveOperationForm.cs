@@ -78,7 +78,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
 
-            _driveOperation = new DriveOperation(MainProcess.ief);
+            _driveOperation = new DriveOperation(MainProcess.mtNetLibrary);
 
             _captionLow = Resources.DriveOperationForm_Fan_Caption_Low;
             _captionMid = Resources.DriveOperationForm_Fan_Caption_Mid;
@@ -2137,7 +2137,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     {
                         break;
                     }
-                    if (newAddr >= 0 && newAddr < MainProcess.ief.UnitAttributeInfo.Length)
+                    if (newAddr >= 0 && newAddr < MainProcess.mtNetLibrary.UnitAttributeInfo.Length)
                     {
                         unitIc = GetUnitInfoCoded(newAddr);
                         if (unitIc == null)
@@ -2841,7 +2841,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         /// </summary>
         private void helpToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            MainProcess.iew(this);
+            MainProcess.FitToScreen(this);
         }
 
         /// <summary>

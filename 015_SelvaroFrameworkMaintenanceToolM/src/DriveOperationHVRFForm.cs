@@ -12,7 +12,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
         public DriveOperationHVRFForm(int addr) {
             InitializeComponent();
             this.monAddr = addr;
-            inf = new DriveOperationHVRF(MainProcess.ief);
+            inf = new DriveOperationHVRF(MainProcess.mtNetLibrary);
 
             //機能に合わせたコンロト読み込み
             for (int i = 0; i < SvDataModel.SV_NUM; i++) {
@@ -266,12 +266,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
         private bool SetFormInfo(int addr) {
             // The bounds check must come before the index into UnitAttributeInfo. Only units with
             // attribute code 167 are accepted.
-            if (addr >= 0 && addr < MainProcess.ief.UnitAttributeInfo.Length && MainProcess.ief.UnitAttributeInfo[addr].AttributeCode == 167) {
+            if (addr >= 0 && addr < MainProcess.mtNetLibrary.UnitAttributeInfo.Length && MainProcess.mtNetLibrary.UnitAttributeInfo[addr].AttributeCode == 167) {
                 // monAddr changes only when the unit is accepted, so after a rejected choice the
                 // screen keeps working on the previous unit.
                 monAddr = addr;
                 lblLev.Text = addr.ToString("000");
-                lblSvName1.Text = MainProcess.ief.UnitAttributeInfo[addr].AttributeName;
+                lblSvName1.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[addr].AttributeName;
                 // The SV and LEV reads are independent. A failure in one still lets the other fill
                 // its part of the screen, and the unit counts as set either way.
                 if (GetSenddFcvSettingSv(addr, ref monSvData)) {

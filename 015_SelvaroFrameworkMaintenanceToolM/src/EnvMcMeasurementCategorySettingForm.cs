@@ -29,7 +29,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // The address is sent with the query and indexes UnitAttributeInfo for the CSV header.
             _address = addr;
 
-            this._envMcMeasurementCategorySetting = new EnvMcMeasurementCategorySetting(MainProcess.hwa);
+            this._envMcMeasurementCategorySetting = new EnvMcMeasurementCategorySetting(MainProcess.mtNetLibrary);
         }
 
         void EnvMcMeasurementCategorySettingForm_Load(object sender, EventArgs e)
@@ -79,7 +79,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     // ヘッダ部を書く
                     writer.WriteLine(new object[] {
                         Resources.MainForm_008 + @":" + _address.ToString(),  // ユニット使用番号
-                        Resources.MainForm_009 + @":" + MainProcess.hwa.UnitAttributeInfo[_address].AttributeName});  // ユニット属性名称
+                        Resources.MainForm_009 + @":" + MainProcess.mtNetLibrary.UnitAttributeInfo[_address].AttributeName});  // ユニット属性名称
                     // 日付
                     writer.WriteLine(new object[] { Resources.MonitorDateString, MainteAppliCommon.ToDateTimeString(inquiryTime) });
 

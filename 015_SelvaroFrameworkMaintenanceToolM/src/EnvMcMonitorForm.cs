@@ -71,7 +71,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             InitializeComponent();
 
             // 汎EVモニタインスタンスの生成
-            monitor = new EnvMcMonitor(MainProcess.hwa);
+            monitor = new EnvMcMonitor(MainProcess.mtNetLibrary);
             // The address can change later through the address change button. Every request reads
             // this field at call time.
             this.address = address;
@@ -108,7 +108,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             this.lblAddressValue.Text = this.address.ToString();
 
             // アドレス・ユニット名称パネルのユニット表示
-            this.lblUnitAttributeValue.Text = MainProcess.hwa.UnitAttributeInfo[this.address].AttributeName;
+            this.lblUnitAttributeValue.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[this.address].AttributeName;
 
             // モニタデータ取得（上位アプリ審査の場合不要と考えられるが、テストツールとの差分を少なくするためモニタルーチン内で実施）
             this.MonitorSetting();
@@ -153,7 +153,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             if (this.address != newAddr)
             {
                 // Choosing the same address does nothing. No new monitor request is made.
-                UnitAttribute unitAttr = MainProcess.hwa.UnitAttributeInfo[newAddr];
+                UnitAttribute unitAttr = MainProcess.mtNetLibrary.UnitAttributeInfo[newAddr];
 
                 // A unit is accepted only when both codes match these values. Otherwise the form
                 // stays on the old address and shows an error.
@@ -163,7 +163,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     this.address = newAddr;
                     this.lblAddressValue.Text = this.address.ToString();
                     // アドレス・ユニット名称パネルのユニット更新
-                    this.lblUnitAttributeValue.Text = MainProcess.hwa.UnitAttributeInfo[this.address].AttributeName;
+                    this.lblUnitAttributeValue.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[this.address].AttributeName;
                     // モニタデータ取得（上位アプリ審査の場合不要と考えられるが、テストツールとの差分を少なくするためモニタルーチン内で実施）
                     this.MonitorSetting();
                     // 最終モニター時間表示
@@ -681,7 +681,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             sb.Append(Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties.Resources.MainForm_009);
             sb.Append(Constants.vbTab);
-            sb.Append(MainProcess.hwa.UnitAttributeInfo[this.address].AttributeName);
+            sb.Append(MainProcess.mtNetLibrary.UnitAttributeInfo[this.address].AttributeName);
             sb.AppendLine();
 
             sb.Append(Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties.Resources.MonitorDateString);

@@ -64,7 +64,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         {
             InitializeComponent();
             this.address = addr;
-            this.detection = new EnvMcPt100Detection(MainProcess.hwa);
+            this.detection = new EnvMcPt100Detection(MainProcess.mtNetLibrary);
         }
 
         #endregion
@@ -149,7 +149,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     // Address is zero-padded to three digits, for example 7 becomes "007".
                     csvWriter.WriteLine(
                      Resources.MainForm_008 + Consts.dlm + address.ToString("000"),
-                     Resources.MainForm_009 + Consts.dlm + MainProcess.hwa.UnitAttributeInfo[this.address].AttributeName);
+                     Resources.MainForm_009 + Consts.dlm + MainProcess.mtNetLibrary.UnitAttributeInfo[this.address].AttributeName);
 
                     csvWriter.WriteLine(Resources.MonitorDateString, MainteAppliCommon.ToDateTimeString(this.date));
                     csvWriter.WriteBlankLine();

@@ -25,7 +25,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             InitializeComponent();
 
             this.address = addr;
-            this.backup = new FunctionBackup(MainProcess.hwa);
+            this.backup = new FunctionBackup(MainProcess.mtNetLibrary);
         }
 
         /// <summary>
@@ -57,7 +57,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // so it can differ from the argument.
             this.address = a;
             //子機から呼ばれたことを想定した『相手』の処理
-            if(MainProcess.hwa.UnitAttributeInfo[a].AttributeCode == 0x80) //16進数表記
+            if(MainProcess.mtNetLibrary.UnitAttributeInfo[a].AttributeCode == 0x80) //16進数表記
             {
                 // A null result keeps the address passed in.
                 int? Oc = this.backup.GetIcToBackupOc(a);
@@ -66,7 +66,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             }
 
             lblAdr.Text = this.address.ToString();
-            lblName.Text = MainProcess.hwa.UnitAttributeInfo[this.address].AttributeName;
+            lblName.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[this.address].AttributeName;
 
             return true;
         }
@@ -80,7 +80,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             List<CbxItem> items = new List<CbxItem>();
             foreach(int addr in addrList)
             {
-                string str = MainProcess.hwa.UnitAttributeInfo[addr].AttributeName;
+                string str = MainProcess.mtNetLibrary.UnitAttributeInfo[addr].AttributeName;
                 str = str + " (" + addr.ToString() + ")";
                 items.Add(new CbxItem(addr, str));
             }

@@ -1,9 +1,10 @@
 using System;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Edition.FunctionManager.Behavior;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 {
     /// <summary>代理クラスです。</summary>
-    class FunctionBehavior
+    class FunctionBehavior : IFunctionBehavior
     {
         //■■■■■■■■■■■■■ FIELD ■■■■■■■■■■■■■
 
@@ -56,43 +57,43 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             set { _externalOptions = value; }
         }
 
-        internal IFunctionModeSelect IFunctionModeSelect
+        public IFunctionModeSelect IFunctionModeSelect
         {
             get { return _iFunctionModeSelect; }
             set { _iFunctionModeSelect = value; }
         }
 
-        internal IFunctionDriveMonitor IFunctionDriveMonitor
+        public IFunctionDriveMonitor IFunctionDriveMonitor
         {
             get { return _iFunctionDriveMonitor; }
             set { _iFunctionDriveMonitor = value; }
         }
 
-        internal IFunctionDriveOperation IFunctionDriveOperation
+        public IFunctionDriveOperation IFunctionDriveOperation
         {
             get { return _iFunctionDriveOperation; }
             set { _iFunctionDriveOperation = value; }
         }
 
-        internal IFunctionOptionalConfiguration IFunctionOptionalConfiguration
+        public IFunctionOptionalConfiguration IFunctionOptionalConfiguration
         {
             get { return _iFunctionOptionalConfiguration; }
             set { _iFunctionOptionalConfiguration = value; }
         }
 
-        internal IFunctionOnlineMain IFunctionOnlineMain
+        public IFunctionOnlineMain IFunctionOnlineMain
         {
             get { return _iFunctionOnlineMain; }
             set { _iFunctionOnlineMain = value; }
         }
 
-        internal IFunctionOfflineMain IFunctionOfflineMain
+        public IFunctionOfflineMain IFunctionOfflineMain
         {
             get { return _iFunctionOfflineMain; }
             set { _iFunctionOfflineMain = value; }
         }
 
-        internal IFunctionHelp IFunctionHelp
+        public IFunctionHelp IFunctionHelp
         {
             get { return _iFunctionHelp; }
             set { _iFunctionHelp = value; }

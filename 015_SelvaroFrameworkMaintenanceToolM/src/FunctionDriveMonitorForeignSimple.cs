@@ -1,3 +1,5 @@
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Edition.FunctionManager.Behavior;
+
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
     /// <summary>運転モニタのカスタマイズ（Simple） </summary>
     internal class FunctionDriveMonitorForeignSimple : FunctionBaseDriveMonitor, IFunctionDriveMonitor {

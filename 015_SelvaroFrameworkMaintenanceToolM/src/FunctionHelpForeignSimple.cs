@@ -1,4 +1,5 @@
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Edition.FunctionManager.Behavior;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
     /// <summary>ヘルプメニューのカスタマイズ（Simple）クラスを定義</summary>

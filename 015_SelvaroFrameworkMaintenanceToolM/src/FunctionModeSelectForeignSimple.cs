@@ -2,6 +2,7 @@ using System.Collections.Generic;
 
 using MainteToolNetLibrary = Selvaro.Framework.MaintenanceTool.MtNetLibrary.MainteToolNetLibrary;
 using MNConverterModel = Selvaro.Framework.CommunicationEngine.Kernel.Mnet.MNConverterModel;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Edition.FunctionManager.Behavior;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
     /// <summary>モード選択のカスタマイズ（Simple）クラスを定義</summary>

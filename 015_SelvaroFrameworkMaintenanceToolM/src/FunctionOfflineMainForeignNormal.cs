@@ -1,4 +1,5 @@
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Edition.FunctionManager.Behavior;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
     /// <summary>事後処理機能＋一次処理機能のカスタマイズ（Normal）クラスを定義</summary>

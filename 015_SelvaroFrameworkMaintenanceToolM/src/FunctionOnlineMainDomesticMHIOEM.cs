@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
-using RefrigerantCircuitDiagram;
+using RefrigerantCircuitDiagramLibrary;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Edition.FunctionManager.Behavior;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 {

@@ -1,6 +1,7 @@
 using System.Drawing;
 
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Edition.FunctionManager.Behavior;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
 	/// <summary>接続機能のカスタマイズ（Simple）クラスを定義</summary>

@@ -1,3 +1,5 @@
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Edition.FunctionManager.Behavior;
+
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
     /// <summary>任意設定のカスタマイズ（Simple） </summary>
     internal class FunctionOptionalConfigurationForeignSimple : FunctionBaseOptionalConfiguration, IFunctionOptionalConfiguration {

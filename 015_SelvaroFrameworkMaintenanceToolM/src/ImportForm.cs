@@ -187,7 +187,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         public ImportForm()
         {
             InitializeComponent();
-            import = new Import(MainProcess.ief);
+            import = new Import(MainProcess.mtNetLibrary);
             import.ProgressChanged += new Import.Progress(this.Import_ProgressChanged);
         }
 
@@ -313,8 +313,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             System.Threading.Thread.Sleep(300);
             // Worker threads do not inherit the main thread's culture; copying it keeps imported
             // values and messages consistent with the UI thread.
-            Thread.CurrentThread.CurrentCulture = MainProcess.ief.MainThreadCulture;
-            Thread.CurrentThread.CurrentUICulture = MainProcess.ief.MainThreadCulture;
+            Thread.CurrentThread.CurrentCulture = MainProcess.mtNetLibrary.MainThreadCulture;
+            Thread.CurrentThread.CurrentUICulture = MainProcess.mtNetLibrary.MainThreadCulture;
 
             for (int i = 0; i < this.importFiles.Length; i++)
             {

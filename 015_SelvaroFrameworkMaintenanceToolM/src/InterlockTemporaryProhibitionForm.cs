@@ -49,7 +49,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         {
             InitializeComponent();
             this.addr = addr;
-            this.interlockTemporaryProhibition = new InterlockTemporaryProhibition(MainProcess.hwa);
+            this.interlockTemporaryProhibition = new InterlockTemporaryProhibition(MainProcess.mtNetLibrary);
 
             //初期化
             for (int i = 1; i <= maxCh; i++)

@@ -79,7 +79,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			this.isForceCompleted = false;
 
 			//メインプロセスからレベル判定を使用する
-			levDiagnosis = new LevDiagnosis(MainProcess.hwa);
+			levDiagnosis = new LevDiagnosis(MainProcess.mtNetLibrary);
 			
 			//レベル判定（外部判定）初期化処理
 			LevDiagDispModel viewModel;

@@ -23,7 +23,7 @@ internal partial class MainForm : Form
 	private void ShowCompMonitorComment(bool isChiller)
 	{
 		// The chiller variant is used only when isChiller is true.
-		AbstractCompMonitor compMonitor = ((!isChiller) ? ((AbstractCompMonitor)new CompMonitor(MainProcess.hwa)) : ((AbstractCompMonitor)new ChillerCompMonitor(MainProcess.hwa)));
+		AbstractCompMonitor compMonitor = ((!isChiller) ? ((AbstractCompMonitor)new CompMonitor(MainProcess.mtNetLibrary)) : ((AbstractCompMonitor)new ChillerCompMonitor(MainProcess.mtNetLibrary)));
 		CompMonitorCommentForm compMonitorCommentForm = new CompMonitorCommentForm(compMonitor);
 		compMonitorCommentForm.ShowDialog();
 	}
@@ -115,16 +115,16 @@ internal partial class MainForm : Form
 	{
 		// Font sizes are reset before any unit is selected.
 		DpiSetting.ResetFontSize(this);
-		if (MainProcess.hwa.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.LAN)
+		if (MainProcess.mtNetLibrary.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.LAN)
 		{
 			// Over LAN, the controller's own address is fed through the normal click handler, so
 			// the hjk and hiz checks apply to it too.
 			NotSelectableCheckBox selfCheckBox = new NotSelectableCheckBox
 			{
-				Tag = MainProcess.hwa.GetSelfMnetAddress()
+				Tag = MainProcess.mtNetLibrary.GetSelfMnetAddress()
 			};
 			UnitCheckBox_Click(selfCheckBox, e);
-			if (MainProcess.hwa.IsSmtpProblemController())
+			if (MainProcess.mtNetLibrary.IsSmtpProblemController())
 			{
 				IEnumerable<string> enumerable = GetAllRequestIds();
 				if (enumerable != null)
@@ -132,27 +132,27 @@ internal partial class MainForm : Form
 					// A request ID equal to this controller's own address clears hjw. That makes
 					// StartMonitorButton_Click refuse to start with a request-ID error unless
 					// IsEnglish is set. All other request IDs are stopped on the monitor manager.
-					string[] array = enumerable.Where((string x) => x == MainProcess.hwa.GetSelfMnetAddress()).ToArray();
+					string[] array = enumerable.Where((string x) => x == MainProcess.mtNetLibrary.GetSelfMnetAddress()).ToArray();
 					if (array.Any())
 					{
 						hjw = false;
 					}
-					string[] array2 = enumerable.Where((string x) => x != MainProcess.hwa.GetSelfMnetAddress()).Except(array).ToArray();
+					string[] array2 = enumerable.Where((string x) => x != MainProcess.mtNetLibrary.GetSelfMnetAddress()).Except(array).ToArray();
 					if (array2.Any())
 					{
-						MainProcess.hwa.GetMonitorManager().StopOperationMonitor(array2);
+						MainProcess.mtNetLibrary.GetMonitorManager().StopOperationMonitor(array2);
 					}
 				}
 			}
 		}
 		// This runs on every connection type, after the LAN-only handling.
-		MainProcess.hwx(this);
+		MainProcess.FitToScreen(this);
 	}
 
 	private IEnumerable<string> GetAllRequestIds()
 	{
 		// Null means the request IDs could not be read; an empty sequence means none exist.
-		if (!MainProcess.hwa.GetMonitorManager().GetAllRequestID(out var operationMonitors))
+		if (!MainProcess.mtNetLibrary.GetMonitorManager().GetAllRequestID(out var operationMonitors))
 		{
 			return null;
 		}
@@ -173,7 +173,7 @@ internal partial class MainForm : Form
 		}
 		// For attribute code 999, only AddressSearch mode queues the unit, the same way SearchUnit
 		// does. The listed modes just undo the click, and no screen is opened.
-		if (MainProcess.hwa.UnitAttributeInfo[unitAddress].AttributeCode == 999)
+		if (MainProcess.mtNetLibrary.UnitAttributeInfo[unitAddress].AttributeCode == 999)
 		{
 			switch (hjd)
 			{
@@ -181,7 +181,7 @@ internal partial class MainForm : Form
 				notSelectableCheckBox.Enabled = false;
 				notSelectableCheckBox.Text = "";
 				notSelectableCheckBox.Font = new Font(notSelectableCheckBox.Font, FontStyle.Bold);
-				hit.Enqueue(unitAddress, new SettingManager().gyr());
+				hit.Enqueue(unitAddress, new SettingManager().GetIndividualMonitorMode());
 				hsl();
 				notSelectableCheckBox.Refresh();
 				break;
@@ -236,7 +236,7 @@ internal partial class MainForm : Form
 		checkBox.Text = "";
 		checkBox.Font = new Font(checkBox.Font, FontStyle.Bold);
 		int key = (int)checkBox.Tag;
-		hit.Enqueue(key, new SettingManager().gyr());
+		hit.Enqueue(key, new SettingManager().GetIndividualMonitorMode());
 		hsl();
 		checkBox.Refresh();
 	}
@@ -257,7 +257,7 @@ internal partial class MainForm : Form
 	private void ShowConnectionInfo(NotSelectableCheckBox checkBox)
 	{
 		int num = (int)checkBox.Tag;
-		UnitAttribute unitAttribute = MainProcess.hwa.UnitInfoManager.UnitAttributeInfo[num];
+		UnitAttribute unitAttribute = MainProcess.mtNetLibrary.UnitInfoManager.UnitAttributeInfo[num];
 		if (!unitAttribute.IsSearchCompeleted)
 		{
 			SearchUnitForMode(checkBox, ManageMode.ConnectInfo);
@@ -278,7 +278,7 @@ internal partial class MainForm : Form
 			using ConnectionInfoMonitorForm form = new ConnectionInfoMonitorForm(num, this);
 			form.ShowDialog(this);
 		}
-		else if (unitAttribute.AttributeCode == 17 && MainProcess.hwa.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.RS485)
+		else if (unitAttribute.AttributeCode == 17 && MainProcess.mtNetLibrary.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.RS485)
 		{
 			using Forms.ConnectionInfo.ConnectionInfoEcForm form2 = new Forms.ConnectionInfo.ConnectionInfoEcForm(num);
 			form2.ShowDialog(this);
@@ -292,7 +292,7 @@ internal partial class MainForm : Form
 		// the click is undone. hjg stays visible while hjb holds at least one box.
 		if (checkBox.Checked)
 		{
-			if (MainProcess.hwa.UnitAttributeInfo[key].IUnitEnables.CanStatusMonitor())
+			if (MainProcess.mtNetLibrary.UnitAttributeInfo[key].IUnitEnables.CanStatusMonitor())
 			{
 				checkBox.Font = new Font(checkBox.Font, FontStyle.Bold);
 				hjb.Add(checkBox);
@@ -319,7 +319,7 @@ internal partial class MainForm : Form
 	private void ShowDriveOperation(NotSelectableCheckBox checkBox)
 	{
 		int num = (int)checkBox.Tag;
-		if (!MainProcess.hwa.UnitInfoManager.UnitAttributeInfo[num].IsSearchCompeleted)
+		if (!MainProcess.mtNetLibrary.UnitInfoManager.UnitAttributeInfo[num].IsSearchCompeleted)
 		{
 			SearchUnitForMode(checkBox, ManageMode.DriveOperate);
 			return;
@@ -329,11 +329,11 @@ internal partial class MainForm : Form
 		hsa(hoo);
 		hjd = ManageMode.AddressSearch;
 		IFunctionOnlineMain ifunctionOnlineMain = MainProcess.FunctionBehavior.IFunctionOnlineMain;
-		if (!MainProcess.hwa.UnitAttributeInfo[num].IUnitEnables.CanOperate())
+		if (!MainProcess.mtNetLibrary.UnitAttributeInfo[num].IUnitEnables.CanOperate())
 		{
 			// Codes 167 and 168 report E01514 rather than E01503, both here and when HVRF
 			// operation is not allowed.
-			if (MainProcess.hwa.UnitAttributeInfo[num].AttributeCode == 167 || MainProcess.hwa.UnitAttributeInfo[num].AttributeCode == 168)
+			if (MainProcess.mtNetLibrary.UnitAttributeInfo[num].AttributeCode == 167 || MainProcess.mtNetLibrary.UnitAttributeInfo[num].AttributeCode == 168)
 			{
 				Forms.MessageForm.Show(Forms.MessageForm.MessageCode.E01514);
 			}
@@ -346,13 +346,13 @@ internal partial class MainForm : Form
 		{
 			// Case 177 checks CanDriveOperateCE, and any code without its own case falls back to
 			// the CanDriveOperateIC check.
-			switch (MainProcess.hwa.UnitAttributeInfo[num].AttributeCode)
+			switch (MainProcess.mtNetLibrary.UnitAttributeInfo[num].AttributeCode)
 			{
 			case 132:
 			case 166:
 				if (ifunctionOnlineMain.CanDriveOperateBC())
 				{
-					if (Forms.DriveOperation.DriveOperationNewBcForm.IsTargetUnit(MainProcess.hwa.UnitAttributeInfo[num]))
+					if (Forms.DriveOperation.DriveOperationNewBcForm.IsTargetUnit(MainProcess.mtNetLibrary.UnitAttributeInfo[num]))
 					{
 						using (Forms.DriveOperation.DriveOperationNewBcForm form = new Forms.DriveOperation.DriveOperationNewBcForm(num, isReadOnly: false, this))
 						{
@@ -405,7 +405,7 @@ internal partial class MainForm : Form
 				}
 				break;
 			case 177:
-				if (!ifunctionOnlineMain.CanDriveOperateCE() || !MainProcess.hwa.UnitAttributeInfo[num].IUnitEnables.CanOperate())
+				if (!ifunctionOnlineMain.CanDriveOperateCE() || !MainProcess.mtNetLibrary.UnitAttributeInfo[num].IUnitEnables.CanOperate())
 				{
 					Forms.MessageForm.Show(Forms.MessageForm.MessageCode.E01503);
 					break;
@@ -435,7 +435,7 @@ internal partial class MainForm : Form
 	private void ShowOptionalConfiguration(NotSelectableCheckBox checkBox)
 	{
 		int num = (int)checkBox.Tag;
-		if (!MainProcess.hwa.UnitInfoManager.UnitAttributeInfo[num].IsSearchCompeleted)
+		if (!MainProcess.mtNetLibrary.UnitInfoManager.UnitAttributeInfo[num].IsSearchCompeleted)
 		{
 			SearchUnitForMode(checkBox, ManageMode.OptionalSetting);
 			return;
@@ -451,7 +451,7 @@ internal partial class MainForm : Form
 	private void ShowMcSetting(NotSelectableCheckBox checkBox)
 	{
 		int num = (int)checkBox.Tag;
-		UnitAttribute unitAttribute = MainProcess.hwa.UnitInfoManager.UnitAttributeInfo[num];
+		UnitAttribute unitAttribute = MainProcess.mtNetLibrary.UnitInfoManager.UnitAttributeInfo[num];
 		if (!unitAttribute.IsSearchCompeleted)
 		{
 			SearchUnitForMode(checkBox, ManageMode.MCSetting);
@@ -472,7 +472,7 @@ internal partial class MainForm : Form
 		case 240:
 			if (!MainProcess.FunctionBehavior.IsEnglish)
 			{
-				if (MainProcess.hwa.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.RS485)
+				if (MainProcess.mtNetLibrary.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.RS485)
 				{
 					OldMeasMcMonitorForm oldMeasMcMonitorForm = new OldMeasMcMonitorForm(num);
 					oldMeasMcMonitorForm.ShowDialog();
@@ -487,7 +487,7 @@ internal partial class MainForm : Form
 		case 241:
 			if (!MainProcess.FunctionBehavior.IsEnglish)
 			{
-				if (MainProcess.hwa.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.RS485)
+				if (MainProcess.mtNetLibrary.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.RS485)
 				{
 					using OldEnvMcMonitorForm oldEnvMcMonitorForm = new OldEnvMcMonitorForm(num);
 					oldEnvMcMonitorForm.ShowDialog();
@@ -518,7 +518,7 @@ internal partial class MainForm : Form
 	private void ShowDcSetting(NotSelectableCheckBox checkBox)
 	{
 		int num = (int)checkBox.Tag;
-		UnitAttribute unitAttribute = MainProcess.hwa.UnitInfoManager.UnitAttributeInfo[num];
+		UnitAttribute unitAttribute = MainProcess.mtNetLibrary.UnitInfoManager.UnitAttributeInfo[num];
 		if (!unitAttribute.IsSearchCompeleted)
 		{
 			SearchUnitForMode(checkBox, ManageMode.DCSetting);
@@ -536,7 +536,7 @@ internal partial class MainForm : Form
 		case 240:
 			if (!MainProcess.FunctionBehavior.IsEnglish)
 			{
-				if (MainProcess.hwa.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.RS485)
+				if (MainProcess.mtNetLibrary.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.RS485)
 				{
 					OldDDCOnsiteAdjustmentForm oldDDCOnsiteAdjustmentForm = new OldDDCOnsiteAdjustmentForm(num);
 					oldDDCOnsiteAdjustmentForm.ShowDialog();
@@ -561,7 +561,7 @@ internal partial class MainForm : Form
 	private void ShowCdSetting(NotSelectableCheckBox checkBox)
 	{
 		int num = (int)checkBox.Tag;
-		UnitAttribute unitAttribute = MainProcess.hwa.UnitInfoManager.UnitAttributeInfo[num];
+		UnitAttribute unitAttribute = MainProcess.mtNetLibrary.UnitInfoManager.UnitAttributeInfo[num];
 		if (!unitAttribute.IsSearchCompeleted)
 		{
 			SearchUnitForMode(checkBox, ManageMode.CDSetting);
@@ -591,7 +591,7 @@ internal partial class MainForm : Form
 				return;
 			}
 			int allParallelNum = num;
-			int currentCDAddress = MainProcess.hwa.CurrentCDAddress;
+			int currentCDAddress = MainProcess.mtNetLibrary.CurrentCDAddress;
 			OldVdInputOutputMonitorForm oldVdInputOutputMonitorForm = new OldVdInputOutputMonitorForm(allParallelNum, currentCDAddress);
 			oldVdInputOutputMonitorForm.ShowDialog(this);
 			oldVdInputOutputMonitorForm.Dispose();
@@ -601,7 +601,7 @@ internal partial class MainForm : Form
 	private void ShowInterlockSetting(NotSelectableCheckBox checkBox)
 	{
 		int num = (int)checkBox.Tag;
-		UnitAttribute unitAttribute = MainProcess.hwa.UnitInfoManager.UnitAttributeInfo[num];
+		UnitAttribute unitAttribute = MainProcess.mtNetLibrary.UnitInfoManager.UnitAttributeInfo[num];
 		if (!unitAttribute.IsSearchCompeleted)
 		{
 			SearchUnitForMode(checkBox, ManageMode.InterlockSetting);
@@ -671,15 +671,15 @@ internal partial class MainForm : Form
 	private void UnitCheckBox_ShowDiagram(object sender, EventArgs e)
 	{
 		int unitAddress = (int)((NotSelectableCheckBox)sender).Tag;
-		if (MainProcess.hwa.UnitAttributeInfo[unitAddress].AttributeCode != 999)
+		if (MainProcess.mtNetLibrary.UnitAttributeInfo[unitAddress].AttributeCode != 999)
 		{
 			p(unitAddress);
 			O(unitAddress);
 			P(unitAddress);
 			hsq();
 			float fontRatio = DpiSetting.GetFontRatio(this);
-			SystemDiagram systemDiagram = new SystemDiagram(MainProcess.hwa);
-			Units unit = new Units(unitAddress, MainProcess.hwa.UnitAttributeInfo[unitAddress].AttributeCode);
+			SystemDiagram systemDiagram = new SystemDiagram(MainProcess.mtNetLibrary);
+			Units unit = new Units(unitAddress, MainProcess.mtNetLibrary.UnitAttributeInfo[unitAddress].AttributeCode);
 			SystemDiagramDispModel seriesModel = systemDiagram.GetSeriesModel(unit);
 			hol.Size = SystemDiagramDrawer.GetDrawFieldSize(seriesModel, forPdfOutput: false, fontRatio);
 			// Only the height is capped, and the bitmap is drawn at the capped size. For example,
@@ -711,7 +711,7 @@ internal partial class MainForm : Form
 		}
 		// The LAN notice appears only for G5_LAN without HTTPS, and only while the setting has not
 		// suppressed it. Cancel aborts the start.
-		if (MainProcess.hwa.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.LAN && MainProcess.hwa.OpeMode.G50Info.G50Connect == G50ConnectMode.G5_LAN && !MainProcess.hwa.OpeMode.IsG50LanAndHTTPS)
+		if (MainProcess.mtNetLibrary.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.LAN && MainProcess.mtNetLibrary.OpeMode.G50Info.G50Connect == G50ConnectMode.G5_LAN && !MainProcess.mtNetLibrary.OpeMode.IsG50LanAndHTTPS)
 		{
 			SettingManager settingManager = new SettingManager();
 			if (!settingManager.GetIsLanConnectionMessage() && new LanConnectionMessageForm().ShowDialog() == DialogResult.Cancel)
@@ -758,7 +758,7 @@ internal partial class MainForm : Form
 			return;
 		}
 		hsl();
-		OperationMonitorLibrary operationMonitorLibrary = new OperationMonitorLibrary(MainProcess.hwa);
+		OperationMonitorLibrary operationMonitorLibrary = new OperationMonitorLibrary(MainProcess.mtNetLibrary);
 		hju = operationMonitorLibrary.IsSystemUnitMonitorEnabled(list);
 		hjt = new List<List<int>>();
 		hjt = operationMonitorLibrary.GetAddressListForMonitor(list, ConfirmDtrMonitor(list));
@@ -775,16 +775,16 @@ internal partial class MainForm : Form
 			}
 			if (addressList.Count == 1)
 			{
-				if (MainProcess.hwa.UnitAttributeInfo[addressList[0]].G50GroupSupportStatus.CanIndivisualMonitor && MainProcess.hwa.UnitAttributeInfo[addressList[0]].IsSearchCompeleted)
+				if (MainProcess.mtNetLibrary.UnitAttributeInfo[addressList[0]].G50GroupSupportStatus.CanIndivisualMonitor && MainProcess.mtNetLibrary.UnitAttributeInfo[addressList[0]].IsSearchCompeleted)
 				{
 					doIndivisualMonitor = true;
 				}
 			}
-			else if (MainProcess.hwa.GetMonitorManager().IsSystemMonitorEnabled(addressList))
+			else if (MainProcess.mtNetLibrary.GetMonitorManager().IsSystemMonitorEnabled(addressList))
 			{
 				doIndivisualMonitor = false;
 			}
-			else if (addressList.Any((int address) => MainProcess.hwa.UnitAttributeInfo[address].G50GroupSupportStatus.CanIndivisualMonitor))
+			else if (addressList.Any((int address) => MainProcess.mtNetLibrary.UnitAttributeInfo[address].G50GroupSupportStatus.CanIndivisualMonitor))
 			{
 				doIndivisualMonitor = true;
 			}
@@ -809,10 +809,10 @@ internal partial class MainForm : Form
 		hjn = null;
 		hjo = false;
 		hjp = 60;
-		if (MainProcess.hwa.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.LAN)
+		if (MainProcess.mtNetLibrary.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.LAN)
 		{
-			bool hasG50Licence = MainProcess.hwa.OpeMode.G50Info.G50Connect == G50ConnectMode.WAKUWAKU;
-			bool hasCCToken = MainProcess.hwa.HasToken;
+			bool hasG50Licence = MainProcess.mtNetLibrary.OpeMode.G50Info.G50Connect == G50ConnectMode.WAKUWAKU;
+			bool hasCCToken = MainProcess.mtNetLibrary.HasToken;
 			G50RemoteMonitorSettingForm g50RemoteMonitorSettingForm = new G50RemoteMonitorSettingForm(hasG50Licence, hasCCToken);
 			// On cancel, the selection is dropped, hsv runs and the mode returns to AddressSearch.
 			// The caller must then stop, because hsl has not run yet.
@@ -840,7 +840,7 @@ internal partial class MainForm : Form
 		// For an empty address list, All is true and the count stays under 5, so the result is
 		// true unless IsDevelop is set. With 5 or more eligible addresses, the user may decline
 		// and fall back to false.
-		bool flag = addresses.All((int address) => MainProcess.hwa.UnitAttributeInfo[address].G50GroupSupportStatus.CanIndivisualMonitor) && !MainProcess.FunctionBehavior.Options.IsDevelop;
+		bool flag = addresses.All((int address) => MainProcess.mtNetLibrary.UnitAttributeInfo[address].G50GroupSupportStatus.CanIndivisualMonitor) && !MainProcess.FunctionBehavior.Options.IsDevelop;
 		bool result = flag;
 		if (flag && addresses.Count() >= 5 && MessageBox.Show(this, Resources.MainForm_ConfirmationMessage_DtrMonitor, "", MessageBoxButtons.YesNo) == DialogResult.No)
 		{

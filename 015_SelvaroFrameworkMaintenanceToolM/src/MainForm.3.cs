@@ -28,7 +28,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // Any answer other than OK returns before system info is collected.
             if (MessageBox.Show(this, Resources.MainForm_027, "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK) return;
 
-            MtNetLibrary.SystemInfo systemInfo = new MtNetLibrary.SystemInfo(MainProcess.SystemAttributeInfo);
+            MtNetLibrary.SystemInfo systemInfo = new MtNetLibrary.SystemInfo(MainProcess.mtNetLibrary);
             // The request ID is created before the dialog, whether or not the user later saves.
             systemInfo.CreateRequestID();
 
@@ -51,10 +51,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 systemInfo.Save(monitorFinishInfo.MonitorName, monitorFinishInfo.Comment, monitorFinishInfo.AreaName,
                 monitorFinishInfo.CustomerName, monitorFinishInfo.SystemName,
                 string.Format(Resources.MainForm_033,
-                                MainProcess.AplInfo.AppVersion,
-                                MainProcess.AplInfo.AppDispVersion),
-                                MainProcess.AplInfo.OSVersion,
-                                MainProcess.AplInfo.AppOperateMode);
+                                MainProcess.appInfo.AppVersion,
+                                MainProcess.appInfo.AppDispVersion),
+                                MainProcess.appInfo.OSVersion,
+                                MainProcess.appInfo.AppOperateMode);
             }
         }
 
@@ -115,7 +115,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 this.Cursor = Cursors.WaitCursor;
 
                 // True shows the completion message and false the warning. No retry is made.
-                if (MainProcess.SystemAttributeInfo.GetMonitorManager().StopOperationMonitor())
+                if (MainProcess.mtNetLibrary.GetMonitorManager().StopOperationMonitor())
                 {
                     MessageBox.Show(this, Resources.MainForm_StopOpeMon_002, Resources.Message_Title, MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
                 }
@@ -418,7 +418,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         {
             //ユニットリブート操作メイン
             Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.UnitReboot.UnitRebootMain process
-                = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.UnitReboot.UnitRebootMain(MainProcess.SystemAttributeInfo);
+                = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.UnitReboot.UnitRebootMain(MainProcess.mtNetLibrary);
             process.Run();
         }
 
@@ -437,8 +437,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // "nothing found".
             for (int i = 51; i <= 100; i++)
             {
-                if (MainProcess.SystemAttributeInfo.UnitAttributeInfo[i].AttributeCode == 131
-                    || MainProcess.SystemAttributeInfo.UnitAttributeInfo[i].AttributeCode == 155)
+                if (MainProcess.mtNetLibrary.UnitAttributeInfo[i].AttributeCode == 131
+                    || MainProcess.mtNetLibrary.UnitAttributeInfo[i].AttributeCode == 155)
                 {
                     targetAddress = i;
                     checkIndoorUnit = true;
@@ -462,7 +462,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
                     // ソフトパワーセイビング設定IFがオンラインの場合
                     if (MainProcess.FunctionBehavior.IFunctionOnlineMain.CanSoftPowerSaveSetting() &&
-                        MainProcess.SystemAttributeInfo.UnitAttributeInfo[targetAddress].IUnitEnables.CanSoftPowerSaveSetting())
+                        MainProcess.mtNetLibrary.UnitAttributeInfo[targetAddress].IUnitEnables.CanSoftPowerSaveSetting())
                     {
                         // Both the online function and the unit at the chosen address must allow
                         // power saving. If either refuses, the same warning appears as when no
@@ -496,7 +496,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // Only addresses 1 through 50 are scanned, and only for code 128.
             for (int i = 1; i <= 50; i++)
             {
-                if (MainProcess.SystemAttributeInfo.UnitAttributeInfo[i].AttributeCode == 128)
+                if (MainProcess.mtNetLibrary.UnitAttributeInfo[i].AttributeCode == 128)
                 {
                     address = i;
                     break;
@@ -513,7 +513,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
                     // IC室外機の場合
                     if (MainProcess.FunctionBehavior.IFunctionOnlineMain.CanSettingFunctionIC() &&
-                        MainProcess.SystemAttributeInfo.UnitAttributeInfo[address].IUnitEnables.CanSettingFunctionIC())
+                        MainProcess.mtNetLibrary.UnitAttributeInfo[address].IUnitEnables.CanSettingFunctionIC())
                     {
                         SettingFunctionICForm frm = new SettingFunctionICForm(address);
                         frm.ShowDialog(this);
@@ -545,9 +545,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             {
                 // Scans 1 through 100 for code 128, 131 or 155. The lowest matching address wins,
                 // whichever of the three codes it has.
-                if (MainProcess.SystemAttributeInfo.UnitAttributeInfo[i].AttributeCode == 128 ||
-                    MainProcess.SystemAttributeInfo.UnitAttributeInfo[i].AttributeCode == 131 ||
-                    MainProcess.SystemAttributeInfo.UnitAttributeInfo[i].AttributeCode == 155)
+                if (MainProcess.mtNetLibrary.UnitAttributeInfo[i].AttributeCode == 128 ||
+                    MainProcess.mtNetLibrary.UnitAttributeInfo[i].AttributeCode == 131 ||
+                    MainProcess.mtNetLibrary.UnitAttributeInfo[i].AttributeCode == 155)
                 {
                     address = i;
                     break;
@@ -563,7 +563,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
                     // IC/SC室外機(ROOT PI膨張弁、および夜間離線冷房が存在しないユニット以外)の場合
                     if (MainProcess.FunctionBehavior.IFunctionOnlineMain.CanFunctionBackUp() &&
-                        MainProcess.SystemAttributeInfo.UnitAttributeInfo[address].IUnitEnables.CanFunctionBackUp())
+                        MainProcess.mtNetLibrary.UnitAttributeInfo[address].IUnitEnables.CanFunctionBackUp())
                     {
                         FunctionBackupForm frm = new FunctionBackupForm(address);
                         frm.ShowDialog(this);
@@ -605,7 +605,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // Only code 131 qualifies here, while the power-save setting handler also accepts 155.
             for (int i = 51; i <= 100; i++)
             {
-                if (MainProcess.SystemAttributeInfo.UnitAttributeInfo[i].AttributeCode == 131)
+                if (MainProcess.mtNetLibrary.UnitAttributeInfo[i].AttributeCode == 131)
                 {
                     targetAddress = i;
                     checkIndoorUnit = true;
@@ -665,11 +665,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 // up to 250. The first unit with code 179 becomes the default address.
                 for (int i = 0; i <= 250; i++)
                 {
-                    if (MainProcess.SystemAttributeInfo.UnitAttributeInfo[i].AttributeCode == 179)
+                    if (MainProcess.mtNetLibrary.UnitAttributeInfo[i].AttributeCode == 179)
                     {
                         address = i;
-                        softwareVersion.Append(MainProcess.SystemAttributeInfo.UnitAttributeInfo[i].SoftwareVersion);
-                        softwareVersion.Append(MainProcess.SystemAttributeInfo.UnitAttributeInfo[i].SubSoftwareVersion);
+                        softwareVersion.Append(MainProcess.mtNetLibrary.UnitAttributeInfo[i].SoftwareVersion);
+                        softwareVersion.Append(MainProcess.mtNetLibrary.UnitAttributeInfo[i].SubSoftwareVersion);
                         break;
                     }
                 }
@@ -683,14 +683,14 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                         address = frmAdrForm.GetChangedAddress();
                         // The code is checked again because the address form can return any
                         // address, not only the one the scan found.
-                        if (MainProcess.SystemAttributeInfo.UnitAttributeInfo[address].AttributeCode == 179)
+                        if (MainProcess.mtNetLibrary.UnitAttributeInfo[address].AttributeCode == 179)
                         {
                             // The version is rebuilt from the chosen unit and replaces what the
                             // scan appended for the first match. It is SoftwareVersion followed
                             // directly by SubSoftwareVersion, with no separator.
                             softwareVersion.Clear();
-                            softwareVersion.Append(MainProcess.SystemAttributeInfo.UnitAttributeInfo[address].SoftwareVersion);
-                            softwareVersion.Append(MainProcess.SystemAttributeInfo.UnitAttributeInfo[address].SubSoftwareVersion);
+                            softwareVersion.Append(MainProcess.mtNetLibrary.UnitAttributeInfo[address].SoftwareVersion);
+                            softwareVersion.Append(MainProcess.mtNetLibrary.UnitAttributeInfo[address].SubSoftwareVersion);
 
                             Forms.AHC.AHCInitializeSettingOnlineForm frm = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.AHC.AHCInitializeSettingOnlineForm();
                             frm.Address = address;
@@ -730,7 +730,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 // Same scan as the initialization handler: 0 through 250, first code 179 wins.
                 for (int i = 0; i <= 250; i++)
                 {
-                    if (MainProcess.SystemAttributeInfo.UnitAttributeInfo[i].AttributeCode == 179)
+                    if (MainProcess.mtNetLibrary.UnitAttributeInfo[i].AttributeCode == 179)
                     {
                         address = i;
                         break;
@@ -745,12 +745,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     {
                         // 室内機ユニット確認
                         address = frmAdrForm.GetChangedAddress();
-                        if (MainProcess.SystemAttributeInfo.UnitAttributeInfo[address].AttributeCode == 179)
+                        if (MainProcess.mtNetLibrary.UnitAttributeInfo[address].AttributeCode == 179)
                         {
                             // ソフトウェアバージョン取得
                             StringBuilder softwareVersion = new StringBuilder();
-                            softwareVersion.Append(MainProcess.SystemAttributeInfo.UnitAttributeInfo[address].SoftwareVersion);
-                            softwareVersion.Append(MainProcess.SystemAttributeInfo.UnitAttributeInfo[address].SubSoftwareVersion);
+                            softwareVersion.Append(MainProcess.mtNetLibrary.UnitAttributeInfo[address].SoftwareVersion);
+                            softwareVersion.Append(MainProcess.mtNetLibrary.UnitAttributeInfo[address].SubSoftwareVersion);
 
                             // 目標IFモニタ操作フォーム表示
                             Forms.AHC.AHCStatusMonitorForm frm = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.AHC.AHCStatusMonitorForm();
@@ -793,7 +793,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 for (int i = 0; i <= 250; i++)
                 {
                     // 要求IF最大値確認ユニット検索
-                    if (MainProcess.SystemAttributeInfo.UnitAttributeInfo[i].AttributeCode == 253)
+                    if (MainProcess.mtNetLibrary.UnitAttributeInfo[i].AttributeCode == 253)
                     {
                         address = i;
                         break;
@@ -811,7 +811,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                         // Rechecked because the user can enter any address in the address form.
                         // The using block disposes the monitor form once
                         // ShowDemandIFLevelMonitorForm returns.
-                        if (MainProcess.SystemAttributeInfo.UnitAttributeInfo[address].AttributeCode == 253)
+                        if (MainProcess.mtNetLibrary.UnitAttributeInfo[address].AttributeCode == 253)
                         {
                             // 室内機要求IFモニタ操作フォーム表示
                             using (var frm = new DemandIFLevelMonitorForm())
@@ -862,7 +862,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             DisableToolButtonForPowerMonitor();
 
             // 機能実行
-            Diagnostics.IC_LEVFaultDiagnostics.DiagnosticsMain process = new Diagnostics.IC_LEVFaultDiagnostics.DiagnosticsMain(MainProcess.SystemAttributeInfo);
+            Diagnostics.IC_LEVFaultDiagnostics.DiagnosticsMain process = new Diagnostics.IC_LEVFaultDiagnostics.DiagnosticsMain(MainProcess.mtNetLibrary);
             // isPowerMonitor and the tool buttons are put back only after startFaultDiagnosticMenu
             // returns. The flag is cleared before EnableToolButtonForPowerMonitor runs.
             process.startFaultDiagnosticMenu(this);
@@ -884,7 +884,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // The test-run language resources are loaded before the process object is built. The
             // test-run support handler does the same.
             TestRunTool.Language.LanguageManager.Load();
-            TestRunTool.TestRunMain process = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.TestRunMain(MainProcess.SystemAttributeInfo);
+            TestRunTool.TestRunMain process = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.TestRunMain(MainProcess.mtNetLibrary);
             // The handler is attached before RunBranchPortCheck so completion events raised during
             // the check reach it. A new TestRunMain is built on each click, so each run has its
             // own subscription.
@@ -899,7 +899,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         /// <param name="e"></param>
         private void HVRFCommissioningFunctionMenuItem_Click(object sender, EventArgs e)
         {
-            Commissioning.HVRF_R2.CommissioningHVRFR2Main process = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Commissioning.HVRF_R2.CommissioningHVRFR2Main(MainProcess.SystemAttributeInfo);
+            Commissioning.HVRF_R2.CommissioningHVRFR2Main process = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Commissioning.HVRF_R2.CommissioningHVRFR2Main(MainProcess.mtNetLibrary);
             process.Run();
         }
 
@@ -917,7 +917,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             DisableToolButtonForPowerMonitor();
 
             TestRunTool.Language.LanguageManager.Load();
-            TestRunSupport.TestRunSupportMain process = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunSupport.TestRunSupportMain(MainProcess.SystemAttributeInfo, this);
+            TestRunSupport.TestRunSupportMain process = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunSupport.TestRunSupportMain(MainProcess.mtNetLibrary, this);
             process.OnIndividualMonitorCompleted += IndividualMonitorCompleted_EventHandler;
             process.OnTestRunCompleted += TestRunSupportProcess_OnTestRunCompleted;
             // Unlike the fault diagnosis handler, this method does not clear isPowerMonitor or

@@ -194,7 +194,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                         _pictureBoxSystemDiagram.BackColor = Color.White;
 
                         var ratio = DpiSetting.GetFontRatio(this);
-                        var dispModel = new SystemDiagram(MainProcess.MtNetData).GetAllModel();
+                        var dispModel = new SystemDiagram(MainProcess.mtNetLibrary).GetAllModel();
                         // The picture is sized from the diagram model and the DPI ratio before
                         // drawing, and the drawer uses the same size.
                         _pictureBoxSystemDiagram.Size = SystemDiagramDrawer.GetDrawFieldSize(dispModel, true, ratio);
@@ -321,7 +321,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             string[] individualInfo = GetIndividualInfoAndAttribute(adr);
             int rightOffset = leftRowCount;
 
-            if (MainProcess.DisplaySetting.CapacityDispType == ValueDisplayTypeModel.CapacityDisplayType.Unit_kW)
+            if (MainProcess.valueDisplayType.CapacityDispType == ValueDisplayTypeModel.CapacityDisplayType.Unit_kW)
             {
                 // This writes into the shared caption array, so the capacity caption in entry 6
                 // keeps the last chosen unit until the next call.
@@ -409,7 +409,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             _cellLayoutDataGridView.Rows.Insert(0, individualInfo);
             _cellLayoutDataGridView.Rows[0].Selected = true;
 
-            if (MainProcess.DisplaySetting.CapacityDispType == ValueDisplayTypeModel.CapacityDisplayType.Unit_kW)
+            if (MainProcess.valueDisplayType.CapacityDispType == ValueDisplayTypeModel.CapacityDisplayType.Unit_kW)
             {
                 _cellLayoutDataGridView.Columns[6].HeaderText = Resources.MainForm_011_ULM;
                 return;
@@ -503,7 +503,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         private void SetDiagram(int adr)
         {
             int columnCount = _gridIndividualInfoAttDatas.Columns.Count;
-            int connectCount = MainProcess.MtNetData.UnitAttributeInfo[adr].ConnectInfo.Count;
+            int connectCount = MainProcess.mtNetLibrary.UnitAttributeInfo[adr].ConnectInfo.Count;
             int row = 0;
             int column = 0;
 
@@ -529,10 +529,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     column++;
                 }
 
-                Units connectUnit = MainProcess.MtNetData.UnitAttributeInfo[adr].ConnectInfo[i];
+                Units connectUnit = MainProcess.mtNetLibrary.UnitAttributeInfo[adr].ConnectInfo[i];
                 _gridIndividualInfoAttDatas[column, row].Value = connectUnit.Address;
 
-                string attributeName = MainProcess.MtNetData.GetAttributeName(connectUnit.AttributeCode);
+                string attributeName = MainProcess.mtNetLibrary.GetAttributeName(connectUnit.AttributeCode);
                 _gridIndividualInfoAttDatas[column, row + 1].Value = attributeName;
                 // Names of three or more characters use the smaller 9 pt font so they fit the
                 // cell. Both sizes are scaled by the DPI ratio.
@@ -556,8 +556,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             if (_displayMode == DisplayMode.CatalogView)
             {
                 var ratio = DpiSetting.GetFontRatio(this);
-                var systemDiagram = new SystemDiagram(MainProcess.MtNetData);
-                var targetUnit = new Units(adr, MainProcess.MtNetData.UnitAttributeInfo[adr].AttributeCode);
+                var systemDiagram = new SystemDiagram(MainProcess.mtNetLibrary);
+                var targetUnit = new Units(adr, MainProcess.mtNetLibrary.UnitAttributeInfo[adr].AttributeCode);
                 var dispModel = systemDiagram.GetSeriesModel(targetUnit);
 
                 picSeriesDiagram.Size = SystemDiagramDrawer.GetDrawFieldSize(dispModel, false, ratio);
@@ -608,7 +608,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             // In CSV mode, unchecking re-enables only the CSV option. The other options stay
             // disabled.
-            if (MainProcess.MtNetData.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.CsvFile)
+            if (MainProcess.mtNetLibrary.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.CsvFile)
             {
                 chkCsvOption.Enabled = true;
                 chkCsvOption.Font = new Font(selected.Font, FontStyle.Regular);
@@ -645,9 +645,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 {
                     // Units with attribute code 999 get no caption, details or diagram, but are
                     // still reset and re-enabled below.
-                    if (MainProcess.MtNetData.UnitAttributeInfo[adr].AttributeCode != 999)
+                    if (MainProcess.mtNetLibrary.UnitAttributeInfo[adr].AttributeCode != 999)
                     {
-                        UnitAttribute thisUnitInfo = MainProcess.MtNetData.UnitAttributeInfo[adr];
+                        UnitAttribute thisUnitInfo = MainProcess.mtNetLibrary.UnitAttributeInfo[adr];
                         {
                             // Unknown units with a defined code show the enum name. Their font is
                             // left unchanged.
@@ -708,7 +708,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             _waitMonitorForm.Close();
 
-            var monLibrary = new OperationMonitorLibrary(MainProcess.MtNetData);
+            var monLibrary = new OperationMonitorLibrary(MainProcess.mtNetLibrary);
 
             if (_doSortAddressList)
             {
@@ -720,7 +720,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 var commandTags = (
                     from list in additionalList
                     from tag in list
-                    where MainProcess.MtNetData.TagTable.IsContainsTag(tag) == true
+                    where MainProcess.mtNetLibrary.TagTable.IsContainsTag(tag) == true
                     select tag).ToArray();
                 // Tags for units whose individual information is not yet complete are queued as
                 // one-shot monitors first, with duplicates removed. The method then returns under
@@ -794,20 +794,20 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             {
                 if (MainProcess.IsMainDbCorrupted() == false)
                 {
-                    MainProcess.MtNetData.BackupMainDb();
+                    MainProcess.mtNetLibrary.BackupMainDb();
                     return;
                 }
 
                 if (MainProcess.IsMainDbRestoreAvailable())
                 {
-                    MainProcess.ShowDBError(isNeedExit: true);
+                    MainProcess.ShowDBError(isRebootMsg: true);
                 }
             }
         }
 
         private void DisplayCellLayout(int adr)
         {
-            var operationStatus = MainProcess.MtNetData.UnitInfoManager.GetIOperationStatus(adr);
+            var operationStatus = MainProcess.mtNetLibrary.UnitInfoManager.GetIOperationStatus(adr);
 
             //Blink情報をリセットする
             if (operationStatus != null)
@@ -874,7 +874,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             }
 
             //UpdateOperationStatusをもとに今度はidumonの状態で更新する
-            if (MainProcess.MtNetData.UnitInfoManager.UnitAttributeInfo[adr].UnitPowerStatus == Command.ePowerStatus.IDUMON)
+            if (MainProcess.mtNetLibrary.UnitInfoManager.UnitAttributeInfo[adr].UnitPowerStatus == Command.ePowerStatus.IDUMON)
             {
                 lstControlAddress[adr].ForeColor = Color.Magenta;
                 if (!lstControlAddress[adr].DoBlink)
@@ -913,7 +913,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 // Completed scans every control for each searched address, so a full pass visits
                 // up to 254 × 254 controls.
                 int adr = (int)lstControlAddress[i].Tag;
-                if (MainProcess.MtNetData.UnitAttributeInfo[adr].IsSearched)
+                if (MainProcess.mtNetLibrary.UnitAttributeInfo[adr].IsSearched)
                 {
                     Completed(adr);
                 }
@@ -988,7 +988,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 return;
             }
 
-            var unit = MainProcess.MtNetData.UnitAttributeInfo[adrBeingSearched];
+            var unit = MainProcess.mtNetLibrary.UnitAttributeInfo[adrBeingSearched];
 
             _gridIndividualInfo.UpdateCellLayout(unit);
             _cellLayoutDataGridView.UpdateCellLayout(unit);
@@ -1051,7 +1051,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             SetMSRelease();
             IsInitializeEnd = false;
 
-            if (MainProcess.MtNetData.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.CsvFile)
+            if (MainProcess.mtNetLibrary.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.CsvFile)
             {
                 //MessageBoxでユーザーにメッセージを表示
                 MessageBox.Show(this, Resources.Message_ConnectCsv, Resources.Message_Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
@@ -1113,11 +1113,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             {
                 // Without completed settings, every unit whose code is not 999 is marked from
                 // stored data. Each unit is passed by its Address, not by its list index.
-                for (int i = 0; i < MainProcess.MtNetData.UnitAttributeInfo.Count; i++)
+                for (int i = 0; i < MainProcess.mtNetLibrary.UnitAttributeInfo.Count; i++)
                 {
-                    if (MainProcess.MtNetData.UnitAttributeInfo[i].AttributeCode != 999)
+                    if (MainProcess.mtNetLibrary.UnitAttributeInfo[i].AttributeCode != 999)
                     {
-                        Completed(MainProcess.MtNetData.UnitAttributeInfo[i].Address);
+                        Completed(MainProcess.mtNetLibrary.UnitAttributeInfo[i].Address);
                     }
                 }
             }

@@ -259,7 +259,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             logOutput.OutputLog(string.Format("アプリケーション起動 (日時={0})", DateTime.Now));
 
             //本アプリケーションをインストールしているフォルダのドライブの空き領域が1GB以上残っているかをチェックします
-            System.IO.DriveInfo apliDriveInfo = new System.IO.DriveInfo(System.IO.Path.GetDirectoryName(MntFile.ExecutableFile).Substring(0, 1));
+            System.IO.DriveInfo apliDriveInfo = new System.IO.DriveInfo(MntFile.ExecutablePath.Substring(0, 1));
             // 1 * 1024^3 = 1,073,741,824 bytes, which still fits in an int. Low space only shows a
             // warning and startup continues.
             if (apliDriveInfo.AvailableFreeSpace < 1 * (1024 * 1024 * 1024))  //1GB以上
@@ -474,7 +474,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             logOutput.OutputLog(string.Format("アプリケーション起動 (日時={0})", DateTime.Now));
 
             //本アプリケーションをインストールしているフォルダのドライブの空き領域が1GB以上残っているかをチェックします
-            System.IO.DriveInfo apliDriveInfo = new System.IO.DriveInfo(System.IO.Path.GetDirectoryName(MntFile.ExecutableFile).Substring(0, 1));
+            System.IO.DriveInfo apliDriveInfo = new System.IO.DriveInfo(MntFile.ExecutablePath.Substring(0, 1));
             if (apliDriveInfo.AvailableFreeSpace < 1 * (1024 * 1024 * 1024))  //1GB以上
             {
                 //インストールドライブの空き領域が1GB未満です。    
@@ -836,7 +836,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             // A failed validity check stops startup with a message on the title screen, before any
             // database work.
-            if (!validityCheck.iml())
+            if (!validityCheck.CheckDate())
             {
                 System.Windows.Forms.Application.DoEvents();
                 TitleBack.ShowMessage(
@@ -980,7 +980,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             validityCheck.LastStartupTime = DateTime.Now;
             // The last startup time is saved only after validity, database, authentication and
             // login all succeeded.
-            validityCheck.imn();
+            validityCheck.CreateFile();
 
             //起動ログ
             logOutput.OutputLog(string.Format("ユーザー切替と自動返信 初期化処理 終了(2/4) (日時={0})", DateTime.Now));
@@ -1129,7 +1129,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             if (isMatchCreationTime == false)
             {
                 a.ID = AuthenticationLib.CreateNewID();
-                a.imn();
+                a.CreateFile();
             }
             // The wait cursor is turned off for the form and restored in the finally block, even
             // when the user cancels.
@@ -1247,7 +1247,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // The sign of the version difference decides the action. Below zero, old extracted
             // files are deleted and then extraction runs. Above zero, extraction runs without
             // deleting. At zero, nothing is extracted.
-            double versionDiff = a.imm();
+            double versionDiff = a.GetVersion();
             if (versionDiff < 0)
             {
                 monitorTableExtractor.DeleteExtractedFiles();
@@ -1702,7 +1702,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // A connection that finds no known converter model is treated as a failure for the
             // maintenance tool. It disconnects, shows a message whatever the silent flag is, and
             // goes back to mode selection.
-            if (isMainteTool && operateMode.MnConverterInfo.MNConverterModel == MNModel.Unknown)
+            if (isMainteTool && operateMode.MnConverterInfo.MNConverterModel == MNModel.UnKnown)
             {
                 Disconnect();
                 TitleBack.ShowMessage(MessageForm.MessageCode.C00107, GetMnetErrorMessage(operateMode.MnConverterInfo.ConnectType));
@@ -1788,7 +1788,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         {
             UsbSerialConversionMain usbSerialConversionMain = new UsbSerialConversionMain(mtNetLibrary);
             usbSerialConversionMain.Run();
-            return usbSerialConversionMain.jjl();
+            return usbSerialConversionMain.Exit();
         }
 
         /// <summary>
@@ -1830,7 +1830,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         {
             Uploader uploader = new Uploader(mtNetLibrary);
             uploader.Run();
-            return uploader.kgd();
+            return uploader.GetExitCode();
         }
 
         #endregion

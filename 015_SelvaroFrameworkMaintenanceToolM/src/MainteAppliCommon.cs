@@ -231,6 +231,50 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         }
 
         /// <summary>
+        /// 不正起動の判定。起動引数にも、フォルダ（環境変数は展開、区切りは '\'）としても存在しなければ不正起動
+        /// </summary>
+        /// <param name="a">起動引数またはフォルダ</param>
+        /// <returns>true:不正起動 false:正規の起動</returns>
+        internal static bool hxg(string a)
+        {
+            if (Environment.GetCommandLineArgs().Skip(1).Contains(a))
+            {
+                return false;
+            }
+            string directory = Path.Combine(Environment.ExpandEnvironmentVariables(a).Split('\\'));
+            return !Directory.Exists(directory);
+        }
+
+        /// <summary>
+        /// Runtimeのインストール状況を確認（データベースプロバイダが使えるか）
+        /// </summary>
+        /// <returns>1:起動可 その他:起動不可</returns>
+        internal static int hxf()
+        {
+            try
+            {
+                using (System.Data.SQLite.SQLiteConnection connection = new System.Data.SQLite.SQLiteConnection("Data Source=:memory:"))
+                {
+                    connection.Open();
+                }
+                return 1;
+            }
+            catch (Exception)
+            {
+                return 0;
+            }
+        }
+
+        /// <summary>
+        /// ファイルを関連付けられたアプリケーションで開く
+        /// </summary>
+        /// <param name="a">ファイルパス</param>
+        internal static void hxf(string a)
+        {
+            Process.Start(a);
+        }
+
+        /// <summary>
         /// 指定されたアドレスの並びから、連続している部分を冒頭と末尾で括り表記にした文字列を生成します。
         /// 
         /// 例） addressList = {1,2,3,5,6} ⇒　"1-3,5-6"

@@ -946,7 +946,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                         // The caption and width of column 1 depend on the capacity display type.
                         // The nominal display gets its own caption and a 5-character width instead
                         // of 4.
-                        if (MainProcess.ier.CapacityDispType == ValueDisplayTypeModel.CapacityDisplayType.Nominal)
+                        if (MainProcess.valueDisplayType.CapacityDispType == ValueDisplayTypeModel.CapacityDisplayType.Nominal)
                         {
                             caption = Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties.Resources.MonitorClassicForm_101_ULM;
                             colWidth = (int)g.MeasureString(new string('a', 5), commentFont).Width;
@@ -1308,7 +1308,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             // In the Off mode branch, btnRetry and btnAdvance are hidden, so UpdateCycleButtons
             // only affects whether they are enabled.
-            if (MainProcess.ief.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.Off)
+            if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.Off)
             {
                 時刻検索ToolStripMenuItem.Visible = false;
                 トレンド表示ToolStripMenuItem.Visible = funcDriveMon.CanDispGraph();
@@ -1395,7 +1395,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             UpdateCycleButtons();
 
             // 位置を変更するかのチェック
-            MainProcess.iew(this);
+            MainProcess.FitToScreen(this);
         }
 
         #endregion
@@ -1639,7 +1639,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
         private void ヘルプToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            MainProcess.iew((Control)this);
+            MainProcess.FitToScreen((Control)this);
         }
 
         private void クリップボードへコピー_Click(object sender, EventArgs e)

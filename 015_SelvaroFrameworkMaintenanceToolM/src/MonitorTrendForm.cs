@@ -1013,7 +1013,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			// Items are shown only when the function layer allows them and, for drive operations,
 			// when the monitor reports that the unit kind is usable. Both menu and toolbar use the
 			// same pair of checks, so they stay in step.
-			if ( MainProcess.ief.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.OnLine )
+			if ( MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.OnLine )
 			{
 				_menuItemGraph.Visible = monitor.CanDispGraph();
                 _seperatorForGraphMenuItem.Visible = monitor.CanDispGraph();
@@ -1206,7 +1206,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         private void MonitorTrendForm_Load(object sender, EventArgs e)
         {
             this.SetDisplayOperationTimeFunction();
-            MainProcess.iew(this);
+            MainProcess.FitToScreen(this);
 
             this.SetCheckMenu(this._iSettingFontSize);
         }
@@ -1313,7 +1313,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             this._toolBtnOffline.Checked = false;
 
             DateTime time, offlineTime;
-            bool isOnline = MainProcess.ief.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.OnLine;
+            bool isOnline = MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.OnLine;
             time = this._ims.GetMonitorTime(isOnline);
             SearchMonitorDataByDateTimeForm frm = new SearchMonitorDataByDateTimeForm();
             DialogResult ret = frm.ShowDialog(this,time,out offlineTime);
@@ -1605,7 +1605,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         /// <param name="e">イベント情報</param>
         private void ToolStripMenuItemHelp_Click(object sender,EventArgs e)
         {
-            MainProcess.iew(this);
+            MainProcess.FitToScreen(this);
         }
 
         /// <summary>

@@ -104,7 +104,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
       // "D3" pads the unit number to three digits and "D2" the slot number to two, so 5 is shown
       // as "005" and "05".
       fii.Text = fhu.ToString("D3");
-      fif.Text = MainProcess.hwa.UnitAttributeInfo[fhu].AttributeName;
+      fif.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[fhu].AttributeName;
       fiq.Text = fhv.ToString("D2");
       fis.Text = fht.Slots[fhv].CurrentIOSettingToString();
       fpj();
@@ -300,7 +300,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
       sfd.ShowDialog();
     }
     private void HelpButton_Click(object sender, EventArgs e) {
-      MainProcess.hwx(this);
+      MainProcess.FitToScreen(this);
     }
     protected override void Dispose(bool disposing) {
       if (disposing && (fie != null)) {

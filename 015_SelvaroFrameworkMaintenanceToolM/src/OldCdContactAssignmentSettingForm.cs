@@ -227,7 +227,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // null.
             this.InitializeComponent();
             // 保守ツールのインスタンスを生成
-            this.lib = new OldCdManage(MainProcess.hwa);
+            this.lib = new OldCdManage(MainProcess.mtNetLibrary);
             // メンバ変数を初期化
             this.address = address;
             this.slotNumber = slotNumber;
@@ -788,7 +788,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             builder.Append(OldCdContactAssignmentSettingForm.Comma);
             // Here this.address is the unit address, while the parameter named address is the slot
             // number used further down.
-            builder.Append('"' + MainProcess.hwa.UnitAttributeInfo[this.address].AttributeName + '"');
+            builder.Append('"' + MainProcess.mtNetLibrary.UnitAttributeInfo[this.address].AttributeName + '"');
             builder.Append(OldCdContactAssignmentSettingForm.Comma);
             builder.Append('"' + Resources.MainForm_008 + '"');
             builder.Append(OldCdContactAssignmentSettingForm.Comma);

@@ -57,7 +57,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         {
             InitializeComponent();
 
-            this.monitor = new MltNet.OldVdInputOutputMonitor(MainProcess.hwa);
+            this.monitor = new MltNet.OldVdInputOutputMonitor(MainProcess.mtNetLibrary);
             this.virtualAddr = virtualAddress;
             this.cdAdr = cdAddress;
             
@@ -255,7 +255,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             {
                 // Addresses are shown as two hex digits, for example 10 becomes "0A".
                 this._lblUnitFunctionNo.Text = this.cdAdr.ToString("X2");
-                this._l_TopRed.Text = MainProcess.hwa.UnitAttributeInfo[this.virtualAddr].AttributeName;
+                this._l_TopRed.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[this.virtualAddr].AttributeName;
                 this._l_VdNo.Text = this.virtualAddr.ToString("X2");
 
                 DisplayGrid();

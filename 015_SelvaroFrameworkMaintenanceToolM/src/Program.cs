@@ -34,7 +34,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(Selvaro.Framework.MaintenanceTool.MaintenanceToolNetLibrary.MConst.LANGUAGE.English);
           
             // Main process
-            MainProcess.RunSelfCheck();
+            MainProcess.MainteToolMain();
 
             // Exit
             try

@@ -66,12 +66,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             ValueDisplayTypeModel valueDisplayTypeModel;
 
             DialogResult result = selectDisplayTypeForm.ShowDialog( this, out valueDisplayTypeModel );
-            // Only OK replaces MainProcess.ValueDisplayType; any other result leaves the current
+            // Only OK replaces MainProcess.valueDisplayType; any other result leaves the current
             // units in place.
             if( result == DialogResult.OK )
             {
                 //画面で設定した単位をｼｽﾃﾑに持たせる
-                MainProcess.ValueDisplayType = valueDisplayTypeModel;
+                MainProcess.valueDisplayType = valueDisplayTypeModel;
             }
             this.Close();
         }

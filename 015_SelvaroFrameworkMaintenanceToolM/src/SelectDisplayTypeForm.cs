@@ -127,7 +127,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // ダイアログの表示設定はスキップ
             if ((this._isFirstSetting == true &&
                 this._isCheckedOnLastClose == true) ||
-                (MainProcess.hwe))
+                (MainProcess.isRestrictedMode))
             {
                 result = DialogResult.OK;
             }

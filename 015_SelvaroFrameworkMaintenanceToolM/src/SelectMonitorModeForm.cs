@@ -666,7 +666,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             int indexPage = m_currentPage.Index;
             
             // Cleared before every choice, so the customer branch starts without earlier settings.
-            MainProcess.HwInfo.CustomerSettingInfo = null;
+            MainProcess.mtNetLibrary.CustomerSettingInfo = null;
             CustomerSettingForm form;   //顧客仕様
             if (((object)m_currentPage).Equals(this.tbDisplaySetting.Pages[0])) //顧客仕様
             {
@@ -695,7 +695,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                             // after the wait dialog closes.
                             new Thread(delegate ()
                             {
-                                G50DialupSetting g50Dialup = new G50DialupSetting(MainProcess.HwInfo);
+                                G50DialupSetting g50Dialup = new G50DialupSetting(MainProcess.mtNetLibrary);
                                 try
                                 {
                                     // 接続
@@ -1015,7 +1015,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         private void SelectMonitorModeForm_Shown(object sender, EventArgs e)
         {
             // Log出力開始
-            MainProcess.LogMana.OutputLog(String.Format(@"{0} shown Log start", nameof(SelectMonitorModeForm)));
+            MainProcess.logOutput.OutputLog(String.Format(@"{0} shown Log start", nameof(SelectMonitorModeForm)));
             MainProcess.StartSavelySaveLoadService();
 
             // なぜか非アクティブになっているので、アクティブにする

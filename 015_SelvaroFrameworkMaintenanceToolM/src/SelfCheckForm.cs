@@ -65,7 +65,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			InitializeComponent();
 
 			indoorAddress = addr;
-			selfCheck = new SelfCheck(MainProcess.hwa);
+			selfCheck = new SelfCheck(MainProcess.mtNetLibrary);
 		}
 
 		#region イベント
@@ -85,10 +85,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			AttributeCodes code = (AttributeCodes)999;
 			int mspec = 0;
 
-			if ((indoorAddress >= 0) && (indoorAddress < MainProcess.hwa.UnitAttributeInfo.Length))
+			if ((indoorAddress >= 0) && (indoorAddress < MainProcess.mtNetLibrary.UnitAttributeInfo.Length))
 			{
-				code = (AttributeCodes)MainProcess.hwa.UnitAttributeInfo[indoorAddress].AttributeCode;
-				mspec = MainProcess.hwa.UnitAttributeInfo[indoorAddress].MSpec;
+				code = (AttributeCodes)MainProcess.mtNetLibrary.UnitAttributeInfo[indoorAddress].AttributeCode;
+				mspec = MainProcess.mtNetLibrary.UnitAttributeInfo[indoorAddress].MSpec;
 			}
 
 			// 監視アドレス入力MAX値の設定

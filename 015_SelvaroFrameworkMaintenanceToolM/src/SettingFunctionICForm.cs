@@ -40,7 +40,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             this.InitializeComponent();
 
             unitAddr = addr;
-            settingFunctionIC = new SettingFunctionIC(MainProcess.hwa);
+            settingFunctionIC = new SettingFunctionIC(MainProcess.mtNetLibrary);
         }
         #endregion
 
@@ -51,7 +51,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             // If the unit is rejected here, the form closes during Load before any read is
             // attempted.
-            if (MainProcess.hwa.UnitAttributeInfo[unitAddr].AttributeCode != 0x0080 ||
+            if (MainProcess.mtNetLibrary.UnitAttributeInfo[unitAddr].AttributeCode != 0x0080 ||
                 !settingFunctionIC.CheckCanSettingIc(unitAddr))
             {
                 MessageBox.Show(Resources.BatchAcquisition_UnsupportedMsgForMonitor_UnitFunctionSetting,
@@ -84,7 +84,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             // The address is zero-padded to three digits, so 7 shows as "007".
             this.lblAddr.Text = unitAddr.ToString("000");
-            this.lblUnitName.Text = MainProcess.hwa.UnitAttributeInfo[unitAddr].AttributeName;
+            this.lblUnitName.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[unitAddr].AttributeName;
         }
 
         /// <summary>
@@ -100,7 +100,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 return;
             }
             //個別電装品情報取得対象装置かを判定する
-            if (!MainProcess.hwa.UnitAttributeInfo[newAddr].IUnitEnables.CanSettingFunctionIC() ||
+            if (!MainProcess.mtNetLibrary.UnitAttributeInfo[newAddr].IUnitEnables.CanSettingFunctionIC() ||
                 !settingFunctionIC.CheckCanSettingIc(newAddr))
             {
                 MessageBox.Show(Resources.BatchAcquisition_UnsupportedMsgForMonitor_UnitFunctionSetting, Resources.Message_Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -121,7 +121,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 btnImport.Enabled = true;
 
                 this.lblAddr.Text = unitAddr.ToString("000");
-                this.lblUnitName.Text = MainProcess.hwa.UnitAttributeInfo[unitAddr].AttributeName;
+                this.lblUnitName.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[unitAddr].AttributeName;
             }
         }
 
@@ -264,7 +264,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     // current moment.
                     dlgSave.FileName = string.Format(BACKUP_FILE_NAME,
                        unitAddr.ToString("000"),
-                       MainProcess.hwa.UnitAttributeInfo[unitAddr].AttributeName,
+                       MainProcess.mtNetLibrary.UnitAttributeInfo[unitAddr].AttributeName,
                        DateTime.Now.ToString("yyMMdd"), DateTime.Now.ToString("HHmm"));
                     dlgSave.Filter = Resources.SettingFunction_BackupFileExtFilter;
                     if (dlgSave.ShowDialog(this) != DialogResult.OK)

@@ -125,7 +125,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // The release level is read once, when the form is built. A later change in the
             // configuration does not affect this instance.
             FuncReleaseLevel funcReleaseLevel = getNowFuncReleaseLevel();
-            this.step25 = new SettingStep25(MainProcess.hwa, funcReleaseLevel);
+            this.step25 = new SettingStep25(MainProcess.mtNetLibrary, funcReleaseLevel);
 
             //「すべての値を表示」フラグを初期化
             this.showValueAll = false;
@@ -233,13 +233,13 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             DialogResult dlgResult = DialogResult.Cancel;
 
             //【STEP25】対象のユニットかどうか判定する
-            if (IsTargetUnit(MainProcess.hwa.UnitAttributeInfo[targetUnitAddress]))
+            if (IsTargetUnit(MainProcess.mtNetLibrary.UnitAttributeInfo[targetUnitAddress]))
             {
                 //対象ユニットアドレスを保存する
                 this.nowTargetUnitAddress = targetUnitAddress;
 
                 //対象ユニットの情報をフィールドに保存する
-                this.nowTargetUnitAttribute = MainProcess.hwa.UnitAttributeInfo[this.nowTargetUnitAddress];
+                this.nowTargetUnitAttribute = MainProcess.mtNetLibrary.UnitAttributeInfo[this.nowTargetUnitAddress];
 
                 // ユニット機能取得成功フラグ
                 bool funcGetSuccessFlg = false;
@@ -472,7 +472,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             if (this.nowTargetUnitAddress != returnValue)
             {
                 //導き出したアドレスが機能設定対象ユニットか判定する
-                if (IsTargetUnit(MainProcess.hwa.UnitAttributeInfo[returnValue]))
+                if (IsTargetUnit(MainProcess.mtNetLibrary.UnitAttributeInfo[returnValue]))
                 {
                     // ユニット機能取得成功フラグ
                     bool funcGetSuccessFlg = false;
@@ -492,10 +492,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                             this.gradientLabel3.Text = this.nowTargetUnitAddress.ToString(CultureInfo.CurrentCulture);
 
                             //対象ユニット情報を保存する
-                            this.nowTargetUnitAttribute = MainProcess.hwa.UnitAttributeInfo[this.nowTargetUnitAddress];
+                            this.nowTargetUnitAttribute = MainProcess.mtNetLibrary.UnitAttributeInfo[this.nowTargetUnitAddress];
 
                             //画面上のユニット属性を更新する
-                            this.gradientLabel1.Text = MainProcess.hwa.UnitAttributeInfo[this.nowTargetUnitAddress].AttributeName;
+                            this.gradientLabel1.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[this.nowTargetUnitAddress].AttributeName;
 
                             //-----------------------
                             //　機能設定テーブルを開く
@@ -777,10 +777,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         private void OnDoWorkMonitor(object sender, DoWorkEventArgs e)
         {
             //バックグランド処理を実行するスレッドにカルチャープロパティを設定する
-            Thread.CurrentThread.CurrentCulture = MainProcess.hwa.MainThreadCulture;
+            Thread.CurrentThread.CurrentCulture = MainProcess.mtNetLibrary.MainThreadCulture;
             // The worker thread gets the main thread culture so that resources and formatting
             // match the UI.
-            Thread.CurrentThread.CurrentUICulture = MainProcess.hwa.MainThreadCulture;
+            Thread.CurrentThread.CurrentUICulture = MainProcess.mtNetLibrary.MainThreadCulture;
 
             //機能設定の処理が成功したか判定する
             bool functionGetSuccessFlg = false;
@@ -871,7 +871,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                         // The labels are restored from lastTargetUnitAddress so that they match
                         // the restored address.
                         this.gradientLabel3.Text = this.nowTargetUnitAddress.ToString(CultureInfo.CurrentCulture);
-                        this.gradientLabel1.Text = MainProcess.hwa.UnitAttributeInfo[this.nowTargetUnitAddress].AttributeName;
+                        this.gradientLabel1.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[this.nowTargetUnitAddress].AttributeName;
 
                         //対象ユニット情報を元に戻す
                         this.unitInfo = this.unitInfoLast;
@@ -904,9 +904,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         private void OnDoWorkSetting(object sender, DoWorkEventArgs e)
         {
             //バックグランド処理を実行するスレッドにカルチャーを設定する
-            Thread.CurrentThread.CurrentCulture = MainProcess.hwa.MainThreadCulture;
+            Thread.CurrentThread.CurrentCulture = MainProcess.mtNetLibrary.MainThreadCulture;
             // Same culture setup as the monitor worker.
-            Thread.CurrentThread.CurrentUICulture = MainProcess.hwa.MainThreadCulture;
+            Thread.CurrentThread.CurrentUICulture = MainProcess.mtNetLibrary.MainThreadCulture;
 
             //戻り値
             //機能設定の処理が成功したか判定する

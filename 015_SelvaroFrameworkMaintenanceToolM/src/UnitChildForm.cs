@@ -1059,7 +1059,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                         calcCellInfo[calcItem][i] = "";
                         decimal? result;
                         //定格計算値を作成
-                        if ( calcItem.TryCalc(MainProcess.hwa.UnitAttributeInfo[address] , dataFunc , out result) )
+                        if ( calcItem.TryCalc(MainProcess.mtNetLibrary.UnitAttributeInfo[address] , dataFunc , out result) )
                         {
                             //定格計算値をstring型で四捨五入をして出力する
                             calcCellInfo[calcItem][i] = Decimal.Round( (decimal)result , 2 , MidpointRounding.AwayFromZero ).ToString( );
@@ -1101,7 +1101,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     // Both lookups read GridModel.Info rather than the dispTable passed to
                     // UpdateScreen, so highlights reflect the last UpdateScreen(MonitorDispModel)
                     // call.
-                    if (hlItem.IsMatch(MainProcess.hwa.UnitAttributeInfo[adr], dataFunc, compFunc))
+                    if (hlItem.IsMatch(MainProcess.mtNetLibrary.UnitAttributeInfo[adr], dataFunc, compFunc))
                     {
                         // ハイライト
                         GridStyleSetting.AddCellStyle(hlCell.Grid, row, hlCell.Col, GridStyleSetting.eCellStyle.Highlight,
@@ -1715,7 +1715,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             }
             // A null item gives no calc object and returns false; the unit attribute lookup is
             // skipped in that case.
-            CalcValueBase calcObj = calcItem?.GetCalcObj(MainProcess.hwa.UnitAttributeInfo[address]);
+            CalcValueBase calcObj = calcItem?.GetCalcObj(MainProcess.mtNetLibrary.UnitAttributeInfo[address]);
             if (calcObj == null)
             {
                 return false;

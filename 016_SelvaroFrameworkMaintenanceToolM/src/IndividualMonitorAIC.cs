@@ -99,7 +99,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 			aaa.SetUnitAttributeCode(aaa.Address, aaa.AttributeCode, attr, aaa.FactoryPlaceCode);
 
 			// シンプル監視を行ったことを設定
-			aaa.ajh(IndividualMonitorMode.Simple);
+			aaa.SetIndividualComplete(IndividualMonitorMode.Simple);
 		}
 
 		#endregion
@@ -361,7 +361,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 			aaa.SetUnitTypeName(aaa.GetKisyuLabel(false));
 
 			// 通常監視を行ったことを設定
-			aaa.ajh(monitorMode);
+			aaa.SetIndividualComplete(monitorMode);
 		}
 		#endregion
 	}

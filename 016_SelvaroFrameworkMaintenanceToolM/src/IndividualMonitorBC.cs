@@ -31,7 +31,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             ConnectionInfoMonitor();
 
             // 停止状態を設定
-            UnitAtr.IndividualMonitorUpdateUnitStatus(IndividualMonitorMode.Simple);
+            UnitAtr.SetIndividualComplete(IndividualMonitorMode.Simple);
         }
 
         /// <summary>
@@ -245,10 +245,10 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             }
 
             // 停止状態を設定
-            UnitAtr.IndividualMonitorUpdateUnitStatus(adr, functionIdModel);
+            UnitAtr.SetIdentificationInfo(adr, functionIdModel);
             // Both status overloads run, the address and function-model one first, then the mode
             // one.
-            UnitAtr.IndividualMonitorUpdateUnitStatus(monitorMode);
+            UnitAtr.SetIndividualComplete(monitorMode);
         }
 
         /// <summary>

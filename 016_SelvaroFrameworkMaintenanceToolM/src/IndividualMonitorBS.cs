@@ -7,19 +7,21 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     /// Monitors one unit in three stages: model data, a name lookup when the model is unknown, then
     /// error history and connection details.
     /// </summary>
-    internal class IndividualMonitorBS : IIndividualMonitor
+    internal class IndividualMonitorBS : IndividualMonitorBase, IIndividualMonitor
     {
-        private UnitAttribute _unitAtr;
-
-        internal IndividualMonitorBS(UnitAttribute unitAtr)
+        internal IndividualMonitorBS(UnitAttribute unitAtr) : base(unitAtr)
         {
-            _unitAtr = unitAtr;
+        }
+
+        public void IndividualMonitorSimple()
+        {
+            IndividualMonitor(IndividualMonitorMode.Simple);
         }
 
         /// <summary>
         /// 運転監視を行います。
         /// </summary>
-        public void IndividualMonitor()
+        public void IndividualMonitor(IndividualMonitorMode monitorMode = IndividualMonitorMode.Normal)
         {
             int address = _unitAtr.Address;
             CommandSet indCmCs = new CommandSet();
@@ -100,7 +102,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 
             // Called even when no replies came back, so the unit is always marked as done
             // monitoring.
-            _unitAtr.CompleteIndividualMonitor();
+            _unitAtr.SetIndividualComplete(monitorMode);
         }
     }
 }

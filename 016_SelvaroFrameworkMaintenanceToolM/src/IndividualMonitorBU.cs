@@ -35,7 +35,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             SetBranchNoMonitor();
 
             // 停止状態を設定
-            UnitAtr.IndividualMonitorUpdateUnitStatus(IndividualMonitorMode.Simple);
+            UnitAtr.SetIndividualComplete(IndividualMonitorMode.Simple);
         }
 
         /// <summary>
@@ -193,7 +193,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             // 機器操作画面に橋渡しする属性情報を設定
             UnitAtr.SetUnitTypeName(UnitAtr.GetKisyuLabel(false));
             // 停止状態を設定
-            UnitAtr.IndividualMonitorUpdateUnitStatus(monitorMode);
+            UnitAtr.SetIndividualComplete(monitorMode);
         }
     }
 }

@@ -23,7 +23,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         public void IndividualMonitorSimple()
         {
             // 停止状態を設定
-            UnitAtr.IndividualMonitorUpdateUnitStatus(IndividualMonitorMode.Simple);
+            UnitAtr.SetIndividualComplete(IndividualMonitorMode.Simple);
         }
 
         /// <summary>
@@ -56,7 +56,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             SetUnitPowerStatus(monitorPowerStatus);
 
             // 停止状態を設定
-            UnitAtr.IndividualMonitorUpdateUnitStatus(monitorMode);
+            UnitAtr.SetIndividualComplete(monitorMode);
         }
     }
 }

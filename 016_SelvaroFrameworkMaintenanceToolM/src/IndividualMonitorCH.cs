@@ -27,7 +27,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         {
             SetCapacity397EF0Monitor(true, true);
             RetryPolling(MnetCommandsGenerator.RcvMax.More);
-            _unitAtr.SetIndividualMonitorModeInternal(IndividualMonitorMode.Simple);
+            _unitAtr.SetIndividualComplete(IndividualMonitorMode.Simple);
 
             return;
         }
@@ -214,7 +214,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             }
             _unitAtr.SetCommGenerationAndModelName(addr, analyzeResult);
             // The mode is recorded last, after all unit data has been updated.
-            _unitAtr.SetIndividualMonitorModeInternal(monitorMode);
+            _unitAtr.SetIndividualComplete(monitorMode);
         }
 
         #endregion

@@ -23,7 +23,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         /// </summary>
         public void IndividualMonitorSimple()
         {
-            _unitAtr.SetIndividualMonitorModeInternal(IndividualMonitorMode.Simple);
+            _unitAtr.SetIndividualComplete(IndividualMonitorMode.Simple);
         }
 
         public void IndividualMonitor(IndividualMonitorMode monitorMode = IndividualMonitorMode.Normal)
@@ -110,7 +110,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                     _unitAtr.SetUnitTypeName(_unitAtr.GetKisyuLabel());
                 }
             }
-            _unitAtr.SetIndividualMonitorModeInternal(monitorMode);
+            _unitAtr.SetIndividualComplete(monitorMode);
         }
 
         #endregion

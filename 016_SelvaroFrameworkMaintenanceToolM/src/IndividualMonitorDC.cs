@@ -29,7 +29,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             SetOperationStatus2D01Monitor();
             SetGroupNoMonitor();
 
-            _unitAtr.SetIndividualMonitorModeInternal(IndividualMonitorMode.Simple);
+            _unitAtr.SetIndividualComplete(IndividualMonitorMode.Simple);
 
             return;
         }
@@ -157,7 +157,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             // The type name is always the kisyu label. No model-code lookup is done for this unit
             // type.
             _unitAtr.SetUnitTypeName(_unitAtr.GetKisyuLabel());
-            _unitAtr.SetIndividualMonitorModeInternal(monitorMode);
+            _unitAtr.SetIndividualComplete(monitorMode);
         }
 
         #endregion

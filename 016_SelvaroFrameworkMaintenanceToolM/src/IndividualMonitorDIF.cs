@@ -23,7 +23,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         /// </summary>
         public void IndividualMonitorSimple()
         {
-            _unitAtr.SetIndividualMonitorModeInternal(IndividualMonitorMode.Simple);
+            _unitAtr.SetIndividualComplete(IndividualMonitorMode.Simple);
         }
 
         public void IndividualMonitor(IndividualMonitorMode monitorMode = IndividualMonitorMode.Normal)
@@ -63,7 +63,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
           
             // The type name is always the kisyu label, whether or not a version response arrived.
             _unitAtr.SetUnitTypeName(_unitAtr.GetKisyuLabel());
-            _unitAtr.SetIndividualMonitorModeInternal(monitorMode);
+            _unitAtr.SetIndividualComplete(monitorMode);
         }
         #endregion
     }

@@ -30,7 +30,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 			SetCapacity397EF0Monitor(false, true);
 			// Simple mode only fetches capacity and connection info, then records the mode.
 			SetConnectInfoMonitor(MnetCommandsGenerator.RcvMax._18);
-			_unitAtr.SetMonitorMode(IndividualMonitorMode.Simple);
+			_unitAtr.SetIndividualComplete(IndividualMonitorMode.Simple);
 		}
 
 		/// <summary>
@@ -163,7 +163,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 			}
 
 			// 監視モードを設定
-			_unitAtr.SetMonitorMode(monitorMode);
+			_unitAtr.SetIndividualComplete(monitorMode);
 		}
 	}
 }

@@ -33,7 +33,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         {
             AttributeConnectInfoMonitor(ConnectionInfoMax);
 
-            this._unitAtr.NotifyIndividualMonitor(IndividualMonitorMode.Simple);
+            this._unitAtr.SetIndividualComplete(IndividualMonitorMode.Simple);
         }
 
         public void IndividualMonitor(IndividualMonitorMode monitorMode = IndividualMonitorMode.Normal)
@@ -136,8 +136,8 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             }
 
 
-            this._unitAtr.NotifyIndividualMonitor(num2, model);
-            this._unitAtr.NotifyIndividualMonitor(monitorMode);
+            this._unitAtr.SetIdentificationInfo(num2, model);
+            this._unitAtr.SetIndividualComplete(monitorMode);
         }
     }
 }

@@ -4,7 +4,7 @@ using Microsoft.VisualBasic;
 using Selvaro.Framework.CommunicationEngine.Mnet;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Common;
-using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command.MnetCommandsGenerator;
+using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.MnetCommandsGenerator;
 using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command.MnetCommandsAnalyzer;
 using Mnet = Selvaro.Framework.CommunicationEngine.Mnet;
 
@@ -27,7 +27,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         public void IndividualMonitorSimple()
         {
             this.UpdateUnitPowerStatus(RcvMax._18);
-            this.UnitAtr.SetUnitMonitorMode(IndividualMonitorMode.Simple);
+            this.UnitAtr.SetIndividualComplete(IndividualMonitorMode.Simple);
         }
 
         /// <summary>
@@ -136,7 +136,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                     monitorMode = IndividualMonitorMode.Normal;
                 }
 
-                this.UnitAtr.SetUnitMonitorMode(monitorMode);
+                this.UnitAtr.SetIndividualComplete(monitorMode);
                 return;
             }
 
@@ -219,7 +219,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             {
                 this.UnitAtr.SetUnitTypeName(this.UnitAtr.GetKisyuLabel());
             }
-            this.UnitAtr.SetUnitMonitorMode(monitorMode);
+            this.UnitAtr.SetIndividualComplete(monitorMode);
         }
     }
 }

@@ -23,7 +23,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         public void IndividualMonitorSimple()
         {
             this.UpdateUnitPowerStatus(MnetCommandsGenerator.RcvMax._18);
-            this.UnitAtr.SetUnitMonitorMode(IndividualMonitorMode.Simple);
+            this.UnitAtr.SetIndividualComplete(IndividualMonitorMode.Simple);
         }
 
         /// <summary>
@@ -83,7 +83,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             // Here the type name is always replaced with the kisyu label.
             this.UnitAtr.SetUnitTypeName(this.UnitAtr.GetKisyuLabel());
 
-            this.UnitAtr.SetUnitMonitorMode(monitorMode);
+            this.UnitAtr.SetIndividualComplete(monitorMode);
         }
 
         #endregion

@@ -1,7 +1,7 @@
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Common;
 using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command.MnetCommandsAnalyzer;
-using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command.MnetCommandsGenerator;
+using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.MnetCommandsGenerator;
 using Selvaro.Framework.CommunicationEngine.Mnet;
 
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
@@ -24,7 +24,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         public void IndividualMonitorSimple()
         {
             this.UpdateUnitPowerStatus(RcvMax._18);
-            this.UnitAtr.SetUnitMonitorMode(IndividualMonitorMode.Simple);
+            this.UnitAtr.SetIndividualComplete(IndividualMonitorMode.Simple);
         }
 
         /// <summary>
@@ -72,7 +72,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             }
             this.UnitAtr.SetConnectInfo(c_info);
 
-            this.UnitAtr.SetUnitMonitorMode(monitorMode);
+            this.UnitAtr.SetIndividualComplete(monitorMode);
         }
     }
 }

@@ -1,6 +1,9 @@
+using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 using Microsoft.VisualBasic;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command;
 
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 {
@@ -14,6 +17,11 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         private string _CM;
         private MnetCommand.Operand _Operand;
         #endregion
+
+        /// <summary>VBのVal関数で16進として読ませる接頭辞</summary>
+        public const string TO_HEX_ADDVALUE = "&H";
+        /// <summary>VBのVal関数で16進として読ませる接頭辞</summary>
+        public const string table1 = TO_HEX_ADDVALUE;
 
         #region プロパティ
         /// <summary>
@@ -49,6 +57,33 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             // HD and CM are padded but not truncated, and they throw NullReferenceException if the
             // object was built from a null string.
             return this._HD.PadLeft(2, '0') + this._CM.PadLeft(2, '0') + operands.ToString();
+        }
+
+        /// <summary>
+        /// コマンド文字列に組み立てて取得します。
+        /// </summary>
+        /// <param name="toUpper">大文字にするか</param>
+        /// <returns>コマンド文字列</returns>
+        public string ToCommand(bool toUpper)
+        {
+            string cmd = this.ToString();
+            return toUpper ? cmd.ToUpper() : cmd;
+        }
+
+        /// <summary>
+        /// 期待する応答(HD+CM)かを調べます。
+        /// </summary>
+        /// <param name="rcvHeader">期待する応答のHD+CM</param>
+        /// <param name="ignoreCase">大文字小文字を区別しないか</param>
+        /// <returns>応答がなければNG_NoAnswer、別の応答ならNG_NoAnswer、期待する応答ならOK</returns>
+        public MnetCommandAnalyzerResult CheckResponse(string rcvHeader, bool ignoreCase = true)
+        {
+            if (string.IsNullOrEmpty(this._HD))
+            {
+                return MnetCommandAnalyzerResult.NG_NoAnswer;
+            }
+            StringComparison comparison = ignoreCase ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal;
+            return string.Equals(this._HD + this._CM, rcvHeader, comparison) ? MnetCommandAnalyzerResult.OK : MnetCommandAnalyzerResult.NG_NoAnswer;
         }
         #endregion
 
@@ -95,6 +130,51 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             /// 先頭の空要素を含む要素数を取得します。
             /// </summary>
             public int Count { get => this._Data.Count; }
+
+            /// <summary>
+            /// オペランドの数(先頭の空要素を除く)を取得します。
+            /// </summary>
+            public int OpCount { get => this._Data.Count - 1; }
+
+            /// <summary>
+            /// オペランドを16進数として読みます。読めなければnullを返します。
+            /// </summary>
+            /// <param name="opNo">オペランド番号</param>
+            public int? AsHex(int opNo)
+            {
+                return this.AsHex(opNo, opNo);
+            }
+
+            /// <summary>
+            /// 連続するオペランド(先頭が上位)を一つの16進数として読みます。読めなければnullを返します。
+            /// </summary>
+            /// <param name="firstOpNo">先頭のオペランド番号</param>
+            /// <param name="lastOpNo">末尾のオペランド番号</param>
+            public int? AsHex(int firstOpNo, int lastOpNo)
+            {
+                StringBuilder hex = new StringBuilder();
+                for (int opNo = firstOpNo; opNo <= lastOpNo; opNo++)
+                {
+                    hex.Append(this[opNo]);
+                }
+                int value;
+                if (hex.Length == 0 || !int.TryParse(hex.ToString(), NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out value))
+                {
+                    return null;
+                }
+                return value;
+            }
+
+            /// <summary>
+            /// オペランドの指定ビット(0が最下位)を取得します。読めないオペランドは0とみなします。
+            /// </summary>
+            /// <param name="opNo">オペランド番号</param>
+            /// <param name="bitNo">ビット番号</param>
+            /// <returns>0または1</returns>
+            public int GetBit(int opNo, int bitNo)
+            {
+                return ((this.AsHex(opNo) ?? 0) >> bitNo) & 1;
+            }
 
             /// <summary>
             /// 指定したオペランド番号の値を取得します。範囲外の場合は空文字を返します。

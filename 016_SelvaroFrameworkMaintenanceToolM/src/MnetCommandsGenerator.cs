@@ -4,13 +4,14 @@ using System.Linq;
 using System.Text;
 
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command;
 
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 {
     /// <summary>
     /// MNET コマンドを生成する機能を提供するクラスです。
     /// </summary>
-    static class MnetCommandsGenerator
+    static partial class MnetCommandsGenerator
     {
         /// <summary>
         /// パルスⅠＣ機能設定情報要求のセッション情報を生成します。
@@ -3671,5 +3672,13 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, MnetSendCommands.Joui5Mon, false);
         }
 
+        /// <summary>
+        /// 全対象コマンド監視のモード(要求のOP2に載り、応答のOP2で返る)
+        /// </summary>
+        public enum EMonitorTargetCommandMonitorMode
+        {
+            /// <summary>異常前データ監視</summary>
+            PreErrorMonitor,
+        }
     }
 }

@@ -440,6 +440,77 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         public static readonly string PulseUnitHistoryMon = cg.csi();
         /// <summary>測定MC時間指定設定監視 監視和名コード</summary>
         public static readonly string MeasMcChargeTimeZoneMon = cg.csj();
+
+        // Parts of commands the command set uses that are not declared in the tree. Their codes
+        // are not given, so each reads as empty text like the cg codes above.
+        public static readonly string BcSvMon_FlagNone = string.Empty;
+        public static readonly string CapacitySaveSet_Flag = string.Empty;
+        public static readonly string ContactAssignmentMon_Flag = string.Empty;
+        public static readonly string ContactAssignmentSet_Flag = string.Empty;
+        public static readonly string DataNotDefined_Flag = string.Empty;
+        public static readonly string DcOperationTimeMon_FlagDcOperationTime = string.Empty;
+        public static readonly string DcOperationTimeMon_FlagIndexFormat = string.Empty;
+        public static readonly string DcOperationTimeMon_FlagInputOperationTimeSummaryCurrent = string.Empty;
+        public static readonly string DcOperationTimeMon_FlagInputOperationTimeToday = string.Empty;
+        public static readonly string DcOperationTimeMon_FlagNone = string.Empty;
+        public static readonly string DcOutputOperation_Padding = string.Empty;
+        public static readonly string EnvMcLowerUpperAlarmLevelSettingClear_Flag = string.Empty;
+        public static readonly string EnvMcLowerUpperAlarmLevelSettingSet_Flag = string.Empty;
+        public static readonly string EnvMcMeasurementRangeClearSet_Flag = string.Empty;
+        public static readonly string EnvMcMeasurementRangeClearSet_Operand = string.Empty;
+        public static readonly string EnvMcMeasurementRangeSet_Flag = string.Empty;
+        public static readonly string ErrorHistoryMon_Flag = string.Empty;
+        public static readonly string FunctionSettingUlDl = string.Empty;
+        public static readonly string HexFormat = string.Empty;
+        public static readonly string InterlockHistoryReset_FlagDdc = string.Empty;
+        public static readonly string InterlockHistoryReset_FlagMc = string.Empty;
+        public static readonly string InterlockInterval_CmdHeaderSecond = string.Empty;
+        public static readonly string InterlockMNetOperation_CmdFooterLongReset = string.Empty;
+        public static readonly string InterlockMNetOperation_CmdHeaderSixth = string.Empty;
+        public static readonly string InterlockMNetOperation_CmdHeaderThird = string.Empty;
+        public static readonly string InterlockOperationCmd_CmdHeaderFourth = string.Empty;
+        public static readonly string InterlockOperationMode_CmdPadding = string.Empty;
+        public static readonly string MeasMcChCoreHistory_Flag = string.Empty;
+        public static readonly string MeasMcChCore_Flag = string.Empty;
+        public static readonly string MeasMcChargeTimeZoneMon_FlagFriday = string.Empty;
+        public static readonly string MeasMcChargeTimeZoneMon_FlagMonday = string.Empty;
+        public static readonly string MeasMcChargeTimeZoneMon_FlagSaturday = string.Empty;
+        public static readonly string MeasMcChargeTimeZoneMon_FlagSunday = string.Empty;
+        public static readonly string MeasMcChargeTimeZoneMon_FlagThursday = string.Empty;
+        public static readonly string MeasMcChargeTimeZoneMon_FlagTuesday = string.Empty;
+        public static readonly string MeasMcChargeTimeZoneMon_FlagWednesday = string.Empty;
+        public static readonly string MtDataIdentifyMon_Query = string.Empty;
+        public static readonly string OldEnvMcInterlockSetting_DataInvalidCh5 = string.Empty;
+        public static readonly string OldEnvMcInterlockSetting_DataInvalidCh6to9 = string.Empty;
+        public static readonly string OldEnvMcInterlockSetting_DataInvalidChsOver = string.Empty;
+        public static readonly string OldEnvMcInterlockSetting_FlagCh5Upper = string.Empty;
+        public static readonly string OldEnvMcInterlockSetting_FlagCmdHeaderThird = string.Empty;
+        public static readonly string OldMcIOClassification_DeviceCalorie = string.Empty;
+        public static readonly string OldMcIOClassification_DeviceGas = string.Empty;
+        public static readonly string OldMcIOClassification_DevicePower100V = string.Empty;
+        public static readonly string OldMcIOClassification_DevicePower200V = string.Empty;
+        public static readonly string OldMcIOClassification_DeviceWater = string.Empty;
+        public static readonly string OldMcIOClassification_DeviceWhole100V = string.Empty;
+        public static readonly string OldMcIOClassification_DeviceWhole200V = string.Empty;
+        public static readonly string OldMcIOClassification_IoTypeAPulse = string.Empty;
+        public static readonly string OldMcIOClassification_IoTypeCPulse = string.Empty;
+        public static readonly string OldMcIOClassification_IoTypeNoUse = string.Empty;
+        public static readonly string OldMcIOClassification_Undefined = string.Empty;
+        public static readonly string OldMeasMcPhotocalorieSet_Flag = string.Empty;
+        public static readonly string OldMeasMcPhotocalorie_IntegerFormat = string.Empty;
+        public static readonly string OperationProhibition_Padding = string.Empty;
+        public static readonly string OperationTimeReset_Flag = string.Empty;
+        public static readonly string PulseUnit_KWhAll = string.Empty;
+        public static readonly string PulseUnit_KWhPower = string.Empty;
+        public static readonly string PulseUnit_Liter = string.Empty;
+        public static readonly string PulseUnit_M3 = string.Empty;
+        public static readonly string PulseUnit_Mcal = string.Empty;
+        public static readonly string PulseUnit_Undefined = string.Empty;
+        public static readonly string SvLevLevelSet_Flag1 = string.Empty;
+        public static readonly string SvLevLevelSet_Flag2Fixed = string.Empty;
+        public static readonly string SvLevLevelSet_Flag2Variable = string.Empty;
+        public static readonly string UlDl = string.Empty;
+        public static readonly string Zero = string.Empty;
     }
     #endregion
 }

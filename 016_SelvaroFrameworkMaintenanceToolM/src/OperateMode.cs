@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Text;
-using Selvaro;
+using Microsoft.VisualBasic;
 using Selvaro.Framework.CommunicationEngine.Kernel.Mnet;
 using Selvaro.Framework.CommunicationEngine.Mnet;
 
@@ -126,53 +126,53 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             var result = new StringBuilder();
 
             result.Append(string.Format("OnOffMode = {0}", _onOffModeInfo == OnOffModeInfomation.OnlineMode ? "OnlineMode" : "OfflineMode"))
-                .Append(mwDEFINE.vbCrLf)
+                .Append(ControlChars.CrLf)
                 .Append(string.Format("IsCustomerManageMode = {0}", _isCustomerManageMode.ToString()));
 
             if (_onOffModeInfo == OnOffModeInfomation.OnlineMode)
             {
-                result.Append(Selvaro.mwDEFINE.vbCrLf)
+                result.Append(ControlChars.CrLf)
                     .Append(string.Format("ConnectDevice = {0}", _connectDvice.ToString()));
                 switch (_connectDvice)
                 {
                     case ConnectDeviceType.MnConverter:
-                        result.Append(Selvaro.mwDEFINE.vbCrLf)
+                        result.Append(ControlChars.CrLf)
                             .Append(string.Format("PortNo = {0}", _mnConverterInfo.CommPortNo.ToString()))
-                            .Append(mwDEFINE.vbCrLf)
+                            .Append(ControlChars.CrLf)
                             .Append(string.Format("MnConverter = {0}", _mnConverterInfo.Model.ToString()))
-                            .Append(mwDEFINE.vbCrLf)
+                            .Append(ControlChars.CrLf)
                             .Append(string.Format("ConnectMode = {0}", _mnConverterInfo.ConnectType.ToString()));
                         // Phone number and tone appear only for dial-up. A direct link prints just
                         // port, model and mode.
-                        if (_mnConverterInfo.ConnectType == MNConverterConnect.DialUp)
+                        if (_mnConverterInfo.ConnectType == MNConverterConnect.modem)
                         {
-                            result.Append(Selvaro.mwDEFINE.vbCrLf)
+                            result.Append(ControlChars.CrLf)
                                 .Append(string.Format("TelNo = {0}", _mnConverterInfo.ModemTelNo))
-                                .Append(mwDEFINE.vbCrLf)
+                                .Append(ControlChars.CrLf)
                                 .Append(string.Format("ModemType = {0}", _mnConverterInfo.ModemTone.ToString()));
                         }
                         break;
                     case ConnectDeviceType.G50:
-                        result.Append(Selvaro.mwDEFINE.vbCrLf)
+                        result.Append(ControlChars.CrLf)
                             .Append(string.Format("ConnectMode = {0}", _g50Info.G50Connect.ToString()));
                         // Only TCP/IP and GSM dial-up print an address. LAN and cloud modes print
                         // the mode alone.
-                        if (_g50Info.G50Connect == G50ConnectMode.TcpIp)
+                        if (_g50Info.G50Connect == G50ConnectMode.VPN)
                         {
-                            result.Append(Selvaro.mwDEFINE.vbCrLf)
+                            result.Append(ControlChars.CrLf)
                                 .Append(string.Format("IPAdress = {0}", _g50Info.G50IPAddress));
                         }
-                        if (_g50Info.G50Connect == G50ConnectMode.GsmDialup)
+                        if (_g50Info.G50Connect == G50ConnectMode.DialupNetwork)
                         {
                             // The dial-up password is never written out. Its entry is always
                             // printed empty.
-                            result.Append(Selvaro.mwDEFINE.vbCrLf)
+                            result.Append(ControlChars.CrLf)
                                 .Append(string.Format("CTDialupEntry = {0}", _g50Info.DialupEntryName))
-                                .Append(mwDEFINE.vbCrLf)
+                                .Append(ControlChars.CrLf)
                                 .Append(string.Format("CTDialupUser = {0}", _g50Info.DialupUserName))
-                                .Append(mwDEFINE.vbCrLf)
+                                .Append(ControlChars.CrLf)
                                 .Append(string.Format("CTDialupPassword = {0}", string.Empty))
-                                .Append(mwDEFINE.vbCrLf)
+                                .Append(ControlChars.CrLf)
                                 .Append(string.Format("IPAdress = {0}", _g50Info.G50IPAddress));
                         }
                         break;
@@ -204,11 +204,11 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 {
                     if (_connectDvice == ConnectDeviceType.MnConverter)
                     {
-                        if (_mnConverterInfo.ConnectType == MNConverterConnect.Direct)
+                        if (_mnConverterInfo.ConnectType == MNConverterConnect.RS232C)
                         {
                             cur = 1;
                         }
-                        else if (_mnConverterInfo.ConnectType == MNConverterConnect.DialUp)
+                        else if (_mnConverterInfo.ConnectType == MNConverterConnect.modem)
                         {
                             cur = 5;
                         }
@@ -219,20 +219,20 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                     }
                     else if (_connectDvice == ConnectDeviceType.G50)
                     {
-                        if (_g50Info.G50Connect == G50ConnectMode.TcpIp)
+                        if (_g50Info.G50Connect == G50ConnectMode.VPN)
                         {
                             cur = 2;
                         }
-                        else if (_g50Info.G50Connect == G50ConnectMode.GsmDialup)
+                        else if (_g50Info.G50Connect == G50ConnectMode.DialupNetwork)
                         {
                             cur = 3;
                         }
                         // LAN接続追加
-                        else if (_g50Info.G50Connect == G50ConnectMode.Lan)
+                        else if (_g50Info.G50Connect == G50ConnectMode.LAN)
                         {
                             cur = 6;
                         }
-                        else if (_g50Info.G50Connect == G50ConnectMode.CloudServer)
+                        else if (_g50Info.G50Connect == G50ConnectMode.VPN)
                         {
                             // 従来どおりに
                             cur = 2;

@@ -14,6 +14,7 @@ using static Microsoft.VisualBasic.Strings;
 using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command.MnetCommandsAnalyzer;
 using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.MonitorTableLoader;
 using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.Properties.Resources;
+using static Selvaro.Framework.CommunicationEngine.Mnet.CommunicationWord;
 
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 {

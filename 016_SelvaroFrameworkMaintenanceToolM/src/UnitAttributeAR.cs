@@ -16,7 +16,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 			// The name is the only member this class overrides. The constructor leaves all codes
 			// at 999 until monitoring reads them, and connection info can be changed for any unit
 			// of this kind.
-			get { return this.yu.pxm(); }
+			get { return yu.pxm(); }
 		}
 
 		#endregion
@@ -54,13 +54,13 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 			this._mSpec = 999;
 
 			// IUソフトウエアバージョンを初期化する
-			this._softwareVersion = this.yu.pyg();
+			this._softwareVersion = yu.pyg();
 
 			// サブマイコンバージョンを初期化する
-			this._subSoftwareVersion = this.yu.pyg();
+			this._subSoftwareVersion = yu.pyg();
 
 			// ユニットの型式コードを初期化する
-			this._unitType = this.yu.pyg();
+			this._unitType = yu.pyg();
 
 			// ユニットの型式名称を初期化する
 			this._unitTypeName = string.Empty;

@@ -38,7 +38,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 		/// </summary>
 		public override string AttributeName
 		{
-			get { return this.yu.pua(); }
+			get { return yu.pua(); }
 		}
 
 		/// <summary>
@@ -161,13 +161,13 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 			this._mSpec = 999;
 
 			// IUソフトウエアバージョンを初期化する
-			this._softwareVersion = this.yu.pxd();
+			this._softwareVersion = yu.pxd();
 
 			// サブマイコンバージョンを初期化する
-			this._subSoftwareVersion = this.yu.pxd();
+			this._subSoftwareVersion = yu.pxd();
 
 			// ユニットの型式コードを初期化する
-			this._unitType = this.yu.pxd();
+			this._unitType = yu.pxd();
 
 			// ユニットの型式名称を初期化する
 			this._unitTypeName = string.Empty;

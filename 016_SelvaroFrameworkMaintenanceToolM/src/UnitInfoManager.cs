@@ -155,6 +155,10 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 			{
 				this._iOpeStatusList.Add((IOperationStatus)a);
 			}
+			if (a is IBranchController)
+			{
+				this._iBranchControllerList.Add((IBranchController)a);
+			}
 		}
 
 		/// <summary>
@@ -177,8 +181,8 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 		{
 			// Puts the placeholder back, replacing whatever entry the address had.
 			UnitAttributeNONE ua = new UnitAttributeNONE(adr);
-			ua.CreateIndividualMonitor(new IndividualMonitorNONE());
-			ua.CreateUnitEnables(new IUnitEnablesAllDisabled(ua));
+			ua.SetIIndividualMonitor(new IndividualMonitorNONE());
+			ua.SetIUnitEnables(new IUnitEnablesAllDisabled(ua));
 			this.CreateUnitSub(ua);
 		}
 
@@ -190,8 +194,8 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 			for (int i = 0; i < 256; i++)
 			{
 				UnitAttributeNONE ua = new UnitAttributeNONE(i);
-				ua.CreateIndividualMonitor(new IndividualMonitorNONE());
-				ua.CreateUnitEnables(new IUnitEnablesAllDisabled(ua));
+				ua.SetIIndividualMonitor(new IndividualMonitorNONE());
+				ua.SetIUnitEnables(new IUnitEnablesAllDisabled(ua));
 				this.CreateUnitSub(ua);
 			}
 		}

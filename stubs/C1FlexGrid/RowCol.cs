@@ -69,13 +69,10 @@ namespace C1.Win.C1FlexGrid
     public class Column : RowCol
     {
         private TextAlignEnum? _textAlignFixed;
-        private Control _editor;
 
         public string Name { get; set; }
         public int Width { get => Size; set => Size = value; }
         public int WidthDisplay { get => Visible ? Grid.ColWidth(this) : 0; set => Width = value; }
-        public int Left => Grid.ColLeft(Index);
-        public int Right => Left + WidthDisplay;
 
         /// <summary>Header text: the data of the column's cell in the first row.</summary>
         public string Caption { get => Grid[0, Index]?.ToString() ?? ""; set => Grid[0, Index] = value; }
@@ -87,7 +84,7 @@ namespace C1.Win.C1FlexGrid
         public object this[int row] { get => Grid[row, Index]; set => Grid[row, Index] = value; }
 
         /// <summary>Control used to edit this column's cells instead of the built-in editors.</summary>
-        public Control Editor { get => _editor; set => _editor = value; }
+        public Control Editor { get; set; }
     }
 
     internal interface IRowColOwner

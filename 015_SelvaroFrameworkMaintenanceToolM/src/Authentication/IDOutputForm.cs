@@ -66,7 +66,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Authentication
             if (string.IsNullOrEmpty(this.validityCheck.ID))
             {
                 this.validityCheck.ID = AuthenticationLib.CreateNewID();
-                this.validityCheck.imn();
+                this.validityCheck.CreateFile();
             }
 
             this.idLabel.Text = this.validityCheck.ID;

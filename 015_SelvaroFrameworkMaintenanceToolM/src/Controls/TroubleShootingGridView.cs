@@ -340,7 +340,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls
             }
 
             // ヘルプ表示
-            var unitAttribute = MainProcess.hwa.UnitAttributeInfo[tagInfo.Address];
+            var unitAttribute = MainProcess.mtNetLibrary.UnitAttributeInfo[tagInfo.Address];
             //　本来,型名だけでは不足しモデル名が必要だが届歴情報は送れない。仕方ないので強制にモデル名選択ダイアログを起動する。
             if (unitAttribute.IsTypeNameLessPumyUnit() && !unitAttribute.IsOverrideTypeName) 
             {

@@ -59,7 +59,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms
 			//--------------------------
 			// 制御ライブラリ クラス生成
 			//--------------------------
-			_ctrl = new IndoorUnitFunctionSetting(MainProcess.hwa);
+			_ctrl = new IndoorUnitFunctionSetting(MainProcess.mtNetLibrary);
 		}
 
 		/// <summary>
@@ -72,7 +72,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms
 			//--------------------------
 			// ユニット選択リストにデータを挿入
 			//--------------------------
-			DisplayModel dispModel = _ctrl.GedDispModel(MainProcess.hwa);
+			DisplayModel dispModel = _ctrl.GedDispModel(MainProcess.mtNetLibrary);
 			foreach (int index in dispModel.AddressList)
 			{
 				// The address is zero-padded, so 7 is shown as "007". Val reads it back as 7 when

@@ -70,7 +70,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms
                 if (value)
                 {
                     // モニタ中の場合、使用できない機能は表示しない
-                    if (MainProcess.hwa.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.ON)
+                    if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.ON)
                     {
                         preErrorDataCheckBox.Visible = MainProcess.FunctionBehavior.IFunctionOnlineMain.CanPreErrorDataMonitor();
                     }
@@ -118,7 +118,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms
             this.nameTextBox.Text = this.MonFinishModel.MonitorName;
 
             //データ登録済みリスト
-            MonitorFinishDialog monitorFinishDialog = new MonitorFinishDialog(MainProcess.hwa);
+            MonitorFinishDialog monitorFinishDialog = new MonitorFinishDialog(MainProcess.mtNetLibrary);
             this.LibModels = monitorFinishDialog.GetMonInfo(aMonitorType);
             // The table must be filled before the combo box texts are set below, because setting
             // them raises the TextChanged handlers, which call SetMonComboBox and query this
@@ -137,7 +137,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms
             }
 
             //AreaName、CustomerName、SystemNameの値(前回のモニタ終了ダイアログのもの)を表示
-            CustomerSettingInfoModel customerSettingInfoModel = MainProcess.hwa.CustomerSettingInfo;
+            CustomerSettingInfoModel customerSettingInfoModel = MainProcess.mtNetLibrary.CustomerSettingInfo;
             if (customerSettingInfoModel != null)
             {
                 areaNameComboBox.Text = customerSettingInfoModel.AreaName;

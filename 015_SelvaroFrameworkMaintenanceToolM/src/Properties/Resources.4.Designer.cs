@@ -1165,5 +1165,17 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties {
                 return ResourceManager.GetString("MonitorClassicForm_123", ink);
             }
         }
+        
+        internal static string ModeSelectFormTitle {
+            get {
+                return ResourceManager.GetString("ModeSelectFormTitle", ink);
+            }
+        }
+        
+        internal static string MainteToolHelp {
+            get {
+                return ResourceManager.GetString("MainteToolHelp", ink);
+            }
+        }
     }
 }

@@ -1666,5 +1666,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties {
                 return ResourceManager.GetString("CustomerSettingForm_004", resourceCulture);
             }
         }
+        
+        internal static string BackupCriticalErrorHelpUS {
+            get {
+                return ResourceManager.GetString("BackupCriticalErrorHelpUS", resourceCulture);
+            }
+        }
     }
 }

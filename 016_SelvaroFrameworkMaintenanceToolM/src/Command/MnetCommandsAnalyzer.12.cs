@@ -126,7 +126,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
 
             // A wrong header, or fewer than 6 fields, returns silently with the array unchanged.
             // The caller cannot tell this apart from a successful read.
-            if ((rcvCmndAnalyzer.CheckResponse(MnetRecieveCommands.DOAS_STEP3SwitchMon)) != CheckResponseResult.OK
+            if ((rcvCmndAnalyzer.CheckResponse(MnetRecieveCommands.DOAS_STEP3SwitchMon)) != MnetCommandAnalyzerResult.OK
                 || rcvCmndAnalyzer.OP.OpCount < 6)
             {
                 return;
@@ -228,7 +228,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
         {
             MnetCommand rcvCmndAnalyzer = new MnetCommand(rcvCommand);
 
-            if ((rcvCmndAnalyzer.CheckResponse(MnetRecieveCommands.SwitchInputMon)) != CheckResponseResult.OK
+            if ((rcvCmndAnalyzer.CheckResponse(MnetRecieveCommands.SwitchInputMon)) != MnetCommandAnalyzerResult.OK
                 || rcvCmndAnalyzer.OP.OpCount < 10)
             {
                 // A wrong header or too few fields returns without a result and leaves the

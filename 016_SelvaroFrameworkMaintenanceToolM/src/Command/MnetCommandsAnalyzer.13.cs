@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Selvaro.Framework.CommunicationEngine.Mnet;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperation;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperation.DriveOperationCe;
+using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperation.DriveOperationCe;
 using static Microsoft.VisualBasic.Conversion;
 using static Microsoft.VisualBasic.Strings;
 

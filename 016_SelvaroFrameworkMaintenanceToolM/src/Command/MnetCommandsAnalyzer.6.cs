@@ -1,4 +1,4 @@
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHC.AHCStatusMonitor;
+using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHC.AHCStatusMonitor;
 using System;
 using System.Collections.Generic;
 using Microsoft.VisualBasic;

@@ -25,14 +25,14 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
         public static void ErrorHistoryMonTimeRes(string rcvCommand, out bool isGotData, out DateTime errorHistoryMonTime, out bool flag, out int weekday)
         {
             bool _isGotData = false;
-            // Values returned when the field at characters 5-6 equals yu.esj: isGotData false,
+            // Values returned when the field at characters 5-6 equals yu.esj(): isGotData false,
             // DateTime.MinValue, weekday 0 and flag false.
             DateTime _errorHistoryMonTime = new DateTime();
             bool _flag = false;
             int _weekday = 0;
 
             // 室外機エラー
-            if (Strings.Mid(rcvCommand, 5, 2).ToUpper() != yu.esj)
+            if (Strings.Mid(rcvCommand, 5, 2).ToUpper() != yu.esj())
             {
                 // 日付、時間の取得
                 DateTime year_month_day = DateAndTime.DateSerial(2000 + int.Parse(Conversion.Val(Strings.Mid(rcvCommand, 9, 2)).ToString()), int.Parse(Conversion.Val(Strings.Mid(rcvCommand, 11, 2)).ToString()), int.Parse(Conversion.Val(Strings.Mid(rcvCommand, 13, 2)).ToString()));
@@ -70,14 +70,14 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
         public static void MtFunctionIdentifyMonRes(string rcvCommand, out bool isLumpMonEnabled, out bool isErrMonitorEnabled, out bool isInitMonitorEnabled, out bool hasDate)
         {
             // 動作モード
-            int regstOpModeData = int.Parse(Conversion.Val(yu.evs + Strings.Mid(rcvCommand, 9, 2)).ToString());
+            int regstOpModeData = int.Parse(Conversion.Val(yu.evs() + Strings.Mid(rcvCommand, 9, 2)).ToString());
             bool _isLumpMonEnabled = false;
             // Bit 0x10 of characters 9-10 gives lump monitoring. Bits 0x02, 0x04 and 0x08 of
             // characters 11-12 give the error monitor, initial monitor and date reading.
             if ((regstOpModeData & 0x10) > 0) { _isLumpMonEnabled = true; }
 
             // モニタリング機能リスト
-            int regstFuncIdList = int.Parse(Conversion.Val(yu.evs + Strings.Mid(rcvCommand, 11, 2)).ToString());
+            int regstFuncIdList = int.Parse(Conversion.Val(yu.evs() + Strings.Mid(rcvCommand, 11, 2)).ToString());
             bool _isErrMonitorEnabled = false;
             if ((regstFuncIdList & 0x02) > 0) { _isErrMonitorEnabled = true; }
             bool _isInitMonitorEnabled = false;
@@ -101,18 +101,18 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
             bool _isSupported = false;
 
             // Characters 17-20 are read only when the reply reaches 20 characters. A reply with
-            // yu.dwb there is reported unsupported.
-            if (Strings.Left(rcvCommand, 6) == yu.eqt)
+            // yu.dwb() there is reported unsupported.
+            if (Strings.Left(rcvCommand, 6) == yu.eqt())
             {
                 // MT室内機からの場合
-                if ((rcvCommand.Length >= 20) && (Strings.Mid(rcvCommand, 17, 4) != yu.dwb))
+                if ((rcvCommand.Length >= 20) && (Strings.Mid(rcvCommand, 17, 4) != yu.dwb()))
                 {
                     // 総称型式(最終)が132以上でSwVerが1以上の場合
                     // (SwVer(最終) 01が1版)
-                    double mnGeneralTypeFinal = Conversion.Val(yu.evs + (Strings.Mid(rcvCommand, 17, 2)));
+                    double mnGeneralTypeFinal = Conversion.Val(yu.evs() + (Strings.Mid(rcvCommand, 17, 2)));
                     // Both conditions must hold, and 0x84 is 132. A type code of 131, or a SwVer
                     // of 0, is reported unsupported.
-                    double mnSwVerFinal = Conversion.Val(yu.evs + (Strings.Mid(rcvCommand, 19, 2)));
+                    double mnSwVerFinal = Conversion.Val(yu.evs() + (Strings.Mid(rcvCommand, 19, 2)));
                     if (mnGeneralTypeFinal >= 0x84 && mnSwVerFinal >= 1)
                     {
                         _isSupported = true;
@@ -135,17 +135,17 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
             // These comparisons are case-sensitive. Strings.Mid returns "" for a reply shorter
             // than 9 characters, which maps to Unsupported. Every other code, including unknown
             // ones, counts as operating.
-            if (opData == yu.dvh)
+            if (opData == yu.dvh())
             {
                 // 停止
                 _operationStatus = UpdateOperationStatus.OperationStatus.Stop;
             }
-            else if (opData == yu.ess)
+            else if (opData == yu.ess())
             {
                 // 異常停止
                 _operationStatus = UpdateOperationStatus.OperationStatus.Abnomal;
             }
-            else if ((opData == "") || (opData == yu.esj))
+            else if ((opData == "") || (opData == yu.esj()))
             {
                 // 未対応の型式/ ・運転状態O/C送信の仕様が未定
                 _operationStatus = UpdateOperationStatus.OperationStatus.Unsupported;
@@ -168,7 +168,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
             // ctrlMode is created before the reply check, so the out parameter holds a fresh
             // default object on every return path, including NG_NoAnswer.
             ctrlMode = new OCControlMode();
-            if (!IsExpectedCommand(rcvCommand, MnetRecieveCommands.MtCommandMon + yu.esk))
+            if (!IsExpectedCommand(rcvCommand, MnetRecieveCommands.MtCommandMon + yu.esk()))
             {
                 return MnetCommandAnalyzerResult.NG_NoAnswer;
             }
@@ -318,9 +318,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
                 // バージョンモニタ解析
                 VersionMonRes(rcvCommand, out isError, out errorCode, out rcvCode, out unitNumber, out company, out mcuUnitAttribute_1, out mcuUnitAttribute_2);
                 // The fallback version takes characters 21-24 of the rcvCode that VersionMonRes
-                // extracts from the same reply. It is extended with yu.evu and cut to 6 characters
+                // extracts from the same reply. It is extended with yu.evu() and cut to 6 characters
                 // so it has the width of a version read from the type reply.
-                swVer = Strings.Left(Strings.Mid(rcvCode, 21, 4) + yu.evu, 6);
+                swVer = Strings.Left(Strings.Mid(rcvCode, 21, 4) + yu.evu(), 6);
                 // mSpec is forced to 3 in this fallback, while typeCode and capacity keep the 999
                 // left by the failed parse. unitType stays empty on both paths of this method.
                 mSpec = 3;
@@ -385,10 +385,10 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
             typeCode = int.Parse(command.OP[3], System.Globalization.NumberStyles.AllowHexSpecifier);
 
             // SWバージョン取得
-            swVer = string.Format(yu.ezg, command.OP[9], command.OP[10], command.OP[11]).PadRight(6, ' ');
+            swVer = string.Format(yu.ezg(), command.OP[9], command.OP[10], command.OP[11]).PadRight(6, ' ');
 
             // SWサブバージョン取得
-            subSwVer = string.Format(yu.ezg, command.OP[12], command.OP[13], command.OP[14]).PadRight(6, ' ');
+            subSwVer = string.Format(yu.ezg(), command.OP[12], command.OP[13], command.OP[14]).PadRight(6, ' ');
 
             // 容量馬力取得
             int w_MainAbility;
@@ -396,7 +396,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
             // A TryParse failure yields 0 rather than the 999 set above. Capacity 999 therefore
             // means the reply was rejected, and 0 means it was accepted but operands 5 and 6 did
             // not form an integer.
-            capacity = (int.TryParse(string.Format(yu.etm, command.OP[5], command.OP[6]), out w_MainAbility) ? System.Convert.ToInt32(ChangeCapacity(w_MainAbility)) : 0);
+            capacity = (int.TryParse(string.Format(yu.etm(), command.OP[5], command.OP[6]), out w_MainAbility) ? System.Convert.ToInt32(ChangeCapacity(w_MainAbility)) : 0);
 
             // 状態表示（フロー方式）取得
             mSpec = int.Parse(command.OP[8], System.Globalization.NumberStyles.AllowHexSpecifier) & 15;
@@ -421,68 +421,68 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
             {
                 case 1:
                     {
-                        unitType = yu.ezz;
+                        unitType = yu.ezz();
                         break;
                     }
 
                 case 2:
                     {
-                        unitType = yu.faa;
+                        unitType = yu.faa();
                         break;
                     }
 
                 case 3:
                     {
-                        unitType = yu.fab;
+                        unitType = yu.fab();
                         break;
                     }
 
                 case 4:
                     {
-                        unitType = yu.fac;
+                        unitType = yu.fac();
                         break;
                     }
 
                 case 5:
                     {
-                        unitType = yu.fad;
+                        unitType = yu.fad();
                         break;
                     }
 
                 case 6:
                     {
-                        unitType = yu.fae;
+                        unitType = yu.fae();
                         break;
                     }
 
                 case 7:
                     {
-                        unitType = yu.faf;
+                        unitType = yu.faf();
                         break;
                     }
 
                 case 8:
                     {
-                        unitType = yu.fag;
+                        unitType = yu.fag();
                         break;
                     }
 
-                // Types 8 and 9 share yu.fag.
+                // Types 8 and 9 share yu.fag().
                 case 9:
                     {
-                        unitType = yu.fag;
+                        unitType = yu.fag();
                         break;
                     }
 
                 case 16:
                     {
-                        unitType = yu.fah;
+                        unitType = yu.fah();
                         break;
                     }
 
                 case 33:
                     {
-                        unitType = yu.fai;
+                        unitType = yu.fai();
                         break;
                     }
 
@@ -493,19 +493,19 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
                             // REMI（露集）
                             case 12:
                                 {
-                                    unitType = yu.fak;
+                                    unitType = yu.fak();
                                     break;
                                 }
                             // ME ub（薄型天吊）
                             case 42:
                                 {
-                                    unitType = yu.faj;
+                                    unitType = yu.faj();
                                     break;
                                 }
 
                             default:
                                 {
-                                    unitType = yu.fal;
+                                    unitType = yu.fal();
                                     break;
                                 }
                         }
@@ -521,13 +521,13 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
                             // ME cas（カセット）
                             case 41:
                                 {
-                                    unitType = yu.fao;
+                                    unitType = yu.fao();
                                     break;
                                 }
                             // MEMU（製露集）
                             case 42:
                                 {
-                                    unitType = yu.fam;
+                                    unitType = yu.fam();
                                     break;
                                 }
                         }
@@ -535,17 +535,17 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
                     }
                 case 37:
                     {
-                        unitType = yu.fap;
+                        unitType = yu.fap();
                         break;
                     }
                 case 39:
                     {
-                        unitType = yu.faq;
+                        unitType = yu.faq();
                         break;
                     }
                 case 40:
                     {
-                        unitType = yu.far;
+                        unitType = yu.far();
                         break;
                     }
                 case 41:
@@ -555,7 +555,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
                             // PUM_NormalTempUnit （普露常）
                             case 40:
                                 {
-                                    unitType = yu.fas;
+                                    unitType = yu.fas();
                                     break;
                                 }
                             // PUHY_AI （人AIｲﾝﾊﾞｰﾀ）
@@ -569,22 +569,22 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
                     }
                 case 48:
                     {
-                        unitType = yu.fat;
+                        unitType = yu.fat();
                         break;
                     }
                 case 49:
                     {
-                        unitType = yu.fau;
+                        unitType = yu.fau();
                         break;
                     }
                 case 51:
                     {
-                        unitType = yu.fav;
+                        unitType = yu.fav();
                         break;
                     }
                 case 52:
                     {
-                        unitType = yu.faw;
+                        unitType = yu.faw();
                         break;
                     }
                 case 53:
@@ -594,19 +594,19 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
                             // MRP_MS_1 （人MSP-008）
                             case 8:
                                 {
-                                    unitType = yu.fax;
+                                    unitType = yu.fax();
                                     break;
                                 }
                             // MRP_LS_1_Giraffe（人LSP-008）
                             case 9:
                                 {
-                                    unitType = yu.fay;
+                                    unitType = yu.fay();
                                     break;
                                 }
                             // MRP_MSP_1  （人MSP-T008）
                             case 10:
                                 {
-                                    unitType = yu.faz;
+                                    unitType = yu.faz();
                                     break;
                                 }
 
@@ -625,20 +625,20 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
                         {
                             case 8:
                                 {
-                                    unitType = yu.fba;
+                                    unitType = yu.fba();
                                     break;
                                 }
                             // MRP_LS_2_Giraffe（人LSP-028）
                             case 9:
                                 {
-                                    unitType = yu.fbb;
+                                    unitType = yu.fbb();
                                     break;
                                 }
 
                             // MRP_MSP_2  （人MSP-T028）
                             case 10:
                                 {
-                                    unitType = yu.fbc;
+                                    unitType = yu.fbc();
                                     break;
                                 }
 
@@ -652,69 +652,69 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
                     }
                 case 55:
                     {
-                        unitType = yu.fbd;
+                        unitType = yu.fbd();
                         break;
                     }
                 case 56:
                     {
-                        unitType = yu.fbe;
+                        unitType = yu.fbe();
                         break;
                     }
                 case 57:
                     {
-                        unitType = yu.fbf;
+                        unitType = yu.fbf();
                         break;
                     }
                 case 64:
                     {
-                        unitType = yu.fbg;
+                        unitType = yu.fbg();
                         break;
                     }
                 case 68:
                     {
-                        unitType = yu.fbh;
+                        unitType = yu.fbh();
                         break;
                     }
                 case 69:
                     {
-                        unitType = yu.fbi;
+                        unitType = yu.fbi();
                         break;
                     }
                 case 70:
                     {
-                        unitType = yu.fbj;
+                        unitType = yu.fbj();
                         break;
                     }
                 case 71:
                     {
-                        unitType = yu.fbk;
+                        unitType = yu.fbk();
                         break;
                     }
                 case 72:
                     {
-                        unitType = yu.fbl;
+                        unitType = yu.fbl();
                         break;
                     }
                 case 73:
                     {
-                        unitType = yu.fbm;
+                        unitType = yu.fbm();
                         break;
                     }
                 case 80:
                     {
-                        unitType = yu.fbn;
+                        unitType = yu.fbn();
                         break;
                     }
 
                 case 81:
                     {
-                        unitType = yu.fbo;
+                        unitType = yu.fbo();
                         break;
                     }
 
                 case 82:
                     {
-                        unitType = yu.fbp;
+                        unitType = yu.fbp();
                         break;
                     }
 
@@ -725,14 +725,14 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
                             // PUM_ACPU_A（天吊4方）ME 天吊4方
                             case 9:
                                 {
-                                    unitType = yu.fbq;
+                                    unitType = yu.fbq();
                                     break;
                                 }
 
                             // MEA_ACPU_A （AHP）
                             case 14:
                                 {
-                                    unitType = yu.fbr;
+                                    unitType = yu.fbr();
                                     break;
                                 }
 
@@ -751,14 +751,14 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
                             // ME FB（床置カセットFB）
                             case 41:
                                 {
-                                    unitType = yu.fbs;
+                                    unitType = yu.fbs();
                                     break;
                                 }
 
                             // ME Async（Async）
                             case 46:
                                 {
-                                    unitType = yu.fbt;
+                                    unitType = yu.fbt();
                                     break;
                                 }
 
@@ -772,12 +772,12 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
                     }
                 case 85:
                     {
-                        unitType = yu.ezw;
+                        unitType = yu.ezw();
                         break;
                     }
                 case 86:
                     {
-                        unitType = yu.ezx;
+                        unitType = yu.ezx();
                         break;
                     }
                 case 87:
@@ -787,13 +787,13 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
                             // PUFY_A_1thru16P（富士Uユニット）
                             case 34:
                                 {
-                                    unitType = yu.fbu;
+                                    unitType = yu.fbu();
                                     break;
                                 }
                             // WRIN（インバーター）
                             case 39:
                                 {
-                                    unitType = yu.fbv;
+                                    unitType = yu.fbv();
                                     break;
                                 }
                         }
@@ -806,13 +806,13 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
                             // ME NEXT（エンスパイダー）
                             case 2:
                                 {
-                                    unitType = yu.fbw;
+                                    unitType = yu.fbw();
                                     break;
                                 }
                             // PUM TWIN （ツイン）
                             case 7:
                                 {
-                                    unitType = yu.fbx;
+                                    unitType = yu.fbx();
                                     break;
                                 }
                         }
@@ -820,17 +820,17 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
                     }
                 case 89:
                     {
-                        unitType = yu.fby;
+                        unitType = yu.fby();
                         break;
                     }
                 case 96:
                     {
-                        unitType = yu.fbz;
+                        unitType = yu.fbz();
                         break;
                     }
                 case 97:
                     {
-                        unitType = yu.fca;
+                        unitType = yu.fca();
                         break;
                     }
                 case 98:
@@ -839,25 +839,25 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
                         {
                             case 99:
                                 {
-                                    unitType = yu.fcb;
+                                    unitType = yu.fcb();
                                     break;
                                 }
                             case 100:
                                 {
-                                    unitType = yu.fcc;
+                                    unitType = yu.fcc();
                                     break;
                                 }
                         }
                         break;
                     }
-                // Type 99 with kisyu 100 gives the same yu.fcc as type 98 with kisyu 100.
+                // Type 99 with kisyu 100 gives the same yu.fcc() as type 98 with kisyu 100.
                 case 99:
                     {
                         switch (kisyuCode)
                         {
                             case 100:
                                 {
-                                    unitType = yu.fcc;
+                                    unitType = yu.fcc();
                                     break;
                                 }
                         }
@@ -865,74 +865,74 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
                     }
                 case 100:
                     {
-                        unitType = yu.fcd;
+                        unitType = yu.fcd();
                         break;
                     }
                 case 102:
                     {
-                        unitType = yu.fce;
+                        unitType = yu.fce();
                         break;
                     }
                 case 103:
                     {
-                        unitType = yu.fcf;
+                        unitType = yu.fcf();
                         break;
                     }
                 case 104:
                     {
-                        unitType = yu.fcg;
+                        unitType = yu.fcg();
                         break;
                     }
                 case 105:
                     {
-                        unitType = yu.fch;
+                        unitType = yu.fch();
                         break;
                     }
                 case 112:
                     {
-                        unitType = yu.fci;
+                        unitType = yu.fci();
                         break;
                     }
 
                 case 113:
                     {
-                        unitType = yu.fcj;
+                        unitType = yu.fcj();
                         break;
                     }
 
                 case 114:
                     {
-                        unitType = yu.fck;
+                        unitType = yu.fck();
                         break;
                     }
 
                 case 115:
                     {
-                        unitType = yu.fcl;
+                        unitType = yu.fcl();
                         break;
                     }
 
                 case 116:
                     {
-                        unitType = yu.fcm;
+                        unitType = yu.fcm();
                         break;
                     }
 
                 case 117:
                     {
-                        unitType = yu.fcn;
+                        unitType = yu.fcn();
                         break;
                     }
 
                 case 118:
                     {
-                        unitType = yu.fco;
+                        unitType = yu.fco();
                         break;
                     }
 
                 case 119:
                     {
-                        unitType = yu.fcp;
+                        unitType = yu.fcp();
                         break;
                     }
 
@@ -943,25 +943,25 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
                     }
             }
 
-            // Matched, blank and unknown labels are all extended with yu.evu and cut to at most 6
+            // Matched, blank and unknown labels are all extended with yu.evu() and cut to at most 6
             // characters, so known and unknown types come back in the same width.
-            unitType = Strings.Left(unitType + yu.evu, 6);
+            unitType = Strings.Left(unitType + yu.evu(), 6);
 
             // 英語用の室内機カセットの処理追加
             if (English.IsEnglish)
             {
-                // This override runs after the padding step, so yu.fcq is returned as it stands.
+                // This override runs after the padding step, so yu.fcq() is returned as it stands.
                 // In English mode, kisyu 9 with type 8 and any capacity other than 200 or 250
-                // loses yu.fag and gets only the filler.
+                // loses yu.fag() and gets only the filler.
                 if (kisyuCode == 9 && typeCode == 8)
                 {
                     if (capacity == 200 || capacity == 250)
                     {
-                        unitType = yu.fcq;
+                        unitType = yu.fcq();
                     }
                     else
                     {
-                        unitType = Strings.Left(yu.evu, 6);
+                        unitType = Strings.Left(yu.evu(), 6);
                     }
                 }
             }
@@ -969,7 +969,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
             return unitType;
         }
         /// <summary>
-        /// The default yu.evu is returned without the 6-character cut applied in GetUnitTypeText.
+        /// The default yu.evu() is returned without the 6-character cut applied in GetUnitTypeText.
         /// Types 85 and 86 give the same labels as there.
         /// </summary>
         private static string GetUnitTypeOSText( int typeCode)
@@ -980,31 +980,31 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
             {
                 case 38:
                     {
-                        unitType = yu.ezv;
+                        unitType = yu.ezv();
                         break;
                     }
 
                 case 85:
                     {
-                        unitType = yu.ezw;
+                        unitType = yu.ezw();
                         break;
                     }
 
                 case 86:
                     {
-                        unitType = yu.ezx;
+                        unitType = yu.ezx();
                         break;
                     }
 
                 case 101:
                     {
-                        unitType = yu.ezy;
+                        unitType = yu.ezy();
                         break;
                     }
 
                 default:
                     {
-                        unitType = yu.evu;
+                        unitType = yu.evu();
                         break;
                     }
             }
@@ -1019,18 +1019,18 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
                 // BS2C_CH系列
                 case 2:
                     {
-                        unitType = yu.ezs;
+                        unitType = yu.ezs();
                         break;
                     }
                 // BH系列
                 case 22:
                     {
-                        unitType = yu.ezt;
+                        unitType = yu.ezt();
                         break;
                     }
                 default:
                     {
-                        unitType = yu.ezu;
+                        unitType = yu.ezu();
                         break;
                     }
             }
@@ -1050,7 +1050,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
                 // C機
                 case 127:
                     {
-                        unitType = yu.ezr;
+                        unitType = yu.ezr();
                         break;
                     }
                 default:
@@ -1080,47 +1080,47 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
                 swControl = Strings.Mid(rcvCommand, 11, 2);
 
                 // string.Compare with ignoreCase is a culture-aware text comparison, not a numeric
-                // one. The version test orders correctly only when swVer and yu.ezn share the same
+                // one. The version test orders correctly only when swVer and yu.ezn() share the same
                 // layout; for example, "10.00" sorts before "6.10".
                 int requestSwOpDataInt;
 
                 // ﾊﾞｰｼﾞｮﾝが6.10以上なら
-                if (string.Compare(swVer, yu.ezn, true) >= 0)
+                if (string.Compare(swVer, yu.ezn(), true) >= 0)
                 {
                     // リクエスト要求コード
-                    requestSwOpDataInt = int.Parse(Conversion.Val(yu.evs + swControl).ToString());
+                    requestSwOpDataInt = int.Parse(Conversion.Val(yu.evs() + swControl).ToString());
                     // B0000                                     同時冷房中
                     if ((requestSwOpDataInt & 0x01) == 0x01)
                     {
                         // Bit 0x01 is tested first, so when both 0x01 and 0x20 are set the result
-                        // is yu.ezo.
-                        _subNo = yu.ezo;
+                        // is yu.ezo().
+                        _subNo = yu.ezo();
                     }
                     // B100000                             同時暖房中
                     else if ((requestSwOpDataInt & 0x20) == 0x20)
                     {
-                        _subNo = yu.ezp;
+                        _subNo = yu.ezp();
                     }
                     // それ以外は冷房とする
                     else
                     {
-                        _subNo = yu.ezq;
+                        _subNo = yu.ezq();
                     }
                 }
                 else
                 {
                     // リクエスト要求コード
-                    requestSwOpDataInt = int.Parse(Conversion.Val(yu.evs + swControl).ToString());
+                    requestSwOpDataInt = int.Parse(Conversion.Val(yu.evs() + swControl).ToString());
                     // B0000                                     同時冷房中
                     if ((requestSwOpDataInt & 0x01) == 0x01)
                     {
-                        _subNo = yu.ezo;
+                        _subNo = yu.ezo();
                     }
                     else
                     {
                         // Below that version bit 0x20 is never consulted. Any value without bit
-                        // 0x01 gives yu.ezp, and yu.ezq is never produced.
-                        _subNo = yu.ezp;
+                        // 0x01 gives yu.ezp(), and yu.ezq() is never produced.
+                        _subNo = yu.ezp();
                     }
                 }
             }
@@ -1138,15 +1138,15 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
         /// <param name="errorCode">異常コード</param>
         public static void ErrorHistoryMonRes(string rcvCommand, out string errorCode)
         {
-            // yu.ewh is kept unless bit 16 of characters 5-6 is set. Bit 32 then chooses the
+            // yu.ewh() is kept unless bit 16 of characters 5-6 is set. Bit 32 then chooses the
             // outdoor-alarm code at characters 15-18 over the indoor code at 11-14.
-            string _errorCode = yu.ewh;
+            string _errorCode = yu.ewh();
 
             // 外部発信フラグ取得
-            if ((int.Parse(Conversion.Val(yu.evs + Strings.Mid(rcvCommand, 5, 2)).ToString()) & 16) != 0)
+            if ((int.Parse(Conversion.Val(yu.evs() + Strings.Mid(rcvCommand, 5, 2)).ToString()) & 16) != 0)
             {
                 // 外部発信フラグが室外機アラームフラグの場合
-                if ((int.Parse(Conversion.Val(yu.evs + Strings.Mid(rcvCommand, 5, 2)).ToString()) & 32) != 0)
+                if ((int.Parse(Conversion.Val(yu.evs() + Strings.Mid(rcvCommand, 5, 2)).ToString()) & 32) != 0)
                 {
                     _errorCode = Strings.Mid(rcvCommand, 15, 4);
                 }
@@ -1167,11 +1167,11 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
         /// <remarks>GetErrorHistoryMonRes方式と実装方法が異なるため注意 CHではHIビットなし</remarks>
         public static void ErrorHistoryMonResCH(string rcvCommand, out string errorCode)
         {
-            string _errorCode = yu.ewh;
+            string _errorCode = yu.ewh();
 
             // No flag check here: any non-empty reply yields characters 11-14. Strings.Mid returns
             // a shorter or empty string when the reply ends earlier, so a short reply can replace
-            // yu.ewh with "".
+            // yu.ewh() with "".
             if (rcvCommand != "")
             {// 外部通知先にかかわらず返答するコードの処理なしのため
                 _errorCode = Strings.Mid(rcvCommand, 11, 4);
@@ -1187,13 +1187,13 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
         public static void ErrorHistoryMonResVD(string rcvCommand, out string errorCode)
         {
             // Same flag bits and field positions as ErrorHistoryMonRes.
-            string _errorCode = yu.ewh;
+            string _errorCode = yu.ewh();
 
             // 外部通知先取得
-            if ((int.Parse(Conversion.Val(yu.evs + Strings.Mid(rcvCommand, 5, 2)).ToString()) & 16) != 0)
+            if ((int.Parse(Conversion.Val(yu.evs() + Strings.Mid(rcvCommand, 5, 2)).ToString()) & 16) != 0)
             {
                 // 外部発信フラグが室外機アラームフラグの場合
-                if ((int.Parse(Conversion.Val(yu.evs + Strings.Mid(rcvCommand, 5, 2)).ToString()) & 32) != 0)
+                if ((int.Parse(Conversion.Val(yu.evs() + Strings.Mid(rcvCommand, 5, 2)).ToString()) & 32) != 0)
                 {
                     _errorCode = Strings.Mid(rcvCommand, 15, 4);
                 }
@@ -1227,24 +1227,24 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
         public static void JudgeLumpMonEnabledMonRes(string rcvCommand, out bool isLumpMonEnabled, out int cntPreErrorData)
         {
             bool _isLumpMonEnabled = false;
-            // -1 marks a rejected reply (prefix yu.ezh, or yu.esj at characters 9-10), which
+            // -1 marks a rejected reply (prefix yu.ezh(), or yu.esj() at characters 9-10), which
             // separates it from a real count of 0.
             int _cntPreErrorData = -1;
 
             // コマンド解析
-            if (Strings.Left(rcvCommand, 6) != yu.ezh)
+            if (Strings.Left(rcvCommand, 6) != yu.ezh())
             {
                 // Unlike ErrorHistoryMonTimeRes, this field is compared without upper-casing.
-                if (Strings.Mid(rcvCommand, 9, 2) != yu.esj)
+                if (Strings.Mid(rcvCommand, 9, 2) != yu.esj())
                 {
                     // 動作モード取得
-                    if ((int.Parse(Conversion.Val(yu.evs + Strings.Mid(rcvCommand, 9, 2)).ToString()) & 0x10) > 0)
+                    if ((int.Parse(Conversion.Val(yu.evs() + Strings.Mid(rcvCommand, 9, 2)).ToString()) & 0x10) > 0)
                     {
                         _isLumpMonEnabled = true;
                     }
 
                     // 一括監視最新異常残留データ数取得
-                    _cntPreErrorData = (int)Conversion.Val(yu.evs + Strings.Mid(rcvCommand, 13, 2));
+                    _cntPreErrorData = (int)Conversion.Val(yu.evs() + Strings.Mid(rcvCommand, 13, 2));
                 }
             }
             isLumpMonEnabled = _isLumpMonEnabled;
@@ -1276,25 +1276,25 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
             JudgeLumpMonEnabledMonRes(rcvCommand, out isLumpMonEnabled);
 
             // コマンド解析
-            if (Strings.Left(rcvCommand, 6) != yu.ezh)
+            if (Strings.Left(rcvCommand, 6) != yu.ezh())
             {
                 // Both capability bits come from characters 11-12, tested against masks parsed
-                // from the binary-digit strings yu.ezl and yu.ezm. The history count comes from
+                // from the binary-digit strings yu.ezl() and yu.ezm(). The history count comes from
                 // characters 15-16.
-                if (Strings.Mid(rcvCommand, 9, 2) != yu.esj)
+                if (Strings.Mid(rcvCommand, 9, 2) != yu.esj())
                 {
                     // 日付モニタ（履歴時刻）有無
-                    if (((int)Conversion.Val(yu.evs + Strings.Mid(rcvCommand, 11, 2)) & System.Convert.ToInt32(yu.ezl, 2)) != 0)
+                    if (((int)Conversion.Val(yu.evs() + Strings.Mid(rcvCommand, 11, 2)) & System.Convert.ToInt32(yu.ezl(), 2)) != 0)
                     {
                         _canDateTimeMon = true;
                     }
                     // 異常表示状態ビット有無
-                    if (((int)Conversion.Val(yu.evs + Strings.Mid(rcvCommand, 11, 2)) & System.Convert.ToInt32(yu.ezm, 2)) != 0)
+                    if (((int)Conversion.Val(yu.evs() + Strings.Mid(rcvCommand, 11, 2)) & System.Convert.ToInt32(yu.ezm(), 2)) != 0)
                     {
                         _canErrorStateDisp = true;
                     }
                     // 異常履歴件数取得
-                    _errorHistoryNum = (int)Conversion.Val(yu.evs + Strings.Mid(rcvCommand, 15, 2));
+                    _errorHistoryNum = (int)Conversion.Val(yu.evs() + Strings.Mid(rcvCommand, 15, 2));
                 }
             }
             errorHistoryNum = _errorHistoryNum;
@@ -1331,14 +1331,14 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
             JudgeLumpMonEnabledMonRes(rcvCommand, out isLumpMonEnabled, out cntPreErrorData, out errorHistoryNum, out canDateTimeMon, out canErrorStateDisp);
 
             // コマンド解析
-            if (Strings.Left(rcvCommand, 6) != yu.ezh)
+            if (Strings.Left(rcvCommand, 6) != yu.ezh())
             {
                 // The rejection test is repeated so that characters 21-22 are read only from a
                 // reply the inner overloads also accepted.
-                if (Strings.Mid(rcvCommand, 9, 2) != yu.esj)
+                if (Strings.Mid(rcvCommand, 9, 2) != yu.esj())
                 {
                     // 最新異常表示実施要 制御フラグあるか(Bit1)？
-                    if (((int)Conversion.Val(yu.evs + Strings.Mid(rcvCommand, 21, 2)) & System.Convert.ToInt32(yu.ezk, 2)) != 0)
+                    if (((int)Conversion.Val(yu.evs() + Strings.Mid(rcvCommand, 21, 2)) & System.Convert.ToInt32(yu.ezk(), 2)) != 0)
                     {
                         _isNewErrHistoryCommand = true;
                     }

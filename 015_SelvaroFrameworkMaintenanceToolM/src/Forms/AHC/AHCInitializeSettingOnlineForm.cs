@@ -650,7 +650,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.AHC
             label02_02.Text = Address.ToString(CultureInfo.InvariantCulture);  // アドレスセット
 
             // 機種のセット
-            label02_01.Text = MainProcess.hwa.UnitAttributeInfo[Address].AttributeName;
+            label02_01.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[Address].AttributeName;
 
             // マウスカーソルを、待機中アイコンに変更。
             this.MonitorControlExecute();
@@ -840,7 +840,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.AHC
             {
                 // Only a unit with AttributeCode 179 is accepted. Otherwise E00205 is shown and
                 // Address is left unchanged.
-                if(MainProcess.hwa.UnitAttributeInfo[attribute].AttributeCode == 179)
+                if(MainProcess.mtNetLibrary.UnitAttributeInfo[attribute].AttributeCode == 179)
                 {
                     // 裏のアドレスを置き換える
                     this.Address = attribute;

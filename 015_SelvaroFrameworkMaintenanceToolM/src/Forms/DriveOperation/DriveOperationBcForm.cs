@@ -23,8 +23,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
 			this.InitializeComponent();
 			this.isOpenedFromDriveOperation = isOpendFromDriveOperation;
 			this.FormBorderStyle = FormBorderStyle.FixedSingle;
-			this.driveOperationBc = new DriveOperationBc(MainProcess.hwa);
-			this.unitAttribute = MainProcess.hwa.UnitAttributeInfo[adr];
+			this.driveOperationBc = new DriveOperationBc(MainProcess.mtNetLibrary);
+			this.unitAttribute = MainProcess.mtNetLibrary.UnitAttributeInfo[adr];
 			// Array position follows the field name (svA3Button is index 3). The designer Name
 			// strings and resource keys use a different numbering, so never look buttons up by
 			// Name.
@@ -751,9 +751,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
 				// A negative or out-of-range address reopens the dialog without a message.
 				if (rsAdr >= 0)
 				{
-					if (rsAdr < MainProcess.hwa.UnitAttributeInfo.Length)
+					if (rsAdr < MainProcess.mtNetLibrary.UnitAttributeInfo.Length)
 					{
-						UnitAttribute ua = MainProcess.hwa.UnitAttributeInfo[rsAdr];
+						UnitAttribute ua = MainProcess.mtNetLibrary.UnitAttributeInfo[rsAdr];
 						// Only codes 132 and 166 are accepted here, and only when IsTargetUnit is
 						// false. Any other unit gets message 002 and the dialog reopens.
 						if (ua.AttributeCode == 132 || ua.AttributeCode == 166)
@@ -787,7 +787,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
 					driveOperationBcRestoreUnit.LevValues[i] = (int)Conversion.Val(this.levLabels[i].Text);
 				}
 				this.restoreUnits.Add(driveOperationBcRestoreUnit);
-				this.unitAttribute = MainProcess.hwa.UnitAttributeInfo[rsAdr];
+				this.unitAttribute = MainProcess.mtNetLibrary.UnitAttributeInfo[rsAdr];
 				this.addressLabel.Text = this.unitAttribute.Address.ToString("000");
 				this.addressNameLabel.Text = this.unitAttribute.AttributeName;
 				this.UpdateLayoutForUnit();

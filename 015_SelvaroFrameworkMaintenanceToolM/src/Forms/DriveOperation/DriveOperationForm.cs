@@ -395,7 +395,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
             _openedFromOperation = isOpendFromOperationMonitor;
 
             FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-            this._driveOperationLibrary = new DriveOperationLibrary(MainProcess.hwa);
+            this._driveOperationLibrary = new DriveOperationLibrary(MainProcess.mtNetLibrary);
             this.AddressList = new List<int>();
             this.AddressStatusDictionary = new Dictionary<int, MultiSelectAddressControl.EAddressStatus>();
             _initialAddress = adr;
@@ -520,7 +520,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
         /// </summary>
         private void HelpClick(object sender, EventArgs e)
         {
-            MainProcess.hwx(this);
+            MainProcess.FitToScreen(this);
         }
 
         #endregion コントロールメソッド
@@ -616,7 +616,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
                 _selectedUnit = null;
                 // Indexed directly because GetChangedAdr only returns an address inside
                 // UnitAttributeInfo that SearchSelectedUnit accepted.
-                UnitAttribute unit = MainProcess.hwa.UnitAttributeInfo[retVal_selectedUnit];
+                UnitAttribute unit = MainProcess.mtNetLibrary.UnitAttributeInfo[retVal_selectedUnit];
                 if (unit.AttributeCode == (int)AttributeCodes.OUTDOOR_UNIT)
                 {
                     SetTargetMode(TargetMode.Series);
@@ -709,7 +709,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
                     continue;
                 }
 
-                if (retAdr >= MainProcess.hwa.UnitAttributeInfo.Length)
+                if (retAdr >= MainProcess.mtNetLibrary.UnitAttributeInfo.Length)
                 {
                     continue;
                 }
@@ -3631,7 +3631,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
 
         private void ApplyUsbSerialConversionRestriction()
         {
-            UsbSerialConversionInformation usbSerialInformation = MainProcess.hwa.OpeMode.UsbSerialConversionInformation;
+            UsbSerialConversionInformation usbSerialInformation = MainProcess.mtNetLibrary.OpeMode.UsbSerialConversionInformation;
             if (!usbSerialInformation.IsActive)
             {
                 return;
@@ -4374,7 +4374,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
             // defined units are marked invalid. Undefined addresses are left out.
             for (int i = 1; i <= 50; i++)
             {
-                UnitAttribute unit = MainProcess.hwa.UnitAttributeInfo[i];
+                UnitAttribute unit = MainProcess.mtNetLibrary.UnitAttributeInfo[i];
 
                 if (unit.AttributeCode == (int)AttributeCodes.INDOOR_UNIT)
                 {

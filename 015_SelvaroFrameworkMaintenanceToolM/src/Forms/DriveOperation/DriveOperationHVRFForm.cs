@@ -86,7 +86,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
 
 			// One library instance is shared by every valve panel and pulse panel, and across
 			// address changes.
-			_driveOperationHVRFLib = new DriveOperationHVRF(MainProcess.hwa);
+			_driveOperationHVRFLib = new DriveOperationHVRF(MainProcess.mtNetLibrary);
 
             // Both pulse controls get their callbacks once here, because either may be the visible
             // one after an address change.
@@ -145,12 +145,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
 		{
 			// Runs before any panel is touched. On failure the caller keeps the previous address
 			// and panels, and Load closes the form.
-			if (!MainProcess.hwa.UnitAttributeInfo[addr].IUnitEnables.CanOperate())
+			if (!MainProcess.mtNetLibrary.UnitAttributeInfo[addr].IUnitEnables.CanOperate())
 			{
 				MessageForm.Show(Forms.MessageForm.MessageCode.E01307);
 				return false;
 			}
-			switch (MainProcess.hwa.UnitAttributeInfo[addr].AttributeCode)
+			switch (MainProcess.mtNetLibrary.UnitAttributeInfo[addr].AttributeCode)
 			{
 				// Both codes take the same path. GetValveControl tells them apart when it picks
 				// the valve type.
@@ -176,7 +176,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
 					TargetAddress = addr;
 					// アドレス設定
 					label5.Text = addr.ToString();
-					label4.Text = MainProcess.hwa.UnitAttributeInfo[addr].AttributeName;
+					label4.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[addr].AttributeName;
 
 					// モニタ開始
 					_iValveSettingControl.Monitor();
@@ -200,7 +200,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
         /// <returns>制御する駆動弁</returns>
         ValveControl GetValveControl(int addr)
 		{
-			switch (MainProcess.hwa.UnitAttributeInfo[addr].AttributeCode)
+			switch (MainProcess.mtNetLibrary.UnitAttributeInfo[addr].AttributeCode)
 			{
 				case (int)BITree.Constant.KisyuCode.HVRF_V_BASE:
 					return GetForHVRF(addr);
@@ -220,7 +220,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
 		{
 			// Expects every HVRF_V_BASE attribute to be a UnitAttributeHB. Otherwise the as cast
 			// gives null and the next line throws.
-			var unitAttributeHB = MainProcess.hwa.UnitAttributeInfo[addr] as UnitAttributeHB;
+			var unitAttributeHB = MainProcess.mtNetLibrary.UnitAttributeInfo[addr] as UnitAttributeHB;
 
 			// Vertical units are checked first, so their type code is never consulted and only
 			// capacity decides.
@@ -278,7 +278,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
 		{
             // Expects every HVRF_HBC attribute to be a UnitAttributeHS, for the same reason as the
             // HB cast.
-            var unitAttribute = MainProcess.hwa.UnitAttributeInfo[addr] as UnitAttributeHS;
+            var unitAttribute = MainProcess.mtNetLibrary.UnitAttributeInfo[addr] as UnitAttributeHS;
             // A unit with kisyu code HbcKisyuCode (5) that is not vertical is always Unknown. Its
             // type code is ignored.
             if (unitAttribute.KisyuCode == HbcKisyuCode)

@@ -61,14 +61,14 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
             LevPulseSettingControl_H.SendCallback = LevPulseSettingControl_Flex.ShowSendErrorMessage;
 
             // Not validated here; ShowDialogIfSupported checks this unit before the form is shown.
-            MtnAttr = MainProcess.hwa.UnitAttributeInfo[address];
+            MtnAttr = MainProcess.mtNetLibrary.UnitAttributeInfo[address];
         }
 
         /// <summary>
         /// <see cref="DriveOperationHuForm"/> クラスの新しいインスタンスを初期化します。
         /// </summary>
         public DriveOperationHuForm(int address, bool doesAutoRelease = false)
-            : this(address, new DriveOperationHVRF(MainProcess.hwa), doesAutoRelease)
+            : this(address, new DriveOperationHVRF(MainProcess.mtNetLibrary), doesAutoRelease)
         {
             
         }
@@ -133,7 +133,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
             int newAddr = MainteAppliCommon.CallChangeAdrForm(MtnAttr.Address);
             // The lookup runs before the same-address check, so it happens even when the user
             // keeps the current address.
-            UnitAttribute newAttr = MainProcess.hwa.UnitAttributeInfo[newAddr];
+            UnitAttribute newAttr = MainProcess.mtNetLibrary.UnitAttributeInfo[newAddr];
 
             // 変更しない場合は抜ける
             if (MtnAttr.Address == newAddr)

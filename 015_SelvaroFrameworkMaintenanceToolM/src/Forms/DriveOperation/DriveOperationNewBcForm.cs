@@ -69,7 +69,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
         /**************************************************************************//**
          *  コンストラクタ
          *  
-         *  アプリケーションの起動元により処理が異なるので「MainProcess.hwa」から直接
+         *  アプリケーションの起動元により処理が異なるので「MainProcess.mtNetLibrary」から直接
          *  内部クラスで設定しておく
          *  
          ******************************************************************************/
@@ -97,10 +97,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
             this.pntLev_0 = this.pnlLevABL_3.Location;
 
             // インスタンス Get
-            this.ope = new DriveOperationNewBc(MainProcess.hwa);
+            this.ope = new DriveOperationNewBc(MainProcess.mtNetLibrary);
 
             // 室外情報
-            this.unit = MainProcess.hwa.UnitAttributeInfo[adr];
+            this.unit = MainProcess.mtNetLibrary.UnitAttributeInfo[adr];
         }
 
         #region Controlリスト生成
@@ -780,9 +780,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
                 {
                     return; //--------------------------------------------
                 }
-                else if( id >= 0 && id < MainProcess.hwa.UnitAttributeInfo.Length )
+                else if( id >= 0 && id < MainProcess.mtNetLibrary.UnitAttributeInfo.Length )
                 {
-                    UnitAttribute ua = MainProcess.hwa.UnitAttributeInfo[ id ];
+                    UnitAttribute ua = MainProcess.mtNetLibrary.UnitAttributeInfo[ id ];
                     // A chosen unit must pass IsTargetUnit and CanOperate before the form switches
                     // to it. A rejected unit shows a warning and reopens the dialog.
                     if (!IsTargetUnit( ua))
@@ -839,7 +839,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
             this.list.Add( this.SaveUnit());
 
             // アドレスチェンジされた情報を格納
-            this.unit = MainProcess.hwa.UnitAttributeInfo[ id];
+            this.unit = MainProcess.mtNetLibrary.UnitAttributeInfo[ id];
 
             // コントロールを初期化
             this.SetupControls();

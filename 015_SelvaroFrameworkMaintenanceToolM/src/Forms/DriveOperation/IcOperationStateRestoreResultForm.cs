@@ -81,7 +81,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
         {
             InitializeComponent();
 
-            this.IcOperationStateRestoreLibrary = new IcOperationStateRestore(MainProcess.hwa);
+            this.IcOperationStateRestoreLibrary = new IcOperationStateRestore(MainProcess.mtNetLibrary);
             this.Mode = status;
 
             // Any mode other than Store or Restore leaves the title and labels at their designer

@@ -649,7 +649,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
 
             // Each run gets a new library object. Cancel and OutputMessage read the lists from
             // this instance after completion.
-            _Library = new RCInHandOperationProhibition(MainProcess.hwa);
+            _Library = new RCInHandOperationProhibition(MainProcess.mtNetLibrary);
             _Library.OnProgressChanged += _Library_OnProgressChanged;
             _WorkerStatus = WorkerStateEnum.Check;
             // The worker starts before _WaitForm is assigned. Its progress and completed events
@@ -701,7 +701,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
 
             // A fresh library object is used, so the check's lists are no longer reachable through
             // _Library after this point.
-            _Library = new RCInHandOperationProhibition(MainProcess.hwa);
+            _Library = new RCInHandOperationProhibition(MainProcess.mtNetLibrary);
             _Library.OnProgressChanged += _Library_OnProgressChanged;
             _WorkerStatus = WorkerStateEnum.Setting;
             _backgroundWorker.RunWorkerAsync(parameter);
@@ -723,7 +723,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
         private void BackgroundWorkerMonitor()
         {
             // Monitor uses no address selection and no time.
-            _Library = new RCInHandOperationProhibition(MainProcess.hwa);
+            _Library = new RCInHandOperationProhibition(MainProcess.mtNetLibrary);
 
             _Library.OnProgressChanged += _Library_OnProgressChanged;
             _WorkerStatus = WorkerStateEnum.Monitor;

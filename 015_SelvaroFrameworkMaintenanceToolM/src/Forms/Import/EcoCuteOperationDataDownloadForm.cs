@@ -54,12 +54,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.Import
 			// If the app version does not match the pattern, the default string is passed to the
 			// library.
 			string s = (string)System.Reflection.afc.vyp();
-			Match match = Regex.Match(MainProcess.hwb.AppVersion, (string)System.Reflection.afc.vyq(), RegexOptions.IgnoreCase);
+			Match match = Regex.Match(MainProcess.appInfo.AppVersion, (string)System.Reflection.afc.vyq(), RegexOptions.IgnoreCase);
 			if (match.Success)
 			{
 				s = match.Groups[(string)System.Reflection.afc.vyr()].Value;
 			}
-			Library = new EcoCuteOperationDataDownloadLib(MainProcess.hwa, (Edition)MainProcess.FunctionBehavior.IFunctionDriveMonitor.GetOperationalMode(), Thread.CurrentThread.CurrentUICulture, s);
+			Library = new EcoCuteOperationDataDownloadLib(MainProcess.mtNetLibrary, (Edition)MainProcess.FunctionBehavior.IFunctionDriveMonitor.GetOperationalMode(), Thread.CurrentThread.CurrentUICulture, s);
 			Library.OnProgressChanged += new ProgressChangedEventHandler(Library_ProgressChanged);
 			Library.OnSetLicenseRequested += new EcoCuteOperationDataDownloadLib.SetLicenseRequestEventHandler(Library_SetLicenseRequested);
 		}

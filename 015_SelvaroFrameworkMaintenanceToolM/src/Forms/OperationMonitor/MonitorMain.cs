@@ -373,7 +373,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 		/// </summary>
 		internal MonitorMain(int[] unitAddress, IWin32Window owner)
 		{
-			this.monitorLib = new OperationMonitorLibrary(MainProcess.hwa, MainProcess.FunctionBehavior.IFunctionDriveMonitor.GetOperationalMode(), null);
+			this.monitorLib = new OperationMonitorLibrary(MainProcess.mtNetLibrary, MainProcess.FunctionBehavior.IFunctionDriveMonitor.GetOperationalMode(), null);
 			this.monitorLib.OnMonitorCycleCompleted += this.monitorLib_OnMonitorCycleCompleted;
 			this.monitorLib.OnMonitorCycleStarted += this.monitorLib_OnMonitorCycleStarted;
 			this.unitAddress = unitAddress;
@@ -393,7 +393,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 		/// </summary>
 		internal MonitorMain(int[] unitAddress, G50MonitorMailSettingModel monitorSettings, IWin32Window owner)
 		{
-			this.monitorLib = new OperationMonitorLibrary(MainProcess.hwa, MainProcess.FunctionBehavior.IFunctionDriveMonitor.GetOperationalMode(), null);
+			this.monitorLib = new OperationMonitorLibrary(MainProcess.mtNetLibrary, MainProcess.FunctionBehavior.IFunctionDriveMonitor.GetOperationalMode(), null);
 			this.unitAddress = unitAddress;
 			this.owner = owner;
 			this.unitTypeName = null;
@@ -408,7 +408,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 		/// </summary>
 		internal MonitorMain(string requestID, IWin32Window owner)
 		{
-			this.monitorLib = new OperationMonitorLibrary(MainProcess.hwa, MainProcess.FunctionBehavior.IFunctionDriveMonitor.GetOperationalMode(), requestID);
+			this.monitorLib = new OperationMonitorLibrary(MainProcess.mtNetLibrary, MainProcess.FunctionBehavior.IFunctionDriveMonitor.GetOperationalMode(), requestID);
 			this.monitorLib.SetMonitorInfoFromDB();
 			this.unitAddress = this.monitorLib.UnitAddress;
 			this.owner = owner;
@@ -422,7 +422,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			MonitorMain monitorMain = new MonitorMain(requestID, owner);
 			// Replaces the library made by the constructor with one that reports cycle start and
 			// completion to this instance.
-			monitorMain.monitorLib = new OperationMonitorLibrary(MainProcess.hwa, MainProcess.FunctionBehavior.IFunctionDriveMonitor.GetOperationalMode(), requestID);
+			monitorMain.monitorLib = new OperationMonitorLibrary(MainProcess.mtNetLibrary, MainProcess.FunctionBehavior.IFunctionDriveMonitor.GetOperationalMode(), requestID);
 			monitorMain.monitorLib.OnMonitorCycleCompleted += monitorMain.monitorLib_OnMonitorCycleCompleted;
 			monitorMain.monitorLib.OnMonitorCycleStarted += monitorMain.monitorLib_OnMonitorCycleStarted;
 			monitorMain.monitorLib.SetMonitorInfoFromDB();
@@ -437,9 +437,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			// Commands are built with the operate mode set to Offline, and the mode is left Online
 			// afterwards. ResumeMonitor relies on these commands because IsResumeMode makes
 			// ExitAndInit_DoWork skip building them.
-			MainProcess.hwa.OpeMode.OnOffModeInfo = OperateMode.OnOffModeInfomation.Offline;
+			MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo = OperateMode.OnOffModeInfomation.Offline;
 			monitorMain.monitorLib.MakeMonitorComamnds();
-			MainProcess.hwa.OpeMode.OnOffModeInfo = OperateMode.OnOffModeInfomation.Online;
+			MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo = OperateMode.OnOffModeInfomation.Online;
 			return monitorMain;
 		}
 
@@ -738,12 +738,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 
 		public List<RcDispModel> GetRcDispModel()
 		{
-			return new RcDiagramLibrary(MainProcess.hwa, this.monitorLib).GetRcDispModel(!MainProcess.FunctionBehavior.IsEnglish);
+			return new RcDiagramLibrary(MainProcess.mtNetLibrary, this.monitorLib).GetRcDispModel(!MainProcess.FunctionBehavior.IsEnglish);
 		}
 
 		public bool GetIdentificationModelList(UnitAttribute refAttr, out List<string> modelList)
 		{
-			return new RcDiagramLibrary(MainProcess.hwa, this.monitorLib).GetIdentificationModelList(refAttr, out modelList);
+			return new RcDiagramLibrary(MainProcess.mtNetLibrary, this.monitorLib).GetIdentificationModelList(refAttr, out modelList);
 		}
 
 		public void UpdateUnitInfoToDB(UnitAttribute unitAtr)
@@ -754,7 +754,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 		public List<RcDispUnitInfoModel> GetRcDispUnitInfoModel(UnitAttribute refAttr)
 		{
 			// Paired CH units show the unit and its paired CL address.
-			if (RcDiagramLibrary.IsRcDiagramCH(refAttr, MainProcess.hwa))
+			if (RcDiagramLibrary.IsRcDiagramCH(refAttr, MainProcess.mtNetLibrary))
 			{
 				UnitAttributeCH unitAttributeCH = (UnitAttributeCH)refAttr;
 				return this.toRcDispUnitInfoModels(refAttr, new int[]
@@ -798,7 +798,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			if (File.Exists(rcContentPath))
 			{
 				list2.AddRange(from ad in this.unitAddress
-				select new RcDispUnitInfoModel(MainProcess.hwa.UnitAttributeInfo[ad], refAttr.Address, rcContentPath));
+				select new RcDispUnitInfoModel(MainProcess.mtNetLibrary.UnitAttributeInfo[ad], refAttr.Address, rcContentPath));
 			}
 			return list2;
 		}
@@ -836,7 +836,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 
 		private IEnumerable<UnitAttribute> toOrderedUnitAttrs(IEnumerable<int> addressList)
 		{
-			return new RcDiagramLibrary(MainProcess.hwa, this.monitorLib).getOrderedUnitAttrs(addressList);
+			return new RcDiagramLibrary(MainProcess.mtNetLibrary, this.monitorLib).getOrderedUnitAttrs(addressList);
 		}
 
 		public List<RcOpeDataDispModel> GetRcOpeDataDispModel(bool isOnline)
@@ -847,7 +847,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			List<RcOpeDataDispModel> list = new List<RcOpeDataDispModel>();
 			for (int i = 0; i < this.unitAddress.Count<int>(); i++)
 			{
-				UnitAttribute unitAttribute = MainProcess.hwa.UnitAttributeInfo[this.unitAddress[i]];
+				UnitAttribute unitAttribute = MainProcess.mtNetLibrary.UnitAttributeInfo[this.unitAddress[i]];
 				RcOpeDataDispModel rcOpeDataDispModel = new RcOpeDataDispModel(this.unitAddress[i], unitAttribute.AttributeName, array[i]);
 				string tableNameForRefrigerantCircuit = MonitorMain.GetTableNameForRefrigerantCircuit(unitAttribute);
 				// Only Pumy units are altered, taking item and conversion table numbers from MDP
@@ -920,7 +920,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 					int itemValue = capacity;
 					if (this.isDisplayCapacityUL(unitAtr))
 					{
-						itemValue = new ValueDisplayType(MainProcess.hwa).ConvertCapacityValueCapaToULModel(capacity);
+						itemValue = new ValueDisplayType(MainProcess.mtNetLibrary).ConvertCapacityValueCapaToULModel(capacity);
 					}
 					// The shown value may be the UL-converted capacity; the raw capacity stays in
 					// the second value.
@@ -933,7 +933,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 		{
 			// UL conversion applies only to attribute code 128 under the UL capacity setting; the
 			// grid builders repeat the same test.
-			return unitAtr.AttributeCode == 128 && MainProcess.hwf.CapacityDispType == ValueDisplayTypeModel.CapacityDisplayType.UL;
+			return unitAtr.AttributeCode == 128 && MainProcess.valueDisplayType.CapacityDispType == ValueDisplayTypeModel.CapacityDisplayType.UL;
 		}
 
 		public SlimDispModel[] GetSlimDispModel(bool online)
@@ -976,7 +976,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			List<GraphAndSpreadSheetItemModel[]> list = new List<GraphAndSpreadSheetItemModel[]>();
 			for (int i = 0; i < this.unitAddress.Length; i++)
 			{
-				UnitAttribute unitAttribute = MainProcess.hwa.UnitAttributeInfo[this.unitAddress[i]];
+				UnitAttribute unitAttribute = MainProcess.mtNetLibrary.UnitAttributeInfo[this.unitAddress[i]];
 				List<GraphAndSpreadSheetItemModel> list2 = new List<GraphAndSpreadSheetItemModel>();
 				// Codes 131 and 155 with Kisyu 66 to 74 take item names from the GDP table. ItemNo
 				// is 1-based and must land on a table slot whose own ItemName is empty.
@@ -1009,7 +1009,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 									GraphAndSpreadSheetItemModel item = new GraphAndSpreadSheetItemModel
 									{
 										Adr = this.unitAddress[i],
-										AtrName = MainProcess.hwa.UnitAttributeInfo[this.unitAddress[i]].AttributeName,
+										AtrName = MainProcess.mtNetLibrary.UnitAttributeInfo[this.unitAddress[i]].AttributeName,
 										DispTblPos = num,
 										ItemName = text,
 										spreadEnabled = spreadEnabled,
@@ -1056,7 +1056,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 										GraphAndSpreadSheetItemModel item2 = new GraphAndSpreadSheetItemModel
 										{
 											Adr = this.unitAddress[i],
-											AtrName = MainProcess.hwa.UnitAttributeInfo[this.unitAddress[i]].AttributeName,
+											AtrName = MainProcess.mtNetLibrary.UnitAttributeInfo[this.unitAddress[i]].AttributeName,
 											DispTblPos = k,
 											ItemName = text2,
 											spreadEnabled = spreadEnabled2,
@@ -1130,16 +1130,16 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 		public void MonitorResultDisplayed()
 		{
 			this.monitorLib.MonitorResultDisplayed();
-			if (MainProcess.hwa.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.Online)
+			if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.Online)
 			{
 				// Online with a device other than RealAPE or Msdt, the progress display is left as
 				// it is.
-				if (MainProcess.hwa.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.RealAPE)
+				if (MainProcess.mtNetLibrary.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.RealAPE)
 				{
 					this.monForm.SetMonitorProgress(MonitorProgess.Waiting);
 					return;
 				}
-				if (MainProcess.hwa.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.Msdt)
+				if (MainProcess.mtNetLibrary.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.Msdt)
 				{
 					this.monForm.SetMonitorProgress(MonitorProgess.Monitoring);
 					return;
@@ -1167,7 +1167,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			}
 			// Listeners receive the new form each time it is replaced.
 			this.InvokeMonitorFormCreated();
-			if (MainProcess.hwa.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.Online)
+			if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.Online)
 			{
 				this.monForm.UpdateMonitorStatus(true, false);
 				return;
@@ -1182,7 +1182,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 		/// </summary>
 		public bool Exit()
 		{
-			if (MainProcess.hwa.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.Online)
+			if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.Online)
 			{
 				if (MessageBox.Show((IWin32Window)this.monForm, Resources.MonitorMain_004, "", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
 				{
@@ -1260,7 +1260,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			// Named "Monitor_" plus the current time to the second.
 			MainteToolNetLibrary result = new MainteToolNetLibrary("Monitor_" + DateTime.Now.ToString("yyyyMMdd_HHmmss"), mtNetLib.BaseDirectory, mtNetLib.DataDirectory, MainProcess.FunctionBehavior.IsEnglish, MainProcess.FunctionBehavior.Options.IsDevelop, MainProcess.FunctionBehavior.Options.IsUS, MainProcess.FunctionBehavior.ExternalOptions.IsAnalysisToolAuth, MtNetModeKind.MainteTool);
 			result.InitializeUnitInfoManager();
-			result.SetValueDispTypeModel(MainProcess.hwf);
+			result.SetValueDispTypeModel(MainProcess.valueDisplayType);
 			result.SetOperateMode(new OperateMode
 			{
 				OnOffModeInfo = OperateMode.OnOffModeInfomation.Offline
@@ -1281,7 +1281,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 		private bool CanUseDispType(MonitorMain.DispMode dspType, MonitorDispTbl[][] monitorTbl, int i, out MonitorMain.UnitDispType useType)
 		{
 			MonitorMain.UnitDispType unitDispType = MonitorMain.UnitDispType.TrendType;
-			UnitAttribute unitAttribute = MainProcess.hwa.UnitAttributeInfo[this.unitAddress[i]];
+			UnitAttribute unitAttribute = MainProcess.mtNetLibrary.UnitAttributeInfo[this.unitAddress[i]];
 			if (!unitAttribute.CanTrendOperationMonitor && !unitAttribute.CanClassicOperationMonitor)
 			{
 				useType = unitDispType;
@@ -1331,7 +1331,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			string[] array = new string[this.unitAddress.Length];
 			for (int i = 0; i < this.unitAddress.Length; i++)
 			{
-				array[i] = this.monitorLib.GetTrendTitleName(MainProcess.hwa.UnitAttributeInfo[this.unitAddress[i]], dispTbl[i]);
+				array[i] = this.monitorLib.GetTrendTitleName(MainProcess.mtNetLibrary.UnitAttributeInfo[this.unitAddress[i]], dispTbl[i]);
 			}
 			return array;
 		}
@@ -1341,7 +1341,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			string[] array = new string[this.unitAddress.Length];
 			for (int i = 0; i < this.unitAddress.Length; i++)
 			{
-				UnitAttribute unitAttribute = MainProcess.hwa.UnitAttributeInfo[this.unitAddress[i]];
+				UnitAttribute unitAttribute = MainProcess.mtNetLibrary.UnitAttributeInfo[this.unitAddress[i]];
 				if (unitAttribute.IsLumpMonitoredVentilationUnit())
 				{
 					array[i] = this.monitorLib.GetDispUnitTypeName(this.unitAddress[i]);
@@ -1371,7 +1371,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 
 		private void GetTrendDispModel(MonitorDispTbl[][] monitorTbl, ref List<MonitorDispModel> dispModelList, ref Dictionary<string, int[]> idUnitCountIndex, ref int currentIndex, int i, bool online)
 		{
-			UnitAttribute unitAttribute = MainProcess.hwa.UnitAttributeInfo[this.unitAddress[i]];
+			UnitAttribute unitAttribute = MainProcess.mtNetLibrary.UnitAttributeInfo[this.unitAddress[i]];
 			// A unit with attribute code 131 clears the grouping, so units after it start new
 			// grids even when their type name was seen before.
 			if (unitAttribute.AttributeCode == 131)
@@ -1529,9 +1529,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			gridDispInfo.Value = ((capacity == 999) ? "" : capacity.ToString());
 			gridDispInfo.TableNo = 1;
 			gridDispInfo.ItemNo = 1;
-			if (unitAt.AttributeCode == 128 && MainProcess.hwf.CapacityDispType == ValueDisplayTypeModel.CapacityDisplayType.UL)
+			if (unitAt.AttributeCode == 128 && MainProcess.valueDisplayType.CapacityDispType == ValueDisplayTypeModel.CapacityDisplayType.UL)
 			{
-				ValueDisplayType valueDisplayType = new ValueDisplayType(MainProcess.hwa);
+				ValueDisplayType valueDisplayType = new ValueDisplayType(MainProcess.mtNetLibrary);
 				gridDispInfo.Name = Resources.OperationMonitor_ColName_CapacityAtTheTimeOfStandardCooling;
 				gridDispInfo.Value = ((capacity == 999) ? "" : valueDisplayType.ConvertCapacityValueCapaToULModel(capacity).ToString());
 			}
@@ -1649,7 +1649,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			if (this.estimateSpurtTemperature == null)
 			{
 				SettingManager settingManager = new SettingManager();
-				this.estimateSpurtTemperature = new EstimateSpurtTemperature(MainProcess.hwa, this.monitorLib, settingManager.GetStabilizationWaitTime());
+				this.estimateSpurtTemperature = new EstimateSpurtTemperature(MainProcess.mtNetLibrary, this.monitorLib, settingManager.GetStabilizationWaitTime());
 			}
 			// The column is added even when no value can be shown, so every row of a shared grid
 			// has the same column count. A value needs a calculable unit, a successful calculation
@@ -1908,7 +1908,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 
 		private void GetClassicDispModel(MonitorDispTbl[][] monitorTbl, ref List<MonitorDispModel> dispModelList, ref Dictionary<string, int[]> idUnitCountIndex, ref int currentIndex, int i)
 		{
-			UnitAttribute unitAttribute = MainProcess.hwa.UnitAttributeInfo[this.unitAddress[i]];
+			UnitAttribute unitAttribute = MainProcess.mtNetLibrary.UnitAttributeInfo[this.unitAddress[i]];
 			if (unitAttribute.AttributeCode == 131)
 			{
 				idUnitCountIndex.Clear();
@@ -1952,7 +1952,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			int total = idUnitCountIndex[key][0];
 			int row = idUnitCountIndex[key][1];
 			int capacity = 999;
-			if (MainProcess.hwa.UnitAttributeInfo[this.unitAddress[i]] is IOperationStatus)
+			if (MainProcess.mtNetLibrary.UnitAttributeInfo[this.unitAddress[i]] is IOperationStatus)
 			{
 				capacity = ((IOperationStatus)unitAttribute).Capacity;
 			}
@@ -1985,9 +1985,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			capacityInfo.GridNo = 0;
 			capacityInfo.Row = row;
 			capacityInfo.Col = col;
-			if (unitAttribute.AttributeCode == 128 && MainProcess.hwf.CapacityDispType == ValueDisplayTypeModel.CapacityDisplayType.UL)
+			if (unitAttribute.AttributeCode == 128 && MainProcess.valueDisplayType.CapacityDispType == ValueDisplayTypeModel.CapacityDisplayType.UL)
 			{
-				ValueDisplayType valueDisplayType = new ValueDisplayType(MainProcess.hwa);
+				ValueDisplayType valueDisplayType = new ValueDisplayType(MainProcess.mtNetLibrary);
 				capacityInfo.Name = Resources.OperationMonitor_ColName_CapacityAtTheTimeOfStandardCooling;
 				capacityInfo.Value = valueDisplayType.ConvertCapacityValueCapaToULModel(capacity).ToString();
 			}
@@ -2041,7 +2041,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			monitorDispModel.GridType = MonitorDispModel.GridTypes.OC;
 			dispModelList.Add(monitorDispModel);
 			int capacity = 999;
-			if (MainProcess.hwa.UnitAttributeInfo[this.unitAddress[i]] is IOperationStatus)
+			if (MainProcess.mtNetLibrary.UnitAttributeInfo[this.unitAddress[i]] is IOperationStatus)
 			{
 				capacity = ((IOperationStatus)unitAttribute).Capacity;
 			}
@@ -2436,12 +2436,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 
 		public bool CheckCanCeOperation(int adr)
 		{
-			return MainProcess.hwa.UnitAttributeInfo[adr].AttributeCode == 177 && MainProcess.hwa.UnitAttributeInfo[adr].IUnitEnables.CanOperate();
+			return MainProcess.mtNetLibrary.UnitAttributeInfo[adr].AttributeCode == 177 && MainProcess.mtNetLibrary.UnitAttributeInfo[adr].IUnitEnables.CanOperate();
 		}
 
 		public bool CheckCanHuOperation(int adr)
 		{
-			return MainProcess.hwa.UnitAttributeInfo[adr].AttributeCode == 169 && MainProcess.hwa.UnitAttributeInfo[adr].IUnitEnables.CanOperate();
+			return MainProcess.mtNetLibrary.UnitAttributeInfo[adr].AttributeCode == 169 && MainProcess.mtNetLibrary.UnitAttributeInfo[adr].IUnitEnables.CanOperate();
 		}
 
 		private void monitorLib_OnMonitorCycleStarted()
@@ -2519,7 +2519,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			// converter.
 			if (this.realtimeTextConvert == null)
 			{
-				this.realtimeTextConvert = this.CreateRealtimeTextConvert(this.realtimeConversionOutputDirPath, MainProcess.hwa, this.monitorLib.RequestID);
+				this.realtimeTextConvert = this.CreateRealtimeTextConvert(this.realtimeConversionOutputDirPath, MainProcess.mtNetLibrary, this.monitorLib.RequestID);
 			}
 			DateTime monitorTime = this.GetMonitorTime(true);
 			MonitorDispTbl[][] monitorDispTblAll = this.monitorLib.GetMonitorDispTblAll(true);
@@ -2554,7 +2554,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 					this.WaitHide();
 					if (this.messageBox(this.owner, string.Format(Resources.MonitorMain_001, confirmUnitMessage, this.unitAddress[i], unitAddressError), MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.Cancel)
 					{
-						if (MainProcess.hwa.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.Online)
+						if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.Online)
 						{
 							this.endMonitor();
 						}
@@ -2575,7 +2575,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 				{
 					this.messageBox(this.owner, Resources.MonitorMain_002, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				}
-				if (MainProcess.hwa.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.Online)
+				if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.Online)
 				{
 					this.endMonitor();
 				}
@@ -2583,11 +2583,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 				return;
 			}
 			this.monitorLib.SetLumpMonitor();
-			if (MainProcess.hwa.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.Online)
+			if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.Online)
 			{
 				// The developer settings dialog needs a RealAPE connection, the monitor-setting
 				// function, the develop option and messages enabled.
-				if (MainProcess.hwa.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.RealAPE && MainProcess.FunctionBehavior.IFunctionDriveMonitor.CanMonitorSetting() && MainProcess.FunctionBehavior.Options.IsDevelop && !this.SuppressMessages)
+				if (MainProcess.mtNetLibrary.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.RealAPE && MainProcess.FunctionBehavior.IFunctionDriveMonitor.CanMonitorSetting() && MainProcess.FunctionBehavior.Options.IsDevelop && !this.SuppressMessages)
 				{
 					SettingManager settingManager = new SettingManager();
 					if (settingManager.LatestMonitorCapacity())
@@ -2617,7 +2617,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 						settingManager.SetLatestMonitor(false);
 					}
 				}
-				else if (MainProcess.hwa.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.Msdt)
+				else if (MainProcess.mtNetLibrary.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.Msdt)
 				{
 					// Msdt takes its interval from SetMonitorInterval.
 					this.monitorLib.CycleType = (this.isCycleFixed ? MonitorCycleType.Fixed : MonitorCycleType.Auto);
@@ -2669,8 +2669,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 		{
 			// Worker thread: the culture is copied from the main thread so resource strings and
 			// number formats match the UI.
-			Thread.CurrentThread.CurrentCulture = MainProcess.hwa.MainThreadCulture;
-			Thread.CurrentThread.CurrentUICulture = MainProcess.hwa.MainThreadCulture;
+			Thread.CurrentThread.CurrentCulture = MainProcess.mtNetLibrary.MainThreadCulture;
+			Thread.CurrentThread.CurrentUICulture = MainProcess.mtNetLibrary.MainThreadCulture;
 			int num = 0;
 			int num2 = 0;
 			this.isCanceled = false;
@@ -2681,7 +2681,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 				this.commandFailed = true;
 				return;
 			}
-			if (MainProcess.hwa.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.Online)
+			if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.Online)
 			{
 				switch (this.monitorLib.CycleType)
 				{
@@ -2696,7 +2696,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 						bool flag = false;
 						for (int i = 0; i < this.monitorLib.UnitAddress.Length; i++)
 						{
-							if (MainProcess.hwa.UnitAttributeInfo[this.monitorLib.UnitAddress[i]].AttributeCode == 127)
+							if (MainProcess.mtNetLibrary.UnitAttributeInfo[this.monitorLib.UnitAddress[i]].AttributeCode == 127)
 							{
 								flag = true;
 							}
@@ -2750,7 +2750,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 		{
 			if (!this.isCanceled && !this.commandFailed)
 			{
-				if (MainProcess.hwa.OpeMode.ConnectDevice != OperateMode.ConnectDeviceType.Offline)
+				if (MainProcess.mtNetLibrary.OpeMode.ConnectDevice != OperateMode.ConnectDeviceType.Offline)
 				{
 					// A resumed session keeps any form ResumeMonitor has already built.
 					if (!this.IsResumeMode || this.monForm == null)
@@ -2781,7 +2781,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 							{
 								CancelEnabled = false
 							}.ShowDialog((IWin32Window)this.monForm);
-							this.monitorLib.SaveMonitorSetting(monitorFinishInfoModel.MonitorName, monitorFinishInfoModel.Comment, monitorFinishInfoModel.AreaName, monitorFinishInfoModel.CustomerName, monitorFinishInfoModel.SystemName, string.Format("{0}({1})", MainProcess.hwb.AppVersion, MainProcess.hwb.AppDispVersion), MainProcess.hwb.OSVersion, MainProcess.hwb.AppOperateMode, false);
+							this.monitorLib.SaveMonitorSetting(monitorFinishInfoModel.MonitorName, monitorFinishInfoModel.Comment, monitorFinishInfoModel.AreaName, monitorFinishInfoModel.CustomerName, monitorFinishInfoModel.SystemName, string.Format("{0}({1})", MainProcess.appInfo.AppVersion, MainProcess.appInfo.AppDispVersion), MainProcess.appInfo.OSVersion, MainProcess.appInfo.AppOperateMode, false);
 						}
 						this.endMonitor();
 						return;
@@ -2795,10 +2795,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 				}
 				else
 				{
-					// When the connect device is Offline, the monitor starts with MainProcess.hwg
+					// When the connect device is Offline, the monitor starts with MainProcess.dataStorageManager
 					// and ends at once.
 					this.waitForm.Close();
-					this.monitorLib.MonitorStart(MainProcess.hwg);
+					this.monitorLib.MonitorStart(MainProcess.dataStorageManager);
 					this.endMonitor();
 				}
 				return;
@@ -2821,8 +2821,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 
 		private void monitorEndBackWork_DoWork(object sender, DoWorkEventArgs e)
 		{
-			Thread.CurrentThread.CurrentCulture = MainProcess.hwa.MainThreadCulture;
-			Thread.CurrentThread.CurrentUICulture = MainProcess.hwa.MainThreadCulture;
+			Thread.CurrentThread.CurrentCulture = MainProcess.mtNetLibrary.MainThreadCulture;
+			Thread.CurrentThread.CurrentUICulture = MainProcess.mtNetLibrary.MainThreadCulture;
 			// Order: preEndMonitor listeners on this worker thread, stop, unlocks, BC releases,
 			// LEV and frequency restore, then the operation log.
 			if (this.preEndMonitor != null)
@@ -2840,7 +2840,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			}
 			if (this.bcRestoreUnitList.Count > 0)
 			{
-				DriveOperationBc driveOperationBc = new DriveOperationBc(MainProcess.hwa);
+				DriveOperationBc driveOperationBc = new DriveOperationBc(MainProcess.mtNetLibrary);
 				List<int> list = new List<int>();
 				// Walks newest first and releases each address once, so the newest restore entry
 				// for an address wins. With entries A1, B, A2, the entries A2 and B are released
@@ -2851,7 +2851,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 					{
 						if (this.bcRestoreUnitList[i] is DriveOperationNewBcRestoreUnit)
 						{
-							new DriveOperationNewBc(MainProcess.hwa).ReleaseAll((DriveOperationNewBcRestoreUnit)this.bcRestoreUnitList[i]);
+							new DriveOperationNewBc(MainProcess.mtNetLibrary).ReleaseAll((DriveOperationNewBcRestoreUnit)this.bcRestoreUnitList[i]);
 						}
 						else
 						{
@@ -2863,7 +2863,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			}
 			if (this.levStatusModel.Count > 0)
 			{
-				OcLevOperation ocLevOperation = new OcLevOperation(MainProcess.hwa);
+				OcLevOperation ocLevOperation = new OcLevOperation(MainProcess.mtNetLibrary);
 				// The copy is a new dictionary over the same LevStatusModel arrays, so the writes
 				// below are also seen through levStatusModel.
 				Dictionary<int, LevStatusModel[]> dictionary = new Dictionary<int, LevStatusModel[]>(this.levStatusModel);
@@ -2884,7 +2884,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			}
 			if (this.compFrequencyOperationModel.Count > 0)
 			{
-				CompFrequencyOperation compFrequencyOperation = new CompFrequencyOperation(MainProcess.hwa);
+				CompFrequencyOperation compFrequencyOperation = new CompFrequencyOperation(MainProcess.mtNetLibrary);
 				foreach (KeyValuePair<int, CompFrequencyOperationModel> keyValuePair2 in this.compFrequencyOperationModel)
 				{
 					// Fixed compressor frequencies are sent again at the same frequency with
@@ -2921,7 +2921,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			monitorFinishDialogForm.ShowDialog((IWin32Window)this.monForm);
 			if (this.monFinishModel.SaveMonitor)
 			{
-				this.monitorLib.SaveMonitorSetting(this.monFinishModel.MonitorName, this.monFinishModel.Comment, this.monFinishModel.AreaName, this.monFinishModel.CustomerName, this.monFinishModel.SystemName, string.Format("{0}({1})", MainProcess.hwb.AppVersion, MainProcess.hwb.AppDispVersion), MainProcess.hwb.OSVersion, MainProcess.hwb.AppOperateMode, true);
+				this.monitorLib.SaveMonitorSetting(this.monFinishModel.MonitorName, this.monFinishModel.Comment, this.monFinishModel.AreaName, this.monFinishModel.CustomerName, this.monFinishModel.SystemName, string.Format("{0}({1})", MainProcess.appInfo.AppVersion, MainProcess.appInfo.AppDispVersion), MainProcess.appInfo.OSVersion, MainProcess.appInfo.AppOperateMode, true);
 				string text = MainteAppliCommon.ReplaceWindowsNGCharacter(this.monFinishModel.MonitorName) + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss");
 				// UserData resolves against the current directory.
 				string path = Path.Combine(Path.GetFullPath("UserData"), text);
@@ -3038,16 +3038,16 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 
 		private void bgErrorMonitorWorker_DoWork(object sender, DoWorkEventArgs e)
 		{
-			Thread.CurrentThread.CurrentCulture = MainProcess.hwa.MainThreadCulture;
-			Thread.CurrentThread.CurrentUICulture = MainProcess.hwa.MainThreadCulture;
+			Thread.CurrentThread.CurrentCulture = MainProcess.mtNetLibrary.MainThreadCulture;
+			Thread.CurrentThread.CurrentUICulture = MainProcess.mtNetLibrary.MainThreadCulture;
 			// One progress step per unit and selected kind. Three units with both kinds give count
 			// 6 and step 16 (integer division), so the last per-kind report is 80 before the final
 			// 100. A count of 0 gives step 100.
 			int count = (this.monFinishModel.GetPreErrorData && this.monFinishModel.GetErrorHistory) ? (this.unitAddress.Count<int>() * 2) : this.unitAddress.Count<int>();
 			int step = (count == 0) ? 100 : (100 / count);
 			int done = 0;
-			PreErrorDataMonitor preErrorDataMonitor = new PreErrorDataMonitor(MainProcess.hwa, MainProcess.FunctionBehavior.IFunctionDriveMonitor.GetOperationalMode(), true);
-			ErrorReportHistoryLibrary errorReportHistoryLibrary = new ErrorReportHistoryLibrary(MainProcess.hwa);
+			PreErrorDataMonitor preErrorDataMonitor = new PreErrorDataMonitor(MainProcess.mtNetLibrary, MainProcess.FunctionBehavior.IFunctionDriveMonitor.GetOperationalMode(), true);
+			ErrorReportHistoryLibrary errorReportHistoryLibrary = new ErrorReportHistoryLibrary(MainProcess.mtNetLibrary);
 			errorReportHistoryLibrary.ProgressChanged += delegate(int progress)
 			{
 			};
@@ -3071,7 +3071,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 						}));
 						done++;
 						preErrorDataMonitor.UnitAddress = adr;
-						if (MainProcess.hwa.UnitAttributeInfo[adr].IUnitEnables.CanPreErrorMonitor() && preErrorDataMonitor.GetFuncitonIdentify())
+						if (MainProcess.mtNetLibrary.UnitAttributeInfo[adr].IUnitEnables.CanPreErrorMonitor() && preErrorDataMonitor.GetFuncitonIdentify())
 						{
 							int retentionSum = preErrorDataMonitor.GetPreErrorDataRetentionSum(adr);
 							// The unit's step is split over its stored records. Step 16 with 3
@@ -3110,7 +3110,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 									{
 										// Saved as "<adr>_<time>", with "_<no>" added from the
 										// second record on.
-										preErrorDataMonitor.SaveMonitorSetting(adr, string.Format("{0}_{1:yyyyMMdd_HHmmss}{2}", adr, DateTime.Now, (no >= 2) ? ("_" + no.ToString()) : ""), this.monFinishModel.Comment, this.monFinishModel.AreaName, this.monFinishModel.CustomerName, this.monFinishModel.SystemName, string.Format("{0}({1})", MainProcess.hwb.AppVersion, MainProcess.hwb.AppDispVersion), MainProcess.hwb.OSVersion, MainProcess.hwb.AppOperateMode);
+										preErrorDataMonitor.SaveMonitorSetting(adr, string.Format("{0}_{1:yyyyMMdd_HHmmss}{2}", adr, DateTime.Now, (no >= 2) ? ("_" + no.ToString()) : ""), this.monFinishModel.Comment, this.monFinishModel.AreaName, this.monFinishModel.CustomerName, this.monFinishModel.SystemName, string.Format("{0}({1})", MainProcess.appInfo.AppVersion, MainProcess.appInfo.AppDispVersion), MainProcess.appInfo.OSVersion, MainProcess.appInfo.AppOperateMode);
 									}
 								}
 							}
@@ -3123,7 +3123,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 							adr
 						}));
 						done++;
-						if (MainProcess.hwa.UnitAttributeInfo[adr].IUnitEnables.CanErrorHistory())
+						if (MainProcess.mtNetLibrary.UnitAttributeInfo[adr].IUnitEnables.CanErrorHistory())
 						{
 							string csv = errorReportHistoryLibrary.MakeCsvString(adr, ",", ref isCollecting, ref isNothing);
 							if (string.IsNullOrEmpty(csv))
@@ -3185,7 +3185,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 		{
 			// With USB serial conversion active, fault data and history cannot be requested at
 			// monitor end.
-			if (MainProcess.hwa.OpeMode.UsbSerialConversionInformation.IsActive)
+			if (MainProcess.mtNetLibrary.OpeMode.UsbSerialConversionInformation.IsActive)
 			{
 				monitorFinishDialogForm.PreErrorDataEnabled = false;
 				monitorFinishDialogForm.ErrorHistoryEnabled = false;
@@ -3257,7 +3257,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 		{
 			for (int i = 0; i < this.unitAddress.Length; i++)
 			{
-				if (MainProcess.hwa.UnitAttributeInfo[this.unitAddress[i]].AttributeCode == 131)
+				if (MainProcess.mtNetLibrary.UnitAttributeInfo[this.unitAddress[i]].AttributeCode == 131)
 				{
 					return this.unitAddress[i];
 				}
@@ -3272,12 +3272,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			if (ocAdr != -1)
 			{
 				// There is no break, so the last matching connected unit wins.
-				foreach (Units units in MainProcess.hwa.UnitAttributeInfo[ocAdr].ConnectInfo.UnitList)
+				foreach (Units units in MainProcess.mtNetLibrary.UnitAttributeInfo[ocAdr].ConnectInfo.UnitList)
 				{
 					int attributeCode = units.AttributeCode;
 					if (attributeCode == 128 || attributeCode == 129 || attributeCode == 130 || attributeCode == 137 || attributeCode == 138 || attributeCode == 145 || attributeCode == 146)
 					{
-						if (Array.IndexOf<int>(this.unitAddress, units.Address) > -1 && MainProcess.hwa.UnitAttributeInfo[units.Address].IUnitEnables.CanOperate())
+						if (Array.IndexOf<int>(this.unitAddress, units.Address) > -1 && MainProcess.mtNetLibrary.UnitAttributeInfo[units.Address].IUnitEnables.CanOperate())
 						{
 							dispadr = units.Address;
 						}
@@ -3290,7 +3290,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 				// 193.
 				for (int i = 0; i < this.unitAddress.Length; i++)
 				{
-					UnitAttribute unitAttribute = MainProcess.hwa.UnitAttributeInfo[this.unitAddress[i]];
+					UnitAttribute unitAttribute = MainProcess.mtNetLibrary.UnitAttributeInfo[this.unitAddress[i]];
 					if (unitAttribute.IUnitEnables.CanOperate() && unitAttribute.AttributeCode != 132 && unitAttribute.AttributeCode != 166 && unitAttribute.AttributeCode != 167 && unitAttribute.AttributeCode != 168 && unitAttribute.AttributeCode != 193 && unitAttribute.AttributeCode != 192)
 					{
 						dispadr = unitAttribute.Address;
@@ -3304,7 +3304,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 				// dialog locked.
 				if (this.driveOperationLib == null)
 				{
-					this.driveOperationLib = new DriveOperationLibrary(MainProcess.hwa);
+					this.driveOperationLib = new DriveOperationLibrary(MainProcess.mtNetLibrary);
 				}
 				DriveOperationForm driveOperationForm = new DriveOperationForm(dispadr, true, ref this.driveOperationLib);
 				driveOperationForm.ShowDialog((IWin32Window)this.monForm);
@@ -3319,10 +3319,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			if (ocAdr != -1)
 			{
 				// As in OpeDrive, the last matching connected unit wins.
-				foreach (Units units in MainProcess.hwa.UnitAttributeInfo[ocAdr].ConnectInfo.UnitList)
+				foreach (Units units in MainProcess.mtNetLibrary.UnitAttributeInfo[ocAdr].ConnectInfo.UnitList)
 				{
 					int attributeCode = units.AttributeCode;
-					if ((attributeCode == 193 || attributeCode == 192) && Array.IndexOf<int>(this.unitAddress, units.Address) > -1 && MainProcess.hwa.UnitAttributeInfo[units.Address].IUnitEnables.CanOperate())
+					if ((attributeCode == 193 || attributeCode == 192) && Array.IndexOf<int>(this.unitAddress, units.Address) > -1 && MainProcess.mtNetLibrary.UnitAttributeInfo[units.Address].IUnitEnables.CanOperate())
 					{
 						dispadr = units.Address;
 					}
@@ -3332,7 +3332,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			{
 				for (int i = 0; i < this.unitAddress.Length; i++)
 				{
-					UnitAttribute unitAttribute = MainProcess.hwa.UnitAttributeInfo[this.unitAddress[i]];
+					UnitAttribute unitAttribute = MainProcess.mtNetLibrary.UnitAttributeInfo[this.unitAddress[i]];
 					if (unitAttribute.IUnitEnables.CanOperate())
 					{
 						int attributeCode2 = unitAttribute.AttributeCode;
@@ -3357,7 +3357,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			int num = -1;
 			for (int i = 0; i < this.unitAddress.Length; i++)
 			{
-				if (MainProcess.hwa.UnitAttributeInfo[this.unitAddress[i]].IUnitEnables.CanOperate() && MainProcess.hwa.UnitAttributeInfo[this.unitAddress[i]].AttributeCode == 132)
+				if (MainProcess.mtNetLibrary.UnitAttributeInfo[this.unitAddress[i]].IUnitEnables.CanOperate() && MainProcess.mtNetLibrary.UnitAttributeInfo[this.unitAddress[i]].AttributeCode == 132)
 				{
 					num = this.unitAddress[i];
 					break;
@@ -3367,7 +3367,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			{
 				// Units that pass IsTargetUnit use DriveOperationNewBcForm. Both dialogs add their
 				// restore entries to bcRestoreUnitList, which is released when the monitor ends.
-				if (DriveOperationNewBcForm.IsTargetUnit(MainProcess.hwa.UnitAttributeInfo[num]))
+				if (DriveOperationNewBcForm.IsTargetUnit(MainProcess.mtNetLibrary.UnitAttributeInfo[num]))
 				{
 					using (DriveOperationNewBcForm driveOperationNewBcForm = new DriveOperationNewBcForm(num, true, this.owner))
 					{
@@ -3388,7 +3388,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			int num = -1;
 			for (int i = 0; i < this.unitAddress.Length; i++)
 			{
-				if (MainProcess.hwa.UnitAttributeInfo[this.unitAddress[i]].IUnitEnables.CanOperate() && MainProcess.hwa.UnitAttributeInfo[this.unitAddress[i]].AttributeCode == 166)
+				if (MainProcess.mtNetLibrary.UnitAttributeInfo[this.unitAddress[i]].IUnitEnables.CanOperate() && MainProcess.mtNetLibrary.UnitAttributeInfo[this.unitAddress[i]].AttributeCode == 166)
 				{
 					num = this.unitAddress[i];
 					break;
@@ -3396,7 +3396,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			}
 			if (num != -1)
 			{
-				if (DriveOperationNewBcForm.IsTargetUnit(MainProcess.hwa.UnitAttributeInfo[num]))
+				if (DriveOperationNewBcForm.IsTargetUnit(MainProcess.mtNetLibrary.UnitAttributeInfo[num]))
 				{
 					using (DriveOperationNewBcForm driveOperationNewBcForm = new DriveOperationNewBcForm(num, true, this.owner))
 					{
@@ -3417,7 +3417,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			int dispadr = -1;
 			for (int i = 0; i < this.unitAddress.Length; i++)
 			{
-				if (MainProcess.hwa.UnitAttributeInfo[this.unitAddress[i]].IUnitEnables.CanOperate() && (MainProcess.hwa.UnitAttributeInfo[this.unitAddress[i]].AttributeCode == 167 || MainProcess.hwa.UnitAttributeInfo[this.unitAddress[i]].AttributeCode == 168))
+				if (MainProcess.mtNetLibrary.UnitAttributeInfo[this.unitAddress[i]].IUnitEnables.CanOperate() && (MainProcess.mtNetLibrary.UnitAttributeInfo[this.unitAddress[i]].AttributeCode == 167 || MainProcess.mtNetLibrary.UnitAttributeInfo[this.unitAddress[i]].AttributeCode == 168))
 				{
 					dispadr = this.unitAddress[i];
 					break;
@@ -3436,7 +3436,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			int num = -1;
 			for (int i = 0; i < this.unitAddress.Length; i++)
 			{
-				if (this.CheckCanCeOperation(this.unitAddress[i]) && DriveOperationCeForm.CheckCanOperate(MainProcess.hwa.UnitAttributeInfo[this.unitAddress[i]], false))
+				if (this.CheckCanCeOperation(this.unitAddress[i]) && DriveOperationCeForm.CheckCanOperate(MainProcess.mtNetLibrary.UnitAttributeInfo[this.unitAddress[i]], false))
 				{
 					num = this.unitAddress[i];
 					break;
@@ -3468,7 +3468,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 				// Kept for the session; monitorEndBackWork_DoWork unlocks it at monitor end.
 				if (this.driveOperationHVRFLib == null)
 				{
-					this.driveOperationHVRFLib = new DriveOperationHVRF(MainProcess.hwa);
+					this.driveOperationHVRFLib = new DriveOperationHVRF(MainProcess.mtNetLibrary);
 				}
 				using (DriveOperationHuForm driveOperationHuForm = new DriveOperationHuForm(num, this.driveOperationHVRFLib, false))
 				{
@@ -3548,7 +3548,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 
 		private void OpeCompFrequencyOperation()
 		{
-			CompFrequencyOperationForm compFrequencyOperationForm = new CompFrequencyOperationForm(MainProcess.hwa);
+			CompFrequencyOperationForm compFrequencyOperationForm = new CompFrequencyOperationForm(MainProcess.mtNetLibrary);
 			compFrequencyOperationForm.ShowCompFrequencyOperationForm(this.monForm, this.unitAddress, ref this.levStatusModel, ref this.compFrequencyOperationModel);
 			compFrequencyOperationForm.Dispose();
 		}
@@ -3562,7 +3562,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 
 		private void OpeMaintenanceData()
 		{
-			BatchAcquisitionMainForm batchAcquisitionMainForm = new BatchAcquisitionMainForm(MainProcess.hwa);
+			BatchAcquisitionMainForm batchAcquisitionMainForm = new BatchAcquisitionMainForm(MainProcess.mtNetLibrary);
 			batchAcquisitionMainForm.ShowDialog();
 			batchAcquisitionMainForm.Dispose();
 		}
@@ -3582,7 +3582,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			int num = 0;
 			for (int i = 0; i < this.unitAddress.Length; i++)
 			{
-				if (MainProcess.hwa.UnitAttributeInfo[this.unitAddress[i]].AttributeCode == 131)
+				if (MainProcess.mtNetLibrary.UnitAttributeInfo[this.unitAddress[i]].AttributeCode == 131)
 				{
 					num++;
 				}
@@ -3596,17 +3596,17 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 				List<int> list = new List<int>();
 				for (int j = 0; j < this.unitAddress.Length; j++)
 				{
-					if (this.unitAddress[j] != adr && MainProcess.hwa.UnitAttributeInfo[this.unitAddress[j]].IUnitEnables.CanStatusMonitor())
+					if (this.unitAddress[j] != adr && MainProcess.mtNetLibrary.UnitAttributeInfo[this.unitAddress[j]].IUnitEnables.CanStatusMonitor())
 					{
 						list.Add(this.unitAddress[j]);
 					}
 				}
 				int num2 = 0;
-				foreach (Units units in MainProcess.hwa.UnitAttributeInfo[adr].ConnectInfo)
+				foreach (Units units in MainProcess.mtNetLibrary.UnitAttributeInfo[adr].ConnectInfo)
 				{
 					string empty = "";
 					string empty2 = "";
-					if (MainProcess.hwa.UnitAttributeInfo[units.Address].IUnitEnables.CanStatusMonitor() && this.monitorLib.CheckTableFile(units.Address, ref empty, ref empty2, ref resultCheckTable))
+					if (MainProcess.mtNetLibrary.UnitAttributeInfo[units.Address].IUnitEnables.CanStatusMonitor() && this.monitorLib.CheckTableFile(units.Address, ref empty, ref empty2, ref resultCheckTable))
 					{
 						if (!list.Contains(units.Address))
 						{
@@ -3661,9 +3661,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			List<int> list2 = new List<int>();
 			if (result)
 			{
-				foreach (Units units2 in MainProcess.hwa.UnitAttributeInfo[adr].ConnectInfo)
+				foreach (Units units2 in MainProcess.mtNetLibrary.UnitAttributeInfo[adr].ConnectInfo)
 				{
-					if (units2.AttributeCode == 128 && MainProcess.hwa.UnitAttributeInfo[units2.Address].IUnitEnables.CanStatusMonitor())
+					if (units2.AttributeCode == 128 && MainProcess.mtNetLibrary.UnitAttributeInfo[units2.Address].IUnitEnables.CanStatusMonitor())
 					{
 						list2.Add(units2.Address);
 					}
@@ -3832,7 +3832,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 				for (int i = 0; i < array.Length; i++)
 				{
 					int num = array[i];
-					if (MainProcess.hwa.UnitAttributeInfo[num].AttributeCode == 131 || MainProcess.hwa.UnitAttributeInfo[num].AttributeCode == 155)
+					if (MainProcess.mtNetLibrary.UnitAttributeInfo[num].AttributeCode == 131 || MainProcess.mtNetLibrary.UnitAttributeInfo[num].AttributeCode == 155)
 					{
 						return true;
 					}
@@ -3849,7 +3849,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 				for (int i = 0; i < array.Length; i++)
 				{
 					int num = array[i];
-					if ((MainProcess.hwa.UnitAttributeInfo[num].AttributeCode == 128 || MainProcess.hwa.UnitAttributeInfo[num].AttributeCode == 145 || MainProcess.hwa.UnitAttributeInfo[num].AttributeCode == 146 || MainProcess.hwa.UnitAttributeInfo[num].AttributeCode == 130 || MainProcess.hwa.UnitAttributeInfo[num].AttributeCode == 138 || MainProcess.hwa.UnitAttributeInfo[num].AttributeCode == 137) && MainProcess.hwa.UnitAttributeInfo[num].IUnitEnables.CanOperate())
+					if ((MainProcess.mtNetLibrary.UnitAttributeInfo[num].AttributeCode == 128 || MainProcess.mtNetLibrary.UnitAttributeInfo[num].AttributeCode == 145 || MainProcess.mtNetLibrary.UnitAttributeInfo[num].AttributeCode == 146 || MainProcess.mtNetLibrary.UnitAttributeInfo[num].AttributeCode == 130 || MainProcess.mtNetLibrary.UnitAttributeInfo[num].AttributeCode == 138 || MainProcess.mtNetLibrary.UnitAttributeInfo[num].AttributeCode == 137) && MainProcess.mtNetLibrary.UnitAttributeInfo[num].IUnitEnables.CanOperate())
 					{
 						return true;
 					}
@@ -3866,7 +3866,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 				for (int i = 0; i < array.Length; i++)
 				{
 					int num = array[i];
-					if (MainProcess.hwa.UnitAttributeInfo[num].AttributeCode == 193 || MainProcess.hwa.UnitAttributeInfo[num].AttributeCode == 192)
+					if (MainProcess.mtNetLibrary.UnitAttributeInfo[num].AttributeCode == 193 || MainProcess.mtNetLibrary.UnitAttributeInfo[num].AttributeCode == 192)
 					{
 						return true;
 					}
@@ -3882,7 +3882,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 				int[] array = this.unitAddress;
 				for (int i = 0; i < array.Length; i++)
 				{
-					if (MainProcess.hwa.UnitAttributeInfo[array[i]].AttributeCode == 132)
+					if (MainProcess.mtNetLibrary.UnitAttributeInfo[array[i]].AttributeCode == 132)
 					{
 						return true;
 					}
@@ -3898,7 +3898,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 				int[] array = this.unitAddress;
 				for (int i = 0; i < array.Length; i++)
 				{
-					if (MainProcess.hwa.UnitAttributeInfo[array[i]].AttributeCode == 166)
+					if (MainProcess.mtNetLibrary.UnitAttributeInfo[array[i]].AttributeCode == 166)
 					{
 						return true;
 					}
@@ -3915,7 +3915,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 				for (int i = 0; i < array.Length; i++)
 				{
 					int num = array[i];
-					if (MainProcess.hwa.UnitAttributeInfo[num].AttributeCode == 167 || MainProcess.hwa.UnitAttributeInfo[num].AttributeCode == 168)
+					if (MainProcess.mtNetLibrary.UnitAttributeInfo[num].AttributeCode == 167 || MainProcess.mtNetLibrary.UnitAttributeInfo[num].AttributeCode == 168)
 					{
 						return true;
 					}
@@ -3947,7 +3947,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 				List<int> getSlimUnitAdrs = this.monitorLib.GetSlimUnitAdrs();
 				// False when there are no slim units or when any of them is an identification AIC
 				// unit.
-				return getSlimUnitAdrs.Count > 0 && !getSlimUnitAdrs.Where((int unitAdr) => MainProcess.hwa.UnitAttributeInfo[unitAdr].IsIdentificationAIC).Any<int>();
+				return getSlimUnitAdrs.Count > 0 && !getSlimUnitAdrs.Where((int unitAdr) => MainProcess.mtNetLibrary.UnitAttributeInfo[unitAdr].IsIdentificationAIC).Any<int>();
 			}
 		}
 

@@ -169,7 +169,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
                 var itemId = new ConvTableItemID(item.TableAttributeName, item.ConvTableNo, item.ItemNo);
                 dataDictionary[itemId] = new OperationData(itemId, item.ItemName, item.Value, item.Value_Inner, item.CanDisplay);
             }
-            attribute = MainProcess.hwa.UnitAttributeInfo[model.Address];
+            attribute = MainProcess.mtNetLibrary.UnitAttributeInfo[model.Address];
             if (attribute is UnitAttributeBC)
             {
                 UnitAttributeBC attributeBC = attribute as UnitAttributeBC;

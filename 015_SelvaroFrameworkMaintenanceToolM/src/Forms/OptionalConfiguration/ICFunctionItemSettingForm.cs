@@ -458,7 +458,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OptionalCon
 		public ICFunctionItemSettingForm()
 		{
 			InitializeComponent();
-			IcFunctionItemSettingLib = new MtNetLibrary.OptionalConfiguration.ICFunctionItemSetting(MainProcess.hwa);
+			IcFunctionItemSettingLib = new MtNetLibrary.OptionalConfiguration.ICFunctionItemSetting(MainProcess.mtNetLibrary);
 			SettingState = EICFunctionItemSettingState.Individual;
 			AddressList = new List<int>();
 			AddressStatusDictionary = new Dictionary<int, MultiSelectAddressControl.EAddressStatus>();
@@ -469,7 +469,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OptionalCon
 		private void ICFunctionItemSettingForm_Shown(object sender, EventArgs e)
 		{
 			InitFrom();
-			// Skipped in the designer, where SetAddressInfo would read MainProcess.hwa.
+			// Skipped in the designer, where SetAddressInfo would read MainProcess.mtNetLibrary.
 			if (LicenseManager.UsageMode == LicenseUsageMode.Runtime)
 			{
 				SetAddressInfo();
@@ -823,7 +823,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OptionalCon
 			// that are not IsIcFu are Target. Every other unit is Invalid.
 			for (int i = 1; i <= 50; i++)
 			{
-				UnitAttribute unitAttribute = MainProcess.hwa.UnitAttributeInfo[i];
+				UnitAttribute unitAttribute = MainProcess.mtNetLibrary.UnitAttributeInfo[i];
 				if (unitAttribute.AttributeCode == 128 && !unitAttribute.IsIcFu())
 				{
 					AddressStatusDictionary.Add(i, MultiSelectAddressControl.EAddressStatus.Target);
@@ -838,7 +838,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OptionalCon
 		protected virtual bool CheckFunctionItemSetting(int address, out int value)
 		{
 			value = -1;
-			UnitAttribute unitAttribute = MainProcess.hwa.UnitAttributeInfo[address];
+			UnitAttribute unitAttribute = MainProcess.mtNetLibrary.UnitAttributeInfo[address];
 			if (unitAttribute.AttributeCode != 128)
 			{
 				return false;
@@ -863,7 +863,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OptionalCon
 
 		private void SetAddressInfo()
 		{
-			gradientLabel3.Text = MainProcess.hwa.UnitAttributeInfo[Address].AttributeName;
+			gradientLabel3.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[Address].AttributeName;
 			gradientLabel2.Text = Address.ToString("000");
 			SetFunctionNoDisplay(FunctionNo, GetCurrentDisplayMode());
 			SetFunctionValueDisplay(FunctionValue, GetCurrentDisplayMode());

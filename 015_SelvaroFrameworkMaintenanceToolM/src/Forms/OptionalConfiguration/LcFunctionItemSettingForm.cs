@@ -103,7 +103,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OptionalCon
             this.InitializeComponent();
 
             //ライブラリの用意
-            IcFunctionItemSettingLib = new LCFunctionItemSetting(MainProcess.hwa);
+            IcFunctionItemSettingLib = new LCFunctionItemSetting(MainProcess.mtNetLibrary);
 
             //初期化
             SettingState = EICFunctionItemSettingState.Individual;
@@ -170,16 +170,16 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OptionalCon
             this.AddressStatusDictionary.Clear();
 
             // 自機器属性取得
-            var mainAttr = MainProcess.hwa.UnitAttributeInfo[this.Address];
+            var mainAttr = MainProcess.mtNetLibrary.UnitAttributeInfo[this.Address];
 
             // アドレス一覧に結果を追加
             for (var address = 1; address <= 50; address++)
             {
                 // 機器属性を取得
-                var oUnitAttribute = MainProcess.hwa.UnitAttributeInfo[address];
+                var oUnitAttribute = MainProcess.mtNetLibrary.UnitAttributeInfo[address];
 
                 // アドレス探索未実施の場合
-                if (!MainProcess.hwa.UnitAttributeInfo[address].IsSearchCompeleted)
+                if (!MainProcess.mtNetLibrary.UnitAttributeInfo[address].IsSearchCompeleted)
                 {
                     // Addresses not yet searched are marked Unknown without checking their
                     // attributes.
@@ -208,7 +208,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OptionalCon
         {
             // The unit is probed by reading function number 1. Only the success flag counts and
             // the read values are discarded. The attribute check runs only if the probe succeeds.
-            var unitAttribute = MainProcess.hwa.UnitAttributeInfo[address];
+            var unitAttribute = MainProcess.mtNetLibrary.UnitAttributeInfo[address];
 
             // 機能NO 1 を読み込めない場合は対象外
             if (!IcFunctionItemSettingLib.LcFunctionItemMonitor(address, 1, out int _, out int _))
@@ -741,7 +741,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OptionalCon
             backgroundWorker.ReportProgress(0, address);
 
             //単体動作 機能設定
-            var settingRes = IcFunctionItemSettingLib.SetFunctionItemSetting(address, MainProcess.hwa.UnitAttributeInfo[address].AttributeCode, arg.FunctionNo, arg.FunctionValue);
+            var settingRes = IcFunctionItemSettingLib.SetFunctionItemSetting(address, MainProcess.mtNetLibrary.UnitAttributeInfo[address].AttributeCode, arg.FunctionNo, arg.FunctionValue);
 
             // 結果格納
             result.SettingResultList.Find(s => s.Address == address).Result = settingRes;
@@ -767,7 +767,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OptionalCon
             backgroundWorker.ReportProgress(0, null);
 
             // 自機器の機器属性取得
-            var mainAttr = MainProcess.hwa.UnitAttributeInfo[this.Address];
+            var mainAttr = MainProcess.mtNetLibrary.UnitAttributeInfo[this.Address];
 
             // 選択された設定対象のアドレスを走査
             foreach (var settingTargetAddress in arg.Address)
@@ -1025,7 +1025,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OptionalCon
         private void UpdateAddressLabel()
         {
             // The name comes from the cached attribute table, not from a fresh read.
-            this.AddressName.Text = MainProcess.hwa.UnitAttributeInfo[Address].AttributeName;
+            this.AddressName.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[Address].AttributeName;
             this.AddressNo.Text = Address.ToString(Resources.Common_NumberFormat);
         }
 

@@ -280,8 +280,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.ShutOffValv
 		{
             // Worker threads take the UI culture so svData's work runs under the same culture as
             // the UI thread.
-            System.Threading.Thread.CurrentThread.CurrentCulture = MainProcess.hwa.MainThreadCulture;
-            System.Threading.Thread.CurrentThread.CurrentUICulture = MainProcess.hwa.MainThreadCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = MainProcess.mtNetLibrary.MainThreadCulture;
+            System.Threading.Thread.CurrentThread.CurrentUICulture = MainProcess.mtNetLibrary.MainThreadCulture;
 
 			// Written on the worker thread and read in the completion handler, which runs only
 			// after DoWork returns.
@@ -350,8 +350,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.ShutOffValv
 
 		private void ApprovalInterlockToUnit(Object sender, DoWorkEventArgs e)
 		{
-            System.Threading.Thread.CurrentThread.CurrentCulture = MainProcess.hwa.MainThreadCulture;
-            System.Threading.Thread.CurrentThread.CurrentUICulture = MainProcess.hwa.MainThreadCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = MainProcess.mtNetLibrary.MainThreadCulture;
+            System.Threading.Thread.CurrentThread.CurrentUICulture = MainProcess.mtNetLibrary.MainThreadCulture;
 
 			switch (approvalCol)
 			{

@@ -175,8 +175,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Forms
             worker.DoWork += (_, __) =>
             {
                 // メインスレッドと同じカルチャで実行する
-                Thread.CurrentThread.CurrentCulture = MainProcess.hwa.MainThreadCulture;
-                Thread.CurrentThread.CurrentUICulture = MainProcess.hwa.MainThreadCulture;
+                Thread.CurrentThread.CurrentCulture = MainProcess.mtNetLibrary.MainThreadCulture;
+                Thread.CurrentThread.CurrentUICulture = MainProcess.mtNetLibrary.MainThreadCulture;
 
                 // 非同期メソッドを呼び出す
                 this.Function.Invoke(this._manager);

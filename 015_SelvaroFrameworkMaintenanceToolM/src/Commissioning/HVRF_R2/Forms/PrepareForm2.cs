@@ -67,8 +67,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Commissioning.HVR
             // HACK: BackgroundWorker スレッドでは CurrentCulture を再設定しないと、
             // メインスレッドの CurrentCulture に依存した動作になっている箇所が正しく動作しない。
             // 例：（数値として）0.5 の文字列表現を数値に変換する ("0.5")
-            System.Threading.Thread.CurrentThread.CurrentCulture = MainProcess.hwa.MainThreadCulture;
-            System.Threading.Thread.CurrentThread.CurrentUICulture = MainProcess.hwa.MainThreadCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = MainProcess.mtNetLibrary.MainThreadCulture;
+            System.Threading.Thread.CurrentThread.CurrentUICulture = MainProcess.mtNetLibrary.MainThreadCulture;
 
             StartVirtualOC(e);
             CompleteWork(e);

@@ -13,7 +13,7 @@ using Selvaro.Framework.CommunicationEngine.Mnet;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperateMode;
+using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperateMode;
 
 namespace Selvaro.Framework.CommunicationEngine.Mnet
 {
@@ -839,7 +839,7 @@ namespace Selvaro.Framework.CommunicationEngine.Mnet
                     // below reads this placeholder rather than the previous unit's answer.
                     this._rcvCommandList = tmpRxCommandList;
                     // TxCommandResponseMethod stores the reply set and releases the wait below.
-                    _txThreadObject.BufferingTxData(new TxBufferInfo(commands, TxCommandResponseMethod, TxFunctionKind.Polling), TxPriority.High);
+                    _txThreadObject._SetTxBuffers(new TxBufferInfo(commands, TxCommandResponseMethod, TxFunctionKind.Polling), TxPriority.High);
 
                     for (int i = 0; i < pointer.TxDateTime.Length; i++)
                     {
@@ -1121,7 +1121,7 @@ namespace Selvaro.Framework.CommunicationEngine.Mnet
                                     // A send is suppressed if the same command went to the same
                                     // address within the CheckTxAdr window. The address is still
                                     // added to this session, so the receive pass reads it.
-                                    this._txThreadObject.BufferingTxData(txBufferInfo, TxPriority.High);
+                                    this._txThreadObject._SetTxBuffers(txBufferInfo, TxPriority.High);
 
                                     // 送信情報を更新
                                     this._lastTxList[cmdSet.Address] = info;
@@ -1950,7 +1950,7 @@ namespace Selvaro.Framework.CommunicationEngine.Mnet
                 // A callback is attached here, so replies arrive through TxCommandResponseMethod
                 // rather than polling.
                 TxBufferInfo tmpBufTxCmd = new TxBufferInfo(commands, this.TxCommandResponseMethod, TxFunctionKind.Polling);
-                this._txThreadObject.BufferingTxData(tmpBufTxCmd, TxPriority.High);
+                this._txThreadObject._SetTxBuffers(tmpBufTxCmd, TxPriority.High);
 
                 // コマンド送信時刻設定
                 for (int i = 0; i < targetTx.TxDateTime.Length; i++)
@@ -2009,7 +2009,7 @@ namespace Selvaro.Framework.CommunicationEngine.Mnet
                 } // foreach (SessionInfo rcvCommand in _rcvCommandList.Commands)
             } // foreach (SendCommandData_NextGenSC sendCmdData in sendCmdDataList)
 
-            // Logs only the cycle number; the converter path also logs the completion flag.
+            // Logs only the cycle number; the converter path also passes the completion flag, which the format leaves out.
             _comLog.OutputLog(string.Format(CH.OpeLog_574_mnConverterEnd, _monitorCycleNumber + 1));
         } // private void MonitorThreadMethodNextGenSCSub(List<SendCommandData_NextGenSC> sendCmdDataList)
 

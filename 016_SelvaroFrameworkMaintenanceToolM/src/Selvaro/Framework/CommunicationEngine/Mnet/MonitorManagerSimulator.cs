@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Selvaro.Framework.CommunicationEngine.Kernel.Mnet;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperateMode;
+using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperateMode;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command;
 using System.Text.RegularExpressions;
 using System.Collections;

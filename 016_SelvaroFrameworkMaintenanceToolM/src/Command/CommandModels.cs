@@ -1,0 +1,122 @@
+using System;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command;
+
+namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
+{
+    // Models the command analyzers fill from replies. Each holds only what the analyzers set.
+
+    /// <summary>警報履歴</summary>
+    public class LimitAlarmHistoryModel
+    {
+        /// <summary>検知/解除</summary>
+        public enum DetectionRelease { None, Detection, Release }
+        /// <summary>警報レベル</summary>
+        public enum LimitLevel { None, Level1, Level2, Level3 }
+        /// <summary>上限/下限</summary>
+        public enum LimitCategory { None, Minimum, Maximum }
+        /// <summary>接点出力</summary>
+        public enum SwitchOutput { NoOutput, Output }
+
+        public DateTime Time { get; set; }
+        public DetectionRelease DRCategory { get; set; }
+        public LimitLevel LevelCategory { get; set; }
+        public LimitCategory MinMaxCategory { get; set; }
+        public SwitchOutput OutputCategory { get; set; }
+        public EnvMcMeasurementCategory MeasureCategory { get; set; }
+        /// <summary>計測値(値なしはnull)</summary>
+        public double? MeasuredValue { get; set; }
+    }
+
+    /// <summary>インターロック履歴</summary>
+    public class InterlockHistoryModel
+    {
+        /// <summary>出力区分</summary>
+        public enum InterlockOutputCategory { MNET, Point }
+        /// <summary>M-NET出力の応答</summary>
+        public enum MNETOutputResponse { None, Normal, Abnormal }
+        /// <summary>出力結果</summary>
+        public enum InterlockOutputResult { None, Link, Unlink }
+
+        public int No { get; set; }
+        public DateTime Time { get; set; }
+        public InterlockOutputCategory OutputCategory { get; set; }
+        public MNETOutputResponse MOutputRes { get; set; }
+        public InterlockOutputResult OutputResult { get; set; }
+    }
+
+    /// <summary>過去の熱量(電力量)</summary>
+    public class PowerModel
+    {
+        /// <summary>履歴があるか</summary>
+        public bool FlagHistoryPower { get; set; }
+        /// <summary>月日(年は使わない)</summary>
+        public DateTime Date { get; set; }
+        public double PowerValue { get; set; }
+    }
+
+    /// <summary>運転状態一括</summary>
+    public class OperationStatus
+    {
+        /// <summary>運転状態(応答のコードのまま)</summary>
+        public enum eOperationState { }
+        /// <summary>暖房予約状態(応答のコードのまま)</summary>
+        public enum eHeatReserveState { }
+
+        public eOperationState OperationState { get; set; }
+        public eHeatReserveState HeatReserveState { get; set; }
+        public bool OnOff_Thermo { get; set; }
+        public bool OnOff_SubHeater { get; set; }
+        public bool OnOff_SubHeatSource { get; set; }
+    }
+
+    /// <summary>旧VDの入出力</summary>
+    public class OldVdInputOutputModel
+    {
+        /// <summary>接点状態</summary>
+        public enum ContactState { None, Stop, Run }
+    }
+
+    /// <summary>旧DCの現地調整</summary>
+    public class OldDCOnsiteAdjusetmentModel
+    {
+        /// <summary>運転状態</summary>
+        public enum RunStateKind { None, Stop, Run }
+    }
+
+    /// <summary>
+    /// 環境計測MCの値の読み方
+    /// </summary>
+    internal static class EnvMcUtility
+    {
+        /// <summary>
+        /// 16進4桁の符号付き値(2の補数)を読みます。
+        /// </summary>
+        public static int ParseSignedStr(string hex)
+        {
+            int value = Convert.ToInt32(hex, 16);
+            return value >= 0x8000 ? value - 0x10000 : value;
+        }
+
+        /// <summary>
+        /// 摂氏の値を表示単位(華氏表示なら華氏)にします。
+        /// </summary>
+        public static double ConvertCelToFahUseDispType(ValueDisplayTypeModel.TempDisplayType dispType, double celsius)
+        {
+            return dispType == ValueDisplayTypeModel.TempDisplayType.Fahrenheit ? celsius * 9.0 / 5.0 + 32.0 : celsius;
+        }
+    }
+}
+
+namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
+{
+    static partial class MnetCommandsAnalyzer
+    {
+        /// <summary>
+        /// OPを連結した16進の符号付き値(2の補数)を読みます。
+        /// </summary>
+        private static double ParseSignedValue(string hex)
+        {
+            return EnvMcUtility.ParseSignedStr(hex);
+        }
+    }
+}
