@@ -215,12 +215,12 @@ namespace Selvaro.Framework.MaintenanceTool.Database
         #endregion
 
         /// <summary>
-        /// 選択されたUnitKeyに一致する複数テーブルの情報を取得し、XML化した文字列を戻す
+        /// 選択されたUnitKeyに一致する複数テーブルの情報を取得し、表形式（見出し行と各行）の文字列を戻す
         /// （tbMonTxRxFrameテーブル）
         /// </summary>
         /// <param name="unitkeylist">選択したUnitkeyの情報</param>
         /// <param name="con">conn</param>
-        /// <returns>xml化したnetMONデータの情報</returns>
+        /// <returns>表形式のnetMONデータの情報</returns>
         internal string GetXMLFrame(List<UnitInfo.UnitKeys> unitkeylist, DbConnection con)
         {
             string returnXML = "";
@@ -235,7 +235,7 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                     m_db.CreateParam(ConstDbMonTxRxFrame.COL_SWVer2, unitkeyData.SWVer2?.Trim()),
                 };
 
-                // フレーム送受信結果の読み込み及びXML形式で取得
+                // フレーム送受信結果の読み込み及び表形式で取得
                 try
                 {
                     using (DbDataReader dr = m_db.GetDR(sql, param, con))
@@ -267,10 +267,10 @@ namespace Selvaro.Framework.MaintenanceTool.Database
         }
 
         /// <summary>
-        /// 選択されたUnitKeyに一致する送受信フレームをXML化した文字列を取得する
+        /// 選択されたUnitKeyに一致する送受信フレームの表形式の文字列を取得する
         /// </summary>
         /// <param name="unitkeysList">選択したUnitkeyの情報</param>
-        /// <returns>XML化した送受信フレームの情報</returns>
+        /// <returns>表形式の送受信フレームの情報</returns>
         public string MakeExportString(List<UnitInfo.UnitKeys> unitkeysList)
         {
             string retStr = "";

@@ -1,7 +1,7 @@
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 {
     using static Command.MnetCommandsAnalyzer;
-    using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command.MnetCommandsGenerator;
+    using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.MnetCommandsGenerator;
 
     /// <summary>
     /// 通信先接続情報変更
@@ -52,7 +52,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             // have entries there.
             var src = new Units(srcAddr, _mtNetPack.UnitAttributeInfo[srcAddr].AttributeCode);
             // 個別接続情報変更
-            var reqCmd = Command.MnetCommandsGenerator.SetConnectionInfoChange(tgt, dst, src).RequestCommand;
+            var reqCmd = MnetCommandsGenerator.SetConnectionInfoChange(tgt, dst, src).RequestCommand;
             // 設定
             var resCmd = _mtNetPack.MonManager.Polling(reqCmd, dstAddr);
             // The exchange record is filled before the response is judged, so the caller gets the

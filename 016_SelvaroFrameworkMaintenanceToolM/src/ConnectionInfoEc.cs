@@ -35,12 +35,12 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             // anything is sent.
             var atr = (UnitAttributeTR)this.MtNetPack.UnitAttributeInfo[addr];
 
-            var commandSet = Command.MnetCommandsGenerator.EcConnectInfo1MonReq(addr);
+            var commandSet = MnetCommandsGenerator.EcConnectInfo1MonReq(addr);
             // Both responses are parsed into the same model through ref, with info 1 first, then
             // info 2.
             Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command.MnetCommandsAnalyzer.EcConnectInfo1MonRes(this.MtNetPack.MonManager.Polling(commandSet.RequestCommand, addr), ref ret);
 
-            commandSet = Command.MnetCommandsGenerator.EcConnectInfo2MonReq(addr);
+            commandSet = MnetCommandsGenerator.EcConnectInfo2MonReq(addr);
             Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command.MnetCommandsAnalyzer.EcConnectInfo2MonRes(this.MtNetPack.MonManager.Polling(commandSet.RequestCommand, addr), ref ret);
 
             // Models with no higher-level destination are not queried. Their five entries keep the
@@ -50,7 +50,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 // EC_SCINFO_NUM, the number of SCInfo entries the model preallocates.
                 for (int i = 0; i < HIGHER_RANK_CONTROLLER_COUNT; i++)
                 {
-                    commandSet = Command.MnetCommandsGenerator.JouiMonReq(addr, i);
+                    commandSet = MnetCommandsGenerator.JouiMonReq(addr, i);
                     Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command.MnetCommandsAnalyzer.JouiMonRes(this.MtNetPack.MonManager.Polling(commandSet.RequestCommand, addr), i, ref ret);
                 }
             }

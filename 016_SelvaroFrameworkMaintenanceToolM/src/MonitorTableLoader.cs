@@ -8,7 +8,7 @@ using Microsoft.VisualBasic;
 using Selvaro.Framework.CommunicationEngine.Mnet;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Common;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor.OperationMonitorLibrary;
+using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor.OperationMonitorLibrary;
 using Selvaro.MainteToolNetCommon;
 using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.Common.MntCommon;
 
@@ -975,7 +975,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 		/// <param name="unitAtr">ユニット属性情報</param>
 		/// <param name="tableType">国内仕様かUS仕様のテーブルか</param>
 		/// <returns>取得したCONV一覧</returns>
-		internal ConvTbl[,] LoadConv(UnitAttribute unitAtr, Edition tableType)
+		internal ConvTbl[,] LoadConv(UnitAttribute unitAtr, OperationMonitorLibrary.Edition tableType)
 		{
 			// Only first indexes 1 to 3 are filled by CONV1T, CONV2T and CONV3T, so index 0 stays
 			// null. Item numbers index the second dimension and must lie between 00 and FF.
@@ -1041,7 +1041,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 		/// <param name="tableType">国内仕様かUS仕様のテーブルか</param>
 		/// <param name="convFileNames">読み込むCONVファイル（CONV, CONV2...)</param>
 		/// <param name="convTbl">取得したCONV一覧</param>
-		private void LoadConv(UnitAttribute unitAtr, Edition tableType, string[] convFileNames, ref ConvTbl[,] convTbl)
+		private void LoadConv(UnitAttribute unitAtr, OperationMonitorLibrary.Edition tableType, string[] convFileNames, ref ConvTbl[,] convTbl)
 		{
 			//パスの取得
 			foreach (string convName in convFileNames)
@@ -1066,7 +1066,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 						convTbl[convNo, itemNo] = new ConvTbl();
 
 						//国内simple以外は外国用監視項目名にする
-						if (tableType == Edition.Fixed || tableType == Edition.DomesticSimple)
+						if (tableType == OperationMonitorLibrary.Edition.Fixed || tableType == OperationMonitorLibrary.Edition.DomesticSimple)
 						{
 							convTbl[convNo, itemNo].Name = dr[(int)ConvTableItems.ItemNameJP].ToString();
 						}
@@ -1136,7 +1136,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 		/// <param name="tableType">テーブル番号</param>
 		/// <param name="edition">国内仕様かUS仕様のテーブルか</param>
 		/// <returns>取得したCONV一覧</returns>
-		internal Dictionary<int, ConvTbl> LoadConvxxx(string modelName, int tableType, Edition edition)
+		internal Dictionary<int, ConvTbl> LoadConvxxx(string modelName, int tableType, OperationMonitorLibrary.Edition edition)
 		{
 			// The file name is built from the format string. For example, model "ABC" with table 2
 			// gives "CONVABCT2".
@@ -1150,7 +1150,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 		/// <param name="fileName">テーブルファイル名</param>
 		/// <param name="edition">国内仕様かUS仕様のテーブルか</param>
 		/// <returns>取得したCONV一覧</returns>
-		internal Dictionary<int, ConvTbl> LoadConvxxx(string folder, string fileName, Edition edition)
+		internal Dictionary<int, ConvTbl> LoadConvxxx(string folder, string fileName, OperationMonitorLibrary.Edition edition)
 		{
 			var dictionary = new Dictionary<int, ConvTbl>();
 			var filePath = MntToolNetCommon.PathCombine(folder, fileName);
@@ -1159,7 +1159,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 			if (!File.Exists(filePath))
 				return dictionary;
 
-			var isFixed = edition == Edition.Fixed || edition == Edition.DomesticSimple;
+			var isFixed = edition == OperationMonitorLibrary.Edition.Fixed || edition == OperationMonitorLibrary.Edition.DomesticSimple;
 
 			//※CSVLoader置き換え
 			var csvFile = new Common.CSVLoader();
@@ -1198,7 +1198,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 			return dictionary;
 		}
 
-		internal ConvTbl[,] LoadEMConv(UnitAttribute unitAtr, Edition tableType)
+		internal ConvTbl[,] LoadEMConv(UnitAttribute unitAtr, OperationMonitorLibrary.Edition tableType)
 		{
 			var retTbl = new ConvTbl[CONVTBL_MAX, ITEMNO_MAX];
 
@@ -1240,7 +1240,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 			return retTbl;
 		}
 
-		private void LoadEMConv(UnitAttribute unitAtr, Edition tableType, string[] convFileNames, ref ConvTbl[,] retTbl)
+		private void LoadEMConv(UnitAttribute unitAtr, OperationMonitorLibrary.Edition tableType, string[] convFileNames, ref ConvTbl[,] retTbl)
 		{
 			foreach (string convName in convFileNames)
 			{
@@ -1262,7 +1262,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 						retTbl[convNo, itemNo] = new ConvTbl();
 
 						//国内simple以外は外国用監視項目名にする
-						if (tableType == Edition.Fixed || tableType == Edition.DomesticSimple)
+						if (tableType == OperationMonitorLibrary.Edition.Fixed || tableType == OperationMonitorLibrary.Edition.DomesticSimple)
 						{
 							retTbl[convNo, itemNo].Name = dr[(int)ConvTableItems.ItemNameJP].ToString();
 						}
@@ -1325,7 +1325,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 		/// </summary>
 		/// <param name="tableType">国内仕様かUS仕様のテーブルか</param>
 		/// <returns>パターンテーブル</returns>
-		internal PatternTbl[] LoadPattern(Edition tableType)
+		internal PatternTbl[] LoadPattern(OperationMonitorLibrary.Edition tableType)
 		{
 			// The array has one spare slot, so the pattern number can be used directly as the
 			// index. Slot 0 is always null, and so is any pattern absent from the file.
@@ -1342,7 +1342,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 					rt[dspPtn] = new PatternTbl();
 
 					//国内simple以外は外国用監視項目名にする
-					if (tableType == Edition.Fixed || tableType == Edition.DomesticSimple)
+					if (tableType == OperationMonitorLibrary.Edition.Fixed || tableType == OperationMonitorLibrary.Edition.DomesticSimple)
 					{
 						rt[dspPtn].TrsPtn = (int)Conversion.Val("&H" + dr[(int)PatternTblItems.TrendPtn]);
 						rt[dspPtn].DspPtn = (int)Conversion.Val(dr[(int)PatternTblItems.IndicatePtn].ToString());
@@ -1361,7 +1361,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 		/// <summary>
 		///	パターンテーブルに記載されているパターン情報
 		/// </summary>
-		internal PatternTbl[] LoadPattern(FileName filename, Edition tableType)
+		internal PatternTbl[] LoadPattern(FileName filename, OperationMonitorLibrary.Edition tableType)
 		{
 			PatternTbl[] rt = new PatternTbl[PATTERN_MAX + 1];
 
@@ -1379,7 +1379,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 					rt[dspPtn] = new PatternTbl();
 
 					//国内simple以外は外国用監視項目名にする
-					if (tableType == Edition.Fixed || tableType == Edition.DomesticSimple)
+					if (tableType == OperationMonitorLibrary.Edition.Fixed || tableType == OperationMonitorLibrary.Edition.DomesticSimple)
 					{
 						rt[dspPtn].TrsPtn = (int)Conversion.Val("&H" + dr[0 + 2]);
 						rt[dspPtn].DspPtn = (int)Conversion.Val(dr[0 + 4].ToString());
@@ -1400,7 +1400,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 		/// </summary>
 		/// <param name="unitAtr">親機ユニット属性情報</param>
 		/// <param name="tableType">国内仕様かUS仕様のテーブルか</param>
-		internal ItemNoTbl[] LoadItemNo(UnitAttribute unitAtr, Edition tableType)
+		internal ItemNoTbl[] LoadItemNo(UnitAttribute unitAtr, OperationMonitorLibrary.Edition tableType)
 		{
 			//戻り値用
 			List<ItemNoTbl> itemNoList = new List<ItemNoTbl>();
@@ -1417,7 +1417,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 				itemNoTbl.RxFrame = dr[(int)ItemNoTblItems.RxFrame].ToString();
 				itemNoTbl.RxPos = (int)Conversion.Val(dr[(int)ItemNoTblItems.RxPos].ToString());
 				itemNoTbl.DatLen = (int)Conversion.Val("&H" + dr[(int)ItemNoTblItems.DatLen]);
-				if (tableType == Edition.Fixed || tableType == Edition.DomesticSimple)
+				if (tableType == OperationMonitorLibrary.Edition.Fixed || tableType == OperationMonitorLibrary.Edition.DomesticSimple)
 				{
 					itemNoTbl.TrsPtn = (int)Conversion.Val("&H" + dr[(int)ItemNoTblItems.TrendPtn]);
 				}
@@ -1439,7 +1439,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 		/// </summary>
 		/// <param name="unitAtr">親機ユニット属性情報</param>
 		/// <param name="tableType">国内仕様かUS仕様のテーブルか</param>
-		internal ItemNoTbl[] LoadItemNoForMDS(UnitAttribute unitAtr, Edition tableType)
+		internal ItemNoTbl[] LoadItemNoForMDS(UnitAttribute unitAtr, OperationMonitorLibrary.Edition tableType)
 		{
 			//戻り値用
 			List<ItemNoTbl> itemNoList = new List<ItemNoTbl>();
@@ -1458,7 +1458,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 					itemNoTbl.RxFrame = dr[(int)ItemNoEMTblItems.RxFrame].ToString();
 					itemNoTbl.RxPos = (int)Conversion.Val(dr[(int)ItemNoEMTblItems.RxPos].ToString());
 					itemNoTbl.DatLen = (int)Conversion.Val("&H" + dr[(int)ItemNoEMTblItems.DatLen]);
-					if (tableType == Edition.Fixed || tableType == Edition.DomesticSimple)
+					if (tableType == OperationMonitorLibrary.Edition.Fixed || tableType == OperationMonitorLibrary.Edition.DomesticSimple)
 					{
 						itemNoTbl.TrsPtn = (int)Conversion.Val("&H" + dr[(int)ItemNoEMTblItems.TrendPtn]);
 					}

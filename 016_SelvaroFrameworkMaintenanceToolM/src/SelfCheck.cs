@@ -9,7 +9,7 @@ using System.Text;
 using Microsoft.VisualBasic; // 非推奨
 using Val =Microsoft.VisualBasic.Conversion; // 非推奨
 using M4Analyzer = Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command.MnetCommandsAnalyzer; //Maintetoolnet未実装時は未使用扱い、統合リリース時のみ使用
-using M4Generator = Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command.MnetCommandsGenerator; //Maintetoolnet未実装時は未使用扱い、統合リリース時のみ使用
+using M4Generator = Selvaro.Framework.MaintenanceTool.MtNetLibrary.MnetCommandsGenerator; //Maintetoolnet未実装時は未使用扱い、統合リリース時のみ使用
 
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 {

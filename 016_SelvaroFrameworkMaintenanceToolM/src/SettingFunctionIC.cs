@@ -8,7 +8,7 @@ using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Common;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Properties;
 
 using M4Analyzer = Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command.MnetCommandsAnalyzer; //Maintetoolnet未実装時は未使用扱い、統合リリース時のみ使用
-using M4Generator = Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command.MnetCommandsGenerator; //Maintetoolnet未実装時は未使用扱い、統合リリース時のみ使用
+using M4Generator = Selvaro.Framework.MaintenanceTool.MtNetLibrary.MnetCommandsGenerator; //Maintetoolnet未実装時は未使用扱い、統合リリース時のみ使用
 using System.IO;
 using Val = Microsoft.VisualBasic.Conversion; // 非推奨
 

@@ -1069,5 +1069,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties {
                 return ResourceManager.GetString("InterlockHistoryForm_ClearHistorySuccess", ink);
             }
         }
+        
+        internal static string FileKeyName {
+            get {
+                return ResourceManager.GetString("FileKeyName", ink);
+            }
+        }
     }
 }

@@ -1177,5 +1177,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties {
                 return ResourceManager.GetString("MainteToolHelp", ink);
             }
         }
+        
+        internal static string MainteToolNetPath {
+            get {
+                return ResourceManager.GetString("MainteToolNetPath", ink);
+            }
+        }
     }
 }

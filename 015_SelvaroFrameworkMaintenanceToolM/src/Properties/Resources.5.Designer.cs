@@ -1137,5 +1137,53 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties {
                 return ResourceManager.GetString("OldMeasMcSettingMenuForm.Message.BootFailed", ink);
             }
         }
+        
+        internal static string RegexNumber {
+            get {
+                return ResourceManager.GetString("RegexNumber", ink);
+            }
+        }
+        
+        internal static string RegexDateTime {
+            get {
+                return ResourceManager.GetString("RegexDateTime", ink);
+            }
+        }
+        
+        internal static string ReationBehindCertification {
+            get {
+                return ResourceManager.GetString("ReationBehindCertification", ink);
+            }
+        }
+        
+        internal static string RegexNumberFail {
+            get {
+                return ResourceManager.GetString("RegexNumberFail", ink);
+            }
+        }
+        
+        internal static string RegexDateTimeOptionalFail {
+            get {
+                return ResourceManager.GetString("RegexDateTimeOptionalFail", ink);
+            }
+        }
+        
+        internal static string RegexDateTimeOptional {
+            get {
+                return ResourceManager.GetString("RegexDateTimeOptional", ink);
+            }
+        }
+        
+        internal static string RegexStringSizeLessThanFormat {
+            get {
+                return ResourceManager.GetString("RegexStringSizeLessThanFormat", ink);
+            }
+        }
+        
+        internal static string RegexStringSizeGreaterThan {
+            get {
+                return ResourceManager.GetString("RegexStringSizeGreaterThan", ink);
+            }
+        }
     }
 }

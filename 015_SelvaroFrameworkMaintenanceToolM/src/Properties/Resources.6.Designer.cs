@@ -1153,5 +1153,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties {
                 return ResourceManager.GetString("ThresholdSettingCtrl_ItemCompare", ink);
             }
         }
+        
+        internal static string TestFormatCheck {
+            get {
+                return ResourceManager.GetString("TestFormatCheck", ink);
+            }
+        }
     }
 }

@@ -273,13 +273,13 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
                 // The temperature is four digits in characters 27-30. The low three bits of the
                 // first digit are hundreds, followed by tens, ones and tenths. Example: "1253"
                 // gives 125.3.
-                tempObj = (((int)(Conversion.Val(yu.evs() + Strings.Mid(rcvCommand, 27, 1)) & 0x7)) * 100);
+                tempObj = (((int)Conversion.Val(yu.evs() + Strings.Mid(rcvCommand, 27, 1)) & 0x7) * 100);
                 tempObj += Conversion.Val(yu.evs() + Strings.Mid(rcvCommand, 28, 1)) * 10;
                 tempObj += Conversion.Val(yu.evs() + Strings.Mid(rcvCommand, 29, 1));
                 tempObj += Conversion.Val(yu.evs() + Strings.Mid(rcvCommand, 30, 1)) * 0.1f;
                 // Bit 8 of the first digit negates the value. Example: "9253" gives -125.3, since
                 // 9 & 7 is 1 and 9 & 8 is 8.
-                if (((int)(Conversion.Val(yu.evs() + Strings.Mid(rcvCommand, 27, 1)) & 8)) == 8)
+                if (((int)Conversion.Val(yu.evs() + Strings.Mid(rcvCommand, 27, 1)) & 8) == 8)
                 {
                     tempObj = tempObj * (-1.0);
                 }

@@ -1,14 +1,7 @@
 using System.Reflection.Emit;
 using Selvaro.Framework.CommunicationEngine.Mnet;
-using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHC.AHCRemoteIOSettingTable;
-using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHCFX.FXDisplayFormatTable;
-using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHCFX.FXIODataTable;
-using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHCFX.FXIODataTable.Model;
-using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command.MnetCommands;
 using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command.MnetCommandsAnalyzer.UnitIdInfoResFunc;
 using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command.MnetCommandsAnalyzer.UnitIdInfoWriteResFunc;
-using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command.MnetCommandsAnalyzer.UnitIdSettingMessageItems;
-using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHCFX.FXFunctionTable;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Common;
 using System.Windows;
 

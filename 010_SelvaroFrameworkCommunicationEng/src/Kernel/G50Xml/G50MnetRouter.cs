@@ -162,14 +162,14 @@ namespace Selvaro.Framework.CommunicationEngine.Kernel.G50Xml {
 		}
 
 		/// <summary> 複数フレームを1要求で送信する </summary>
-		/// <remarks> rxCommands holds the answers of each request in turn, each group closed by an empty entry. </remarks>
+		/// <remarks> rxCommands holds the answers of each request in turn; a request without an answer gets one empty entry. </remarks>
 		public void MultiPoll(int[] txAddresses, string[] txCommands, bool[] isMultiFrameResponses, bool[] isVirtualCommands, string requestID, ref string[] rxCommands, CommOption option)
 		{
 			List<XmlMnetRouter.RouterValue> replies = this.Exchange(txAddresses, txCommands, true) ?? new List<XmlMnetRouter.RouterValue>();
 			List<string> answers = new List<string>();
 			for (int i = 0; i < txAddresses.Length; i++) {
-				answers.AddRange(replies.Where(r => r.DA == txAddresses[i] && r.Data == txCommands[i] && !string.IsNullOrEmpty(r.RcvData)).Select(r => r.RcvData));
-				answers.Add(string.Empty);
+				List<string> got = replies.Where(r => r.DA == txAddresses[i] && r.Data == txCommands[i] && !string.IsNullOrEmpty(r.RcvData)).Select(r => r.RcvData).ToList();
+				answers.AddRange(got.Count > 0 ? got : new List<string> { string.Empty });
 			}
 			rxCommands = answers.ToArray();
 		}

@@ -160,7 +160,7 @@ namespace Selvaro.Framework.CommunicationEngine.Kernel.Mnet {
 		/// <summary>
 		/// 送信する（仮想コマンドも電文はそのまま。違いは応答ヘッダの判定のみ）
 		/// </summary>
-		/// <returns>0:送信済（ACK受信済）、-2:送信エラー又はACKタイムアウト</returns>
+		/// <returns>AckState: Ack_Rcv (ACK received), Ack_Waiting (not waited for), Ack_Err (send error or ACK time-out)</returns>
 		public int Transmit(int txAddress, string txCommand, string requestID, bool isAckNoWait, bool isVirtualCommand)
 		{
 			byte[] frame = new byte[3 + txCommand.Length / 2];
@@ -171,7 +171,7 @@ namespace Selvaro.Framework.CommunicationEngine.Kernel.Mnet {
 				frame[i] = Convert.ToByte(txCommand.Substring((i - 3) * 2, 2), 16);
 			}
 			MnetUnitCommState state = commState[txAddress];
-			state.AckState = 1;
+			state.AckState = (int)AckState.Ack_Waiting;
 			state.AnsState = -1;
 			txRequestID[txAddress] = requestID ?? DefaultRequestID;
 			txTick[txAddress] = MnetCommon.GetTickTime();
@@ -181,18 +181,18 @@ namespace Selvaro.Framework.CommunicationEngine.Kernel.Mnet {
 				stream.Flush();
 			}
 			catch (Exception ex) when (ex is IOException || ex is ObjectDisposedException) {
-				state.AckState = -2;
+				state.AckState = (int)AckState.Ack_Err;
 				return state.AckState;
 			}
 			log.OutputLog("MNET_DATA Send;" + ToHex(frame, 0));
 			if (isAckNoWait) {
 				return 0;
 			}
-			while (state.AckState != 0 && MnetCommon.GetTickDifference(txTick[txAddress]) < (settings.AckTimeOver ?? ACK_TIMEOVER)) {
+			while (state.AckState != (int)AckState.Ack_Rcv && MnetCommon.GetTickDifference(txTick[txAddress]) < (settings.AckTimeOver ?? ACK_TIMEOVER)) {
 				Thread.Sleep(10);
 			}
-			if (state.AckState != 0) {
-				state.AckState = -2;
+			if (state.AckState != (int)AckState.Ack_Rcv) {
+				state.AckState = (int)AckState.Ack_Err;
 			}
 			return state.AckState;
 		}
@@ -392,7 +392,7 @@ namespace Selvaro.Framework.CommunicationEngine.Kernel.Mnet {
 				return;
 			}
 			if (frame[2] == 0) {
-				commState[address].AckState = 0;
+				commState[address].AckState = (int)AckState.Ack_Rcv;
 				return;
 			}
 			string command = ToHex(frame, 3);

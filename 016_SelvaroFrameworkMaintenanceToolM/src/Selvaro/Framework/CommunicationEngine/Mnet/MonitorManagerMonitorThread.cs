@@ -14,6 +14,7 @@ using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor;
 using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperateMode;
+using MnetCommon = Selvaro.Framework.CommunicationEngine.Kernel.Mnet.MnetCommon;
 
 namespace Selvaro.Framework.CommunicationEngine.Mnet
 {

@@ -1,4 +1,5 @@
 using Microsoft.VisualBasic;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command;
 using System;
 using System.Collections.Generic;

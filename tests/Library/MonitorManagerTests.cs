@@ -1,0 +1,107 @@
+// MonitorManager is not in the 016 build yet (shared/gaps: needs MainteToolNetLibrary, UnitAttribute, Command/MnetRecieveCommands);
+// drop this #if and its #endif once it is. Both tests pass against a build of 016 that includes it.
+#if MONITOR_MANAGER_BUILT
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Selvaro.Framework.CommunicationEngine.Kernel.Mnet;
+using Selvaro.Framework.CommunicationEngine.Mnet;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
+using Xunit;
+using CommOption = Selvaro.Framework.CommunicationEngine.Kernel.Mnet.CommOption;
+
+namespace MaintenanceTool.Tests.Library
+{
+    public class MonitorManagerTests
+    {
+        /// <summary>M-NET bus where only the listed addresses answer; the reply header is HD + (CM + 0x80).</summary>
+        class FakeMnet : IMnet
+        {
+            public readonly HashSet<int> Answering = new HashSet<int>();
+            public readonly List<string> Sent = new List<string>();
+
+            string Answer(int address, string command)
+            {
+                Sent.Add(address + ":" + command);
+                return Answering.Contains(address) ? command.Substring(0, 2) + ((Convert.ToInt32(command.Substring(2, 2), 16) + 0x80) & 0xFF).ToString("X2") + command.Substring(4) : "";
+            }
+            public string Poll(int txAddress, string txCommand, string requestID, bool isVirtualCommand) { return Answer(txAddress, txCommand); }
+            public void MultiPoll(int[] txAddresses, string[] txCommands, bool[] isMultiFrameResponses, bool[] isVirtualCommands, string requestID, ref string[] rxCommands, CommOption option)
+            {
+                rxCommands = txAddresses.Select((address, i) => Answer(address, txCommands[i])).ToArray();
+            }
+            public int SelfMnetAddress { get { return 201; } }
+            public string DefaultRequestID { get; set; }
+            public int CurrentCDAddress { get; set; }
+            public void Connect() { }
+            public void InitializeDevice() { }
+            public void Disconnect() { }
+            public void Refresh() { }
+            public bool IsConnect() { return true; }
+            public void FixSelfMnetAddress(int selfAdr) { }
+            public void SetNotifyRequest(MNConverterRequestHandler handler) { }
+            public void RemoveNotifyRequest(MNConverterRequestHandler handler) { }
+            public string CreateRequestID() { return "1"; }
+            public void SetTimeoutTime(int address, int timeOut) { }
+            public MnetCommunicationSettings GetSettings() { return null; }
+            public int Transmit(int txAddress, string txCommand, string requestID, bool isAckNoWait) { throw new NotSupportedException(); }
+            public int Transmit(int txAddress, string txCommand, string requestID, bool isAckNoWait, bool isVirtualCommand) { throw new NotSupportedException(); }
+            public int Receive(int address, out string rxCommand, string requestID) { throw new NotSupportedException(); }
+            public string Poll(int txAddress, string txCommand, string requestID) { throw new NotSupportedException(); }
+            public void MultiPoll(int[] txAddresses, string[] txCommands, bool[] isMultiFrameResponses, string requestID, out string[] rxCommands) { throw new NotSupportedException(); }
+            public void MultiPoll(int[] txAddresses, string[] txCommands, bool[] isMultiFrameResponses, bool[] isVirtualCommands, string requestID, out string[] rxCommands) { throw new NotSupportedException(); }
+            public void SetM3IcAddress(int address, bool isM3IC) { }
+            public void AddResponseSet(int mnetAddress, string targetCommand, string[] responseCommands) { }
+            public void ClearRxBuffer(int address, string requestID) { }
+        }
+
+        static MonitorManager StartManager(FakeMnet mnet)
+        {
+            var manager = new MonitorManager(mnet, null, OperateMode.ConnectDeviceType.MnConverter, null);
+            manager.Start();
+            return manager;
+        }
+
+        [Fact]
+        public void PollingAUnitReturnsItsReplyAndReportsIt()
+        {
+            var mnet = new FakeMnet();
+            mnet.Answering.Add(5);
+            var manager = StartManager(mnet);
+            var received = new List<MonitorManagerEventArg>();
+            manager.OnCommandReceived += (sender, e) => received.Add(e);
+            try
+            {
+                Assert.Equal("01A3", manager.Polling("0123", 5));
+                Assert.Equal(new[] { "5:0123" }, mnet.Sent);
+                Assert.Equal(5, received.Single().Address);
+                Assert.Equal(new[] { "01A3" }, received.Single().Responses);
+            }
+            finally
+            {
+                manager.Close();
+            }
+        }
+
+        [Fact]
+        public void SilentUnitGetsNoReplyAndDoesNotTakeTheNextUnitsReply()
+        {
+            var mnet = new FakeMnet();
+            mnet.Answering.Add(5);
+            var manager = StartManager(mnet);
+            try
+            {
+                CommandSet result = manager.MultiPolling(new CommandSet(new[] { new SessionInfo(6, "0123", false), new SessionInfo(5, "0124", false) }));
+                Assert.False(result[0].HasResponse());
+                Assert.Equal(new[] { "01A4" }, result[1].ResponseCommands);
+                Assert.Equal("", manager.Polling("0123", 6));
+                Assert.False(manager.Polling(new SessionInfo(6, "0123", false)));
+            }
+            finally
+            {
+                manager.Close();
+            }
+        }
+    }
+}
+#endif
