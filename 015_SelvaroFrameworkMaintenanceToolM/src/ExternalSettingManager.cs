@@ -160,7 +160,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         {
             // The path points two folders above the bin folder. For example, C:\Tool\bin resolves
             // to C:\ExportSetting.txt.
-            _rak1ExternalSettingFilePath = PathManager.BIN_FOLDER_PATH + @"\..\..\ExportSetting.txt";
+            _rak1ExternalSettingFilePath = System.IO.Path.Combine(PathManager.BIN_FOLDER_PATH, "..", "..", "ExportSetting.txt");
 
             // These names must match existing files. Changing any of them makes stored values
             // unreachable.

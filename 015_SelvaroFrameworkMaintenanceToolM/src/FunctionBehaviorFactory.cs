@@ -15,7 +15,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         {
             ExternalOptions externalOptions = new ExternalOptions();
             externalOptions.IsAnalysisToolAuth = new ExternalSettingManager().IsAnalysisToolAuth;
-            return Create(FunctionActivationManager.IsNormalEditionActivate, externalOptions);
+            return CreateForeign(FunctionActivationManager.IsNormalEditionActivate, externalOptions);
         }
 
         /// <summary>
@@ -23,7 +23,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         /// </summary>
         internal FunctionBehavior dfl()
         {
-            return Create(false, new ExternalOptions());
+            return CreateForeign(false, new ExternalOptions());
         }
 
         /// <summary>
@@ -31,7 +31,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         /// </summary>
         /// <param name="isNormalEdition">Normal版か</param>
         /// <param name="externalOptions">外部設定ファイルによるオプション</param>
-        private FunctionBehavior Create(bool isNormalEdition, ExternalOptions externalOptions)
+        private FunctionBehavior CreateForeign(bool isNormalEdition, ExternalOptions externalOptions)
         {
             ActivateOptions options = new ActivateOptions();
             options.IsUS = true;

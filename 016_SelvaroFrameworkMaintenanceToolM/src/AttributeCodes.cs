@@ -58,6 +58,12 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         WH = 192,
         DIF = 253,
         /// <summary>
+        /// IP, VK and PE are not in the tree: negative values, which no unit reports.
+        /// </summary>
+        IP = -1,
+        VK = -2,
+        PE = -3,
+        /// <summary>
         /// 999 is above every real code, all of which fall within 0 to 255.
         /// </summary>
         NONE_UNIT = 999,

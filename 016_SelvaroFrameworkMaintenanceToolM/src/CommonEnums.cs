@@ -62,6 +62,8 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         MfC = 1,
         MellaNia = 2,
         Parser = 3,
+        /// <summary>The main program's name for Normal.</summary>
+        MainteTool = Normal,
     }
 
     public delegate void OnMailCheckProgressChanged(object sender, ProgressChangedEventArgs e);

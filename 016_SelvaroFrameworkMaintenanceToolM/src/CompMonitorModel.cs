@@ -110,14 +110,14 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         {
             // Reset writes this string as the total time, and ResetStartupCount parses it with
             // int.Parse, so it must hold an integer or that call throws FormatException.
-            ResetTime = OS.GetResourceString("L_COMPMON_RESETTIME_STRING");
+            ResetTime = MainteToolNetLibrary.GetResourceString("L_COMPMON_RESETTIME_STRING", null);
 
             // The array must exist before the three setters below, because they index straight
             // into it.
             CompTotalTime = new string[COMP_NUM];
-            Comp1TotalTime = OS.GetResourceString("L_COMPMON_TOTAL_TIME_STRING");
-            Comp2TotalTime = OS.GetResourceString("L_COMPMON_TOTAL_TIME_STRING");
-            Comp3TotalTime = OS.GetResourceString("L_COMPMON_TOTAL_TIME_STRING");
+            Comp1TotalTime = MainteToolNetLibrary.GetResourceString("L_COMPMON_TOTAL_TIME_STRING", null);
+            Comp2TotalTime = MainteToolNetLibrary.GetResourceString("L_COMPMON_TOTAL_TIME_STRING", null);
+            Comp3TotalTime = MainteToolNetLibrary.GetResourceString("L_COMPMON_TOTAL_TIME_STRING", null);
 
             IsCompChecked = new bool[COMP_NUM];
 

@@ -4,13 +4,15 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command;
+using Selvaro.Framework.CommunicationEngine.Mnet;
 
-namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
+namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperation
 {
     /// <summary>
     /// 運転操作監視クラス
     /// </summary>
-    public class DriveOperation
+    public class DriveOperationLibrary
     {
         /// <summary>
         /// MTパッククラス
@@ -28,7 +30,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         /// コンストラクタ
         /// </summary>
         /// <param name="mtNetPack">MaintenanceToolNetLibラリクラス</param>
-        public DriveOperation(MainteToolNetLibrary mtNetPack)
+        public DriveOperationLibrary(MainteToolNetLibrary mtNetPack)
         {
             // MTパッククラスの取得
             mMtNetPack = mtNetPack;
@@ -63,7 +65,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         /// <returns>True:セルシウス , false:ファーレンハイト</returns>
         public bool IsCelsiusMode()
         {
-            if (mMtNetPack.mDisplaySetting.TempDispType == ValueDisplayType.TempDispTypeModeInfo.Celsius)
+            if (mMtNetPack.ValueDispType.TempDispType == ValueDisplayTypeModel.TempDisplayType.Celsius)
             {
                 return true;
             }
@@ -116,7 +118,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 new Selvaro.Framework.CommunicationEngine.Mnet.CommandSet();
             commandsGeneral.Add(MnetCommandsGenerator.OperationMonReq(adr));
             Selvaro.Framework.CommunicationEngine.Mnet.CommandSet commands =
-                mMtNetPack.mMnDriver.MultiPolling(commandsGeneral);
+                mMtNetPack.MonManager.MultiPolling(commandsGeneral);
 
             // 運転監視結果（レスポンスあり：運転状態を返す／レスポンスなし：Noneを返す）
             if (commands[0].ResponseCommands.Count > 0)
@@ -181,7 +183,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 new Selvaro.Framework.CommunicationEngine.Mnet.CommandSet();
             commandsGeneral.Add(MnetCommandsGenerator.OperationLCMonReq(adr));
             Selvaro.Framework.CommunicationEngine.Mnet.CommandSet commands =
-                mMtNetPack.mMnDriver.MultiPolling(commandsGeneral);
+                mMtNetPack.MonManager.MultiPolling(commandsGeneral);
 
             // 局運転監視結果（レスポンスあり：運転状態を返す／レスポンスなし：Noneを返す）
             if (commands[0].ResponseCommands.Count > 0)
@@ -235,7 +237,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 new Selvaro.Framework.CommunicationEngine.Mnet.CommandSet();
             commandsGeneral.Add(MnetCommandsGenerator.ModeMonReq(adr));
             Selvaro.Framework.CommunicationEngine.Mnet.CommandSet commands =
-                mMtNetPack.mMnDriver.MultiPolling(commandsGeneral);
+                mMtNetPack.MonManager.MultiPolling(commandsGeneral);
 
             // モード監視結果（レスポンスあり：運転状態を返す／レスポンスなし：Noneを返す）
             if (commands[0].ResponseCommands.Count > 0)
@@ -328,7 +330,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 new Selvaro.Framework.CommunicationEngine.Mnet.CommandSet();
             commandsGeneral.Add(MnetCommandsGenerator.ModeMonReq(adr));
             Selvaro.Framework.CommunicationEngine.Mnet.CommandSet commands =
-                mMtNetPack.mMnDriver.MultiPolling(commandsGeneral);
+                mMtNetPack.MonManager.MultiPolling(commandsGeneral);
 
             // モード監視結果（レスポンスあり：運転状態を返す／レスポンスなし：Noneを返す）
             if (commands[0].ResponseCommands.Count > 0)
@@ -399,7 +401,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 new Selvaro.Framework.CommunicationEngine.Mnet.CommandSet();
             commandsGeneral.Add(MnetCommandsGenerator.TempObjMon(adr));
             Selvaro.Framework.CommunicationEngine.Mnet.CommandSet commands =
-                mMtNetPack.mMnDriver.MultiPolling(commandsGeneral);
+                mMtNetPack.MonManager.MultiPolling(commandsGeneral);
 
             // 温度監視結果（レスポンスあり：温度を返す／レスポンスなし：運転状態None）
             if (commands[0].ResponseCommands.Count > 0)
@@ -438,7 +440,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 new Selvaro.Framework.CommunicationEngine.Mnet.CommandSet();
             commandsGeneral.Add(MnetCommandsGenerator.ModeTempObjMon(adr));
             Selvaro.Framework.CommunicationEngine.Mnet.CommandSet commands =
-                mMtNetPack.mMnDriver.MultiPolling(commandsGeneral);
+                mMtNetPack.MonManager.MultiPolling(commandsGeneral);
 
             // 温度監視結果（レスポンスあり：温度を返す／レスポンスなし：運転状態None）
             if (commands[0].ResponseCommands.Count > 0)
@@ -483,7 +485,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 new Selvaro.Framework.CommunicationEngine.Mnet.CommandSet();
             commandsGeneral.Add(MnetCommandsGenerator.ICFunctionMonReq(adr));
             Selvaro.Framework.CommunicationEngine.Mnet.CommandSet commands =
-                mMtNetPack.mMnDriver.MultiPolling(commandsGeneral);
+                mMtNetPack.MonManager.MultiPolling(commandsGeneral);
 
 
             // ICファンクション監視結果取得
@@ -555,7 +557,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 new Selvaro.Framework.CommunicationEngine.Mnet.CommandSet();
             commandsGeneral.Add(MnetCommandsGenerator.GroupFunctionMonReq(adr));
             Selvaro.Framework.CommunicationEngine.Mnet.CommandSet commandsGroupMode =
-                mMtNetPack.mMnDriver.MultiPolling(commandsGeneral);
+                mMtNetPack.MonManager.MultiPolling(commandsGeneral);
             if (commandsGroupMode[0].ResponseCommands.Count > 0)
             {
                 bool returnValue = MnetCommandsAnalyzer
@@ -599,7 +601,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             // code.
             commandsGeneral.Add(MnetCommandsGenerator.SetICFunctionItemMonitorReq(adr, MainteToolNetLibrary.MN_TEMP_RANGR_LIMIT));
             Selvaro.Framework.CommunicationEngine.Mnet.CommandSet commandDeadBand =
-                mMtNetPack.mMnDriver.MultiPolling(commandsGeneral);
+                mMtNetPack.MonManager.MultiPolling(commandsGeneral);
             if (commandDeadBand[0].ResponseCommands.Count > 0)
             {
                 int deadBandValue = 0;
@@ -693,7 +695,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 new Selvaro.Framework.CommunicationEngine.Mnet.CommandSet();
             commandsGeneral.Add(MnetCommandsGenerator.ICTempRangeMonReq(adr, modeSelect));
             Selvaro.Framework.CommunicationEngine.Mnet.CommandSet commandTempRange =
-                mMtNetPack.mMnDriver.MultiPolling(commandsGeneral);
+                mMtNetPack.MonManager.MultiPolling(commandsGeneral);
             if (commandTempRange[0].ResponseCommands.Count > 0)
             {
                 // If the parser returns false, these starting values are not used. The fixed 0 and
@@ -811,7 +813,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             {
                 // MB FCU
                 commandsGeneral.Add(MnetCommandsGenerator.MBWindValueMonReq(adr));
-                commands = mMtNetPack.mMnDriver.MultiPolling(commandsGeneral);
+                commands = mMtNetPack.MonManager.MultiPolling(commandsGeneral);
 
                 // 風量監視結果（レスポンスあり：風量を返す／レスポンスなし：運転状態None）
                 if (commands[0].ResponseCommands.Count > 0)
@@ -885,7 +887,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             else
             {
                 commandsGeneral.Add(MnetCommandsGenerator.WindValueMonReq(adr));
-                commands = mMtNetPack.mMnDriver.MultiPolling(commandsGeneral);
+                commands = mMtNetPack.MonManager.MultiPolling(commandsGeneral);
                 // 風量監視結果（レスポンスあり：風量を返す／レスポンスなし：運転状態None）
                 if (commands[0].ResponseCommands.Count > 0)
                 {
@@ -1003,7 +1005,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 new Selvaro.Framework.CommunicationEngine.Mnet.CommandSet();
             commandsGeneral.Add(MnetCommandsGenerator.DumperOpeMonReq(adr));
             Selvaro.Framework.CommunicationEngine.Mnet.CommandSet commands =
-                mMtNetPack.mMnDriver.MultiPolling(commandsGeneral);
+                mMtNetPack.MonManager.MultiPolling(commandsGeneral);
 
             // ダンパ運転監視結果（レスポンスあり：運転状態を返す／レスポンスなし：運転状態None）
             if (commands[0].ResponseCommands.Count > 0)
@@ -1063,7 +1065,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 new Selvaro.Framework.CommunicationEngine.Mnet.CommandSet();
             commandsGeneral.Add(MnetCommandsGenerator.HumidOpeMonReq(adr));
             Selvaro.Framework.CommunicationEngine.Mnet.CommandSet commands =
-                mMtNetPack.mMnDriver.MultiPolling(commandsGeneral);
+                mMtNetPack.MonManager.MultiPolling(commandsGeneral);
 
             // 加湿器運転監視結果（レスポンスあり：運転状態を返す／レスポンスなし：運転状態None）
             if (commands[0].ResponseCommands.Count > 0)
@@ -1128,7 +1130,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 new Selvaro.Framework.CommunicationEngine.Mnet.CommandSet();
             commandsGeneral.Add(MnetCommandsGenerator.IcLevMonReq(adr, valveNo));
             Selvaro.Framework.CommunicationEngine.Mnet.CommandSet commands =
-                mMtNetPack.mMnDriver.MultiPolling(commandsGeneral);
+                mMtNetPack.MonManager.MultiPolling(commandsGeneral);
 
             // 運転監視結果（レスポンスあり：運転状態を返す／レスポンスなし：運転状態None）
             if (commands[0].ResponseCommands.Count > 0)
@@ -1172,7 +1174,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                     // MTとICの間のやり取りが不安定の場合、レスポンスの取得に失敗したのに
                     // レスポンスがキャッシュに残り、レスポンス取得が失敗になる可能性がある
                     // それを改善します。
-                    mMtNetPack.mMnDriver.ClearRxBuffer(adr);
+                    mMtNetPack.MonManager.ClearRxBuffer(adr);
                 }
                 
             }
@@ -1214,7 +1216,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 new Selvaro.Framework.CommunicationEngine.Mnet.CommandSet();
             commandsGeneral.Add(MnetCommandsGenerator.AirOpareteMonReq(adr));
             Selvaro.Framework.CommunicationEngine.Mnet.CommandSet commands =
-                mMtNetPack.mMnDriver.MultiPolling(commandsGeneral);
+                mMtNetPack.MonManager.MultiPolling(commandsGeneral);
 
             // 運転監視結果（レスポンスあり：運転状態を返す／レスポンスなし：運転状態None）
             if (commands[0].ResponseCommands.Count > 0)
@@ -1324,7 +1326,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 new Selvaro.Framework.CommunicationEngine.Mnet.CommandSet();
             commandsGeneral.Add(MnetCommandsGenerator.VavWindMonReq(adr));
             Selvaro.Framework.CommunicationEngine.Mnet.CommandSet commands =
-                mMtNetPack.mMnDriver.MultiPolling(commandsGeneral);
+                mMtNetPack.MonManager.MultiPolling(commandsGeneral);
 
             // 運転監視結果（レスポンスあり：運転状態を返す／レスポンスなし：運転状態None）
             if (commands[0].ResponseCommands.Count > 0)
@@ -1361,7 +1363,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 new Selvaro.Framework.CommunicationEngine.Mnet.CommandSet();
             commandsGeneral.Add(MnetCommandsGenerator.SetFilterReset(unit.Address));
             Selvaro.Framework.CommunicationEngine.Mnet.CommandSet commands =
-                mMtNetPack.mMnDriver.MultiPolling(commandsGeneral);
+                mMtNetPack.MonManager.MultiPolling(commandsGeneral);
 
             // 監視の戻り値がない場合失敗とする
             if (commands[0].ResponseCommands.Count <= 0)
@@ -1391,7 +1393,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 new Selvaro.Framework.CommunicationEngine.Mnet.CommandSet();
             commandsGeneral.Add(MnetCommandsGenerator.SetWaterReset(adr));
             Selvaro.Framework.CommunicationEngine.Mnet.CommandSet commands =
-                mMtNetPack.mMnDriver.MultiPolling(commandsGeneral);
+                mMtNetPack.MonManager.MultiPolling(commandsGeneral);
 
             // 監視の戻り値がない場合失敗とする
             if (commands[0].ResponseCommands.Count <= 0)
@@ -1458,7 +1460,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 new Selvaro.Framework.CommunicationEngine.Mnet.CommandSet();
             commandsGeneral.Add(MnetCommandsGenerator.SetDriveOpe(adr, retValue.ToString()));
             Selvaro.Framework.CommunicationEngine.Mnet.CommandSet commands =
-                mMtNetPack.mMnDriver.MultiPolling(commandsGeneral);
+                mMtNetPack.MonManager.MultiPolling(commandsGeneral);
         }
 
         #endregion
@@ -1525,7 +1527,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 new Selvaro.Framework.CommunicationEngine.Mnet.CommandSet();
             commandsGeneral.Add(MnetCommandsGenerator.SetDriveOpe(adr, retValue.ToString()));
             Selvaro.Framework.CommunicationEngine.Mnet.CommandSet commands =
-                mMtNetPack.mMnDriver.MultiPolling(commandsGeneral);
+                mMtNetPack.MonManager.MultiPolling(commandsGeneral);
         }
 
         #endregion
@@ -1673,7 +1675,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 new Selvaro.Framework.CommunicationEngine.Mnet.CommandSet();
             commandsGeneral.Add(MnetCommandsGenerator.SetDriveMode(adr, retValue.ToString()));
             Selvaro.Framework.CommunicationEngine.Mnet.CommandSet commands =
-                mMtNetPack.mMnDriver.MultiPolling(commandsGeneral);
+                mMtNetPack.MonManager.MultiPolling(commandsGeneral);
         }
 
         #endregion
@@ -1722,7 +1724,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 new Selvaro.Framework.CommunicationEngine.Mnet.CommandSet();
             commandsGeneral.Add(MnetCommandsGenerator.SetDriveMode(adr, retValue.ToString()));
             Selvaro.Framework.CommunicationEngine.Mnet.CommandSet commands =
-                mMtNetPack.mMnDriver.MultiPolling(commandsGeneral);
+                mMtNetPack.MonManager.MultiPolling(commandsGeneral);
         }
 
         #endregion
@@ -1851,7 +1853,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             commandsGeneral.Add(MnetCommandsGenerator.SetTempSetting(
                 adr, retValue.ToString()));
             Selvaro.Framework.CommunicationEngine.Mnet.CommandSet commands =
-                mMtNetPack.mMnDriver.MultiPolling(commandsGeneral);
+                mMtNetPack.MonManager.MultiPolling(commandsGeneral);
         }
 
         #endregion
@@ -1900,7 +1902,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             commandsGeneral.Add(MnetCommandsGenerator.SetModeTempSetting(
                 adr, retValue.ToString()));
             Selvaro.Framework.CommunicationEngine.Mnet.CommandSet commands =
-                mMtNetPack.mMnDriver.MultiPolling(commandsGeneral);
+                mMtNetPack.MonManager.MultiPolling(commandsGeneral);
 
             // レスポンスから応答結果を取得
             if (commands[0].ResponseCommands.Count > 0)
@@ -2075,7 +2077,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 new Selvaro.Framework.CommunicationEngine.Mnet.CommandSet();
             commandsGeneral.Add(MnetCommandsGenerator.SetFan(adr, retValue.ToString()));
             Selvaro.Framework.CommunicationEngine.Mnet.CommandSet commands =
-                mMtNetPack.mMnDriver.MultiPolling(commandsGeneral);
+                mMtNetPack.MonManager.MultiPolling(commandsGeneral);
         }
 
         #endregion
@@ -2115,7 +2117,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 new Selvaro.Framework.CommunicationEngine.Mnet.CommandSet();
             commandsGeneral.Add(MnetCommandsGenerator.SetDamper(adr, retValue.ToString()));
             Selvaro.Framework.CommunicationEngine.Mnet.CommandSet commands =
-                mMtNetPack.mMnDriver.MultiPolling(commandsGeneral);
+                mMtNetPack.MonManager.MultiPolling(commandsGeneral);
         }
 
         #endregion
@@ -2155,7 +2157,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 new Selvaro.Framework.CommunicationEngine.Mnet.CommandSet();
             commandsGeneral.Add(MnetCommandsGenerator.SetHumidifier(adr, retValue.ToString()));
             Selvaro.Framework.CommunicationEngine.Mnet.CommandSet commands =
-                mMtNetPack.mMnDriver.MultiPolling(commandsGeneral);
+                mMtNetPack.MonManager.MultiPolling(commandsGeneral);
         }
 
         #endregion
@@ -2211,7 +2213,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 new Selvaro.Framework.CommunicationEngine.Mnet.CommandSet();
             commandsGeneral.Add(MnetCommandsGenerator.SetICLev(adr, retValue.ToString()));
             Selvaro.Framework.CommunicationEngine.Mnet.CommandSet commands =
-                mMtNetPack.mMnDriver.MultiPolling(commandsGeneral);
+                mMtNetPack.MonManager.MultiPolling(commandsGeneral);
 
             // LEV強制固定を記録
             if (levFix == DriveOperationDisplayModel.LevFix.Fix)
@@ -2274,7 +2276,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                         new Selvaro.Framework.CommunicationEngine.Mnet.CommandSet();
                     commandsGeneral.Add(MnetCommandsGenerator.SetICLev(addr, sendBuf.ToString()));
                     Selvaro.Framework.CommunicationEngine.Mnet.CommandSet commands =
-                        mMtNetPack.mMnDriver.MultiPolling(commandsGeneral);
+                        mMtNetPack.MonManager.MultiPolling(commandsGeneral);
                 }
 
                 // 次の弁番号へ
@@ -2384,7 +2386,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 new Selvaro.Framework.CommunicationEngine.Mnet.CommandSet();
             commandsGeneral.Add(MnetCommandsGenerator.SetAcOperation(adr, retValue.ToString()));
             Selvaro.Framework.CommunicationEngine.Mnet.CommandSet commands =
-                mMtNetPack.mMnDriver.MultiPolling(commandsGeneral);
+                mMtNetPack.MonManager.MultiPolling(commandsGeneral);
         }
 
         #endregion
@@ -2440,7 +2442,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 new Selvaro.Framework.CommunicationEngine.Mnet.CommandSet();
             commandsGeneral.Add(MnetCommandsGenerator.SetVavControl(adr, retValue.ToString()));
             Selvaro.Framework.CommunicationEngine.Mnet.CommandSet commands =
-                mMtNetPack.mMnDriver.MultiPolling(commandsGeneral);
+                mMtNetPack.MonManager.MultiPolling(commandsGeneral);
         }
 
         #endregion

@@ -61,7 +61,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             tempCmdSet.Add(MnetCommandsGenerator.BcSvSet(tempSendAddress, tempCommand));
 
             // 送受信実施
-            CommandSet tempResponseSet = this._mtNetPack.cmn.MultiPolling(tempCmdSet);
+            CommandSet tempResponseSet = this._mtNetPack.MonManager.MultiPolling(tempCmdSet);
 
             // 正常応答なら成功、else失敗にする
             for (int i = 0; i < tempResponseSet.Count; i++)
@@ -123,7 +123,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             tempCmdSet.Add(MnetCommandsGenerator.BcSvMonReq(tempMonitorAddress, this._mtNetPack.UnitAttributeInfo[tempMonitorAddress].KisyuCode));
 
             // 送受信実施
-            CommandSet tempResponseset = this._mtNetPack.cmn.MultiPolling(tempCmdSet);
+            CommandSet tempResponseset = this._mtNetPack.MonManager.MultiPolling(tempCmdSet);
 
             // A fresh model is returned, so the caller's model only supplies the address. If no
             // response arrives, the result keeps its defaults: address 0, every flag UnFix, and
@@ -283,7 +283,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             tempCmdSet.Add(MnetCommandsGenerator.BcLevSet(tempSendAddress, tempCommand));
 
             // 送受信実施
-            CommandSet tempResponseSet = this._mtNetPack.cmn.MultiPolling(tempCmdSet);
+            CommandSet tempResponseSet = this._mtNetPack.MonManager.MultiPolling(tempCmdSet);
 
             // 正常応答なら成功、else失敗にする
             for (int i = 0; i < tempResponseSet.Count; i++)
@@ -331,7 +331,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             tempCmdSet.Add(MnetCommandsGenerator.BcLevMonReq(tempMonitorAddress, drvOperateBcLevMonitor.LevNo));
 
             // 送受信実施
-            CommandSet tempResponseset = this._mtNetPack.cmn.MultiPolling(tempCmdSet);
+            CommandSet tempResponseset = this._mtNetPack.MonManager.MultiPolling(tempCmdSet);
 
             DriveOperationBcLevModel data = new DriveOperationBcLevModel();
 

@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command;
 
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 {
@@ -79,7 +80,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             SettingModel ret = new SettingModel();
 
             string command = MnetCommandsGenerator.SvLevLevelMonReq(addr, point).RequestCommand;
-            string response = nm.msConnector.Polling(command, addr);
+            string response = nm.MonManager.Polling(command, addr);
 
             int level;
             bool isFixed;
@@ -210,7 +211,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         private bool SendSettingSVMV(int addr, int point, int level, bool isHold)
         {
             string command = MnetCommandsGenerator.SetSvLevLevel(addr, point, level, isHold).RequestCommand;
-            MnetCommand response = new MnetCommand(nm.msConnector.Polling(command, addr));
+            MnetCommand response = new MnetCommand(nm.MonManager.Polling(command, addr));
             // Only a reply that starts with RET_OK_CMD counts as success, and anything else counts
             // as a failed point.
             if (!response.ToString().StartsWith(MnetCommandsGenerator.RET_OK_CMD)) 

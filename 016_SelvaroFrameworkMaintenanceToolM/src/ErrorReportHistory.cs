@@ -5,13 +5,14 @@ using System.Text.RegularExpressions;
 using Microsoft.VisualBasic;
 using Selvaro.Framework.CommunicationEngine.Mnet;
 using Selvaro.Framework.CommunicationEngine.G50Xml;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command;
 
-namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
+namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.ErrorReportHistory
 {
     /// <summary>
     /// エラー履歴監視用クラス
     /// </summary>
-    public class ErrorReportHistory
+    public class ErrorReportHistoryLibrary
     {
         #region
 
@@ -65,7 +66,7 @@ public enum ErrorType
         /// コンストラクタ
         /// </summary>
         /// <param name="mtNetPack">生産ツール統括ライブラリ</param>
-        public ErrorReportHistory(MainteToolNetLibrary mtNetPack)
+        public ErrorReportHistoryLibrary(MainteToolNetLibrary mtNetPack)
         {
             // The library instance is kept for the object's life and supplies unit attributes,
             // polling and G50 access to every method here.
@@ -84,10 +85,10 @@ public enum ErrorType
             UnitAttribute unitAttribute = mtNetLibrary.UnitAttributeInfo[adr];
 
             // 初期化処理
-            errHistModel.potMonStatus = false;
-            errHistModel.UMMonStus = false;
-            errHistModel.internalMonStatus = false;
-            errHistModel.nAlarmLogMaxLog = 0;
+            errHistModel.CanDateTimeMon = false;
+            errHistModel.CanStatusMon = false;
+            errHistModel.CanSystemMon = false;
+            errHistModel.ErrorHistoryCount = 0;
 
             // 外部デバイスのエラー履歴表示可否を取得
             if ((unitAttribute.AttributeCode == (int)AttributeCodes.PDC)
@@ -110,10 +111,10 @@ public enum ErrorType
                     errHistModel.EnableInfo.ClearErrorHistory = true;
                 }
                 // The row count for these units comes only from the attribute object; if it does
-                // not implement IOperationStatus, nAlarmLogMaxLog stays 0.
+                // not implement IOperationStatus, ErrorHistoryCount stays 0.
                 if (mtNetLibrary.UnitAttributeInfo[adr] is IOperationStatus)
                 {
-                    errHistModel.nAlarmLogMaxLog
+                    errHistModel.ErrorHistoryCount
                         = ((IOperationStatus) mtNetLibrary.UnitAttributeInfo[adr]).ErrorHistoryNum;
                 }
                 // These units never get the identify request below, so the System, Status and
@@ -123,20 +124,20 @@ public enum ErrorType
 
             // G50の場合、統括マスターの設定が参照できないため個別に設定を行う
             if ((mtNetLibrary.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.G50)
-                && (adr == mtNetLibrary.alo.SelfMnetAddress))
+                && (adr == mtNetLibrary.MonManager.SelfMnetAddress))
             {
                 errHistModel.EnableInfo.Address = true;
                 errHistModel.EnableInfo.Attribute = true;
                 // These three flags were just reset to false and this branch sends no request, so
                 // System, Status and UnitDatetime are always off for the G50 itself.
-                errHistModel.EnableInfo.System = errHistModel.internalMonStatus;
+                errHistModel.EnableInfo.System = errHistModel.CanSystemMon;
                 errHistModel.EnableInfo.Code = true;
                 errHistModel.EnableInfo.Detail = true;
                 errHistModel.EnableInfo.Description = true;
                 errHistModel.EnableInfo.Datatime = true;
                 errHistModel.EnableInfo.Flag = true;
-                errHistModel.EnableInfo.Status = errHistModel.UMMonStus;
-                errHistModel.EnableInfo.UnitDatetime = errHistModel.potMonStatus;
+                errHistModel.EnableInfo.Status = errHistModel.CanStatusMon;
+                errHistModel.EnableInfo.UnitDatetime = errHistModel.CanDateTimeMon;
                 errHistModel.EnableInfo.ClearErrorHistory = true;
                 errHistModel.EnableInfo.ChangeErrorType = true;
                 return;
@@ -147,7 +148,7 @@ public enum ErrorType
             cmds.Add(MnetCommandsGenerator.MtFunctionIdentifyMonReq(adr));
             // A single polled request: the reply's byte 4 holds the display flag bits and byte 6
             // holds the history row count.
-            cmds = mtNetLibrary.alo.MultiPolling(cmds);
+            cmds = mtNetLibrary.MonManager.MultiPolling(cmds);
 
             // An empty reply or no reply leaves the flags false and the row count 0, so the
             // fallback below supplies the count.
@@ -164,19 +165,19 @@ public enum ErrorType
                     // 発生時刻表示可否を取得
                     if (((int)Conversion.Val((string)aw.ayt() + strSysFlg) & Convert.ToInt32((string)aw.clj(), 2)) != 0)
                     {
-                        errHistModel.potMonStatus = true;
+                        errHistModel.CanDateTimeMon = true;
                     }
 
                     // 発生状態表示可否を取得
                     if (((int)Conversion.Val((string)aw.ayt() + strSysFlg) & Convert.ToInt32((string)aw.clk(), 2)) != 0)
                     {
-                        errHistModel.UMMonStus = true;
+                        errHistModel.CanStatusMon = true;
                     }
 
                     // システムエラー表示可否を取得
                     if (((int)Conversion.Val((string)aw.ayt() + strSysFlg) & Convert.ToInt32((string)aw.cll(), 2)) != 0)
                     {
-                        errHistModel.internalMonStatus = true;
+                        errHistModel.CanSystemMon = true;
                     }
                 }
 
@@ -184,37 +185,37 @@ public enum ErrorType
                 // It is read as hex, so for example "0A" gives 10 rows.
                 if (strAlarmLog != "" && strAlarmLog != (string)aw.azm() && strAlarmLog != (string)aw.bwl())
                 {
-                    errHistModel.nAlarmLogMaxLog = Convert.ToInt32(strAlarmLog, 16);
+                    errHistModel.ErrorHistoryCount = Convert.ToInt32(strAlarmLog, 16);
                 }
             }
 
             // エラー件数の表示がない場合は、クラスから参照しなければ10行
-            if (errHistModel.nAlarmLogMaxLog == 0)
+            if (errHistModel.ErrorHistoryCount == 0)
             {
                 // When the unit reports no count, the attribute object's count is used, and 10
                 // rows if that is also 0. The row loops below therefore never run with a count of
                 // 0 on this path.
                 if (mtNetLibrary.UnitAttributeInfo[adr] is IOperationStatus)
                 {
-                    errHistModel.nAlarmLogMaxLog
+                    errHistModel.ErrorHistoryCount
                         = ((IOperationStatus)mtNetLibrary.UnitAttributeInfo[adr]).ErrorHistoryNum;
                 }
-                if (errHistModel.nAlarmLogMaxLog == 0)
+                if (errHistModel.ErrorHistoryCount == 0)
                 {
-                    errHistModel.nAlarmLogMaxLog = 10;
+                    errHistModel.ErrorHistoryCount = 10;
                 }
             }
 
             errHistModel.EnableInfo.Address = true;
             errHistModel.EnableInfo.Attribute = true;
-            errHistModel.EnableInfo.System = errHistModel.internalMonStatus;
+            errHistModel.EnableInfo.System = errHistModel.CanSystemMon;
             errHistModel.EnableInfo.Code = true;
             errHistModel.EnableInfo.Detail = true;
             errHistModel.EnableInfo.Description = true;
             errHistModel.EnableInfo.Datatime = true;
             errHistModel.EnableInfo.Flag = true;
-            errHistModel.EnableInfo.Status = errHistModel.UMMonStus;
-            errHistModel.EnableInfo.UnitDatetime = errHistModel.potMonStatus;
+            errHistModel.EnableInfo.Status = errHistModel.CanStatusMon;
+            errHistModel.EnableInfo.UnitDatetime = errHistModel.CanDateTimeMon;
             errHistModel.EnableInfo.ClearErrorHistory = true;
         }
 
@@ -228,12 +229,12 @@ public enum ErrorType
             UnitAttribute unitAttribute = mtNetLibrary.UnitAttributeInfo[adr];
             // The code table has to be loaded before any reader runs, because GetErrorDescription
             // looks up codes in it.
-            errTables = mtNetLibrary.alu.awk(unitAttribute);
+            errTables = mtNetLibrary.MonDataFile.ReadErrorCodeTable(unitAttribute);
 
             // 統括ライブラリで機能オプションON-OFFによるエラーコード表示の切り替えが行われるため、
             // 常にコードに対応する表示データを参照して取得する。
             // ユニット時刻の更新
-            if (errHistModel.potMonStatus)
+            if (errHistModel.CanDateTimeMon)
             {
                 // The unit clock is read first, so the model already has it before the history
                 // rows arrive.
@@ -256,7 +257,7 @@ public enum ErrorType
                 MonitorIntctrErrorHistory(adr, errHistModel);
             }
             else if ((mtNetLibrary.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.G50)
-                     && (adr == mtNetLibrary.alo.SelfMnetAddress))
+                     && (adr == mtNetLibrary.MonManager.SelfMnetAddress))
             {
                 // G50の場合
                 MonitorG50ErrorHistory(errHistModel);
@@ -264,11 +265,11 @@ public enum ErrorType
             else
             {
                 // 上記以外の場合
-                if (errHistModel.potMonStatus)
+                if (errHistModel.CanDateTimeMon)
                 {
                     GetUnitDateTime(adr, errHistModel);
                 }
-                // Rows are built from nAlarmLogMaxLog, so SetErrorHistryStatus must have run on
+                // Rows are built from ErrorHistoryCount, so SetErrorHistryStatus must have run on
                 // this model first.
                 MonitorOtherErrorHistory(adr, errHistModel);
             }
@@ -287,7 +288,7 @@ public enum ErrorType
             // エラー履歴を消去するコマンドを送信
             CommandSet cmds = new CommandSet();
             cmds.Add(MnetCommandsGenerator.ErrorHistoryClearReq(adr, attrCode));
-            cmds = mtNetLibrary.alo.MultiPolling(cmds);
+            cmds = mtNetLibrary.MonManager.MultiPolling(cmds);
 
             // The clear counts as successful only when byte 1 of the reply equals the expected
             // acknowledge value. No reply, or any other value, returns false.
@@ -307,7 +308,7 @@ public enum ErrorType
         public bool ClearErrorHistory(ErrorType errType)
         {
             // エラー履歴一括消去コマンド送信
-            return mtNetLibrary.alp.SetAlarmListCommand(errType);
+            return mtNetLibrary.XmlMng.SetAlarmListCommand((G50AlarmListPriorityLevel)errType);
         }
         #endregion
 
@@ -335,7 +336,7 @@ public enum ErrorType
                 // 通信異常履歴取得コマンド(PDC/CDS)を送信
                 CommandSet cmds = new CommandSet();
                 cmds.Add(MnetCommandsGenerator.ErrorHistoryMonCHReq(adr, i));
-                cmds = mtNetLibrary.alo.MultiPolling(cmds);
+                cmds = mtNetLibrary.MonManager.MultiPolling(cmds);
 
                 // A reply made of just the monitor header and the reserved byte is treated the
                 // same as no reply.
@@ -432,7 +433,7 @@ public enum ErrorType
             CommandSet cmds = new CommandSet();
             // 通信異常履歴取得コマンド(INTCTR)を送信
             cmds.Add(MnetCommandsGenerator.ErrorHistoryMonCHReq(adr, 0));
-            cmds = mtNetLibrary.alo.MultiPolling(cmds);
+            cmds = mtNetLibrary.MonManager.MultiPolling(cmds);
 
             ErrorReportHistoryDispInfo dispInfo
                 = new ErrorReportHistoryDispInfo();
@@ -463,7 +464,7 @@ public enum ErrorType
         private void MonitorG50ErrorHistory(ErrorReportHistoryModel errHistModel)
         {
             // ユニット時刻取得
-            G50ClockDataModel clockInfo = mtNetLibrary.alp.GetClockData();
+            G50ClockDataModel clockInfo = mtNetLibrary.XmlMng.GetClockData();
 
             // This throws if the clock fields do not form a valid date, because there is no catch
             // here as there is in GetUnitDateTime.
@@ -473,7 +474,7 @@ public enum ErrorType
 
             errHistModel.UnitDatetime = dated.ToString((string)aw.cli());
             // エラー情報
-            G50AlarmListDataModel errList = mtNetLibrary.alp.GetAlarmListData();
+            G50AlarmListDataModel errList = mtNetLibrary.XmlMng.GetAlarmListData();
 
             foreach (G50AlarmListDataInfo alarm in errList.GetRecords())
             {
@@ -491,7 +492,7 @@ public enum ErrorType
                                          .ToString((string)aw.cli());
                 // G50 alarms go into the per-type lists keyed by the alarm's priority level, not
                 // into the plain row list.
-                errHistModel.AddDispRecord(dispInfo, alarm.priorityLevel);
+                errHistModel.AddDispRecord(dispInfo, (ErrorType)alarm.priorityLevel);
             }
         }
         /// <summary>
@@ -503,11 +504,11 @@ public enum ErrorType
         {
             // Both arrays are indexed by slot number. timeCmds[i] must refer to the same slot as
             // errorCmds[i].
-            SessionInfo[] errorCmds = new SessionInfo[errHistModel.nAlarmLogMaxLog];
-            SessionInfo[] timeCmds = new SessionInfo[errHistModel.nAlarmLogMaxLog];
+            SessionInfo[] errorCmds = new SessionInfo[errHistModel.ErrorHistoryCount];
+            SessionInfo[] timeCmds = new SessionInfo[errHistModel.ErrorHistoryCount];
 
             // エラー履歴取得コマンドと発生時刻取得コマンドを生成
-            for (int i = 0; i < errHistModel.nAlarmLogMaxLog; i++)
+            for (int i = 0; i < errHistModel.ErrorHistoryCount; i++)
             {
                 errorCmds[i] = MnetCommandsGenerator.ErrorHistoryMonReq(adr, i);
                 // NEWDC units use a different start-time request, but the reply is parsed the same
@@ -529,27 +530,27 @@ public enum ErrorType
             {
                 // エラー履歴を1件ずつ取得
                 int intValidCount = 0;
-                for (int i = 0; i < errHistModel.nAlarmLogMaxLog; i++)
+                for (int i = 0; i < errHistModel.ErrorHistoryCount; i++)
                 {
                     ErrorReportHistoryDispInfo dispInfo = new ErrorReportHistoryDispInfo();
                     CommandSet cmds = new CommandSet();
                     cmds.Add(errorCmds[i]);
-                    cmds = mtNetLibrary.alo.MultiPolling(cmds);
+                    cmds = mtNetLibrary.MonManager.MultiPolling(cmds);
 
                     if (cmds.Commands[0].ResponseCommands.Count > 0)
                     {
                         string strLog = cmds.Commands[0].ResponseCommands[0];
                         if (strLog != "")
                         {
-                            GetG50ErrorHistoryInfoResponseData(strLog, errHistModel.internalMonStatus,
-                                                               errHistModel.UMMonStus, dispInfo);
+                            GetG50ErrorHistoryInfoResponseData(strLog, errHistModel.CanSystemMon,
+                                                               errHistModel.CanStatusMon, dispInfo);
                         }
                     }
                     errHistModel.AddDispRecord(dispInfo);
                     // While start times are still to be read, the first pass reports only up to
                     // 50. For example, row 5 of 10 reports 25.
-                    ProgressChanged(Math.Min(100, (int)((double)(i + 1) / (double)errHistModel.nAlarmLogMaxLog * 100d
-                                                        / (errHistModel.potMonStatus ? 2 : 1))));
+                    ProgressChanged(Math.Min(100, (int)((double)(i + 1) / (double)errHistModel.ErrorHistoryCount * 100d
+                                                        / (errHistModel.CanDateTimeMon ? 2 : 1))));
                     // intValidCount counts rows whose code is not the constructor's default, and
                     // only those rows get a start-time request below.
                     if (dispInfo.Code != (string)aw.bwv())
@@ -559,9 +560,9 @@ public enum ErrorType
                 }
 
                 // 発生時刻を1件ずつ取得
-                if (errHistModel.potMonStatus)
+                if (errHistModel.CanDateTimeMon)
                 {
-                    for (int i = 0; i < errHistModel.nAlarmLogMaxLog; i++)
+                    for (int i = 0; i < errHistModel.ErrorHistoryCount; i++)
                     {
                         // DispInfo[i] has to be the row added in the loop above, so the model must
                         // have had no rows before this call.
@@ -569,7 +570,7 @@ public enum ErrorType
                         {
                             CommandSet cmds = new CommandSet();
                             cmds.Add(timeCmds[i]);
-                            cmds = mtNetLibrary.alo.MultiPolling(cmds);
+                            cmds = mtNetLibrary.MonManager.MultiPolling(cmds);
 
                             if (cmds.Commands[0].ResponseCommands.Count > 0)
                             {
@@ -591,37 +592,37 @@ public enum ErrorType
                 // エラー履歴と発生時刻をまとめて取得
                 CommandSet cmds = new CommandSet();
                 // The batch order is all error requests, then all time requests. The start time
-                // for slot i is at index nAlarmLogMaxLog + i, for example 13 for slot 3 of 10.
-                for (int i = 0; i < errHistModel.nAlarmLogMaxLog; i++)
+                // for slot i is at index ErrorHistoryCount + i, for example 13 for slot 3 of 10.
+                for (int i = 0; i < errHistModel.ErrorHistoryCount; i++)
                 {
                     cmds.Add(errorCmds[i]);
                 }
-                if (errHistModel.potMonStatus)
+                if (errHistModel.CanDateTimeMon)
                 {
-                    for (int i = 0; i < errHistModel.nAlarmLogMaxLog; i++)
+                    for (int i = 0; i < errHistModel.ErrorHistoryCount; i++)
                     {
                         cmds.Add(timeCmds[i]);
                     }
                 }
-                cmds = mtNetLibrary.alo.MultiPolling(cmds);
+                cmds = mtNetLibrary.MonManager.MultiPolling(cmds);
 
-                for (int i = 0; i < errHistModel.nAlarmLogMaxLog; i++)
+                for (int i = 0; i < errHistModel.ErrorHistoryCount; i++)
                 {
                     ErrorReportHistoryDispInfo dispInfo = new ErrorReportHistoryDispInfo();
                     // A slot that gets no reply still adds a default row, so the row count always
-                    // equals nAlarmLogMaxLog.
+                    // equals ErrorHistoryCount.
                     if (cmds.Commands[i].ResponseCommands.Count > 0)
                     {
                         string strLog = cmds.Commands[i].ResponseCommands[0];
                         if (strLog != "")
                         {
-                            GetG50ErrorHistoryInfoResponseData(strLog, errHistModel.internalMonStatus,
-                                                               errHistModel.UMMonStus, dispInfo);
+                            GetG50ErrorHistoryInfoResponseData(strLog, errHistModel.CanSystemMon,
+                                                               errHistModel.CanStatusMon, dispInfo);
                         }
-                        if (errHistModel.potMonStatus && dispInfo.Code != (string)aw.bwv())
+                        if (errHistModel.CanDateTimeMon && dispInfo.Code != (string)aw.bwv())
                         {
                             string strTimeLog
-                                = cmds.Commands[errHistModel.nAlarmLogMaxLog + i].ResponseCommands[0];
+                                = cmds.Commands[errHistModel.ErrorHistoryCount + i].ResponseCommands[0];
                             if (strTimeLog != "")
                             {
                                 GetErrorDatetimeResponseData(strTimeLog, dispInfo);
@@ -645,7 +646,7 @@ public enum ErrorType
             {
                 CommandSet cmds = new CommandSet();
                 cmds.Add(MnetCommandsGenerator.ClockMonReq(adr));
-                cmds = mtNetLibrary.alo.MultiPolling(cmds);
+                cmds = mtNetLibrary.MonManager.MultiPolling(cmds);
 
                 if (cmds.Commands[0].ResponseCommands.Count > 0)
                 {
@@ -964,6 +965,45 @@ public enum ErrorType
         public string GetUnitAttributeName(int adr)
         {
             return mtNetLibrary.UnitAttributeInfo[adr].AttributeName;
+        }
+
+        /// <summary>
+        /// 指定アドレスのエラー履歴を取得し、表示可能な列だけを区切り文字で連結したCSV文字列を返すメソッド
+        /// </summary>
+        /// <param name="adr">対象ユニットアドレス</param>
+        /// <param name="delimiter">区切り文字</param>
+        /// <param name="isCollecting">データ収集中</param>
+        /// <param name="isNothing">データ無し</param>
+        /// <returns>CSV文字列(履歴が無い場合は空文字)</returns>
+        public string MakeCsvString(int adr, string delimiter, ref bool isCollecting, ref bool isNothing)
+        {
+            ErrorReportHistoryModel errHistModel = new ErrorReportHistoryModel();
+            SetErrorHistryStatus(adr, errHistModel);
+            MonitorErrorHistory(adr, errHistModel);
+            isCollecting = errHistModel.IsDataCollecting;
+            isNothing = errHistModel.IsDataNothing;
+
+            ErrorReportHistoryEnableInfo enable = errHistModel.EnableInfo;
+            System.Text.StringBuilder csv = new System.Text.StringBuilder();
+            foreach (ErrorReportHistoryDispInfo rec in errHistModel.GetDispRecords())
+            {
+                System.Collections.Generic.List<string> cols = new System.Collections.Generic.List<string>();
+                if (enable.Address) cols.Add(rec.Address);
+                if (enable.Attribute) cols.Add(rec.Attribute);
+                if (enable.System) cols.Add(rec.System);
+                if (enable.Code) cols.Add(rec.Code);
+                if (enable.Respite) cols.Add(rec.Respite);
+                if (enable.Detail) cols.Add(rec.Detail);
+                if (enable.Description) cols.Add(rec.Description);
+                if (enable.Datatime) cols.Add(rec.Datatime);
+                if (enable.Flag) cols.Add(rec.Flag);
+                if (enable.Status) cols.Add(rec.Status);
+                if (enable.Line) cols.Add(rec.Line);
+                if (enable.Outbreak) cols.Add(rec.Outbreak);
+                if (enable.Restoration) cols.Add(rec.Restoration);
+                csv.AppendLine(string.Join(delimiter, cols));
+            }
+            return csv.ToString();
         }
 
         #endregion

@@ -1,5 +1,6 @@
 using Selvaro.Framework.CommunicationEngine.Mnet;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command;
 using Microsoft.VisualBasic;
 using System;
 using System.Collections.Generic;
@@ -217,19 +218,19 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary {
 
             //運転スイッチ状態監視
             string cmd = MnetCommandsGenerator.OperationMonReq(addr).RequestCommand;
-            string res = _netPack.MnetCommunicator.Polling(cmd, addr);
+            string res = _netPack.MonManager.Polling(cmd, addr);
             int lcemode, driveStatus;
             // lcemode and driveStatus are read but discarded. Only the switch state is returned.
             MnetCommandsAnalyzer.OperationMonRes(res, out onOff, out lcemode, out driveStatus);
 
             //運転モード監視
             cmd = MnetCommandsGenerator.ModeMonReq(addr).RequestCommand;
-            res = _netPack.MnetCommunicator.Polling(cmd, addr);
+            res = _netPack.MonManager.Polling(cmd, addr);
             MnetCommandsAnalyzer.ModeMonRes(res, out opeMode);
 
             //温度設定監視
             cmd = MnetCommandsGenerator.TempObjMon(addr).RequestCommand;
-            res = _netPack.MnetCommunicator.Polling(cmd, addr);
+            res = _netPack.MonManager.Polling(cmd, addr);
             double temp1, temp2;
             MnetCommandsAnalyzer.TempObjMonRes(res ,out temp1, out temp2);
             // The cast truncates toward zero, so 25.5 becomes 25. temp2 is not used.
@@ -411,7 +412,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary {
             }
 
             //コマンド送信
-            CommandSet resCmdSet = _netPack.MnetCommunicator.MultiPolling(cmdSet);
+            CommandSet resCmdSet = _netPack.MonManager.MultiPolling(cmdSet);
 
             //応答を確認  
             for (int i = 0; i < resCmdSet.Count; i++)

@@ -8,7 +8,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     /// <summary>
     /// BCの個別監視クラス
     /// </summary>
-    public class IndividualMonitorBC : IndividualMonitorBase, IIndividualMonitor
+    internal class IndividualMonitorBC : IndividualMonitorBase, IIndividualMonitor
     {
         /// <summary>
         /// コンストラクタ
@@ -130,7 +130,8 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                     monCmdSetListU[2].ResponseCommands[0],
                     out qjTemp,
                     out commFlag);
-                ((IBranchController)UnitAtr).UpdateQjThreshold(qjTemp, commFlag);
+                // The communication flag has no reader in this version; only the threshold is kept.
+                ((IBranchController)UnitAtr).QjThreshold = qjTemp;
             }
 
             // When no function-identify response arrives, later steps read this default model's
@@ -211,7 +212,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                     {
                         // Only devices reporting lump monitoring are asked, and only if they
                         // answer identification individually or no device is connected.
-                        bcTypeName = UnitAtr.GetBCOldNewMonResTypeName(adr);
+                        bcTypeName = UnitAtr.ReadUnitTypeName(adr);
                     }
                 }
 
@@ -304,7 +305,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 }
 
                 // NGならループを抜ける
-                if (answer != MnetCommandAnalyzerResult.OK_NewestFrame)
+                if (answer != MnetCommandAnalyzerResult.OK)
                 {
                     // A failure at any branch turns the whole result to Unable. Entries already
                     // added to monitorConnectAdrList are kept and still passed on.

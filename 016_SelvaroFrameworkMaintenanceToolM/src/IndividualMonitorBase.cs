@@ -7,7 +7,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 	/// <summary>
 	/// 個別監視クラスの共通処理
 	/// </summary>
-	public abstract class IndividualMonitorBase
+	internal abstract class IndividualMonitorBase
 	{
 		/// <summary>監視対象ユニット</summary>
 		protected readonly UnitAttribute _unitAtr;

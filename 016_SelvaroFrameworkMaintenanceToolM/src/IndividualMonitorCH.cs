@@ -197,7 +197,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                         _unitAtr.MainteToolNetLibrary.OpeMode.ConnectDevice ==
                         OperateMode.ConnectDeviceType.TerminalNetworkMonitor)
                     {
-                        typeNmae = _unitAtr.MakeUnitTypeNameByMnetModelCode(addr);
+                        typeNmae = _unitAtr.ReadUnitTypeName(addr);
                     }
                 }         
 

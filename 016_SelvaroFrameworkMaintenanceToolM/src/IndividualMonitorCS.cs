@@ -103,7 +103,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 // name.
                 if (analyzeResult.CanLumpMonitor && analyzeResult.CanIdentificationIndividualResponse)
                 {
-                    _unitAtr.SetUnitTypeName(_unitAtr.MakeUnitTypeNameByMnetModelCode(_unitAtr.Address));
+                    _unitAtr.SetUnitTypeName(_unitAtr.ReadUnitTypeName(_unitAtr.Address));
                 }
                 else
                 {

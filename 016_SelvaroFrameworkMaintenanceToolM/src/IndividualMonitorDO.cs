@@ -157,7 +157,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 				if (_unitAtr.CanUseLumpMonitor)
 				{
 					// 記録紙型式名取得
-					ifName = _unitAtr.GetIFName(address);
+					ifName = _unitAtr.ReadUnitTypeName(address);
 				}
 				_unitAtr.SetUnitTypeName(ifName);
 			}

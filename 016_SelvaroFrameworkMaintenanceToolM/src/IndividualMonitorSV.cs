@@ -130,7 +130,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 string unitTypeName = "";
                 if (_unitAtr.CanUseLumpMonitor)
                 {
-                    unitTypeName = this._unitAtr.UnitTypeNameMonitor(num2);
+                    unitTypeName = this._unitAtr.ReadUnitTypeName(num2);
                 }
                 this._unitAtr.SetUnitTypeName(unitTypeName);
             }

@@ -111,6 +111,16 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 			///（Errモードなど、異常により取得できなかった場合に使用）
 			/// </summary>
 			None,
+
+			/// <summary>
+			/// 正常
+			/// </summary>
+			Normal,
+
+			/// <summary>
+			/// 拒否
+			/// </summary>
+			Reject,
 		}
 	}
 }

@@ -521,7 +521,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 
         public void CreateG50Base(string model, float g50Version)
         {
-            eG50BaseKind gk = (UnitAttributeTR.isAC(model)) ? eG50BaseKind.AC : eG50BaseKind.VRF;
+            eG50BaseKind gk = (UnitAttributeTR.IsECB(model)) ? eG50BaseKind.NextGeneration : eG50BaseKind.Others;
             XmlMng.CreateG50Base(gk, g50Version);
         }
 
@@ -746,8 +746,8 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             {
                 xml.DisposeAuthTimer();
             }
-            if (OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.MNConverter
-                && OpeMode.MnConverterInfo.ConnectType == MNConverterConnect.LONG_DIST)
+            if (OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.MnConverter
+                && OpeMode.MnConverterInfo.ConnectType == MNConverterConnect.modem)
             {
                 // ModemIF is set only by CreateMnet for converter parameters.
                 ModemIF.ModemHangUp();
@@ -756,7 +756,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 MonManager.Close();
             }
             if (OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.G50
-                && OpeMode.G50Info.G50Connect == G50ConnectMode.BY_DIALUP_NETWORKING)
+                && OpeMode.G50Info.G50Connect == G50ConnectMode.DialupNetwork)
             {
                 if (RASConnection != null)
                 {
@@ -1171,9 +1171,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             {
                 return 0;
             }
-            if (opeMode.OnOffModeInfo == OperateMode.onOffMode.ONOFF_MODE_OnOff)
+            if (opeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.OnlineMode)
             {
-                if (opeMode.ConnectDevice == OperateMode.ConnectDeviceType.MNConverter)
+                if (opeMode.ConnectDevice == OperateMode.ConnectDeviceType.MnConverter)
                 {
                     // V-lineインターフェイス装置の情報からMnetパラメータを
                     // 決定し、Mnetドライバを生成する
@@ -1213,20 +1213,20 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 
                     switch (g50fParam.G50Connect)
                     {
-                        case G50ConnectMode.BY_LAN:
+                        case G50ConnectMode.LAN:
                             // LAN接続の場合
                             g50fParam.G50IPAddress = opeMode.G50Info.G50IPAddress;
                             g50fParam.PortNo = opeMode.G50Info.PortNo;
                             g50fParam.IsCreateSMTPServer = true;
                             break;
 
-                        case G50ConnectMode.BY_DIALUP_NETWORKING:
+                        case G50ConnectMode.DialupNetwork:
                             // ダイヤルアップ接続の場合
                             g50fParam.G50IPAddress = opeMode.G50Info.G50IPAddress;
                             g50fParam.IsCreateSMTPServer = true;
                             break;
 
-                        case G50ConnectMode.BY_DIALUP_PORT:
+                        case G50ConnectMode.XmlByMail:
                             // メール（SMTP/POP）接続の場合
                             g50fParam.SmtpServer = opeMode.G50Info.SmtpServer;
                             g50fParam.SmtpSubject = Names.MNET_REQ;
@@ -1240,7 +1240,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                             g50fParam.IsCreateSMTPServer = false;
                             break;
 
-                        case G50ConnectMode.BY_VPN:
+                        case G50ConnectMode.VPN:
                             // VPN接続の場合
                             g50fParam.G50IPAddress = opeMode.G50Info.G50IPAddress;
                             g50fParam.VPNIPAddress = opeMode.G50Info.VPNIPAddress;
@@ -1254,7 +1254,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                     // a LAN connection in Normal mode.
                     opeMode.IsG50LanAndHTTPS = opeMode.G50Info.IsViaCloud;
 
-                    if (g50fParam.G50Connect == G50ConnectMode.BY_LAN
+                    if (g50fParam.G50Connect == G50ConnectMode.LAN
                         && MtNetMode == MtNetModeKind.Normal)
                     {
                         // HTTPS接続？
@@ -1323,7 +1323,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                             }
 
                             // Mnetアクセス機能のステータスが使用可となっていたら
-                            if (g50FunctionControlData.Status == G50FunctionControlStatus.UsableSetting)
+                            if (g50FunctionControlData.Status == G50FunctionControlStatus.Enable)
                             {
                                 // Mnetパラメータ決定
                                 MnetParam = g50fParam;
@@ -1515,7 +1515,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             int VERSION_PART_COUNT = 2;
             int LOW_BOUNDARY_MAJOR = 1;
             int LOW_BOUNDARY_MINOR = 30;
-            if (UnitAttributeTR.isAC(G50SystemData.Model))
+            if (UnitAttributeTR.IsECB(G50SystemData.Model))
             {
                 // model for AC.
                 string[] Version = G50SystemData.Version.Split('.');

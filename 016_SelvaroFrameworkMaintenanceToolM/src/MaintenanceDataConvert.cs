@@ -144,7 +144,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             try
             {
                 // 一時ディレクトリを生成
-                tmpDir = MntFile.CreateTemporaryDataDirectory(startTime);
+                tmpDir = MntFile.CreateTempDirectory(startTime);
 
                 // 運転監視ファイルを出力
                 var monitorPaths = CallMonitorFileOut(monitorLib, tmpDir, startTime);
@@ -189,7 +189,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             catch (Exception e)
             {
                 // エラー
-                LogManager.LogManager.GetLogOutputInstance(LogManager.LogType.MNTLOG).OutputLog("保守データ変換処理において失敗 : " + e.Message + "\n");
+                LogManager.GetLogOutputInstance(LogType.MNTLOG).OutputLog("保守データ変換処理において失敗 : " + e.Message + "\n");
                 return false;
             }
             finally

@@ -290,7 +290,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 RewriteModelName = (int)unitAtr.WriteSts_TypeName;
                 RewriteSerialNumber = (int)unitAtr.WriteSts_SerialNumber;
 
-                foreach (Units u in unitAtr.ConnectInfo)
+                foreach (Units u in unitAtr.ConnectInfo.UnitList)
                 {
                     ConnectingInformationModel model = new ConnectingInformationModel() { Address = u.Address, AttributeCode = u.AttributeCode };
                     ConnectingInformation.Add(model);

@@ -23,6 +23,15 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         /// <summary>VBのVal関数で16進として読ませる接頭辞</summary>
         public const string table1 = TO_HEX_ADDVALUE;
 
+        /// <summary>
+        /// 応答OPの値(コードはツリーにないため空の文字列)
+        /// </summary>
+        public static class Response
+        {
+            public static readonly string OK = string.Empty;
+            public static readonly string MultiAddress = string.Empty;
+        }
+
         #region プロパティ
         /// <summary>
         /// HD部を取得します。
@@ -36,6 +45,10 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         /// オペランドを取得します。
         /// </summary>
         public MnetCommand.Operand OP { get => this._Operand; }
+        /// <summary>
+        /// コマンド文字列(ToStringと同じ組み立て)を取得します。
+        /// </summary>
+        public string OPString { get => this.ToString(); }
         #endregion
 
         #region メソッド
@@ -75,15 +88,33 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         /// </summary>
         /// <param name="rcvHeader">期待する応答のHD+CM</param>
         /// <param name="ignoreCase">大文字小文字を区別しないか</param>
+        /// <param name="onlyHeader">HD+CMだけを比べるか(falseならコマンド全体がrcvHeaderで始まるかを見ます)</param>
         /// <returns>応答がなければNG_NoAnswer、別の応答ならNG_NoAnswer、期待する応答ならOK</returns>
-        public MnetCommandAnalyzerResult CheckResponse(string rcvHeader, bool ignoreCase = true)
+        public MnetCommandAnalyzerResult CheckResponse(string rcvHeader, bool ignoreCase = true, bool onlyHeader = true)
         {
             if (string.IsNullOrEmpty(this._HD))
             {
                 return MnetCommandAnalyzerResult.NG_NoAnswer;
             }
             StringComparison comparison = ignoreCase ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal;
+            if (!onlyHeader)
+            {
+                return this.ToString().StartsWith(rcvHeader, comparison) ? MnetCommandAnalyzerResult.OK : MnetCommandAnalyzerResult.NG_NoAnswer;
+            }
             return string.Equals(this._HD + this._CM, rcvHeader, comparison) ? MnetCommandAnalyzerResult.OK : MnetCommandAnalyzerResult.NG_NoAnswer;
+        }
+
+        /// <summary>
+        /// 要求コマンドから応答コマンドを作ります(HD+CMに0x80を足し、残りはそのまま)。
+        /// </summary>
+        /// <param name="reqCommand">要求コマンド文字列(4文字以上)</param>
+        /// <param name="reqMnetCommand">要求コマンドを分解したもの</param>
+        /// <returns>応答コマンド文字列</returns>
+        public static string CreateResponseFromRequest(string reqCommand, out MnetCommand reqMnetCommand)
+        {
+            reqMnetCommand = new MnetCommand(reqCommand);
+            int mnetCmdHeaderNum = int.Parse(reqMnetCommand.HD + reqMnetCommand.CM, NumberStyles.AllowHexSpecifier) + 0x80;
+            return mnetCmdHeaderNum.ToString("X") + reqCommand.Substring(4, reqCommand.Length - 4);
         }
         #endregion
 

@@ -2702,10 +2702,10 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         /// <param name="category">時間区分</param>
         /// <param name="chNo">ＣＨ番号</param>
         /// <returns>運転時間リセット要求のセッション情報</returns>
-        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo OperationTimeResetReq(int adr, TimeCategory category, int chNo)
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo OperationTimeResetReq(int adr, DcOperationTimeModel.TimeCategory category, int chNo)
         {
             StringBuilder cmdOperand = new StringBuilder();
-            if (category == TimeCategory.Today)
+            if (category == DcOperationTimeModel.TimeCategory.Today)
             {
                 cmdOperand.Append(MnetSendCommands.DcOperationTimeMon_FlagInputOperationTimeToday);
             }
@@ -2773,8 +2773,8 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             cmdOperand.Append(endDate.Month.ToString("X2"));
             cmdOperand.Append(endDate.Day.ToString("X2"));
 
-            // Daytime sends "1", and every other classification sends "2".
-            if (timeClassification == PowerTimeClassification.Daytime)
+            // inTime sends "1", and every other classification sends "2".
+            if (timeClassification == PowerTimeClassification.inTime)
             {
                 cmdOperand.Append("1");
             }
@@ -2973,7 +2973,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             cmdOperand.Append(startDate.Month.ToString("X2"));
             cmdOperand.Append(startDate.Day.ToString("X2"));
 
-            if (timeClassification == PowerTimeClassification.Daytime)
+            if (timeClassification == PowerTimeClassification.inTime)
             {
                 cmdOperand.Append("1");
             }
@@ -3670,6 +3670,420 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo Joui5MonReq(int adr)
         {
             return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, MnetSendCommands.Joui5Mon, false);
+        }
+
+        // The requests below were called but not written. Each reads its send code from
+        // MnetSendCommands; where the operand layout is not given, the arguments follow the code
+        // in call order as two hex digits each (a flag as "01"/"00").
+
+        /// <summary>IC機能監視要求の先頭部(機能項目コマンドを続けます)</summary>
+        public static readonly string FUNCTION_IC_MONITOR_REQUEST_START = MnetSendCommands.SetICFunctionItemMonitorReq;
+        /// <summary>IC機能設定要求の先頭部(機能項目コマンドを続けます)</summary>
+        public static readonly string FUNCTION_IC_SETTING_REQUEST_START = MnetSendCommands.SetICFunctionItemSettingReq;
+        /// <summary>設定の正常応答の先頭部(コードは与えられていません)</summary>
+        public static readonly string RET_OK_CMD = string.Empty;
+        /// <summary>運転指令の符号表(内容は与えられていません)</summary>
+        public static readonly string[] drv__err = Enumerable.Repeat(string.Empty, 20).ToArray();
+
+        /// <summary>
+        /// 電源状態監視要求のセッション情報を生成します。
+        /// </summary>
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo PowerStatusMonReq(int adr)
+        {
+            return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, MnetSendCommands.PowerStatusMon, false);
+        }
+
+        /// <summary>
+        /// 機能判別監視要求のセッション情報を生成します。
+        /// </summary>
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo FunctionIdentifyMonReq(int adr)
+        {
+            return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, MnetSendCommands.FunctionIdentifyMon, false);
+        }
+
+        /// <summary>
+        /// ディップスイッチモニタ(MC/BC/BS)要求のセッション情報を生成します。
+        /// </summary>
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo DipSwitchBCBSMonReq(int adr)
+        {
+            return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, MnetSendCommands.DipSWBCBSMon, false);
+        }
+
+        /// <summary>
+        /// ディップスイッチモニタ(AU/BU)要求のセッション情報を生成します。
+        /// </summary>
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo DipSwitchAUBUMonReq(int adr)
+        {
+            return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, MnetSendCommands.DipSWAUBUMon, false);
+        }
+
+        /// <summary>
+        /// 新フラッシュメモリディップスイッチモニタ要求のセッション情報を生成します。
+        /// </summary>
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo NewMemoryDipSWMonReq(int adr)
+        {
+            return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, MnetSendCommands.NewMemoryDipSWMon, false);
+        }
+
+        /// <summary>
+        /// DIF基板ソフトバージョン監視要求のセッション情報を生成します。
+        /// </summary>
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo DIFVerisonMonReq(int adr)
+        {
+            return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, MnetSendCommands.DIFVerisonMon, false);
+        }
+
+        /// <summary>
+        /// ID情報監視要求のセッション情報を生成します。
+        /// </summary>
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo IDCodeMonReq(int adr)
+        {
+            return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, MnetSendCommands.IDCodeMon, false);
+        }
+
+        /// <summary>
+        /// FW更新種別監視要求のセッション情報を生成します。
+        /// </summary>
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo FWUpdateTypeMonReq(int adr)
+        {
+            return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, MnetSendCommands.FWUpdateTypeMon, false);
+        }
+
+        /// <summary>
+        /// 常用条件監視要求(1～5)のセッション情報を生成します。
+        /// </summary>
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo JouiMonReq(int adr, int no)
+        {
+            switch (no)
+            {
+                case 1: return Joui1MonReq(adr);
+                case 2: return Joui2MonReq(adr);
+                case 3: return Joui3MonReq(adr);
+                case 4: return Joui4MonReq(adr);
+                default: return Joui5MonReq(adr);
+            }
+        }
+
+        /// <summary>
+        /// 分岐番号を指定した接続情報監視要求のセッション情報を生成します。
+        /// </summary>
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo ConnectionInfoMonReq(int adr, int branchNo)
+        {
+            return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, MnetSendCommands.ConnectInfoMon + branchNo.ToString("X2"), true);
+        }
+
+        /// <summary>
+        /// 室内ユニット機能項目の監視要求のセッション情報を生成します。
+        /// </summary>
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo FunctionItemMonitorReq(int adr, int functionNo, int option = 0)
+        {
+            return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, MnetSendCommands.IndoorUnitFunctionMon + functionNo.ToString("X2") + option.ToString("X2"), false);
+        }
+
+        /// <summary>
+        /// 室内ユニット機能項目の設定要求のセッション情報を生成します。
+        /// </summary>
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo FunctionItemSettingReq(int adr, int controlFunctionNo, int functionNo, int value, int option = 0)
+        {
+            string txCommand = MnetSendCommands.IndoorUnitFunctionSet
+                             + controlFunctionNo.ToString("X2") + functionNo.ToString("X2") + value.ToString("X2") + option.ToString("X2");
+            return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, txCommand, false);
+        }
+
+        /// <summary>
+        /// 一括運転監視要求のセッション情報を生成します。
+        /// </summary>
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo OperationLumpMonitorReq(int adr, int startNo, int endNo, int interval, bool canIdentificationIndividualResponse)
+        {
+            string txCommand = MnetSendCommands.OperationLumpMonitor
+                             + startNo.ToString("X2") + endNo.ToString("X2") + interval.ToString("X2") + (canIdentificationIndividualResponse ? "01" : "00");
+            return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, txCommand, true);
+        }
+
+        /// <summary>
+        /// 異常前データ監視要求のセッション情報を生成します。
+        /// </summary>
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo PreErrorDataMonitorReq(int adr, int startNo, int endNo, int interval, bool canIdentificationIndividualResponse)
+        {
+            string txCommand = MnetSendCommands.PreErrorDataMonitor
+                             + startNo.ToString("X2") + endNo.ToString("X2") + interval.ToString("X2") + (canIdentificationIndividualResponse ? "01" : "00");
+            return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, txCommand, true);
+        }
+
+        /// <summary>
+        /// 全対象コマンド監視要求のセッション情報を生成します(モードはOP2)。
+        /// </summary>
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo MonitorTargetCommandMonReq(int adr, EMonitorTargetCommandMonitorMode mode)
+        {
+            return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, MnetSendCommands.MonitorTargetCommandMon + ((int)mode).ToString(Selvaro.Framework.CommunicationEngine.Mnet.AppConst.COMMAND_DCHAR_02_HEX), false);
+        }
+
+        /// <summary>
+        /// 運転禁止設定要求のセッション情報を生成します。
+        /// </summary>
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo OperationProhibitionSettingReq(int adr, eOperationProhibitionStatus status, int minutes)
+        {
+            return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, MnetSendCommands.OperationProhibition + ((int)status).ToString("X2") + minutes.ToString("X2"), false);
+        }
+
+        /// <summary>
+        /// グループ番号設定要求のセッション情報を生成します。
+        /// </summary>
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo GroupNoSettingReq(int adr, eGroupSetting groupSetting, int groupNo)
+        {
+            return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, MnetSendCommands.GroupNoSetting + ((int)groupSetting).ToString("X2") + groupNo.ToString("X2"), false);
+        }
+
+        /// <summary>
+        /// 稼動時間設定要求のセッション情報を生成します。
+        /// </summary>
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo OperationTimeSetReq(int adr, eTimeType timeType, eStartupCountParts parts, eUnitCodes unit, int value)
+        {
+            string txCommand = MnetSendCommands.OperationTimeSet
+                             + ((int)timeType).ToString("X2") + ((int)parts).ToString("X2") + ((int)unit).ToString("X2") + value.ToString("X4");
+            return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, txCommand, false);
+        }
+
+        /// <summary>
+        /// 発停回数設定要求のセッション情報を生成します。
+        /// </summary>
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo StartupCountSetReq(int adr, eStartupCountParts parts, int value)
+        {
+            return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, MnetSendCommands.StartupCountSet + ((int)parts).ToString("X2") + value.ToString("X4"), false);
+        }
+
+        /// <summary>
+        /// パラメータ監視要求(2項目まで)のセッション情報を生成します。
+        /// </summary>
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo ParameterMonReq(int adr, int cmdNo1, int? cmdNo2)
+        {
+            string txCommand = MnetSendCommands.ParameterMon + cmdNo1.ToString("X2") + (cmdNo2.HasValue ? cmdNo2.Value.ToString("X2") : string.Empty);
+            return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, txCommand, false);
+        }
+
+        /// <summary>
+        /// パラメータ設定要求(2項目まで)のセッション情報を生成します。
+        /// </summary>
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo SetParameterSetting(int adr, int cmdNo1, int? cmdNo2, int? value1, int? value2)
+        {
+            StringBuilder txCommand = new StringBuilder(MnetSendCommands.ParameterSetting);
+            txCommand.Append(cmdNo1.ToString("X2")).Append(value1.GetValueOrDefault().ToString("X4"));
+            if (cmdNo2.HasValue)
+            {
+                txCommand.Append(cmdNo2.Value.ToString("X2")).Append(value2.GetValueOrDefault().ToString("X4"));
+            }
+            return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, txCommand.ToString(), false);
+        }
+
+        /// <summary>
+        /// OC機能監視要求のセッション情報を生成します。
+        /// </summary>
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo SetOCFunctionMonReq(int adr, int op1)
+        {
+            return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, MnetSendCommands.OCFunctionMon + op1.ToString("X2"), false);
+        }
+
+        /// <summary>
+        /// OC機能設定要求のセッション情報を生成します。項目番号1から順に8項目ずつ1バイトのビットにします。
+        /// </summary>
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo SetOCFunctionSettingReq(int adr, int op1, Dictionary<int, bool> itemOnOffTbl)
+        {
+            StringBuilder txCommand = new StringBuilder(MnetSendCommands.OCFunctionSetting + op1.ToString("X2"));
+            int maxItemNo = itemOnOffTbl == null || itemOnOffTbl.Count == 0 ? 0 : itemOnOffTbl.Keys.Max();
+            for (int first = 1; first <= maxItemNo; first += 8)
+            {
+                int bits = 0;
+                for (int bit = 0; bit < 8; bit++)
+                {
+                    if (itemOnOffTbl.TryGetValue(first + bit, out bool on) && on)
+                    {
+                        bits |= 1 << bit;
+                    }
+                }
+                txCommand.Append(bits.ToString("X2"));
+            }
+            return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, txCommand.ToString(), false);
+        }
+
+        /// <summary>
+        /// 保守コマンド9501要求のセッション情報を生成します。
+        /// </summary>
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo MaintenanceCommand9501Req(int adr)
+        {
+            return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, MnetSendCommands.MaintenanceCommand9501, false);
+        }
+
+        /// <summary>
+        /// インターロック監視要求のセッション情報を生成します。
+        /// </summary>
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo InterlockMonReq(int adr)
+        {
+            return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, MnetSendCommands.InterlockMon, false);
+        }
+
+        /// <summary>
+        /// 外部入力監視2要求のセッション情報を生成します。
+        /// </summary>
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo OuterInputMon2Req(int adr)
+        {
+            return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, MnetSendCommands.OuterInputMon2, false);
+        }
+
+        /// <summary>
+        /// 冷媒温度監視要求のセッション情報を生成します。
+        /// </summary>
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo RefrigerantTempReq(int adr, eParts part)
+        {
+            return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, MnetSendCommands.RefrigerantTempMon + ((int)part).ToString("X2"), false);
+        }
+
+        /// <summary>
+        /// 微燃検査要求のセッション情報を生成します。番号が負なら番号を付けません。
+        /// </summary>
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo SlightBurnInspectReq(int adr, int startStop, int no)
+        {
+            string txCommand = MnetSendCommands.SlightBurnInspect + startStop.ToString("X2") + (no < 0 ? string.Empty : no.ToString("X2"));
+            return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, txCommand, false);
+        }
+
+        /// <summary>
+        /// 微燃検査監視要求のセッション情報を生成します。
+        /// </summary>
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo SlightBurnInspectMonReq(int adr)
+        {
+            return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, MnetSendCommands.SlightBurnInspectMon, false);
+        }
+
+        /// <summary>
+        /// 遮断弁汎用監視要求のセッション情報を生成します。
+        /// </summary>
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo SvGeneralPurposeMonReq(int adr)
+        {
+            return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, MnetSendCommands.SvGeneralPurposeMon, false);
+        }
+
+        /// <summary>
+        /// 遮断弁状態監視要求のセッション情報を生成します。
+        /// </summary>
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo SvStateMonReq(int adr)
+        {
+            return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, MnetSendCommands.SvStateMon, false);
+        }
+
+        /// <summary>
+        /// 遮断弁監視要求のセッション情報を生成します。
+        /// </summary>
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo SetShutOffValveMonReq(int adr)
+        {
+            return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, MnetSendCommands.ShutOffValveMon, false);
+        }
+
+        /// <summary>
+        /// BC汎用監視要求のセッション情報を生成します。
+        /// </summary>
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo BcGeneralPurposeMonReq(int adr, int branchNo, int bcNo)
+        {
+            return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, MnetSendCommands.BcGeneralPurposeMon + branchNo.ToString("X2") + bcNo.ToString("X2"), false);
+        }
+
+        /// <summary>
+        /// ペアリング状態監視要求のセッション情報を生成します。
+        /// </summary>
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo PairingStatusMonReq(int adr, int frameNo)
+        {
+            return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, MnetSendCommands.PairingStatusMon + frameNo.ToString("X2"), false);
+        }
+
+        /// <summary>
+        /// ペアリング設定監視要求のセッション情報を生成します。
+        /// </summary>
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo PairingSettingMonReq(int adr, int icAdr)
+        {
+            return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, MnetSendCommands.PairingSettingMon + icAdr.ToString("X2"), false);
+        }
+
+        /// <summary>
+        /// 機器側ペアリング開始/終了要求のセッション情報を生成します。
+        /// </summary>
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo GasAlarmPairingReq(int adr, ShutOffValveTool.ShutOffValveData.eDevicePairingSequence sequence, int icAdr)
+        {
+            return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, MnetSendCommands.GasAlarmPairing + ((int)sequence).ToString("X2") + icAdr.ToString("X2"), false);
+        }
+
+        /// <summary>
+        /// GASアラームペアリング設定要求のセッション情報を生成します。室内機ごとにアドレスとアラームのビット(先頭がビット0)を続けます。
+        /// </summary>
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo GasAlarmPairingSettingReq(int adr, ShutOffValveTool.ShutOffValveData.ePairingSettingType settingType, int[] icAdrs, IEnumerable<bool[]> alarms)
+        {
+            StringBuilder txCommand = new StringBuilder(MnetSendCommands.GasAlarmPairingSetting + ((int)settingType).ToString("X2"));
+            bool[][] alarmList = alarms.ToArray();
+            for (int i = 0; i < icAdrs.Length; i++)
+            {
+                int bits = 0;
+                for (int bit = 0; i < alarmList.Length && bit < alarmList[i].Length && bit < 8; bit++)
+                {
+                    if (alarmList[i][bit])
+                    {
+                        bits |= 1 << bit;
+                    }
+                }
+                txCommand.Append(icAdrs[i].ToString("X2")).Append(bits.ToString("X2"));
+            }
+            return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, txCommand.ToString(), false);
+        }
+
+        /// <summary>
+        /// 給水系統運用監視要求のセッション情報を生成します。
+        /// </summary>
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo WaterSupplySysOpeMonReq(int adr)
+        {
+            return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, MnetSendCommands.WaterSupplySysOpeMon, false);
+        }
+
+        /// <summary>
+        /// 給水系統運用指示要求のセッション情報を生成します。OP1は監視応答と同じく 0:停止 1:運転です。
+        /// </summary>
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo SetWaterSupplySysOpeSet(int adr, DriveOperation.DriveOperationCe.WaterSupplySysOperationModel model)
+        {
+            string op1 = model.OperationMode == DriveOperationDisplayModel.OnOff.Operation ? "01" : "00";
+            return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, MnetSendCommands.WaterSupplySysOpeSet + op1, false);
+        }
+
+        /// <summary>
+        /// 機種名監視要求(複数フレームの応答)のセッション情報を生成します。
+        /// </summary>
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo UnitTypeInfMonReq(int adr)
+        {
+            return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, MnetSendCommands.UnitTypeInfMon, true);
+        }
+
+        /// <summary>
+        /// 製造番号監視要求(複数フレームの応答)のセッション情報を生成します。
+        /// </summary>
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo SerialNumberMonReq(int adr)
+        {
+            return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, MnetSendCommands.SerialNumberMon, true);
+        }
+
+        /// <summary>
+        /// 機種名・製造番号書き込み要求のセッション情報を生成します。各文字を文字コードの16進2桁にします。
+        /// </summary>
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo UnitIdInfoWriteReq(int adr, string typeName, string serialNumber)
+        {
+            StringBuilder txCommand = new StringBuilder(MnetSendCommands.UnitIdInfoWrite);
+            foreach (char c in typeName + serialNumber)
+            {
+                txCommand.Append(((int)c).ToString("X2"));
+            }
+            return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, txCommand.ToString(), false);
+        }
+
+        /// <summary>
+        /// 機種名・製造番号書き込み状態監視要求のセッション情報を生成します。
+        /// </summary>
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo UnitIdInfoWriteMonReq(int adr)
+        {
+            return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, MnetSendCommands.UnitIdInfoWriteMon, false);
         }
 
         /// <summary>

@@ -511,6 +511,46 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         public static readonly string SvLevLevelSet_Flag2Variable = string.Empty;
         public static readonly string UlDl = string.Empty;
         public static readonly string Zero = string.Empty;
+        public static readonly string BcGeneralPurposeMon = string.Empty;
+        public static readonly string FunctionIdentifyMon = string.Empty;
+        public static readonly string FWUpdateTypeMon = string.Empty;
+        public static readonly string GasAlarmPairing = string.Empty;
+        public static readonly string GasAlarmPairingSetting = string.Empty;
+        public static readonly string GroupNoSetting = string.Empty;
+        public static readonly string IDCodeMon = string.Empty;
+        public static readonly string InterlockMon = string.Empty;
+        public static readonly string MaintenanceCommand9501 = string.Empty;
+        public static readonly string MonitorTargetCommandMon = string.Empty;
+        public static readonly string NewMemoryDipSWMon = string.Empty;
+        public static readonly string OCFunctionMon = string.Empty;
+        public static readonly string OCFunctionSetting = string.Empty;
+        public static readonly string OperationLumpMonitor = string.Empty;
+        public static readonly string OperationTimeSet = string.Empty;
+        public static readonly string OuterInputMon2 = string.Empty;
+        public static readonly string PairingSettingMon = string.Empty;
+        public static readonly string PairingStatusMon = string.Empty;
+        public static readonly string ParameterMon = string.Empty;
+        public static readonly string ParameterSetting = string.Empty;
+        public static readonly string PowerStatusMon = string.Empty;
+        public static readonly string PreErrorDataMonitor = string.Empty;
+        public static readonly string RefrigerantTempMon = string.Empty;
+        public static readonly string ShutOffValveMon = string.Empty;
+        public static readonly string SlightBurnInspect = string.Empty;
+        public static readonly string SlightBurnInspectMon = string.Empty;
+        public static readonly string StartupCountSet = string.Empty;
+        public static readonly string SvGeneralPurposeMon = string.Empty;
+        public static readonly string SvStateMon = string.Empty;
+        public static readonly string WaterSupplySysOpeMon = string.Empty;
+        public static readonly string WaterSupplySysOpeSet = string.Empty;
+        public static readonly string SerialNumberMon = string.Empty;
+        public static readonly string UnitIdInfoWrite = string.Empty;
+        public static readonly string UnitIdInfoWriteMon = string.Empty;
+        public static readonly string UnitTypeInfMon = string.Empty;
+        public static readonly string DispPreErrorFrameReq = string.Empty;
+        public static readonly string MonitorCommandReq3 = string.Empty;
+        public static readonly string MonitorCommandReq4 = string.Empty;
+        public static readonly string PreErrDataGroupClearReq = string.Empty;
+        public static readonly string PreErrDataGroupSettingReq = string.Empty;
     }
     #endregion
 }

@@ -54,17 +54,24 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 		/// Single-name form, where the same name serves as both Japanese and English.
 		/// </summary>
 		public MonitorItemAttribute(AttributeCodes[] codes, int tableNo, int itemNo, MonitorItemType type, int digits, bool isDisplay, bool isConvert, string name)
-			: this(codes, tableNo, itemNo, type, digits, isDisplay, isConvert, name, name)
+			: this(codes, tableNo, itemNo, type, digits, isConvert, false, name, name)
 		{
+			this.IsDisplay = isDisplay;
 		}
 
 		/// <summary>
 		/// Digits affects only Temp, TempDiff and Pressure conversions. An ItemNo of
-		/// ushort.MaxValue marks a row break rather than an item.
+		/// ushort.MaxValue marks a row break rather than an item. The item is displayed, goes to the
+		/// text output when isOutputToFile is set, and name2 is the English name (name when absent).
+		/// The error-log flag is read by nothing.
 		/// </summary>
 		public MonitorItemAttribute(AttributeCodes[] codes, int tableNo, int itemNo, MonitorItemType type, int digits,
-			bool isDisplay, bool isConvert, string nameJa, string nameEn)
+			bool isOutputToFile = true, bool isOutputErrorLog = true, string name = "", string name2 = null)
 		{
+			bool isDisplay = true;
+			bool isConvert = isOutputToFile;
+			string nameJa = name;
+			string nameEn = name2 ?? name;
 			this.TableNo = tableNo;
 			this.ItemNo = itemNo;
 			this.Codes = codes;

@@ -13,6 +13,12 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 
         /// <summary>フラグあり</summary>
         public static readonly string One = "1";
+
+        /// <summary>ユニット属性名（表示文字：ツリーにないので空）</summary>
+        public static readonly string SV = "";
+
+        /// <summary>未接続ユニットの属性名（表示文字：ツリーにないので空）</summary>
+        public static readonly string ConnectToNoUnit = "";
     }
 
     /// <summary>

@@ -51,8 +51,8 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             // The LEV number is converted to its protocol code before polling. The same code is
             // passed to the analyzer, which uses it to recognise the response, since the reply
             // begins with that data type.
-            string response = this._mtNetPack.cmn.Polling(MnetCommandsGenerator.OcLevMonReq(address, requestLevNo).RequestCommand, address);
-            return MnetCommandsAnalyzer.OcLevMonReqRes(response, requestLevNo, out status);
+            string response = this._mtNetPack.MonManager.Polling(MnetCommandsGenerator.OcLevMonReq(address, requestLevNo).RequestCommand, address);
+            return MnetCommandsAnalyzer.OcLevMonReqRes(response, requestLevNo, out status) == MnetCommandAnalyzerResult.OK;
         }
 
         /// <summary>
@@ -67,8 +67,8 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         {
             // The fix flag is sent as FIX_EFFECT or FIX_CANCEL. levLevel goes through unchanged,
             // so keeping it between MIN_LEV_LEVEL and MAX_LEV_LEVEL is the caller's job.
-            string response = this._mtNetPack.cmn.Polling(MnetCommandsGenerator.SetOcLev(address, this.ConvertToDecimalStr(levNo), levLevel, this.ConvertToDecimalStr(isFixed)).RequestCommand, address);
-            return MnetCommandsAnalyzer.OcLevSetRes(response);
+            string response = this._mtNetPack.MonManager.Polling(MnetCommandsGenerator.SetOcLev(address, this.ConvertToDecimalStr(levNo), levLevel, this.ConvertToDecimalStr(isFixed)).RequestCommand, address);
+            return MnetCommandsAnalyzer.OcLevSetRes(response) == MnetCommandAnalyzerResult.OK;
         }
 
         #region"指定されたパターンの整数値を10進数の文字列に変化して返す。"

@@ -5,13 +5,11 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
-using Selvaro.Framework.CommunicationEngine.Kernel.Comm;
 using Selvaro.Framework.CommunicationEngine.Kernel.Mnet;
 using Selvaro.Framework.CommunicationEngine.Kernel.Network.Protocol.Pop;
 using Selvaro.Framework.CommunicationEngine.Mnet;
 using Selvaro.Framework.MaintenanceTool.Database;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Common;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Database;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Properties;
 
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary {
@@ -220,7 +218,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary {
             G50MailCheck mailCheck = new G50MailCheck();
 
             //メールチェック進捗表示
-            mailCheck.ProgressChanged += new OnMailCheckProgressChanged(mailCheck_ProgressChanged);
+            mailCheck.ProgressChanged += mailCheck_ProgressChanged;
 
             //メールチェック
             string errMsg = string.Empty;

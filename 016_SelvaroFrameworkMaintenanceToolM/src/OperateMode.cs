@@ -33,7 +33,15 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             /// <summary>G50 モニタ管理</summary>
             G50 = 1,
             /// <summary>オンラインデータストレージ</summary>
-            DataStorage = 2
+            DataStorage = 2,
+            /// <summary>MNコンバータIII</summary>
+            MNCIII = 3,
+            /// <summary>MG</summary>
+            MG = 4,
+            /// <summary>PC LAN</summary>
+            PcLAN = 5,
+            /// <summary>端末ネットワークモニタ</summary>
+            TerminalNetworkMonitor = 6
         }
 
         /// <summary>

@@ -95,7 +95,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             }
             else
             {
-                fileName = UseFuncSetFileName;
+                fileName = FUNCSET_FILENAME_DEFAULT;
             }
 
             return fileName;
@@ -157,7 +157,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             {
                 // A model table that is missing falls back to the common file, so a reply is still
                 // built from some table.
-                filepath = MntToolNetCommon.PathCombine(MntToolNetCommon.GetTablesDirectory(), UseFuncSetFileName);
+                filepath = MntToolNetCommon.PathCombine(MntToolNetCommon.GetTablesDirectory(), FUNCSET_FILENAME_DEFAULT);
             }
 
             try

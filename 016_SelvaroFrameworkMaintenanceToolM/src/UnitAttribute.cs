@@ -15,6 +15,7 @@ using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command.MnetCommands
 using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.MonitorTableLoader;
 using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.Properties.Resources;
 using static Selvaro.Framework.CommunicationEngine.Mnet.CommunicationWord;
+using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.UnitInformationManagement;
 
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 {
@@ -1536,7 +1537,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 				this._monTblLoader.LoadTableFile();
 			}
 
-			string retVal = this._monTblLoader.UnitAttribute(this);
+			string retVal = this._monTblLoader.GetKisyuLabel(this);
 			if (!String.IsNullOrEmpty(retVal))
 			{
 				return retVal;
@@ -1619,7 +1620,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 				this._monTblLoader.LoadTableFile();
 			}
 
-			String unittypename = _monTblLoader.GetUnitTypeName(this);
+			String unittypename = _monTblLoader.GetDisplayUnitType(this);
 
 			if (unittypename != "")
 			{
@@ -2774,7 +2775,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 			SessionInfo sessionInfo = MnetCommandsGenerator.MaintenanceCommand9501Req(this._address);
 			string response = this._mtNetPackage.MonManager.Polling(sessionInfo.RequestCommand, this._address);
 
-			if (CollectingDataMonRes(response, out isCollecting, out isNothing) != ResponseResult.Normal)
+			if (CollectingDataMonRes(response, out isCollecting, out isNothing) != MnetCommandAnalyzerResult.OK)
 			{
 				// Any abnormal reply is treated as collecting so that callers hold back, and false
 				// is returned.

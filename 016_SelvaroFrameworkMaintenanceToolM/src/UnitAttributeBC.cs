@@ -234,7 +234,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 				// A parse failure, or a second or later command whose method is not Monitor, marks
 				// the whole set Unable and stops. Address on the first command ends the loop, so
 				// later commands are not parsed.
-				if (Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command.MnetCommandsAnalyzer.ConnectionInfoMonRes(s, iPos, connectionAdrs, out int? controlAddress, out connectionCheckMethod) != Selvaro.Framework.MaintenanceTool.MaintenanceToolCommon.OperationResult.OK || iPos >= 2 && connectionCheckMethod != eConnectionInfoCheckMethods.Monitor)
+				if (Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command.MnetCommandsAnalyzer.ConnectionInfoMonRes(s, iPos, connectionAdrs, out int? controlAddress, out connectionCheckMethod) != Command.MnetCommandAnalyzerResult.OK || iPos >= 2 && connectionCheckMethod != eConnectionInfoCheckMethods.Monitor)
 				{
 					connectionCheckMethod = eConnectionInfoCheckMethods.Unable;
 					break;

@@ -218,6 +218,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     [Flags]
     public enum eFwWriteErrorReason
     {
+        小型データ書き込みが可能で正常終了状態 = 0,
         BackupStatus = 1,
         UnknownError = 2,
     }
@@ -543,6 +544,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 
     public enum eValveRegion
     {
+        None = 0,
         SV4a = 86,
         SV4b = 88,
         SV4c = 94,

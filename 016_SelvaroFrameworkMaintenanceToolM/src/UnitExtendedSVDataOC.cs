@@ -67,7 +67,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 bool isConnIcRl;
                 // IsCompInterlock is updated only when this response is Normal.
                 if (MnetCommandsAnalyzer.ControllerCompInterlockMonRes(_mtNetLib.MonManager.Polling(sendInfo.RequestCommand, targetAdr),
-                                                                        out  isCiSet, out isConnIcRl) == ConnectErrorCode.Normal)
+                                                                        out  isCiSet, out isConnIcRl) == MnetCommandAnalyzerResult.OK)
                 {
                     //OCのコンポインタロックが設定されているなら
                     if (isCiSet)

@@ -267,7 +267,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         private double CalculateMonitorCycleG50(int itemCount, int adrCount)
         {
             double cycle = 0;
-            int groupCpl = _mtNetPack.GetGroupCpl(_mtNetPack.G50SystemData.Model);
+            int groupCpl = _mtNetPack.getG50FamilyVersion(_mtNetPack.G50SystemData.Model);
             Int32 tgtGrp = 1;
 
             // コマンド発行レートを計算 パシャルアサインは低速性能指定のため

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using Selvaro.Framework;
@@ -10,19 +9,6 @@ namespace MaintenanceTool.Tests.CommunicationEngine
 {
     public class MNConverterDriverTests
     {
-        // A unit behind a pseudo-terminal: answers each frame SA DA BC HD CM OP.. with DA SA 03 HD (CM+80) 12.
-        private const string UnitScript =
-            "import os,pty,tty\n" +
-            "m,s=pty.openpty()\n" +
-            "tty.setraw(s)\n" +
-            "print(os.ttyname(s),flush=True)\n" +
-            "b=b''\n" +
-            "while True:\n" +
-            " b+=os.read(m,256)\n" +
-            " while len(b)>=3 and len(b)>=3+b[2]:\n" +
-            "  f=b[:3+b[2]];b=b[3+b[2]:]\n" +
-            "  os.write(m,bytes([f[1],f[0],3,f[3],(f[4]+0x80)&255,0x12]))\n";
-
         private static IMnet CreateDriver(int portNo)
         {
             MnetTypeParam param = new MNConverterParam { CommPortNo = portNo };
@@ -32,24 +18,19 @@ namespace MaintenanceTool.Tests.CommunicationEngine
         [Fact]
         public void PollIsAnsweredByTheUnitOnTheChosenPort()
         {
-            string script = Path.GetTempFileName();
-            File.WriteAllText(script, UnitScript);
-            var unit = Process.Start(new ProcessStartInfo("python3", script) { RedirectStandardOutput = true, UseShellExecute = false });
-            try
+            using (StandIn system = new StandIn("MnetSystem", "--units 51,1,2"))
             {
-                Environment.SetEnvironmentVariable("MNET_COM7", unit.StandardOutput.ReadLine());
+                Environment.SetEnvironmentVariable("MNET_COM7", system.Address);
                 IMnet mnet = CreateDriver(7);
                 mnet.Connect();
                 Assert.True(mnet.IsConnect());
 
-                Assert.Equal("01A312", mnet.Poll(51, "0123", mnet.CreateRequestID()));
+                Assert.Equal("01A3AB", mnet.Poll(51, "0123AB", mnet.CreateRequestID()));
+                Assert.Equal((int)AckState.Ack_Rcv, mnet.Transmit(1, "0123", null, false));
+                mnet.SetTimeoutTime(52, 300);
+                Assert.Equal("", mnet.Poll(52, "0123", mnet.CreateRequestID()));
 
                 mnet.Disconnect();
-            }
-            finally
-            {
-                unit.Kill();
-                File.Delete(script);
             }
         }
 

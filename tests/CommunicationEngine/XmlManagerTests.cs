@@ -1,13 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
-using System.Xml.Linq;
 using Selvaro.Framework;
 using Selvaro.Framework.CommunicationEngine;
 using Selvaro.Framework.CommunicationEngine.G50Xml;
@@ -18,44 +15,11 @@ using Xunit;
 namespace MaintenanceTool.Tests.CommunicationEngine
 {
     /// <summary>
-    /// G50 XML over HTTP against a loopback HttpListener on a port chosen at run time.
+    /// G50 XML over HTTP against the G50Controller stand-in (stubs/G50Controller) on a port it picks.
     /// </summary>
-    public class XmlManagerTests : IDisposable
+    public class XmlManagerTests
     {
-        private readonly int port;
-        private readonly HttpListener listener = new HttpListener();
-
-        public XmlManagerTests()
-        {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
-        }
-
-        public void Dispose()
-        {
-            listener.Close();
-        }
-
-        /// <summary>Answers one request with the status and the body the handler builds from the request body.</summary>
-        private Task<string> AnswerOnce(HttpStatusCode status, Func<XDocument, string> reply)
-        {
-            listener.Start();
-            return Task.Run(() =>
-            {
-                HttpListenerContext context = listener.GetContext();
-                string request = new StreamReader(context.Request.InputStream, Encoding.UTF8).ReadToEnd();
-                byte[] body = Encoding.UTF8.GetBytes(reply(XDocument.Parse(request)));
-                context.Response.StatusCode = (int)status;
-                context.Response.OutputStream.Write(body, 0, body.Length);
-                context.Response.Close();
-                return request;
-            });
-        }
-
-        private XmlManager CreateManager()
+        private static XmlManager CreateManager(int port)
         {
             return new XmlManager(new G50FamilyParam { G50Connect = G50ConnectMode.LAN, G50IPAddress = "127.0.0.1", PortNo = port }, CultureInfo.InvariantCulture);
         }
@@ -63,44 +27,44 @@ namespace MaintenanceTool.Tests.CommunicationEngine
         [Fact]
         public void DeviceInfoIsRequestedAndParsed()
         {
-            Task<string> server = AnswerOnce(HttpStatusCode.OK, request =>
+            using (StandIn g50 = new StandIn("G50Controller", "--unit 51 ModelName=UNIT-51"))
             {
-                XElement list = request.Root.Element("DatabaseManager").Element("DeviceInfo").Element("MnetDeviceInfoList");
-                return new XElement("Packet", new XElement("Command", request.Root.Element("Command").Value),
-                    new XElement("DatabaseManager", new XElement("DeviceInfo",
-                        new XElement("MnetDeviceInfoList", new XAttribute("Address", list.Attribute("Address").Value),
-                            new XElement("MnetDeviceInfoRecord", new XAttribute("Address", 51), new XAttribute("ModelName", "UNIT-51")))))).ToString();
-            });
+                G50DeviceInfoModel model = CreateManager(new Uri(g50.Address).Port).GetG50DeviceInfo(new List<int> { 51, 7 });
 
-            G50DeviceInfoModel model = CreateManager().GetG50DeviceInfo(new List<int> { 51 });
-
-            MnetDeviceInfoRecordModel record;
-            Assert.True(model.GetDeviceInfo(51, out record));
-            Assert.Equal("UNIT-51", record.ModelName);
-            Assert.Equal("BasicCommand", XDocument.Parse(server.Result).Root.Element("Command").Value);
+                MnetDeviceInfoRecordModel record;
+                Assert.True(model.GetDeviceInfo(51, out record));
+                Assert.Equal("UNIT-51", record.ModelName);
+                Assert.False(model.GetDeviceInfo(7, out record));
+            }
         }
 
         [Fact]
         public void HttpErrorResponseCompletesWithProtocolStatusAndCode()
         {
-            AnswerOnce(HttpStatusCode.Unauthorized, request => "");
-            IXmlCommManager manager = CommunicationEngineKernel.CreateCommunicationManager(XmlCommType.XmlHttpFactory, new HttpDataParam { HostIPAddress = "127.0.0.1", PortNo = port });
-            CommandSet set = new CommandSet("<a/>");
+            using (StandIn g50 = new StandIn("G50Controller", ""))
+            {
+                IXmlCommManager manager = CommunicationEngineKernel.CreateCommunicationManager(XmlCommType.XmlHttpFactory, new HttpDataParam { HostIPAddress = "127.0.0.1", PortNo = new Uri(g50.Address).Port });
+                CommandSet set = new CommandSet("<a");
 
-            manager.AsyncSendXmlString(set);
+                manager.AsyncSendXmlString(set);
 
-            Assert.True(set.Done.Wait(10000));
-            Assert.Equal(G50CommunicationException.G50CommunicationStatus.G50COMMUNICATIONSTATUS_PROTOCOL, set.Result.EventStatus);
-            Assert.Equal(HttpStatusCode.Unauthorized, set.Result.StatusCode);
-            Assert.Same(set, set.Result.CommandSet);
-            Assert.NotEqual(Thread.CurrentThread.ManagedThreadId, set.CallbackThread);
+                Assert.True(set.Done.Wait(10000));
+                Assert.Equal(G50CommunicationException.G50CommunicationStatus.G50COMMUNICATIONSTATUS_PROTOCOL, set.Result.EventStatus);
+                Assert.Equal(HttpStatusCode.BadRequest, set.Result.StatusCode);
+                Assert.Same(set, set.Result.CommandSet);
+                Assert.NotEqual(Thread.CurrentThread.ManagedThreadId, set.CallbackThread);
+            }
         }
 
         [Fact]
         public void UnreachableG50FailsAtOnceInsteadOfWaitingForTheTimeout()
         {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
             DateTime start = DateTime.Now;
-            AggregateException error = Assert.Throws<AggregateException>(() => CreateManager().GetG50DeviceInfo(new List<int> { 1 }));
+            AggregateException error = Assert.Throws<AggregateException>(() => CreateManager(port).GetG50DeviceInfo(new List<int> { 1 }));
             Assert.IsType<TimeoutException>(error.InnerException);
             Assert.True(DateTime.Now - start < TimeSpan.FromSeconds(30));
         }

@@ -128,7 +128,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms
 			}
 			// Must run before the MainteToolNetLibrary constructor, which reads
 			// FunctionBehavior.Options.
-			FunctionBehavior = factory.Create();
+			FunctionBehavior = factory.dfk();
 
 			MtNetPackage = new MainteToolNetLibrary(strDate, unitAssyCode,
 				strMaintemngMtEditionPath, isUse, FunctionBehavior.Options.IsDevelop, FunctionBehavior.Options.IsUS, false,

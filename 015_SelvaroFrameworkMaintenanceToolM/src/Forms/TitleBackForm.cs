@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Threading;
 using System.Windows.Forms;
 
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties;
@@ -41,18 +42,15 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms
         }
 
         /// <summary>
-        /// タイトル画面を親にメッセージを表示する（他スレッドからの呼び出しはタイトル画面のスレッドで表示）
+        /// タイトル画面を親に、タイトル画面のスレッドでメッセージを表示する
         /// </summary>
         /// <param name="code">メッセージコード</param>
         /// <param name="args">メッセージの引数</param>
         internal void ShowMessage(MessageForm.MessageCode code, params object[] args)
         {
-            if (this.InvokeRequired)
-            {
-                this.Invoke(new Action(() => MessageForm.Show(this, code, args)));
-                return;
-            }
-            MessageForm.Show(this, code, args);
+            // タイトル画面のスレッドがウィンドウを作るまで待つ（最大10秒、MainProcess.WaitTitleBackVisible と同じ）
+            SpinWait.SpinUntil(() => this.IsHandleCreated, 10000);
+            this.Invoke(new Action(() => MessageForm.Show(this, code, args)));
         }
     }
 }

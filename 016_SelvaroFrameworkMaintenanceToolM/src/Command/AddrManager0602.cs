@@ -265,7 +265,11 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
         PowerHistoryMon,
         PulseUnitHistoryMon,
         PairingStatusMon,
-        PairingSettingMon
+        PairingSettingMon,
+        ErrorHistoryMonAllSystem,
+        SetICFunctionMonitorRes,
+        CoreNothingMode,
+        MeasureHistoryValue_Nothing
     }
 
     /// <summary>

@@ -60,6 +60,29 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     internal static class MnetSendCommandDatas
     {
         public static readonly string AckOk = string.Empty;
+        public static readonly string SendOp1ValueSetICFunctionMonitorOp1ValueCommonFunction = string.Empty;
+        public static readonly string SendOp1ValueSetICFunctionMonitorOp1ValueHighModeMountBitPattern = string.Empty;
+        public static readonly string SendOp1ValueSetICFunctionMonitorOp1ValueLowModeMountBitPattern = string.Empty;
+    }
+
+    /// <summary>応答の値と表示文言</summary>
+    internal static class MessageDisplay
+    {
+        /// <summary>VBのVal関数で16進として読ませる書式</summary>
+        public static readonly string ValHex = "&H{0}";
+        public static readonly string Ok_ReceiveData = string.Empty;
+        public static readonly string Ng_ReceiveData = string.Empty;
+        public static readonly string Res_True = string.Empty;
+        public static readonly string VersionInfo_None = string.Empty;
+        public static readonly string VersionInfo_Work = string.Empty;
+        public static readonly string VersionInfo_Interim = string.Empty;
+        public static readonly string VersionInfo_TestVersion = string.Empty;
+        public static readonly string Version_None = string.Empty;
+        public static readonly string Version_Normal = string.Empty;
+        public static readonly string Version_Interim = string.Empty;
+        public static readonly string Version_GeneralRelease = string.Empty;
+        public static readonly string Version_WorkIntroduction = string.Empty;
+        public static readonly string Version_TestVersion = string.Empty;
     }
 
     /// <summary>表示文言</summary>

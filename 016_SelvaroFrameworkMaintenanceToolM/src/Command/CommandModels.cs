@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Text;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command;
 
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
@@ -73,7 +75,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     public class OldVdInputOutputModel
     {
         /// <summary>接点状態</summary>
-        public enum ContactState { None, Stop, Run }
+        public enum ContactState { None, Stop, Run, OFF, ON, Normal, Abnormal }
     }
 
     /// <summary>旧DCの現地調整</summary>
@@ -81,6 +83,12 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     {
         /// <summary>運転状態</summary>
         public enum RunStateKind { None, Stop, Run }
+        /// <summary>制御応答</summary>
+        public enum ReturnKind { None, Complete, CanNot }
+        /// <summary>空調運転状態</summary>
+        public enum RunOperationKind { None, Stop, Run, SetBackRun, TrialRun }
+        /// <summary>汎用入力</summary>
+        public enum OptionKind { None, OFF, ON }
     }
 
     /// <summary>
@@ -104,6 +112,65 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         {
             return dispType == ValueDisplayTypeModel.TempDisplayType.Fahrenheit ? celsius * 9.0 / 5.0 + 32.0 : celsius;
         }
+
+        /// <summary>
+        /// 摂氏の幅(差分)を表示単位の幅にします(華氏表示なら9/5倍)。
+        /// </summary>
+        public static double ConvertOffsetCelToFahUseDispType(ValueDisplayTypeModel.TempDisplayType dispType, double celsiusOffset)
+        {
+            return dispType == ValueDisplayTypeModel.TempDisplayType.Fahrenheit ? celsiusOffset * 9.0 / 5.0 : celsiusOffset;
+        }
+
+        /// <summary>
+        /// 表示単位の幅(差分)を摂氏の幅にします(華氏表示なら5/9倍)。
+        /// </summary>
+        public static double ConvertOffsetFahToCelUseDispType(ValueDisplayTypeModel.TempDisplayType dispType, double offset)
+        {
+            return dispType == ValueDisplayTypeModel.TempDisplayType.Fahrenheit ? offset * 5.0 / 9.0 : offset;
+        }
+
+        /// <summary>
+        /// 符号付き値を16進digits桁(2の補数)にします。ParseSignedStrで読み戻せる形です。
+        /// </summary>
+        public static string ConvertSingedBcdStr(int value, int digits)
+        {
+            long range = 1L << (4 * digits);
+            long code = value < 0 ? value + range : value;
+            return code.ToString("X" + digits);
+        }
+
+        /// <summary>
+        /// 計測区分を単位コード(16進2桁)にします。
+        /// </summary>
+        public static string MeasCategotyToUnitCodeStr(EnvMcMeasurementCategory category)
+        {
+            return ((int)category).ToString("X2");
+        }
+
+        /// <summary>
+        /// 単位コード(16進2桁)を計測区分にします。知らないコードはNoneです。
+        /// </summary>
+        public static EnvMcMeasurementCategory ParseCommonUnitCode(string code)
+        {
+            int value = int.TryParse(code, System.Globalization.NumberStyles.AllowHexSpecifier, null, out int parsed) ? parsed : 0;
+            return Enum.IsDefined(typeof(EnvMcMeasurementCategory), value) ? (EnvMcMeasurementCategory)value : EnvMcMeasurementCategory.None;
+        }
+
+        /// <summary>
+        /// 計測区分の単位の文字列(温度は表示単位の摂氏/華氏、湿度は%)を返します。
+        /// </summary>
+        public static string getMeasurementCategoryUnitStr(ValueDisplayTypeModel.TempDisplayType dispType, EnvMcMeasurementCategory category)
+        {
+            switch (category)
+            {
+                case EnvMcMeasurementCategory.Temperature:
+                    return dispType == ValueDisplayTypeModel.TempDisplayType.Fahrenheit ? Properties.Resources.FahrenheitUnit : Properties.Resources.CelsiusUnit;
+                case EnvMcMeasurementCategory.Humidity:
+                    return Properties.Resources.HumidityUnit;
+                default:
+                    return string.Empty;
+            }
+        }
     }
 }
 
@@ -117,6 +184,33 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
         private static double ParseSignedValue(string hex)
         {
             return EnvMcUtility.ParseSignedStr(hex);
+        }
+
+        /// <summary>
+        /// OPのfirstOpNoからlastOpNoまでを連結した16進を読みます。符号付きなら桁数分の2の補数です。
+        /// </summary>
+        private static double GetRangeValue(MnetCommand cmd, int firstOpNo, int lastOpNo, bool isSigned)
+        {
+            StringBuilder hex = new StringBuilder();
+            for (int opNo = firstOpNo; opNo <= lastOpNo; opNo++)
+            {
+                hex.Append(cmd.OP[opNo]);
+            }
+            long.TryParse(hex.ToString(), System.Globalization.NumberStyles.AllowHexSpecifier, null, out long value);
+            long range = 1L << (4 * hex.Length);
+            return isSigned && value >= range / 2 ? value - range : value;
+        }
+
+        /// <summary>
+        /// indexから4バイトの上位ワードと下位ワードを入れ替えます(LSW MSW入れ替え)。
+        /// </summary>
+        private static void SwapWord(int index, List<string> opData)
+        {
+            List<string> lowWord = opData.GetRange(index, 2);
+            opData[index] = opData[index + 2];
+            opData[index + 1] = opData[index + 3];
+            opData[index + 2] = lowWord[0];
+            opData[index + 3] = lowWord[1];
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Text;
 using Selvaro.Framework.CommunicationEngine.Mnet;
+using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.OptionalConfiguration.OcForcedOperation;
 
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
 {

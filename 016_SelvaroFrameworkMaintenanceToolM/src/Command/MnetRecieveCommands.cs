@@ -546,5 +546,13 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
         public static readonly string PairingStatusMon = AddrManager0602.getInstance().GetRecvCmd(Address.PairingStatusMon);
         /// <summary>ペアリング設定要求応答</summary>
         public static readonly string PairingSettingMon = AddrManager0602.getInstance().GetRecvCmd(Address.PairingSettingMon);
+        /// <summary>全系統の異常履歴監視要求応答</summary>
+        public static readonly string ErrorHistoryMonAllSystem = AddrManager0602.getInstance().GetRecvCmd(Address.ErrorHistoryMonAllSystem);
+        /// <summary>室内ユニット機能_設定監視応答</summary>
+        public static readonly string SetICFunctionMonitorRes = AddrManager0602.getInstance().GetRecvCmd(Address.SetICFunctionMonitorRes);
+        /// <summary>積算計測制御 時間帯なし</summary>
+        public static readonly string CoreNothingMode = AddrManager0602.getInstance().GetRecvCmd(Address.CoreNothingMode);
+        /// <summary>測定履歴 値なし</summary>
+        public static readonly string MeasureHistoryValue_Nothing = AddrManager0602.getInstance().GetRecvCmd(Address.MeasureHistoryValue_Nothing);
     }
 }

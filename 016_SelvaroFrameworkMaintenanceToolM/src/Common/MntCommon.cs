@@ -14,6 +14,11 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Common
     public class MntCommon
     {
         /// <summary>
+        /// 小数1桁の書式
+        /// </summary>
+        public const string DecimalOneDigitFormatStr = "0.0";
+
+        /// <summary>
         /// 実行ファイルのパス
         /// </summary>
         public static string ApplicationPath { get; private set; }

@@ -125,7 +125,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Log
         }
         #endregion
 
-        public RealtimeTextConvert(string outputDirPath, Mnet mtNetPack, int edition, string requestID, bool isBrinobexDev)
+        public RealtimeTextConvert(string outputDirPath, MainteToolNetLibrary mtNetPack, int edition, string requestID, bool isBrinobexDev)
             :base(mtNetPack,edition,requestID,isBrinobexDev,false)
         {
             m_outputDirPath = outputDirPath;

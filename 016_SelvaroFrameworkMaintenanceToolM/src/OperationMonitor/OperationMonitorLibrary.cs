@@ -2721,7 +2721,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor
             if ((flags & eOutFileFlags.TextComvert) != 0)
             {
                 // テキストコンバート出力
-                var converter = new TextConvert(tempLib, IFunctionDriveMonitor.GetOperationalMode(), requestID, IFunctionDriveMonitor.CanEstimateSpurtTemperature(), false);
+                var converter = new TextConvert(tempLib, FunctionManager.Behavior.IFunctionDriveMonitor.GetOperationalMode(), requestID, FunctionManager.Behavior.IFunctionDriveMonitor.CanEstimateSpurtTemperature(), false);
                 converter.ProgressChanged += new TextConvert.Progress(_ => { });
                 var sm = new SettingManager();
                 converter.StabilizationWaitTime = sm.GetDewTempCheckWaitTime();
@@ -2729,7 +2729,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor
                 {
                     converter.IsForceDevelop = true;
                 }
-                var addresses = converter.GetUnitModels(IFunctionOfflineMain.GetTextConvertMode()).Select(_ => _.Address);
+                var addresses = converter.GetUnitModels(FunctionManager.Behavior.IFunctionOfflineMain.GetTextConvertMode()).Select(_ => _.Address);
                 int retsu;
                 var textPath = Path.Combine(outputDirPath, string.Format(CommunicationEngine.Mnet.yu.gar(), filename));
                 converter.Run(addresses.ToArray(), Enumerable.Repeat(0, addresses.Count()).ToArray(), startDateTime, endDateTime, 1, textPath, out retsu);
@@ -2740,7 +2740,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor
             if ((flags & eOutFileFlags.MainteData) != 0)
             {
                 // メンテ用テキスト出力
-                var converter = new TextConvert(tempLib, IFunctionDriveMonitor.GetOperationalMode() ,requestID, IFunctionDriveMonitor.CanEstimateSpurtTemperature(), false);
+                var converter = new TextConvert(tempLib, FunctionManager.Behavior.IFunctionDriveMonitor.GetOperationalMode() ,requestID, FunctionManager.Behavior.IFunctionDriveMonitor.CanEstimateSpurtTemperature(), false);
                 converter.ProgressChanged += new TextConvert.Progress(value =>
                 {
                     // Only the maintenance output forwards progress, and it goes to the static
@@ -2756,7 +2756,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor
                 {
                     converter.IsForceDevelop = true;
                 }
-                var addressList = converter.GetUnitModels(IFunctionOfflineMain.GetTextConvertMode()).Select(_ => _.Address);
+                var addressList = converter.GetUnitModels(FunctionManager.Behavior.IFunctionOfflineMain.GetTextConvertMode()).Select(_ => _.Address);
                 int retsu;
                 var textPath = Path.Combine(outputDirPath, string.Format(CommunicationEngine.Mnet.yu.gat(), filename));
                 converter.RunJson(addressList.ToArray(), Enumerable.Repeat(1, addressList.Count()).ToArray(), startDateTime, endDateTime, 1, textPath, out retsu);
@@ -2791,14 +2791,14 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor
             Directory.CreateDirectory(outputDirPath);
 
             // テキストシートデータ作成
-            var converter = new TextConvert(tempLib, IFunctionDriveMonitor.GetOperationalMode(), requestID, IFunctionDriveMonitor.CanEstimateSpurtTemperature(), false);
+            var converter = new TextConvert(tempLib, FunctionManager.Behavior.IFunctionDriveMonitor.GetOperationalMode(), requestID, FunctionManager.Behavior.IFunctionDriveMonitor.CanEstimateSpurtTemperature(), false);
 
             var sm = new SettingManager();
             converter.StabilizationWaitTime = sm.GetDewTempCheckWaitTime();
             converter.ProgressChanged += new TextConvert.Progress(_ =>
                 {
                 } );
-            var addresses = converter.GetUnitModels(IFunctionOfflineMain.GetTextConvertMode()).Select(_ => _.Address).ToList();
+            var addresses = converter.GetUnitModels(FunctionManager.Behavior.IFunctionOfflineMain.GetTextConvertMode()).Select(_ => _.Address).ToList();
             // セレクションと照合してから
             addresses = addresses.Intersect(targetAddressList).ToList();
             int retsu;
@@ -2831,7 +2831,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor
 			tempLib.CreateMonitorDataFileLoader();
 
 			// 監視情報の読込
-			var monitorDoc = new OperationMonitorLibrary(tempLib, IFunctionDriveMonitor.GetOperationalMode(), requestID);
+			var monitorDoc = new OperationMonitorLibrary(tempLib, FunctionManager.Behavior.IFunctionDriveMonitor.GetOperationalMode(), requestID);
 			// The OperationMonitorLibrary built here is discarded. It is called for its side
 			// effect: SetMonitorInfoFromDB registers the recorded units in tempLib's
 			// UnitInfoManager, and the converters rely on that.
@@ -3143,7 +3143,8 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor
             DomesticNormal = 0,
             DomesticSimple = 1,
             ForeignNormal = 2,
-            ForeignSimple
+            ForeignSimple,
+            Fixed
         }
 
 		public enum CreateMonitorTableResult : int

@@ -10,39 +10,6 @@ using Selvaro.Framework.CommunicationEngine.Mnet;
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor
 {
     /// <summary>
-    /// 右上付近に表示する Refrigerant Circuit Diagram のモデル
-    /// </summary>
-    public class RcDispModel
-    {
-        public string Title
-        {
-            get;
-            set;
-        }
-
-        public string ContentFilePath
-        {
-            get;
-            set;
-        }
-
-        public List<RcDispUnitInfoModel> UnitInfo
-        {
-            get
-            {
-                // Created on first read, so UnitInfo is never null and callers fill it in place.
-                if (this.m_values == null)
-                {
-                    this.m_values = new List<RcDispUnitInfoModel>();
-                }
-                return this.m_values;
-            }
-        }
-
-        private List<RcDispUnitInfoModel> m_values;
-    }
-    
-    /// <summary>
     /// Refrigerant Circuit Diagram（テンプレートファイル：rc_xml配下）のモデル
     /// </summary>
     public class RcDiagramLibrary
@@ -75,7 +42,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor
         {
             this.m_mtLib = mtLib;
 
-            var operationMode = IFunctionDriveMonitor.GetOperationalMode();
+            var operationMode = FunctionManager.Behavior.IFunctionDriveMonitor.GetOperationalMode();
 
             this._monitorLib = new OperationMonitorLibrary(this.m_mtLib, operationMode, "");
 

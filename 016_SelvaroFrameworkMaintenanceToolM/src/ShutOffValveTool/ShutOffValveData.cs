@@ -325,7 +325,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.ShutOffValveTool
                     this._serialNo = (string)CommunicationEngine.Mnet.yu.frg();
                 }
                 // 号機情報未設定か
-                else if (lib.UnitAttributeInfo[icAdr].WriteSts_SerialNumber == UnitInformationManagement.WritingSts.None)
+                else if (lib.UnitAttributeInfo[icAdr].WriteSts_SerialNumber == UnitIdFunc_WriteSts.No)
                 {
                     this._serialNo = Resources.ShutOffValveTool_Invalid;
                 }
@@ -434,7 +434,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.ShutOffValveTool
                     this._serialNo = (string)CommunicationEngine.Mnet.yu.frg();
                 }
                 // 号機情報未設定か
-                else if (lib.UnitAttributeInfo[icAdr].WriteSts_SerialNumber == UnitInformationManagement.WritingSts.None)
+                else if (lib.UnitAttributeInfo[icAdr].WriteSts_SerialNumber == UnitIdFunc_WriteSts.No)
                 {
                     this._serialNo = Resources.ShutOffValveTool_Invalid;
                 }
@@ -751,7 +751,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.ShutOffValveTool
                         continue;
                     }
                     // SV弁レベル機能
-                    if (sv.MonitorLevExist(svKeyPair.Key) != CommandAnalyzerResultList.Success)
+                    if (sv.MonitorLevExist(svKeyPair.Key) != MnetCommandAnalyzerResult.OK)
                     {
                         result = false;
                         continue;
@@ -2472,7 +2472,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.ShutOffValveTool
         /// <returns>true:成功　false:失敗</returns>
         private bool startMonitorSvLev(int adr, UnitExtendedSVDataSV sv, ShutOffValveKitInfo info)
         {
-            CommandAnalyzerResultList res;
+            MnetCommandAnalyzerResult res;
             if (sv.IsBcBs)
             {
                 res = sv.MonitorLevExistForBcBs(sv.BcAddress, sv.BcBsNo);
@@ -2481,7 +2481,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.ShutOffValveTool
             {
                 res = sv.MonitorLevExist(adr);
             }
-            if (res != CommandAnalyzerResultList.Success)
+            if (res != MnetCommandAnalyzerResult.OK)
             {
                 return false;
             }
@@ -2509,7 +2509,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.ShutOffValveTool
             }
 
             // SV弁Lev制御状態機能(上3桁)
-            if (sv.MonitorLevState(adr) != CommandAnalyzerResultList.Success)
+            if (sv.MonitorLevState(adr) != MnetCommandAnalyzerResult.OK)
             {
                 return false;
             }
@@ -2663,12 +2663,12 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.ShutOffValveTool
             info.RefrigerantTempLiquid = DISABLED_DISP_STRING;
 
             // ガス側
-            if (ic.RefrigerantTempMonitor(adr, eParts.IcHexGas) != CommandAnalyzerResultList.Success)
+            if (ic.RefrigerantTempMonitor(adr, eParts.IcHexGas) != MnetCommandAnalyzerResult.OK)
             {
                 return false;
             }
             // 液側
-            if (ic.RefrigerantTempMonitor(adr, eParts.IcHexLiq) != CommandAnalyzerResultList.Success)
+            if (ic.RefrigerantTempMonitor(adr, eParts.IcHexLiq) != MnetCommandAnalyzerResult.OK)
             {
                 return false;
             }

@@ -2,6 +2,7 @@ using Selvaro.Framework.MaintenanceTool.MtNetLibrary.LinearInterpolation;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.TestRunSupport.TestRunGraphData;
 
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.TestRunSupport
 {

@@ -6,6 +6,7 @@ using System.Timers;
 using Selvaro.Framework.CommunicationEngine.Mnet;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary.CommandSender;
 
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Diagnostics.Common
 {

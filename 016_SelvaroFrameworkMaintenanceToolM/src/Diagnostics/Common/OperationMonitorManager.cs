@@ -94,7 +94,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Diagnostics.Common
 
             m_mtLib = mtLib;
 
-            int opeMode = IFunctionDriveMonitor.GetOperationalMode();
+            int opeMode = FunctionManager.Behavior.IFunctionDriveMonitor.GetOperationalMode();
             // Without isInitMonLib, m_opeMonLib stays null until monitorStart runs. Methods that
             // dereference it fail before then.
             if (isInitMonLib)
@@ -183,7 +183,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Diagnostics.Common
             Dictionary<int, MonitorDispTbl[]> dispModels = GetDispModel();
 
             UnitAttribute soleRack = lib.UnitAttributeInfo.FirstOrDefault(
-                a => dispModels.ContainsKey(a.Address) && a.AttributeCode == AttributeCodes.RC);
+                a => dispModels.ContainsKey(a.Address) && a.AttributeCode == (int)AttributeCodes.RC);
 
             if (soleRack == null)
             {
@@ -329,7 +329,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Diagnostics.Common
         protected bool monitorStart(IEnumerable<UnitAttribute> units)
         {
             //UIに表示しているライブラリではなく、モニタ専用ライブラリを使用する。
-            m_opeMonLib = new OperationMonitorLibrary(m_mtLib, IFunctionDriveMonitor.GetOperationalMode(), null);
+            m_opeMonLib = new OperationMonitorLibrary(m_mtLib, FunctionManager.Behavior.IFunctionDriveMonitor.GetOperationalMode(), null);
 
             string tmp = "";
 

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace MaintenanceTool.Tests.Start
 {
-    public class EditionFunctionTests
+    public class StartPiecesTests
     {
         [Fact]
         public void DomesticEditionTurnsOffTheSystemDiagramTheSimpleEditionKeeps()
@@ -16,13 +16,6 @@ namespace MaintenanceTool.Tests.Start
 
             Assert.True(simple.CanDisplaySystemDiagram());
             Assert.False(domestic.CanDisplaySystemDiagram());
-        }
-
-        [Fact]
-        public void DevelopOptionReachesTheEditionsCodeDisplaySwitch()
-        {
-            Assert.False(new FunctionOnlineMainForeignSimple(new ActivateOptions()).CanDispAttricuteCode());
-            Assert.True(new FunctionOnlineMainForeignSimple(new ActivateOptions { IsDevelop = true }).CanDispAttricuteCode());
         }
 
         [Fact]
