@@ -50,6 +50,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             , Cancel = 1     //キャンセル終了(戻れない)
             , SelectMode = 2 //モード選択に戻る
             , AutoConnect = 3 //次の接続候補で再試行
+            , MainMenu = 4   //メイン画面の終了ダイアログで選択(MainForm)
         }
 
         /// <summary>
@@ -173,6 +174,65 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         /// 保全ツール実行判定
         /// </summary>
         private static bool isMainteTool { get { return (supportToolInfo == null); } }
+
+        /// <summary>
+        /// オフライン起動(モード選択画面を表示せずオフラインで起動する)
+        /// </summary>
+        internal static bool IsOfflineStartup { get; set; }
+
+        /// <summary>
+        /// 表示項目デフォルト値設定の確認済み(設定画面を再表示しない)
+        /// </summary>
+        internal static bool FloorCheckCompleted { get; set; }
+
+        /// <summary>
+        /// 操作ログに出力する
+        /// </summary>
+        internal static void AddToOperationLog(string a)
+        {
+            logOutput.OutputLog(a);
+        }
+
+        /// <summary>
+        /// 選択画面の表示時にカーソルをデフォルトに戻す
+        /// </summary>
+        internal static void InitWindow()
+        {
+            Application.UseWaitCursor = false;
+        }
+
+        /// <summary>
+        /// ワーカースレッドへ渡す表示カルチャを現在の画面スレッドのものに取り直す
+        /// </summary>
+        internal static void ReInitDispMode()
+        {
+            mtNetLibrary.MainThreadCulture = System.Threading.Thread.CurrentThread.CurrentUICulture;
+        }
+
+        /// <summary>
+        /// メイン画面の表示完了時にタイトル画面を閉じる
+        /// </summary>
+        internal static void OnMainWindowLoaded()
+        {
+            AbortThread();
+        }
+
+        /// <summary>
+        /// 画面をビットマップファイルに保存する
+        /// </summary>
+        /// <param name="a">保存する画面</param>
+        internal static void SaveScreen(Form a)
+        {
+            using (var bitmap = new System.Drawing.Bitmap(a.Width, a.Height))
+            using (var dialog = new SaveFileDialog { Filter = "Bitmap (*.bmp)|*.bmp", FileName = DateTime.Now.ToString("yyyyMMddHHmmss") + ".bmp" })
+            {
+                a.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, a.Width, a.Height));
+                if (dialog.ShowDialog(a) == DialogResult.OK)
+                {
+                    bitmap.Save(dialog.FileName, System.Drawing.Imaging.ImageFormat.Bmp);
+                }
+            }
+        }
 
         /// <summary>
         /// 実行時の処理

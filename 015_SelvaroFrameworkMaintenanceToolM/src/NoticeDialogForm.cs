@@ -1,5 +1,3 @@
-using Selvaro.Framework.MaintenanceTool.Common;
-using Selvaro.Framework.MaintenanceTool.Common.Resources;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using System;
 using System.Windows.Forms;

@@ -12,7 +12,8 @@ using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Common;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Common;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.UsbSerialConversionInformation;
+using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.UsbSerialConversionInformation;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Edition.FunctionManager.Behavior;
 using Selvaro.Framework.CommunicationEngine.Kernel.Mnet;
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 {
@@ -1016,7 +1017,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         {
             // Log出力開始
             MainProcess.logOutput.OutputLog(String.Format(@"{0} shown Log start", nameof(SelectMonitorModeForm)));
-            MainProcess.StartSavelySaveLoadService();
+            MainProcess.InitWindow();
 
             // なぜか非アクティブになっているので、アクティブにする
             this.TopMost = true;

@@ -1011,7 +1011,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             this.DriveEmptySpaceThreshold = GetDownloadFilesSize(this.FileInfoList) + RMIOperationDataDownloadLib.DRIVE_EMPTY_SPACE_MARGIN;
 
             // テンポラリディレクトリを作成
-            this.TemporaryDirectoryPath = Common.GetNewFileName(Path.GetRandomFileName());
+            this.TemporaryDirectoryPath = Common.MntFile.CreateTempDirectory(Path.GetRandomFileName());
 
             // テンポラリ用ディレクトリの格納先を設定する
             this._httpClient.LocalDirectory = this.TemporaryDirectoryPath;

@@ -38,6 +38,10 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 			{ AttributeCodes.WH, Entry((a, l) => new UnitAttributeWH(a, l), u => new IndividualMonitorUNKNOWN(u), u => new IUnitEnablesWH(u)) },
 			{ AttributeCodes.BU, Entry((a, l) => new UnitAttributeBU(a, l), u => new IndividualMonitorBU(u), u => new IUnitEnablesBU(u)) },
 			{ AttributeCodes.DIF, Entry((a, l) => new UnitAttributeDIF(a, l), u => new IndividualMonitorDIF(u), u => new IUnitEnablesDIF(u)) },
+			// OC, OS and RC have no individual monitor or capability class of their own in the tree.
+			{ AttributeCodes.OC, Entry((a, l) => new UnitAttributeOC(a, l), u => new IndividualMonitorUNKNOWN(u), u => new IUnitEnablesAllDisabled(u)) },
+			{ AttributeCodes.OS, Entry((a, l) => new UnitAttributeOS(a, l), u => new IndividualMonitorUNKNOWN(u), u => new IUnitEnablesAllDisabled(u)) },
+			{ AttributeCodes.RC, Entry((a, l) => new UnitAttributeRC(a, l), u => new IndividualMonitorUNKNOWN(u), u => new IUnitEnablesAllDisabled(u)) },
 		};
 
 		private static Tuple<UnitCreator, Func<UnitAttribute, IIndividualMonitor>, Func<UnitAttribute, IUnitEnables>> Entry(

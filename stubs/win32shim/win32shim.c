@@ -1,7 +1,8 @@
 /*
  * Stand-in for Win32 calls made through P/Invoke under Mono on Linux (mapped by dllmap in the exe's .config):
  * kernel32 LoadLibrary/GetProcAddress/FreeLibrary over dlopen/dlsym/dlclose, and the DPI queries of DpiSetting
- * (user32 MonitorFromWindow, SHCore GetDpiForMonitor, gdi32 GetDeviceCaps) answered as for one 96 dpi screen.
+ * (user32 MonitorFromWindow, SHCore GetDpiForMonitor, gdi32 GetDeviceCaps) answered as for one 96 dpi screen,
+ * and the user32 window calls of the screens (SendMessage, FindWindow), which find no Win32 window under Mono.
  */
 #include <dlfcn.h>
 #include <stdio.h>
@@ -39,4 +40,20 @@ int GetDpiForMonitor(void *monitor, int dpiType, unsigned int *dpiX, unsigned in
 
 int GetDeviceCaps(void *hdc, int index) {
 	return index == LOGPIXELSX || index == LOGPIXELSY ? 96 : 0;
+}
+
+/* Mono's windows are not Win32 windows: a message to one has nothing to act on (WM_SETREDRAW). */
+void *SendMessage(void *window, int msg, int wParam, int lParam) {
+	return 0;
+}
+void *SendMessageW(void *window, int msg, int wParam, int lParam) {
+	return 0;
+}
+
+/* No Win32 window exists to be found by caption. */
+void *FindWindow(const void *className, const void *windowName) {
+	return 0;
+}
+void *FindWindowW(const void *className, const void *windowName) {
+	return 0;
 }

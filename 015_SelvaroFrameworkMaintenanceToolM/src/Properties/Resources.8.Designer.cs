@@ -259,12 +259,6 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties {
             }
         }
 
-        internal static string CommonAssign_Unit_String {
-            get {
-                return ResourceManager.GetString("CommonAssign_Unit_String", resourceCulture);
-            }
-        }
-
         internal static string Common_AddressFormat {
             get {
                 return ResourceManager.GetString("Common_AddressFormat", resourceCulture);

@@ -10,12 +10,13 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     internal static class MtOps
     {
         public static readonly string ALLUNIT = string.Empty;
-        public static readonly string BAT80 = "80";
+        public const string BAT80 = "80";
         public static readonly string BAT81 = "81";
         public static readonly string COMMAND_ID_FORMAT = string.Empty;
         public static readonly string Exec = string.Empty;
         public static readonly string JC = string.Empty;
-        public static readonly string SUCCEED = string.Empty;
+        /// <summary>成功(コードは与えられていないため空。switchの分岐に使うので定数)</summary>
+        public const string SUCCEED = "";
         public static readonly string YOBI = string.Empty;
     }
 

@@ -223,6 +223,8 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     /// <summary>環境計測MCの設定</summary>
     public class EnvMcSettingModel
     {
+        /// <summary>チャンネル(1と2)ごとの設定</summary>
+        public Dictionary<int, ChSettingModel> ChSetting { get; } = new Dictionary<int, ChSettingModel>();
     }
 
     /// <summary>環境計測MCの計測値</summary>

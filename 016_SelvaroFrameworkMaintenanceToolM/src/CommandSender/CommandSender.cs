@@ -37,7 +37,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.CommandSender
         {
             state = eDriveState.Off;
             string res = this.Polling(MnetCommandsGenerator.OperationMonReq(address), address);
-            if (!res.StartsWith(MnetRecieveCommands.OperationMon)) return false;
+            if (!IsResponse(res, MnetRecieveCommands.OperationMon)) return false;
             int onOff, lcemode, driveStatus;
             MnetCommandsAnalyzer.OperationMonRes(res, out onOff, out lcemode, out driveStatus);
             state = (eDriveState)onOff;
@@ -49,7 +49,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.CommandSender
         {
             mode = eDriveMode.Auto;
             string res = this.Polling(MnetCommandsGenerator.ModeMonReq(address), address);
-            if (!res.StartsWith(MnetRecieveCommands.ModeMonRes)) return false;
+            if (!IsResponse(res, MnetRecieveCommands.ModeMonRes)) return false;
             int opeMode;
             MnetCommandsAnalyzer.ModeMonRes(res, out opeMode);
             mode = (eDriveMode)opeMode;
@@ -61,7 +61,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.CommandSender
         {
             temperature = 0;
             string res = this.Polling(MnetCommandsGenerator.TempObjMon(address), address);
-            if (!res.StartsWith(MnetRecieveCommands.TempObjMonRes)) return false;
+            if (!IsResponse(res, MnetRecieveCommands.TempObjMonRes)) return false;
             double differential;
             MnetCommandsAnalyzer.TempObjMonRes(res, out temperature, out differential);
             return true;
@@ -91,6 +91,12 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.CommandSender
         private string Polling(SessionInfo session, int address)
         {
             return this._mtNetPack.MonManager.Polling(session.RequestCommand, address) ?? "";
+        }
+
+        /// <summary>応答があり、期待する受信コマンドで始まるか</summary>
+        private static bool IsResponse(string res, string header)
+        {
+            return res.Length > 0 && res.StartsWith(header, StringComparison.Ordinal);
         }
 
         /// <summary>設定応答の5,6文字目が "FC" なら受理</summary>

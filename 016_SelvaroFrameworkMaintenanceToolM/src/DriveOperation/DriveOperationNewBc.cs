@@ -192,7 +192,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperation
             model = new SvmModel(address);
 
             // 応答異常は当関数の規約では失敗扱い
-            if (analyzerResult != MnetCommandAnalyzerResult.Ok)
+            if (analyzerResult != MnetCommandAnalyzerResult.OK)
             {
                 return false;
             }

@@ -1873,7 +1873,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor
             // model-specific titles below.
             if (OperationMonitorLibrary.IsMultiLineIcDspTbl(unitAtr, dspTbl))
             {
-                return string.Format(CommunicationEngine.Mnet.yu.gaw(), unitAtr.AttributeName, unitAtr.getAdrString(), unitAtr.Address);
+                return string.Format(CommunicationEngine.Mnet.yu.gaw(), unitAtr.AttributeName, CommunicationWord.getAdrString(), unitAtr.Address);
             }
 
             if (unitAtr.IsHVRFIC())

@@ -1,5 +1,5 @@
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Properties {
-    // Resource entries the command analyzers read, in the form of Resources.Designer.cs. The .resx
+    // Resource entries the command analyzers and ChSettingModel read, in the form of Resources.Designer.cs. The .resx
     // holding their texts is not in the tree.
     internal partial class Resources {
         internal static string AbnormalCode_Occurrence {
@@ -35,6 +35,12 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Properties {
         internal static string COSTime_Test {
             get {
                 return ResourceManager.GetString("COSTime_Test", resourceCulture);
+            }
+        }
+
+        internal static string CommonAssign_Unit_String {
+            get {
+                return ResourceManager.GetString("CommonAssign_Unit_String", resourceCulture);
             }
         }
 

@@ -82,7 +82,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.ShutOffValv
             this.mTargetAddress = 0;
             // This instance is passed to every child form, so data read or written there is shared
             // with this screen.
-            this.mShutOffValveData = new ShutOffValveData(MainProcess.DispMode);
+            this.mShutOffValveData = new ShutOffValveData(MainProcess.mtNetLibrary);
             this.mIsEchoBack = false;
             this.mIsTargetDevice = false;
             this.mIsErrorResponse = false;
@@ -169,8 +169,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.ShutOffValv
         {
             // The worker thread takes the main thread's culture, so resources and formats used
             // during the read match the display.
-            Thread.CurrentThread.CurrentCulture = MainProcess.DispMode.MainThreadCulture;
-            Thread.CurrentThread.CurrentUICulture = MainProcess.DispMode.MainThreadCulture;
+            Thread.CurrentThread.CurrentCulture = MainProcess.mtNetLibrary.MainThreadCulture;
+            Thread.CurrentThread.CurrentUICulture = MainProcess.mtNetLibrary.MainThreadCulture;
 
             // Set on the worker thread and read by UpdateSvInfo only after the dialog has
             // returned. A skipped read, when no address is selected, also counts as a
@@ -235,7 +235,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.ShutOffValv
             this.btnReport.Enabled = this.mShutOffValveData.SensorInfoList.Any() && !this.mIsErrorResponse && !this.mIsComError;
             // Pairing is enabled only if a unit with attribute code 172 is connected under one of
             // the IC entries.
-            this.btnPairing.Enabled = this.mShutOffValveData.ICInfoList.SelectMany(b => MainProcess.DispMode.UnitAttributeInfo[b.AddressInt].ConnectInfo.UnitList).Where(a => a.AttributeCode == 172).Any()  && !this.mIsErrorResponse && !this.mIsComError;
+            this.btnPairing.Enabled = this.mShutOffValveData.ICInfoList.SelectMany(b => MainProcess.mtNetLibrary.UnitAttributeInfo[b.AddressInt].ConnectInfo.UnitList).Where(a => a.AttributeCode == 172).Any()  && !this.mIsErrorResponse && !this.mIsComError;
             // Errors take priority over the not-target message. When both errors are present,
             // their texts are separated by a blank line.
             if (this.mIsErrorResponse || this.mIsComError)

@@ -71,6 +71,11 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         {
             get { return dataAcquisition; }
         }
+
+        /// <summary>
+        /// 計測区分
+        /// </summary>
+        public EnvMcMeasurementCategory Category { get; set; }
  
         #endregion
 
@@ -120,9 +125,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             // tempDispType is 0 and "F" for any other value. MeasurementType "T" with tempDispType
             // 1 gives the prefix followed by "TF". An unknown key makes ResourceManager return
             // null.
-            return Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties.Resources.ResourceManager.GetString(
+            return Properties.Resources.ResourceManager.GetString(
                            String.Format("{0}{1}{2}",
-                               Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties.Resources.CommonAssign_Unit_String,
+                               Properties.Resources.CommonAssign_Unit_String,
                                this.measurementRange.MeasurementType,
                                tempDispType == 0 ? "C" : "F"));
         }
@@ -211,6 +216,36 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             /// 最大値
             /// </summary>
             public double MaxValue;
+
+            /// <summary>
+            /// 上限設定フラグ
+            /// </summary>
+            public bool IsUpperLimitConfigured;
+
+            /// <summary>
+            /// 下限設定フラグ
+            /// </summary>
+            public bool IsLowerLimitConfigured;
+
+            /// <summary>
+            /// オフセット設定フラグ
+            /// </summary>
+            public bool IsOffsetConfigured;
+
+            /// <summary>
+            /// 上限
+            /// </summary>
+            public double UpperLimit;
+
+            /// <summary>
+            /// 下限
+            /// </summary>
+            public double LowerLimit;
+
+            /// <summary>
+            /// オフセット
+            /// </summary>
+            public double Offset;
 
             /// <summary>
             /// コンストラクタ

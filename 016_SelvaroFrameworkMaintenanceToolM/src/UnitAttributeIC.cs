@@ -1,0 +1,37 @@
+namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
+{
+    /// <summary>
+    /// 機種属性クラス（室内機）
+    /// </summary>
+    /// <remarks>Not created by UnitAttributeFactory yet: the indoor individual monitor of this version is not in the tree.</remarks>
+    public class UnitAttributeIC : UnitAttribute
+    {
+        /// <summary>属性名（表示文字：ツリーにないので空）</summary>
+        public override string AttributeName => "";
+
+        /// <summary>分岐番号（未取得は NullCode）</summary>
+        public int BranchNo { get; private set; } = MnetConst.NullCode;
+
+        public void SetBranchNo(int branchNo)
+        {
+            BranchNo = branchNo;
+        }
+
+        public UnitAttributeIC(int adr, MainteToolNetLibrary mtNetPackage)
+        {
+            _address = adr;
+            _attributeCode = MnetConst.NullCode;
+            _kisyuCode = MnetConst.NullCode;
+            _typeCode = MnetConst.NullCode;
+            _factoryPlaceCode = MnetConst.NullCode;
+            _connectInfo = new ConnectInfo();
+            _monitorCommGeneration = 0;
+            _mSpec = MnetConst.NullCode;
+            _softwareVersion = MnetConst.NullString;
+            _subSoftwareVersion = MnetConst.NullString;
+            _unitType = MnetConst.NullString;
+            _unitTypeName = "";
+            _mtNetPackage = mtNetPackage;
+        }
+    }
+}
