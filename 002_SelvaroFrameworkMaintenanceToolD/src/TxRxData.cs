@@ -17,7 +17,7 @@ namespace Selvaro.Framework.MaintenanceTool.Database
     /// keeps the request's own copy of the frame and master rows of each unit address, the output
     /// files and the operation log.
     /// </summary>
-    public class TxRxData
+    public partial class TxRxData
     {
         private const string FILE_PREFIX = "TxRx_";
 

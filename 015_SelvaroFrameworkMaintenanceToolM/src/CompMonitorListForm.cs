@@ -148,9 +148,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
 
             this.MonitorList = new List<AbstractCompMonitorModel>(0);
-            // The list is passed by ref, so the library may fill it or replace it. It starts empty
-            // rather than null.
-            this.CompMonLibrary.GetListFromDatabase(ref this.MonitorList);
+            // The library returns the list through the out argument.
+            this.CompMonLibrary.GetListFromDatabase(out this.MonitorList);
             // Rows are filled here, before the dialog is shown.
             this.SetTableInfo(this.MonitorList);
         }
@@ -252,7 +251,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             MessageForm.Show(MessageForm.MessageCode.I02701, requestNumber);
 
             // テーブルを再度セットする
-            this.CompMonLibrary.GetListFromDatabase(ref this.MonitorList);
+            this.CompMonLibrary.GetListFromDatabase(out this.MonitorList);
             this.SetTableInfo(this.MonitorList);
         }
 

@@ -29,7 +29,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 		{
 			InitializeComponent();
 
-			ConnectionInfoChange = new ConnectionInfoChange(MainProcess.mdlDataAccess);
+			ConnectionInfoChange = new ConnectionInfoChange(MainProcess.mtNetLibrary);
 
 			// 初期値設定
 			equipmentAdr = addr;
@@ -37,11 +37,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			// Scans UnitAttributeInfo from index 1, so entry 0 is never a candidate; the first
 			// entry whose AttributeCode is not 999 becomes the default new address. If every entry
 			// is skipped, unitAdr stays 0.
-			for (Int32 ii = 1; ii < MainProcess.mdlDataAccess.UnitAttributeInfo.Length; ii++)
+			for (Int32 ii = 1; ii < MainProcess.mtNetLibrary.UnitAttributeInfo.Length; ii++)
 			{
-				if (MainProcess.mdlDataAccess.UnitAttributeInfo[ii].AttributeCode == 999) continue;	// 自律空冷以外
+				if (MainProcess.mtNetLibrary.UnitAttributeInfo[ii].AttributeCode == 999) continue;	// 自律空冷以外
 
-				unitAdr = MainProcess.mdlDataAccess.UnitAttributeInfo[ii].Address;					// (対象ユニットアドレス)
+				unitAdr = MainProcess.mtNetLibrary.UnitAttributeInfo[ii].Address;					// (対象ユニットアドレス)
 				break;
 			}
 
@@ -116,9 +116,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			lblOriginalAdr.Text = oldAddress.ToString();
 			// Any address still shows its number, but the name label changes only for an index
 			// inside UnitAttributeInfo. Otherwise it keeps its previous text.
-			if (oldAddress >= 0 && oldAddress < MainProcess.mdlDataAccess.UnitAttributeInfo.Length)
+			if (oldAddress >= 0 && oldAddress < MainProcess.mtNetLibrary.UnitAttributeInfo.Length)
 			{
-				lblOriginalName.Text = MainProcess.mdlDataAccess.UnitAttributeInfo[oldAddress].AttributeName;
+				lblOriginalName.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[oldAddress].AttributeName;
 			}
 		}
 
@@ -128,9 +128,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 		private void DispNew(Int32 newAddress)
 		{
 			lblNewAdr.Text = newAddress.ToString();
-			if (newAddress >= 0 && newAddress < MainProcess.mdlDataAccess.UnitAttributeInfo.Length)
+			if (newAddress >= 0 && newAddress < MainProcess.mtNetLibrary.UnitAttributeInfo.Length)
 			{
-				lblNewName.Text = MainProcess.mdlDataAccess.UnitAttributeInfo[newAddress].AttributeName;
+				lblNewName.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[newAddress].AttributeName;
 			}
 		}
 

@@ -41,7 +41,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         public DcInterlockControlSettingForm(int address)
         {
             InitializeComponent();
-            DcController = new DcInterlockControlSetting(MainProcess.Instance);
+            DcController = new DcInterlockControlSetting(MainProcess.mtNetLibrary);
             dcAddress = address;
 
             // The arrays run in reverse: index 0 is control 6 and index 5 is control 1. Condition
@@ -499,7 +499,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             stringBuilder.Append(dcAddress.ToString("D2") + separator);
             stringBuilder.Append(Resources.MainForm_009);
             stringBuilder.Append(",");
-            stringBuilder.Append(MainProcess.Instance.UnitAttributeInfo[dcAddress].AttributeName);
+            stringBuilder.Append(MainProcess.mtNetLibrary.UnitAttributeInfo[dcAddress].AttributeName);
             stringBuilder.AppendLine();
             stringBuilder.Append(Resources.MonitorDateString);
             stringBuilder.Append(separator);
@@ -657,14 +657,14 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         {
             DpiSetting.ResetFontSize(this);
             lblDcAddress.Text = dcAddress.ToString("D2");
-            lblDcName.Text = MainProcess.Instance.UnitAttributeInfo[dcAddress].AttributeName;
+            lblDcName.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[dcAddress].AttributeName;
             SetGridHeader();
 
             // 機器設定をモニター
             // mnet インターロック設定
             SettingManager manager = new SettingManager();
-            interlockOption = manager.GetInterlockOption();
-            interlockTemperature = manager.GetInterlockTemp();
+            interlockOption = manager.GetInterlockOptionSetting();
+            interlockTemperature = manager.GetInterlockTemperatureSetting();
             // The limits are converted through DcController before any monitoring or range check
             // uses them. interlockOption and interlockTemperature must be set before the edit and
             // send handlers run.
@@ -712,7 +712,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // 居室間違いチェック
             if (dcAddress != newAddress)
             {
-                UnitAttribute attribute = MainProcess.Instance.UnitAttributeInfo[newAddress];
+                UnitAttribute attribute = MainProcess.mtNetLibrary.UnitAttributeInfo[newAddress];
                 if (attribute.AttributeCode == 138 &&
                    attribute.KisyuCode == 243)
                 {
@@ -725,7 +725,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
                         // アドレス等を更新
                         lblDcAddrNum.Text = dcAddress.ToString("D2");
-                        lblDcName2.Text = MainProcess.Instance.UnitAttributeInfo[dcAddress].AttributeName;
+                        lblDcName2.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[dcAddress].AttributeName;
 
                         // 機器設定をモニター
                         if (GetInterlockControlSetting())

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command;
-using MainteToolNetLibrary;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 {
@@ -975,7 +974,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             dcTempUnitLabel.Text = EnvMcUtility.getMeasurementCategoryUnitStr(copiedEditModel.TempDispType, EnvMcMeasurementCategory.SetTemp);
             // Label to English . 2019/07/22
             if (MainProcess.FunctionBehavior.IsEnglish == true) {
-                if (MainProcess.LocalSettings.TempDispType == MtNetLibrary.ValueDisplayTypeModel.TempDisplayType.Fahrenheit)
+                if (MainProcess.valueDisplayType.TempDispType == MtNetLibrary.ValueDisplayTypeModel.TempDisplayType.Fahrenheit)
                 {
                     // 176 is the degree sign. In English mode the unit comes from LocalSettings
                     // rather than from the edit model.

@@ -55,7 +55,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 		{
 			InitializeComponent();
 			_unitaddr = addr;
-			_dcReset = new DcOperationTimeReset(MainProcess.socket);
+			_dcReset = new DcOperationTimeReset(MainProcess.mtNetLibrary);
 
 			// 全ての出力時間初期化チェックボックスをオフにする
 			for (int i = 1; i <= DC_OPERATION_COUNT; i++)

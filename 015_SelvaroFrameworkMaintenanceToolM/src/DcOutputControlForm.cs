@@ -76,7 +76,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 		{
 			InitializeComponent();
 			_unitaddr = addr;
-			_dcControl = new DcOutputControl(MainProcess.socket);
+			_dcControl = new DcOutputControl(MainProcess.mtNetLibrary);
 			_controlRadio[0, 0] = 直流フレーム1ONRadioButton;
 			_controlRadio[0, 1] = 直流フレーム1OFFRadioButton;
 

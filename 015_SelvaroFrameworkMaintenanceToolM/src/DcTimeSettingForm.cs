@@ -3,7 +3,6 @@ using System.Reflection;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Windows.Threading;
-using Selvaro.Lib.Common;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties;
 

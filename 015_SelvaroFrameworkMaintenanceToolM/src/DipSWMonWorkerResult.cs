@@ -1,4 +1,5 @@
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary.OptionalConfiguration;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 {

@@ -1,3 +1,5 @@
+using gt = a.a;
+
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 {
     partial class DriveOperationBcForm

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
+using gt = a.a;
 
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet

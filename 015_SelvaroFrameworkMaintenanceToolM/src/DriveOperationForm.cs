@@ -6,6 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Edition.FunctionManager.Behavior;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 {
@@ -32,7 +33,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         private UnitAttribute _unitAttr = null;
         private UnitAttribute _unitAttrSeries = null;
 
-        private DriveOperation _driveOperation = null;
+        private MtNetLibrary.DriveOperation.DriveOperationLibrary _driveOperation = null;
         /// <summary>運転操作監視画面から呼ばれたか</summary>
         private bool _isOpendFromDriveOperation = false;
         private DriveOperationForm.TargetMode _targetMode;
@@ -78,7 +79,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
 
-            _driveOperation = new DriveOperation(MainProcess.mtNetLibrary);
+            _driveOperation = new MtNetLibrary.DriveOperation.DriveOperationLibrary(MainProcess.mtNetLibrary);
 
             _captionLow = Resources.DriveOperationForm_Fan_Caption_Low;
             _captionMid = Resources.DriveOperationForm_Fan_Caption_Mid;
@@ -111,7 +112,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     bool acRet = _driveOperation.GetDriveOperationForAhFlVd(a.Address, out model);
                     if (a.AttributeCode == (int)AttributeCodes.AHU)
                     {
-                        acRet = _driveOperation.GetVavWind(a.Address, ref _vavWind);
+                        acRet = _driveOperation.GetVavWind(a.Address, out _vavWind);
                     }
                     break;
                 default:
@@ -150,7 +151,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             {
                 DriveOperationDisplayModel.OnOff onoff = default(DriveOperationDisplayModel.OnOff);
                 //IC在室センサ選択値保持
-                bool retSens = _driveOperation.GetDriveOnOff(adr, ref _settingOccSensValue, ref onoff);
+                bool retSens = _driveOperation.GetDriveOnOff(adr, out _settingOccSensValue, out onoff);
                 if (retSens)
                 {
                     result.OnOffStatus = onoff;
@@ -160,7 +161,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             if (groupBoxOperationMode.Active)
             {
                 DriveOperationDisplayModel.Mode onoff = default(DriveOperationDisplayModel.Mode);
-                bool ret = _driveOperation.GetDriveOperationMode(adr, ref onoff);
+                bool ret = _driveOperation.GetDriveOperationMode(adr, out onoff);
                 if (ret)
                 {
                     result.ModeStatus = onoff;
@@ -170,7 +171,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             if (groupBoxOperationModeForBuWh.Active)
             {
                 DriveOperationDisplayModel.ModeBuWh onoff = default(DriveOperationDisplayModel.ModeBuWh);
-                bool ret = _driveOperation.GetDriveOperationModeForBuWh(adr, ref onoff);
+                bool ret = _driveOperation.GetDriveOperationModeForBuWh(adr, out onoff);
                 if (ret)
                 {
                     result.ModeStatusForBuWh = onoff;
@@ -198,7 +199,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 if (isReadFan)
                 {
                     DriveOperationDisplayModel.Fan fanstatus = default(DriveOperationDisplayModel.Fan);
-                    bool ret = _driveOperation.GetFan(adr, this._icfunction.WindVelocityType, ref fanstatus);
+                    bool ret = _driveOperation.GetFan(adr, this._icfunction.WindVelocityType, out fanstatus);
                     if (ret)
                     {
                         result.FanStatus = fanstatus;
@@ -214,7 +215,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 if (_icfunction.CanModeTempSetting)
                 {
                     tempModeArray = new double[5];
-                    bool ret = _driveOperation.GetTemp(adr, ref tempModeArray);
+                    bool ret = _driveOperation.GetTemp(adr, out tempModeArray);
                     if (ret)
                     {
                         for (int i = 0; i < tempModeArray.Length; i++)
@@ -228,7 +229,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 }
                 else
                 {
-                    bool ret = _driveOperation.GetTemp(adr, ref tempArray);
+                    bool ret = _driveOperation.GetTemp(adr, out tempArray);
                     if (ret)
                     {
                         result.SetTemp = double.Parse(tempArray.ToString("N1"));
@@ -239,7 +240,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             if (groupBoxDamperStatus.Active)
             {
                 DriveOperationDisplayModel.Damper damperstatus = default(DriveOperationDisplayModel.Damper);
-                bool ret = _driveOperation.GetDamper(adr, ref damperstatus);
+                bool ret = _driveOperation.GetDamper(adr, out damperstatus);
                 if (ret)
                 {
                     result.DamperStatus = damperstatus;
@@ -250,7 +251,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             if (groupBoxHumidifierStatus.Active)
             {
                 DriveOperationDisplayModel.Humidifier humidstatus = default(DriveOperationDisplayModel.Humidifier);
-                bool ret = _driveOperation.GetHumidifier(adr, ref humidstatus);
+                bool ret = _driveOperation.GetHumidifier(adr, out humidstatus);
                 if (ret)
                 {
                     result.HumidifierStatus = humidstatus;
@@ -261,7 +262,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             {
                 int num = 0;
                 DriveOperationDisplayModel.LevFix levstatus = default(DriveOperationDisplayModel.LevFix);
-                bool ret = _driveOperation.GetLev(adr, 1, ref num, ref levstatus);
+                bool ret = _driveOperation.GetLev(adr, 1, out num, out levstatus);
                 if (ret)
                 {
                     result.LevOpenNum = num;
@@ -278,7 +279,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             {
                 int num = 0;
                 DriveOperationDisplayModel.LevFix levstatus = default(DriveOperationDisplayModel.LevFix);
-                bool ret = _driveOperation.GetLev(adr, 2, ref num, ref levstatus);
+                bool ret = _driveOperation.GetLev(adr, 2, out num, out levstatus);
                 if (ret)
                 {
                     result.Lev2OpenNum = num;
@@ -505,7 +506,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 case AttributeCodes.AHU:
                 case AttributeCodes.AHFLVD:
                 case AttributeCodes.PACHINKO:
-                    _driveOperation.SendAcOparationfSettingForAhFlVd(a.Address, model);
+                    _driveOperation.SendAcOparationfSettingForAhFlVd(a.Address, model, null);
                     if (a.AttributeCode == (int)AttributeCodes.AHU)
                     {
                         _driveOperation.SendVavControlSetting(a.Address, _vavWind, model.ModeStatus);
@@ -590,7 +591,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 case AttributeCodes.AHU:
                 case AttributeCodes.AHFLVD:
                 case AttributeCodes.PACHINKO:
-                    _driveOperation.SendAcOparationfSettingForAhFlVd(a.Address, model);
+                    _driveOperation.SendAcOparationfSettingForAhFlVd(a.Address, model, null);
                     if (a.AttributeCode == (int)AttributeCodes.AHU)
                     {
                         _driveOperation.SendVavControlSetting(a.Address, _vavWind, model.ModeStatus);
@@ -605,7 +606,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     // skipped completely, with no flag recorded.
                     if (a.Address != this._unitAttr.Address)
                     {
-                        bool ret = _driveOperation.GetIcFunction(a.Address, ref icFunction);
+                        bool ret = _driveOperation.GetIcFunction(a.Address, out icFunction);
                         if (!ret)
                         {
                             return;
@@ -1243,7 +1244,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     int selectIC = -1;
                     // Only the first IC in the connection list is used. The result is null when
                     // there is no IC or when GetUnitInfoCoded rejects it.
-                    foreach (Units u in connectInfo)
+                    foreach (Units u in connectInfo.UnitList)
                     {
                         if (u.AttributeCode == (int)AttributeCodes.IC)
                         {
@@ -1415,7 +1416,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                         // Capabilities are read only for IC units other than machine codes 30 and
                         // 27. Only that path sets the fan captions from the unit and configures
                         // the temperature boxes.
-                        bool ret = _driveOperation.GetIcFunction(ua.Address, ref this._icfunction);
+                        bool ret = _driveOperation.GetIcFunction(ua.Address, out this._icfunction);
                         if (ret)
                         {
                             if (this._icfunction != null)

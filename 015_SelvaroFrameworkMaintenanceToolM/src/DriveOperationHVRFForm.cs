@@ -122,7 +122,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
             // ExecuteSendDataAccess has returned, and that happens after the worker has finished
             // the call.
             this.ExecuteSendDataAccess(true, (obj) => {
-                result = inf.SendSettingSv(monAddr, monSvData, ref errMsg);
+                result = inf.SendSettingSv(monAddr, monSvData, out errMsg);
             });
 
             if (!result) {
@@ -179,7 +179,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
 
             this.SetDataSetLevSetting(ref monLevData);
             this.ExecuteSendDataAccess(true, (obj) => {
-                result = inf.SendSettingLev(monAddr, monLevData, ref errMsg);
+                result = inf.SendSettingLev(monAddr, monLevData, out errMsg);
             });
 
             if (!result) {

@@ -3,7 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.OfflineMain;
+using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.OfflineMain;
 using EditMonitorDataInformation = Selvaro.Framework.MaintenanceTool.MtNetLibrary.EditMonitorDataInformation;
 using MainteToolNetLibrary = Selvaro.Framework.MaintenanceTool.MtNetLibrary.MainteToolNetLibrary;
 

@@ -64,7 +64,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			// デザイナ サポートに必要なメソッド。コード エディタで変更しないでください
 			InitializeComponent();
 
-			_interlockControlSetting = new EnvMcInterlockControlSetting(MainProcess.MtNetHandle);
+			_interlockControlSetting = new EnvMcInterlockControlSetting(MainProcess.mtNetLibrary);
 			_selectedAdress = address;
 
 			_permitLabel[0] = _operationInterLockPermitMenuLabel;
@@ -580,7 +580,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			result.Append(csvSep);
 			result.Append(Resources.MainForm_009);
 			result.Append(MainProcess.PHRASE_MARK);
-			result.Append(MainProcess.MtNetHandle.UnitAttributeInfo[this._selectedAdress].AttributeName);
+			result.Append(MainProcess.mtNetLibrary.UnitAttributeInfo[this._selectedAdress].AttributeName);
 			result.AppendLine();
 			result.Append(Resources.MonitorDateString);
 			result.Append(csvSep);
@@ -688,7 +688,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 		{
 			DpiSetting.ResetFontSize(this);
 			this._ucUnitLb.Text = this._selectedAdress.ToString(MainProcess.ADR_FORMAT);
-			this._ucUnitNameLb.Text = MainProcess.MtNetHandle.UnitAttributeInfo[this._selectedAdress].AttributeName;
+			this._ucUnitNameLb.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[this._selectedAdress].AttributeName;
 			DrawInterlockControlListFlexHeader();
 
 			var settingManager = new SettingManager();
@@ -741,7 +741,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
 			if (this._selectedAdress != newSelAdr)
 			{
-				UnitAttribute unitAttr = MainProcess.MtNetHandle.UnitAttributeInfo[newSelAdr];
+				UnitAttribute unitAttr = MainProcess.mtNetLibrary.UnitAttributeInfo[newSelAdr];
 				if (unitAttr.AttributeCode == 149 && unitAttr.KisyuCode == 243)
 				{
                     //アドレス判定
@@ -751,7 +751,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 						// current one stays.
 						this._selectedAdress = newSelAdr;
 						this._ucUnitLb.Text = this._selectedAdress.ToString(MainProcess.ADR_FORMAT);
-						this._ucUnitNameLb.Text = MainProcess.MtNetHandle.UnitAttributeInfo[this._selectedAdress].AttributeName;
+						this._ucUnitNameLb.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[this._selectedAdress].AttributeName;
 
 						//モニタ取得
 						if (MonitorInterlockControl())

@@ -56,7 +56,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             this.InitializeComponent();
 
             this.address = addr;
-            this.dataHistory = new EnvMcMeasuredValueHistory(MainProcess.Instance, mcSetting);
+            this.dataHistory = new EnvMcMeasuredValueHistory(MainProcess.mtNetLibrary, mcSetting);
             this.mcSetting = mcSetting;
         }
 
@@ -130,7 +130,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     // The address is padded to two digits, e.g. 5 becomes "05".
                     writer.WriteLine(
                         Resources.MainForm_008 + ":" + this.address.ToString("00"),
-                        Resources.MainForm_009 + ":" + MainProcess.Instance.UnitAttributeInfo[this.address].AttributeName);
+                        Resources.MainForm_009 + ":" + MainProcess.mtNetLibrary.UnitAttributeInfo[this.address].AttributeName);
                     writer.WriteLine(Resources.MonitorDateString, MainteAppliCommon.ToDateTimeString(this.monitorDateTime));
                     writer.WriteBlankLine();
 

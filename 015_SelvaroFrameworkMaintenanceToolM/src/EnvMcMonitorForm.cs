@@ -675,12 +675,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // the two pairs. The second line holds the monitor date label, the separator and the
             // label text.
             sb.Append(Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties.Resources.MainForm_008);
-            sb.Append(Constants.vbTab);
+            sb.Append(Microsoft.VisualBasic.Constants.vbTab);
             sb.Append(this.address.ToString());
             sb.Append(separatorChar);
 
             sb.Append(Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties.Resources.MainForm_009);
-            sb.Append(Constants.vbTab);
+            sb.Append(Microsoft.VisualBasic.Constants.vbTab);
             sb.Append(MainProcess.mtNetLibrary.UnitAttributeInfo[this.address].AttributeName);
             sb.AppendLine();
 

@@ -130,7 +130,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         public EnvMcSettingForm(int address, EnvMcSettingModel mcSetting)
         {
             this.InitializeComponent();
-            _envMcSetting = new EnvMcSetting(MainProcess.MaintWindMngr);
+            _envMcSetting = new EnvMcSetting(MainProcess.mtNetLibrary);
             _address = address;
             _mcSetting = mcSetting;
 

@@ -8,6 +8,7 @@ using System.ComponentModel;
 using System.Threading;
 using System.Globalization;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary.ErrorReportHistory;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 {
@@ -34,7 +35,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 		/// <summary>
 		/// エラー履歴取得用クラス変数
 		/// </summary>
-		private ErrorReportHistory _errorReportHistory;
+		private ErrorReportHistoryLibrary _errorReportHistory;
 
 		/// <summary>
 		/// エラー履歴情報モデルクラス
@@ -49,7 +50,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 		/// <summary>
 		/// エラー区分
 		/// </summary>
-		Selvaro.Framework.MaintenanceTool.MtNetLibrary.ErrorReportHistory.ErrorType _errorType;
+		ErrorReportHistoryLibrary.ErrorType _errorType;
 
 		/// <summary>
 		/// フォーム読み込みフラグ
@@ -208,10 +209,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			this._addr = adr;
 
 			// ErrorReportHistoryクラスオブジェクト生成
-			this._errorReportHistory = new ErrorReportHistory( MainProcess.Settings );
+			this._errorReportHistory = new ErrorReportHistoryLibrary( MainProcess.mtNetLibrary );
 			// The reader reports progress through SetProgress from the worker thread, which passes
 			// it on to the BackgroundWorker.
-			this._errorReportHistory.ProgressChanged += new Selvaro.Framework.MaintenanceTool.MtNetLibrary.ErrorReportHistory.Progress( this.SetProgress );
+			this._errorReportHistory.ProgressChanged += new ErrorReportHistoryLibrary.Progress( this.SetProgress );
 
 			// All three type buttons share one handler, which works out the error type from the
 			// sender.
@@ -1023,15 +1024,15 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 						// handler for _errorType to follow the checked button.
 						if( object.ReferenceEquals(selectMenu, this.AlarmRadioButton) )
 						{
-							this._errorType = Selvaro.Framework.MaintenanceTool.MtNetLibrary.ErrorReportHistory.ErrorType.AL500;
+							this._errorType = ErrorReportHistoryLibrary.ErrorType.AL500;
 						}
 						else if ( object.ReferenceEquals(selectMenu, this.FaultRadioButton) )
 						{
-							this._errorType = Selvaro.Framework.MaintenanceTool.MtNetLibrary.ErrorReportHistory.ErrorType.FT500;
+							this._errorType = ErrorReportHistoryLibrary.ErrorType.FT500;
 						}
 						else if ( object.ReferenceEquals(selectMenu, this.InformationRatioButton) )
 						{
-							this._errorType = Selvaro.Framework.MaintenanceTool.MtNetLibrary.ErrorReportHistory.ErrorType.IN500;
+							this._errorType = ErrorReportHistoryLibrary.ErrorType.IN500;
 						}
 
 						// Refreshes the grid from the model already read, without asking the unit
@@ -1126,8 +1127,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 		{
 			// The worker thread starts with the default culture; copying the main thread culture
 			// keeps texts and formats built during reading the same as on the UI thread.
-			Thread.CurrentThread.CurrentCulture = MainProcess.Settings.MainThreadCulture;
-			Thread.CurrentThread.CurrentUICulture = MainProcess.Settings.MainThreadCulture;
+			Thread.CurrentThread.CurrentCulture = MainProcess.mtNetLibrary.MainThreadCulture;
+			Thread.CurrentThread.CurrentUICulture = MainProcess.mtNetLibrary.MainThreadCulture;
 
 			// エラー情報取得機能を起動する
 			this._errorReportHistory.SetErrorHistryStatus( this._addr, this._dispModel );
@@ -1227,7 +1228,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 		/// <param name="e">たぶんイベントパラメータ。</param>
 		private void HelpToolStripMenuItem_Click( object sender, System.EventArgs e )
 		{
-			MainProcess.OpenFunctionHelp( this );
+			MainProcess.ShowHelp( this );
 		}
 
 		#endregion

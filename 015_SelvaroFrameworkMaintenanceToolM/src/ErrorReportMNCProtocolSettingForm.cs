@@ -34,7 +34,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             this.InitializeComponent();
 
-            this.SettingObj = new ErrorReportProtocolSetting(MainProcess.ErrorReportPort);
+            this.SettingObj = new ErrorReportProtocolSetting(MainProcess.mtNetLibrary);
 
             this.radioButtonc = new RadioButton[3];
             this.radioButtonc[0] = this.radioButtonc1;

@@ -49,14 +49,14 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // The release level is chosen once from the current configuration, when the form is
             // created.
             FuFunctionMonitor
-                = new FuFunctionMonitor(MainProcess.HwaAccessor
+                = new FuFunctionMonitor(MainProcess.mtNetLibrary
                                       , GetFunctionReleaseLevel()
                                     );
             this.MonitorUnitAddress = address;
 
             // Pads the address to three digits, so 5 becomes "005".
             this.LblAddress.Text = this.MonitorUnitAddress.ToString("000");
-            this.LblUnitName.Text = MainProcess.HwaAccessor.UnitAttributeInfo[this.MonitorUnitAddress].AttributeName;
+            this.LblUnitName.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[this.MonitorUnitAddress].AttributeName;
         }
 
         /// <summary>
@@ -253,7 +253,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 this.MonitorFuFuncModel = changeMonitorFuFuncModel;
 
                 this.LblAddress.Text = this.MonitorUnitAddress.ToString("000");
-                this.LblUnitName.Text = MainProcess.HwaAccessor.UnitAttributeInfo[this.MonitorUnitAddress].AttributeName;
+                this.LblUnitName.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[this.MonitorUnitAddress].AttributeName;
 
                 // 表示情報を更新
                 this.DispMonitorList();

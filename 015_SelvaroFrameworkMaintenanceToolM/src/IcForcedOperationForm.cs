@@ -52,7 +52,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             InitializeComponent();
 
             this.icForcedOperation = new MtNetLibrary.IcForcedOperation(
-                MainProcess.BaseBehavior);
+                MainProcess.mtNetLibrary);
             this.selectedAddress = address;
         }
 
@@ -74,7 +74,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             labelSettingAdr.Text = selectedAddress.ToString("00");
             // UnitAttributeInfo is indexed by the address itself, so the address passed to the
             // constructor must be a valid index there.
-            labelAddress.Text = MainProcess.BaseBehavior.UnitAttributeInfo[
+            labelAddress.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[
                 selectedAddress].AttributeName;
 
             // Zero means no value has been chosen yet. The first step press pulls it into
@@ -173,7 +173,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             if (this.selectedAddress != newAdr)
             {
                 MtNetLibrary.UnitAttribute newAdrAttribute =
-                    MainProcess.BaseBehavior.UnitAttributeInfo[newAdr];
+                    MainProcess.mtNetLibrary.UnitAttributeInfo[newAdr];
                 // Any attribute code other than 128 is refused with a warning. The previous
                 // address, value and check state are then kept unchanged.
                 if (newAdrAttribute.AttributeCode != 128)
@@ -229,7 +229,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 forcedOperation,
                 out manualCommandModel);
 
-            MainProcess.BaseBehavior.GetSelfMnetAddress();
+            MainProcess.mtNetLibrary.GetSelfMnetAddress();
             // コマンドを画面に表示する
             MainteAppliCommon.DispCommand(
                 manualCommandModel.FromAddress,

@@ -37,7 +37,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             InitializeComponent();
 
             //インターロックオプションクラス
-            intLo = new InterlockOption(MainProcess.mainEvent);
+            intLo = new InterlockOption(MainProcess.mtNetLibrary);
         }
 
         /// <summary>
@@ -54,11 +54,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             SettingManager settingManager = new SettingManager();
             // This replaces the default instance, so the Set button always works on the settings
             // read from storage, not on new defaults.
-            settins = settingManager.ReadInterlockOptionSetting();
+            settins = settingManager.GetInterlockOptionSetting();
 
             //インターロック温度設定
-            InterlockTemperatureSettingModel m = settingManager.ReadInterlockTemperatureSetting();
-            ValueDisplayType vDispType = new ValueDisplayType(MainProcess.mainEvent);
+            InterlockTemperatureSettingModel m = settingManager.GetInterlockTemperatureSetting();
+            ValueDisplayType vDispType = new ValueDisplayType(MainProcess.mtNetLibrary);
             string u = EnvMcUtility.getMeasurementCategoryUnitStr(intLo.GetTempDispType(), EnvMcMeasurementCategory.MstexTempWH);
             // The label is the first text, a line break, the minimum with its unit, the second
             // text, a line break, then the maximum with the same unit.
@@ -113,7 +113,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 SettingManager settingManager = new SettingManager();
                 // This writes back the same object that was read at load, with only the checkbox
                 // values replaced, so any other values it holds are written unchanged.
-                settingManager.WriteInterlockOptionSetting(settins);
+                settingManager.SetInterlockOptionSetting(settins);
 
                 //完了メッセージ
                 MessageBox.Show(this,

@@ -81,13 +81,13 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             switch (input)
             {
                 case DISABLE_SETTING:
-                    // This code passes true to SetDisableSetting and sets InterlockSettingEnabled
+                    // This code passes true to SetInterlockOptionStatus and sets InterlockSettingEnabled
                     // to true. Answering No leaves both the stored setting and
                     // InterlockSettingEnabled unchanged.
                     if (MessageBox.Show(this, Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties.Resources.AuthenticationForm_EnableSettingConfirm, Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties.Resources.Message_Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         // 設定を保存する
-                        new SettingManager().SetDisableSetting(true);
+                        new SettingManager().SetInterlockOptionStatus(true);
 
                         // This stays null unless a Yes is confirmed here or in the next case. OK
                         // never closes the dialog, so the value is final only once the dialog is
@@ -107,7 +107,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     if (MessageBox.Show(this, Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties.Resources.AuthenticationForm_DisableSettingConfirm, Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties.Resources.Message_Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         // 設定を保存する
-                        new SettingManager().SetDisableSetting(false);
+                        new SettingManager().SetInterlockOptionStatus(false);
 
                         InterlockSettingEnabled = false;
                         MessageBox.Show(this, Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties.Resources.AuthenticationForm_DisabledSetting, Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties.Resources.Message_Title, MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -13,6 +13,7 @@ using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OptionalConfigu
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.Settings;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Edition.FunctionManager.Behavior;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Resumer;
 
@@ -31,7 +32,7 @@ internal partial class MainForm : Form
 	private void ResumeOperationMonitor()
 	{
 		IEnumerable<string> requestID = null;
-		Forms.OperationDataListForm operationDataListForm = new Forms.OperationDataListForm();
+		ValteFen.Forms.OperationDataListForm operationDataListForm = new ValteFen.Forms.OperationDataListForm();
 		operationDataListForm.OnUploadRequest += delegate(IEnumerable<string> uploadedIds)
 		{
 			requestID = uploadedIds;
@@ -42,9 +43,9 @@ internal partial class MainForm : Form
 		{
 			return;
 		}
-		MonitorMain monitorMain = Forms.OperationMonitor.MonitorMain.CreateResume(requestID, this);
+		var monitorMain = Forms.OperationMonitor.MonitorMain.CreateResume(requestID, this);
 		monitorMain.EndMoitor += hsv;
-		monitorMain.nro();
+		monitorMain.ResumeMonitor();
 	}
 
 	private void ModelMenuItem_Click(object sender, EventArgs e)
@@ -354,14 +355,14 @@ internal partial class MainForm : Form
 				{
 					if (Forms.DriveOperation.DriveOperationNewBcForm.IsTargetUnit(MainProcess.mtNetLibrary.UnitAttributeInfo[num]))
 					{
-						using (Forms.DriveOperation.DriveOperationNewBcForm form = new Forms.DriveOperation.DriveOperationNewBcForm(num, isReadOnly: false, this))
+						using (Forms.DriveOperation.DriveOperationNewBcForm form = new Forms.DriveOperation.DriveOperationNewBcForm(num, isOpendFromDriveMonitor: false, this))
 						{
 							form.ShowDialog(this);
 						}
 					}
 					else
 					{
-						Forms.DriveOperation.DriveOperationBcForm driveOperationBcForm = new Forms.DriveOperation.DriveOperationBcForm(num, isReadOnly: false);
+						Forms.DriveOperation.DriveOperationBcForm driveOperationBcForm = new Forms.DriveOperation.DriveOperationBcForm(num, isOpendFromDriveOperation: false);
 						driveOperationBcForm.ShowDialog(this);
 					}
 				}
@@ -385,7 +386,7 @@ internal partial class MainForm : Form
 			case 169:
 				if (ifunctionOnlineMain.CanDriveOperateHU())
 				{
-					using Forms.DriveOperation.DriveOperationHuForm form2 = new Forms.DriveOperation.DriveOperationHuForm(num, isReadOnly: true);
+					using Forms.DriveOperation.DriveOperationHuForm form2 = new Forms.DriveOperation.DriveOperationHuForm(num, doesAutoRelease: true);
 					form2.ShowDialogIfSupported(this);
 				}
 				else
@@ -396,7 +397,7 @@ internal partial class MainForm : Form
 			case 131:
 				if (ifunctionOnlineMain.CanDriveOperateOC())
 				{
-					Forms.DriveOperation.DriveOperationForm driveOperationForm = new Forms.DriveOperation.DriveOperationForm(num, isReadOnly: false);
+					Forms.DriveOperation.DriveOperationForm driveOperationForm = new Forms.DriveOperation.DriveOperationForm(num, isOpendFromOperationMonitor: false);
 					driveOperationForm.ShowDialog(this);
 				}
 				else
@@ -419,7 +420,7 @@ internal partial class MainForm : Form
 			{
 				if (ifunctionOnlineMain.CanDriveOperateIC())
 				{
-					Forms.DriveOperation.DriveOperationForm driveOperationForm2 = new Forms.DriveOperation.DriveOperationForm(num, isReadOnly: false);
+					Forms.DriveOperation.DriveOperationForm driveOperationForm2 = new Forms.DriveOperation.DriveOperationForm(num, isOpendFromOperationMonitor: false);
 					driveOperationForm2.ShowDialog(this);
 				}
 				else
@@ -847,10 +848,5 @@ internal partial class MainForm : Form
 			result = false;
 		}
 		return result;
-	}
-
-	private void ExitMenuItem_Click(object sender, EventArgs e)
-	{
-		Close();
 	}
 }

@@ -1,16 +1,5 @@
 using C1.Win.C1FlexGrid;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.BatchAcquisition;
-using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.DriveInfo;
-using MainProcess;
-using MainProcess.FunctionBehavior;
-using MainProcess.LogicBehavior;
-using Selvaro.Framework.MaintenanceTool.MaintenanceToolNetDefine;
-using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Scan;
-using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.SubForms;
-using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.SubForms.CatalogView;
-using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.SubForms.ItemsRW;
-using Selvaro.Framework.UnitPopupTools;
-using PowerSaving;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -68,7 +57,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     // Catalog.
                     this.displayMode = DisplayMode.SystemDiagramView;
                     // システムダイアグラム表示に遷移できるか判定
-                    if (!(IFunctionOnlineMain.CanDisplaySystemDiagram()))
+                    if (!(MainProcess.FunctionBehavior.IFunctionOnlineMain.CanDisplaySystemDiagram()))
                     {
                         displayMode = DisplayMode.CatalogView;
                     }
@@ -279,7 +268,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         {
             // ShowDialog blocks until the dialog closes, so SetEnableButtons sees the targets
             // chosen in it. The dialog works on the shared OnlineManager, not a copy made here.
-            using (var batch = new BatchAcquisitionMainForm(MainProcess.MainProcess.OnlineManager))
+            using (var batch = new BatchAcquisitionMainForm(MainProcess.mtNetLibrary))
             {
                 // 一括取得対象の設定
                 batch.ShowDialog();

@@ -13,6 +13,7 @@ using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.UsbSerialConversion;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Common;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Edition;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Edition.FunctionManager.Behavior;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.ID;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Tools;
 using System;
@@ -50,7 +51,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             , Cancel = 1     //キャンセル終了(戻れない)
             , SelectMode = 2 //モード選択に戻る
             , AutoConnect = 3 //次の接続候補で再試行
-            , MainMenu = 4   //メイン画面の終了ダイアログで選択(MainForm)
+            , MainMenu = 4   //終了ダイアログで終了を選択(モード選択に戻らない)
         }
 
         /// <summary>

@@ -51,7 +51,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			this.InitializeComponent();
 
 			this.addr = addr;
-			this.chargeTimeZoneMonitor = new MeasMcChargeTimeZoneMonitor(MainProcess.Mnt);
+			this.chargeTimeZoneMonitor = new MeasMcChargeTimeZoneMonitor(MainProcess.mtNetLibrary);
 			this.microcomputer = mcSetting;
 
 			for (int ch = 0; ch < ChCount; ch++)
@@ -328,7 +328,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			sb.Append(this.addr.ToString(Q.atc()));	// ユニット番号
 			sb.Append(strSeparator);					
 			sb.Append(Resources.MainForm_009 + Q.zi());
-			sb.Append(MainProcess.Mnt.UnitAttributeInfo[this.addr].AttributeName);	// ユニット名
+			sb.Append(MainProcess.mtNetLibrary.UnitAttributeInfo[this.addr].AttributeName);	// ユニット名
 			sb.AppendLine();
 
 			sb.Append(Resources.MonitorDateString);		// 監視日時

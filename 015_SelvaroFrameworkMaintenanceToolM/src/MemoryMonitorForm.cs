@@ -32,7 +32,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             InitializeComponent();
 
             _addr = addr;
-            _executer = new MemoryMonitor(MainProcess.instance);
+            _executer = new MemoryMonitor(MainProcess.mtNetLibrary);
 
             // Each keypad button's Tag holds the hex digit that button_Click appends.
             _buttonNum0.Tag = "0";
@@ -52,7 +52,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             _buttonNumE.Tag = "E";
             _buttonNumF.Tag = "F";
 
-            var unitAttribute = MainProcess.instance.UnitAttributeInfo[addr];
+            var unitAttribute = MainProcess.mtNetLibrary.UnitAttributeInfo[addr];
             // This replaces the designer's MaxLength of 6. The padding in buttonSearch_Click reads
             // this value too.
             _textBoxAddress.MaxLength = unitAttribute.IsMemoryExpansion ? 8 : 6;

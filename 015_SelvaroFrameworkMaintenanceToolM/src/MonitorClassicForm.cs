@@ -12,6 +12,7 @@ using C1.Win.C1Chart;
 using C1.Win.C1List;
 
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Edition.FunctionManager.Behavior;
 
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties;
 
@@ -462,7 +463,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             if (slimFunctionControl != null)
             {
                 SlimDispModel[] sdmArray = monitorMain.GetSlimDispModel(online);
-                slimFunctionControl.bio(sdmArray);
+                slimFunctionControl.SetUnitMonitorInfo(sdmArray);
                 slimFunctionControl.BringToFront();
             }
 
@@ -1308,7 +1309,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             // In the Off mode branch, btnRetry and btnAdvance are hidden, so UpdateCycleButtons
             // only affects whether they are enabled.
-            if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.Off)
+            if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.OfflineMode)
             {
                 時刻検索ToolStripMenuItem.Visible = false;
                 トレンド表示ToolStripMenuItem.Visible = funcDriveMon.CanDispGraph();
@@ -1571,7 +1572,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             slimFunctionControl.Parent = pnl1;
             slimFunctionControl.Closed += new SlimFunctionControl.CloseEventHandler(SlimFunctionControl_Closed);
             SlimDispModel[] sdms = monitorMain.GetSlimDispModel(online);
-            slimFunctionControl.bio(sdms);
+            slimFunctionControl.SetUnitMonitorInfo(sdms);
             slimFunctionControl.Visible = true;
             slimFunctionControl.BringToFront();
         }

@@ -9,6 +9,7 @@ using System.IO;
 using System.Diagnostics;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary.OptionalConfiguration;
 using Microsoft.VisualBasic.PowerPacks;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties;
 
@@ -220,7 +221,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             // This is created here because ShowDialog calls GetBoardKind on it before the form
             // loads.
-            MonitorDipSwitch = new MonitorDipSwitch(MainProcess.g_lmma);
+            MonitorDipSwitch = new MonitorDipSwitch(MainProcess.mtNetLibrary);
         }
 
         #endregion
@@ -346,7 +347,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         private void MonitorDipSwitchForm_Load(object sender, EventArgs e)
         {
             // UnitAttributeInfo is indexed directly by unit address.
-            this.g_targetUnitAttributeInfo = MainProcess.g_lmma.UnitAttributeInfo[g_targetUnitAddress];
+            this.g_targetUnitAttributeInfo = MainProcess.mtNetLibrary.UnitAttributeInfo[g_targetUnitAddress];
 
             // The invariant format keeps the address free of culture-specific digit grouping or
             // symbols.
@@ -387,7 +388,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             DipSWMonWorkerResult arg = new DipSWMonWorkerResult();
             arg.MonitorResult = false;
-            arg.TargetUnit = MainProcess.g_lmma.UnitAttributeInfo[newUnitAddress];
+            arg.TargetUnit = MainProcess.mtNetLibrary.UnitAttributeInfo[newUnitAddress];
             arg.BoardKind = newBoardKind;
             arg.UnitAddress = newUnitAddress;
             // Passing the current unit as Last* marks this as an address change, so a failure
@@ -408,7 +409,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             String filePath = MonitorDipSwitch.OutputText(this.g_targetUnitAddress,
                                              this.g_targetUnitAttributeInfo,
                                              this.lblBoardName.Text,
-                                             MonitoredDipSwitch);
+                                             MonitoredDipSwitch, null);
 
             // The message and explorer window appear only if the file actually exists. Otherwise
             // the export ends with no message.
@@ -437,8 +438,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             DipSWMonWorkerResult arg = (DipSWMonWorkerResult)e.Argument;
 
             //バックグラウンドスレッドにカルチャをセット
-            Thread.CurrentThread.CurrentCulture = MainProcess.g_lmma.MainThreadCulture;
-            Thread.CurrentThread.CurrentUICulture = MainProcess.g_lmma.MainThreadCulture;
+            Thread.CurrentThread.CurrentCulture = MainProcess.mtNetLibrary.MainThreadCulture;
+            Thread.CurrentThread.CurrentUICulture = MainProcess.mtNetLibrary.MainThreadCulture;
 
             // Exceptions from the monitor are not caught here. They reach the completed handler
             // through e.Error instead of MonitorResult.

@@ -463,7 +463,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 {
                     // Whether the pre-error log checkbox appears depends on the current online or
                     // offline mode, and each mode asks its own function behavior.
-                    if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.Online)
+                    if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.OnlineMode)
                     {
                         this.LogACCheck_checkBox.Visible = MainProcess.FunctionBehavior.IFunctionOnlineMain.CanPreErrorDataMonitor();
                     }

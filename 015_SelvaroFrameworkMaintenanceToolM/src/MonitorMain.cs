@@ -410,9 +410,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 						int num3 = monitorDispTbl2.ClassicDspX - 91;
 						int num4 = monitorDispTbl2.ClassicDspY - 1;
 						// Positions outside the SlimValues matrix are dropped rather than written.
-						if (num3 < slimDispModel.SlimValues.GetLength(0) && num4 < slimDispModel.SlimValues.GetLength(1))
+						if (num3 < slimDispModel.SettingValues.GetLength(0) && num4 < slimDispModel.SettingValues.GetLength(1))
 						{
-							slimDispModel.SlimValues[num3, num4] = monitorDispTbl2.ItemValue;
+							slimDispModel.SettingValues[num3, num4] = monitorDispTbl2.ItemValue;
 						}
 					}
 				}
@@ -590,7 +590,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 		public void MonitorResultDisplayed()
 		{
 			mMoniInfo.MonitorResultDisplayed();
-			if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.Online)
+			if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.OnlineMode)
 			{
 				if (MainProcess.mtNetLibrary.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.G50)
 				{
@@ -618,7 +618,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			{
 				mMoniForm = new MonitorClassicForm(this, mMoniOwnerWindow);
 			}
-			if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.Online)
+			if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.OnlineMode)
 			{
 				mMoniForm.UpdateMonitorStatus(showAutostart: true);
 			}
@@ -630,7 +630,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
 		public bool Exit()
 		{
-			if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.Online)
+			if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.OnlineMode)
 			{
 				if (MessageBox.Show((IWin32Window)mMoniForm, Resources.MonitorMain_004, "", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
 				{
@@ -1362,7 +1362,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 				DialogResult dialogResult = MessageBoxForShowDialog(mMoniOwnerWindow, string.Format(Resources.MonitorMain_001, error, mMoniUnitAdrs[i], comment), MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
 				if (dialogResult == DialogResult.Cancel)
 				{
-					if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.Online)
+					if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.OnlineMode)
 					{
 						this.EndMoitor();
 					}
@@ -1379,7 +1379,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			{
 				HideWaitForm();
 				MessageBoxForShowDialog(mMoniOwnerWindow, Resources.MonitorMain_002, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-				if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.Online)
+				if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.OnlineMode)
 				{
 					this.EndMoitor();
 				}
@@ -1387,7 +1387,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 				return;
 			}
 			mMoniInfo.SetLumpMonitor();
-			if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo != OperateMode.OnOffModeInfomation.Online)
+			if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo != OperateMode.OnOffModeInfomation.OnlineMode)
 			{
 				// Offline mode runs the start-up work synchronously on this thread.
 				_WorkMonitorStart(null, null);
@@ -1446,7 +1446,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			}
 			else
 			{
-				if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.Online)
+				if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.OnlineMode)
 				{
 					switch (mMoniInfo.CycleType)
 					{

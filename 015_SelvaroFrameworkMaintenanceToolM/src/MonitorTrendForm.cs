@@ -7,6 +7,7 @@ using System.Drawing;
 using Mnet.UnitGroup;
 
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Edition.FunctionManager.Behavior;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 {
@@ -1013,7 +1014,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			// Items are shown only when the function layer allows them and, for drive operations,
 			// when the monitor reports that the unit kind is usable. Both menu and toolbar use the
 			// same pair of checks, so they stay in step.
-			if ( MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.OnLine )
+			if ( MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.OnlineMode )
 			{
 				_menuItemGraph.Visible = monitor.CanDispGraph();
                 _seperatorForGraphMenuItem.Visible = monitor.CanDispGraph();
@@ -1313,7 +1314,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             this._toolBtnOffline.Checked = false;
 
             DateTime time, offlineTime;
-            bool isOnline = MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.OnLine;
+            bool isOnline = MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.OnlineMode;
             time = this._ims.GetMonitorTime(isOnline);
             SearchMonitorDataByDateTimeForm frm = new SearchMonitorDataByDateTimeForm();
             DialogResult ret = frm.ShowDialog(this,time,out offlineTime);

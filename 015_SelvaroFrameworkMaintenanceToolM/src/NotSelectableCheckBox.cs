@@ -1,5 +1,3 @@
-using MtNetLibrary.Log;
-using MtNetLibrary.Log.EntityClass;
 using System;
 using System.Windows.Forms;
 

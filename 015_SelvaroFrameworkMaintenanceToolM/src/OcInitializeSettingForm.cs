@@ -119,7 +119,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         public OcInitializeSettingForm()
         {
             InitializeComponent();
-            this._oc = new OcInitializeSetting(MainProcess.AppInstance);
+            this._oc = new OcInitializeSetting(MainProcess.mtNetLibrary);
             this._dataModel = new HWHPInitializeSettingDataModel();
             // Null means no backup exists, and detectDifferentSetting then does nothing.
             this._dataModel2 = null;
@@ -151,7 +151,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // ユニット選択、ユニット名表示
             this.UnitAddText.Text = this.Address.ToString("000");
             // Address is set by ShowSettingForm before the dialog opens.
-            this.UnitNameText.Text = MainProcess.AppInstance.UnitAttributeInfo[this.Address].AttributeName;
+            this.UnitNameText.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[this.Address].AttributeName;
 
             //(Monitorチェック)ヘッダにチェックボックスを表示
             Point p = new Point((this.SelChNameGridSelCol.HeaderCell.Size.Width - this.monSelectAllCheckBox.Width) / 2, (this.SelChNameGridSelCol.HeaderCell.Size.Height - this.monSelectAllCheckBox.Height) / 2);
@@ -295,7 +295,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 return;
             }
 
-            if (!FilterAttribute(MainProcess.AppInstance.UnitAttributeInfo[addr]))
+            if (!FilterAttribute(MainProcess.mtNetLibrary.UnitAttributeInfo[addr]))
             {
                 // アプリケーション非対応アドレス選択メッセージ
                 MessageBox.Show(Properties.Resources.OcFunctionSettingMenuForm_MsgNotSupported
@@ -316,7 +316,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // 画面表示更新
             this.Address = addr;
             this.UnitAddText.Text = this.Address.ToString("000");   //アドレス
-            this.UnitNameText.Text = MainProcess.AppInstance.UnitAttributeInfo[this.Address].AttributeName;    //アドレスに紐づく名前
+            this.UnitNameText.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[this.Address].AttributeName;    //アドレスに紐づく名前
             // This drops the backup of the previous unit so it is never compared with the new
             // unit's values.
             this._dataModel2 = null;

@@ -188,7 +188,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             footerText.Append(CreateDoubleQuotationText(Properties.Resources.MainForm_009));
             footerText.Append(CsvSeparator);
 
-            footerText.Append(CreateDoubleQuotationText(MainProcess.Instance.UnitAttributeInfo[unitAddress].AttributeName));
+            footerText.Append(CreateDoubleQuotationText(MainProcess.mtNetLibrary.UnitAttributeInfo[unitAddress].AttributeName));
             footerText.Append(CsvSeparator);
             footerText.Append(CreateDoubleQuotationText(Properties.Resources.MainForm_008));
             footerText.Append(CsvSeparator);
@@ -219,7 +219,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             DpiSetting.ResetFontSize(this);
 
             lblUnitNo.Text = unitAddress.ToString("00");
-            lblUnitName.Text = MainProcess.Instance.UnitAttributeInfo[unitAddress].AttributeName;
+            lblUnitName.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[unitAddress].AttributeName;
             // The && skips the device round-trip once the assignment monitor has completed. The
             // failure message does not stop loading, and its OK/Cancel choice is not read.
             if (!oldCdManage.IsCompletedAssignmentMonitor && !MonitorConnection())

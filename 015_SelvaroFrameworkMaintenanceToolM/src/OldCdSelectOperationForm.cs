@@ -33,7 +33,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         public OldCdSelectOperationForm(int address)
         {
             this.InitializeComponent();
-            this.oldCdManage = new Selvaro.Framework.MaintenanceTool.MtNetLibrary.OldCdManage(MainProcess.mtNetHandling);
+            this.oldCdManage = new Selvaro.Framework.MaintenanceTool.MtNetLibrary.OldCdManage(MainProcess.mtNetLibrary);
             this.address = address;
         }
 
@@ -149,7 +149,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 this.Close();
                 // Set before address search opens so it works from the address chosen on this form
                 // rather than the previous one.
-                MainProcess.mtNetHandling.CurrentCDAddress = this.address;
+                MainProcess.mtNetLibrary.CurrentCDAddress = this.address;
 
                 // Shown without an owner in VDStart mode, after this form has been asked to close.
                 AddressSearchForm addressSearchForm = new AddressSearchForm(this.mainFormObject, AddressSearchMode.VDStart);

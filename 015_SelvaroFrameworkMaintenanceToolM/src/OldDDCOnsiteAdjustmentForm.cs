@@ -36,7 +36,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             // Built before the model so that both exist before Load or Shown start any exchange;
             // the handlers pass model fields by ref.
-            aodAirOperation = new OldDDCOnsiteAdjustment(MainProcess.UnitAttributeInfos);
+            aodAirOperation = new OldDDCOnsiteAdjustment(MainProcess.mtNetLibrary);
             aiAddress = address;
             aodModel = new OldDCOnsiteAdjusetmentModel();
         }
@@ -519,7 +519,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             //表示 号機
             lblAddres.Text = aiAddress.ToString(ConstCommon.Common_DataFormat_Hexadecimal);
             // 対象機種 名称
-            lblOutputTitle.Text = MainProcess.UnitAttributeInfos.UnitAttributeInfo[aiAddress].AttributeName;
+            lblOutputTitle.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[aiAddress].AttributeName;
 
             // Sets the initial abnormality 2 mode for btnError2Result_Click. It is cleared again
             // by ResetMonitorMakeBlank below until data arrives.
@@ -572,7 +572,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 // The attribute check uses the newly chosen address. Only a unit with
                 // AttributeCode 138 and KisyuCode 240 is refreshed. Any other unit gets the
                 // mismatch message and the screen is left as it was.
-                UnitAttribute utAtr = MainProcess.UnitAttributeInfos.UnitAttributeInfo[address];
+                UnitAttribute utAtr = MainProcess.mtNetLibrary.UnitAttributeInfo[address];
 
                 //現地調整対象機種
                 if (utAtr.AttributeCode == 138 && utAtr.KisyuCode == 240)

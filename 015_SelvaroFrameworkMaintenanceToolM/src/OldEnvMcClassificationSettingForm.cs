@@ -253,7 +253,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             this.labelValueAddress.Text = this.unitAddress.ToString(CultureInfo.CurrentCulture);
 
             // ユニット名
-            this.labelValueunitName.Text = MainProcess.instance.UnitAttributeInfo[this.unitAddress].AttributeName;
+            this.labelValueunitName.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[this.unitAddress].AttributeName;
 
             // 起動状態が機種選択画面ならば
             if (this.oldEnvMcManage.StartupState == OldEnvMcManage.eStartupState.UnitSelect)

@@ -75,7 +75,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         {
             this.InitializeComponent();
 
-            oldEnvMcManage = new OldEnvMcManage(MainProcess.mtNetLibProxy);
+            oldEnvMcManage = new OldEnvMcManage(MainProcess.mtNetLibrary);
 
             showAddr = address;
 
@@ -341,7 +341,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             this.lblHeadAddr.Text = (showAddr).ToString(Properties.Resources.OldEnvMcMonitorForm_NumberFormat);
             // UnitAttributeInfo is indexed by unit address, so showAddr must be a valid index into
             // it.
-            this.lblHeadNo.Text = MainProcess.mtNetLibProxy.UnitAttributeInfo[showAddr].AttributeName;
+            this.lblHeadNo.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[showAddr].AttributeName;
 
             OldEnvMcDisplayModel p1;
             if (OldEnvMcMonitor(showAddr,out p1) == true)
@@ -372,7 +372,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // Picking the same address again does nothing.
             if (this.showAddr != showAddr)
             {
-                UnitAttribute p2 = MainProcess.mtNetLibProxy.UnitAttributeInfo[showAddr];
+                UnitAttribute p2 = MainProcess.mtNetLibrary.UnitAttributeInfo[showAddr];
                 // Only units with exactly these attribute and model codes can be shown on this
                 // screen. Any other unit gets a message and the current address stays.
                 if (p2.AttributeCode == 149 && p2.KisyuCode == 241)

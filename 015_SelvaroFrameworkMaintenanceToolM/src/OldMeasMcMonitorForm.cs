@@ -43,7 +43,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
             InitializeComponent();
 
             // 当形式のインスタンスを取得する
-            ommMana = new OldMeasMcManage(MainProcess.DbMana);
+            ommMana = new OldMeasMcManage(MainProcess.mtNetLibrary);
 
             // 装置アドレスをセットする
             deviceAddress = address;
@@ -414,7 +414,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
             this.lblAddress.Text = deviceAddress.ToString();
 
             // 装置アドレス名を表示する
-            this.lblAttributeName.Text = MainProcess.DbMana.UnitAttributeInfo[ deviceAddress ].AttributeName;
+            this.lblAttributeName.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[ deviceAddress ].AttributeName;
 
             // 非同期で通信接続、真空測定開始時刻、子機種別を取得する
             ExeGetConnectAndStart();
@@ -486,7 +486,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
 
             if ( deviceAddress != newAddress ) {
                 // アドレス情報を取得する
-                UnitAttribute unitAttribute = MainProcess.DbMana.UnitAttributeInfo[ newAddress ];
+                UnitAttribute unitAttribute = MainProcess.mtNetLibrary.UnitAttributeInfo[ newAddress ];
 
                 // 選択した装置が室内外送風機か判定する
                 if ( unitAttribute.AttributeCode == 149
@@ -495,7 +495,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
                     // match. Otherwise the current address and display are kept.
                     deviceAddress = newAddress;
                     this.lblAddress.Text = deviceAddress.ToString();
-                    this.lblAttributeName.Text = MainProcess.DbMana.UnitAttributeInfo[ deviceAddress ].AttributeName;
+                    this.lblAttributeName.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[ deviceAddress ].AttributeName;
 
                     // 非同期で通信接続、真空測定開始時刻、子機種別、膨張弁開度、ヒストリデータを取得する
                     ExeGetConnectAndStart();

@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using System;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Edition.FunctionManager.Behavior;
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 {
 	class OptionalConfigurationForm : Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.AbstractForm
@@ -476,7 +477,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			_adr = adr;
 			_LeftTopPanelUnitAdr.Text = _adr.ToString("x2");
 			MainteAppliCommon.SetOverlapFlag(_adr);
-			_LeftTopPanelUnitIndex.Text = MainProcess.TypedMainProcessInstance.UnitAttributeInfo[_adr].AttributeName;
+			_LeftTopPanelUnitIndex.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[_adr].AttributeName;
 			_RigthBackTopPanelData.Rows.Add(Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties.Resources.OptionalConfigurationForm_001);
 			_RigthBackTopPanelData.Rows.Add(Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties.Resources.OptionalConfigurationForm_002);
 			_RigthBackTopPanelData.Rows.Add(11);
@@ -533,7 +534,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
 		private void CallSelfCheckForm(object sender, EventArgs e)
 		{
-			if (MainProcess.TypedMainProcessInstance.UnitAttributeInfo[_adr].IUnitEnables.CanSelfDiagnosisMonitor()) {
+			if (MainProcess.mtNetLibrary.UnitAttributeInfo[_adr].IUnitEnables.CanSelfDiagnosisMonitor()) {
 				SelfCheckForm selfCheckForm = new SelfCheckForm(_adr);
 
 				selfCheckForm.ShowDialog(this);
@@ -547,7 +548,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 		{
 			IFunctionOptionalConfiguration biz = MainProcess.FunctionBehavior.IFunctionOptionalConfiguration;
 
-			if (biz.CanMemoryMonitor() && MainProcess.TypedMainProcessInstance.UnitAttributeInfo[_adr].IUnitEnables.CanMemoryMonitor()) {
+			if (biz.CanMemoryMonitor() && MainProcess.mtNetLibrary.UnitAttributeInfo[_adr].IUnitEnables.CanMemoryMonitor()) {
 				MemoryMonitorForm memoryMonitorForm = new MemoryMonitorForm(_adr);
 
 				memoryMonitorForm.ShowDialog(this);
@@ -561,10 +562,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 		{
 			IFunctionOnlineMain biz1 = MainProcess.FunctionBehavior.IFunctionOnlineMain;
 
-			switch (MainProcess.TypedMainProcessInstance.UnitAttributeInfo[_adr].AttributeCode) {
+			switch (MainProcess.mtNetLibrary.UnitAttributeInfo[_adr].AttributeCode) {
 				case 132:
 				case 166:
-					if (biz1.CanDriveOperateBC() && MainProcess.TypedMainProcessInstance.UnitAttributeInfo[_adr].IUnitEnables.CanOperate()) {
+					if (biz1.CanDriveOperateBC() && MainProcess.mtNetLibrary.UnitAttributeInfo[_adr].IUnitEnables.CanOperate()) {
 						Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperation.DriveOperationBcForm dringFormBC = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperation.DriveOperationBcForm(_adr, false);
 						dringFormBC.ShowDialog(this);
 						ReflectAdrChange();
@@ -574,7 +575,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 					break;
 				case 167:
 				case 168:
-					if (biz1.CanDriveOperateHVRF() && MainProcess.TypedMainProcessInstance.UnitAttributeInfo[_adr].IUnitEnables.CanOperate()) {
+					if (biz1.CanDriveOperateHVRF() && MainProcess.mtNetLibrary.UnitAttributeInfo[_adr].IUnitEnables.CanOperate()) {
 						Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperation.DriveOperationHVRFForm dringFormHVRF = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperation.DriveOperationHVRFForm(_adr);
 						dringFormHVRF.ShowDialog(this);
 						ReflectAdrChange();
@@ -583,7 +584,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 					}
 					break;
 				case 131:
-					if (biz1.CanDriveOperateOC() && MainProcess.TypedMainProcessInstance.UnitAttributeInfo[_adr].IUnitEnables.CanOperate()) {
+					if (biz1.CanDriveOperateOC() && MainProcess.mtNetLibrary.UnitAttributeInfo[_adr].IUnitEnables.CanOperate()) {
 						Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperation.DriveOperationForm dringForm = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperation.DriveOperationForm(_adr, false);
 						dringForm.ShowDialog(this);
 						ReflectAdrChange();
@@ -592,7 +593,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 					}
 					break;
 				default:
-					if (biz1.CanDriveOperateIC() && MainProcess.TypedMainProcessInstance.UnitAttributeInfo[_adr].IUnitEnables.CanOperate()) {
+					if (biz1.CanDriveOperateIC() && MainProcess.mtNetLibrary.UnitAttributeInfo[_adr].IUnitEnables.CanOperate()) {
 						Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperation.DriveOperationForm dringFormIC = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperation.DriveOperationForm(_adr, false);
 						dringFormIC.ShowDialog(this);
 						ReflectAdrChange();
@@ -605,7 +606,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
 		private void CallForcedOperationForm(object sender, EventArgs e)
 		{
-			Selvaro.Framework.MaintenanceTool.MtNetLibrary.UnitAttribute currentUnitAttribute = MainProcess.TypedMainProcessInstance.UnitAttributeInfo[_adr];
+			Selvaro.Framework.MaintenanceTool.MtNetLibrary.UnitAttribute currentUnitAttribute = MainProcess.mtNetLibrary.UnitAttributeInfo[_adr];
 			bool canForcedOperation = false;
 
 			if (CanCallLumpForcedOperationForm(currentUnitAttribute)) {
@@ -638,7 +639,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 		{
 			IFunctionOptionalConfiguration biz = MainProcess.FunctionBehavior.IFunctionOptionalConfiguration;
 
-			if (biz.CanChangeConnectInfo() && MainProcess.TypedMainProcessInstance.UnitAttributeInfo[_adr].IUnitEnables.CanChangeConnectInfo()) {
+			if (biz.CanChangeConnectInfo() && MainProcess.mtNetLibrary.UnitAttributeInfo[_adr].IUnitEnables.CanChangeConnectInfo()) {
 				ConnectionInfoChangeForm connectionInfoChangeForm = new ConnectionInfoChangeForm(_adr);
 
 				connectionInfoChangeForm.ShowDialog(this);
@@ -652,8 +653,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 		{
 			IFunctionOptionalConfiguration biz = MainProcess.FunctionBehavior.IFunctionOptionalConfiguration;
 
-			if (biz.CanSendManualCommand() && MainProcess.TypedMainProcessInstance.UnitAttributeInfo[_adr].AttributeCode != 154) {
-				Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.SendManualCommandForm sendManualCommandForm = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.SendManualCommandForm(_adr);
+			if (biz.CanSendManualCommand() && MainProcess.mtNetLibrary.UnitAttributeInfo[_adr].AttributeCode != 154) {
+				Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.SendManualCommandForm sendManualCommandForm = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.SendManualCommandForm(_adr);
 
 				sendManualCommandForm.ShowDialog(this);
 				ReflectAdrChange();
@@ -666,7 +667,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 		{
 			IFunctionOptionalConfiguration biz = MainProcess.FunctionBehavior.IFunctionOptionalConfiguration;
 
-			if (biz.CanSaveCapacity() && MainProcess.TypedMainProcessInstance.UnitAttributeInfo[_adr].IUnitEnables.CanSaveCapacity()) {
+			if (biz.CanSaveCapacity() && MainProcess.mtNetLibrary.UnitAttributeInfo[_adr].IUnitEnables.CanSaveCapacity()) {
 				CapacitySaveForm capacitySaveForm = new CapacitySaveForm(_adr);
 
 				capacitySaveForm.ShowDialog(this);
@@ -680,7 +681,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 		{
 			// 事前エラーデータ監視画面が実装されているユニットのみ呼び出すことで
 			// リファレンスは追加していない
-			MtNetLibrary.UnitAttribute currentUnitAttribute = MainProcess.TypedMainProcessInstance.UnitAttributeInfo[_adr];
+			MtNetLibrary.UnitAttribute currentUnitAttribute = MainProcess.mtNetLibrary.UnitAttributeInfo[_adr];
 
 			if (currentUnitAttribute.IUnitEnables.CanPreErrorMonitor()) {
 				PreErrorDataMonitorForm preErrorDataMonitorForm = new PreErrorDataMonitorForm(_adr);
@@ -694,7 +695,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
 		private void CallDateTimeSettingForm(object sender, EventArgs e)
 		{
-			switch (MainProcess.TypedMainProcessInstance.UnitAttributeInfo[_adr].AttributeCode) {
+			switch (MainProcess.mtNetLibrary.UnitAttributeInfo[_adr].AttributeCode) {
 				case 179:
 					//リモコンの場合はみなし子機フラグをtrueとして、設定の機器情報を参照させる
 					Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.DateTimeSettingForm dateTime = new DateTimeSettingForm(_adr, true);
@@ -711,7 +712,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
 		private void CallSettingForm(object sender, EventArgs e)
 		{
-			var currentUnitAttribute = MainProcess.TypedMainProcessInstance.UnitAttributeInfo[_adr];
+			var currentUnitAttribute = MainProcess.mtNetLibrary.UnitAttributeInfo[_adr];
 
 			switch (currentUnitAttribute.AttributeCode) {
 				case 131:
@@ -723,8 +724,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 					ocFunctionSettingForm.ShowDialog(this, _adr);
 					break;
 				case 128:
-					Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.IcFunctionSettingMenuForm icFunctionSettingMenuForm = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.IcFunctionSettingMenuForm();
-					Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.IcFunctionSettingKind kind = default(Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.IcFunctionSettingKind);
+					Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.IcFunctionSettingMenuForm icFunctionSettingMenuForm = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.IcFunctionSettingMenuForm();
+					Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.IcFunctionSettingKind kind = default(Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.IcFunctionSettingKind);
 					System.Windows.Forms.DialogResult menuResult = icFunctionSettingMenuForm.ShowIcFunctionSettingMenuForm(this, out kind);
 
 					switch (menuResult) {
@@ -761,7 +762,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 		{
 			IFunctionOptionalConfiguration biz = MainProcess.FunctionBehavior.IFunctionOptionalConfiguration;
 
-			if (biz.CanFuFunctionMonitor() && MainProcess.TypedMainProcessInstance.UnitAttributeInfo[_adr].IUnitEnables.CanFuFunctionMonitor()) {
+			if (biz.CanFuFunctionMonitor() && MainProcess.mtNetLibrary.UnitAttributeInfo[_adr].IUnitEnables.CanFuFunctionMonitor()) {
 				FuFunctionMonitorForm fuFunctionMonitorForm = new FuFunctionMonitorForm(_adr);
 
 				fuFunctionMonitorForm.ShowDialog(this);
@@ -773,7 +774,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
 		private void CallRMIDataDownloadForm(object sender, EventArgs e)
 		{
-			Selvaro.Framework.MaintenanceTool.MtNetLibrary.UnitAttribute currentUnitAttribute = MainProcess.TypedMainProcessInstance.UnitAttributeInfo[_adr];
+			Selvaro.Framework.MaintenanceTool.MtNetLibrary.UnitAttribute currentUnitAttribute = MainProcess.mtNetLibrary.UnitAttributeInfo[_adr];
 
 			if (currentUnitAttribute.AttributeCode != 17) {
 				//G-50A以外
@@ -826,7 +827,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			if (MainteAppliCommon.Adr != _adr) {
 				_adr = MainteAppliCommon.Adr;
 				_LeftTopPanelUnitAdr.Text = _adr.ToString("x2");
-				_LeftTopPanelUnitIndex.Text = MainProcess.TypedMainProcessInstance.UnitAttributeInfo[_adr].AttributeName;
+				_LeftTopPanelUnitIndex.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[_adr].AttributeName;
 			}
 		}
 
@@ -866,16 +867,16 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			}
 		}
 
-		private void CallIcFunctionSettingForm(Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.IcFunctionSettingKind kind)
+		private void CallIcFunctionSettingForm(Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.IcFunctionSettingKind kind)
 		{
 			switch (kind) {
-				case Forms.IcFunctionSettingKind.IndoorUnitSetting:
+				case IcFunctionSettingKind.IndoorUnitSetting:
 					Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.IndoorUnitFunctionSettingForm popupIndoorUnitSannFunctionUI = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.IndoorUnitFunctionSettingForm();
 
 					popupIndoorUnitSannFunctionUI.ShowDialog(this);
 					break;
-				case Forms.IcFunctionSettingKind.IcFunctionSetting:
-					if (MainProcess.TypedMainProcessInstance.UnitAttributeInfo[_adr].IUnitEnables.CanSettingFunctionIC()) {
+				case IcFunctionSettingKind.IcFunctionSetting:
+					if (MainProcess.mtNetLibrary.UnitAttributeInfo[_adr].IUnitEnables.CanSettingFunctionIC()) {
 						SettingFunctionICForm popupIcFunctionSannSetting = new SettingFunctionICForm(_adr);
 
 						popupIcFunctionSannSetting.ShowDialog(this);
@@ -883,7 +884,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 						Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.MessageForm.Show(Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.MessageForm.MessageCode.E01512);
 					}
 					break;
-				case Forms.IcFunctionSettingKind.IcFunctionItemSetting:
+				case IcFunctionSettingKind.IcFunctionItemSetting:
 					var popupIcFunctionItemSettingForm = new ICFunctionItemSettingForm();
 					popupIcFunctionItemSettingForm.ShowDialog(this, _adr);
 					break;
@@ -935,7 +936,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
 		private bool GetDownloadRmiDataButtonEnabled()
 		{
-			if (MainProcess.TypedMainProcessInstance.OpeMode.ConnectDevice != MtNetLibrary.OperateMode.ConnectDeviceType.Modbus || MainProcess.FunctionBehavior.IFunctionOptionalConfiguration.CanRMIMonitorDataDownload() == false) {
+			if (MainProcess.mtNetLibrary.OpeMode.ConnectDevice != MtNetLibrary.OperateMode.ConnectDeviceType.Modbus || MainProcess.FunctionBehavior.IFunctionOptionalConfiguration.CanRMIMonitorDataDownload() == false) {
 				return false;
 			}
 			return true;

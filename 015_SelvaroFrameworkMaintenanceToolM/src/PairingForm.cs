@@ -14,7 +14,6 @@ using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Common;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.ShutOffValveTool;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.ShutOffValveTool.Lb;
 
 using Lang = Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties.Resources;
 
@@ -806,7 +805,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 					this.chk[colIndex - (int)PairingForm.ePairingCol.FreonGasAlarm],
 					row.Index,
 					colIndex,
-					info.DataSettingStatus == ShutOffValveData.eDataSettingStatus.Default));
+					info.DataSettingStatus == ShutOffValveData.eDataSettingStatus.DefaultData));
 
 				foreach (ShutOffValveData.ShutOffValveKitInfo svInfo in m_SvData.ShutOffValveKitInfoList)
 				{
@@ -860,7 +859,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 				{
 					try
 					{
-						this.DeviceSetting(chkPairData, ngAdrs, ShutOffValveData.eDevicePairingSequence.On);
+						this.DeviceSetting(chkPairData, ngAdrs, ShutOffValveData.eDevicePairingSequence.Start);
 					}
 					finally
 					{
@@ -923,7 +922,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 									// with max 3 the indexes are 1, 2, 3.
 									int index = 1;
 
-									while (this.m_SvData.MonitorpairingStatus(svInfo.Address, index, ref max, ref pairedAlarms, ref pairedIcAdrs))
+									while (this.m_SvData.MonitorpairingStatus(svInfo.Address, index, out max, out pairedAlarms, out pairedIcAdrs))
 									{
 										foreach (ShutOffValveData.PairingInfo pairingInfo in this.m_SvData.PairingInfoList)
 										{
@@ -977,14 +976,14 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 		private void EnqPairings(Button btn)
 		{
 			// 結び付けParm
-			ShutOffValveData.ePairingSettingType parmSet_enqPaiting = ShutOffValveData.ePairingSettingType.SetPairing;
+			ShutOffValveData.ePairingSettingType parmSet_enqPaiting = ShutOffValveData.ePairingSettingType.Setting;
 			string message = Lang.Message_WaitForSetting;
 			string message2 = Lang.ShutOffValveTool_PairingData_SettingCompleted;
 
 			// Set or initialize is chosen by the pressing button's name.
 			if (btn.Name == this.btn_initPairinng.Name)
 			{
-				parmSet_enqPaiting = ShutOffValveData.ePairingSettingType.InitPairingData;
+				parmSet_enqPaiting = ShutOffValveData.ePairingSettingType.Initialize;
 				message = Lang.Message_WaitForInitializing;
 				message2 = Lang.ShutOffValveTool_PairingData_InitializeCompleted;
 			}
@@ -1037,7 +1036,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 		/// <param name="errMessageList"></param>
 		private void EnqPairing(ShutOffValveData.ePairingSettingType pSettingType, List<int> completeAdrs, SortedSet<int> ngInPairingAdrs, SortedSet<int> ngAdrs, List<string> errMessageList)
 		{
-			bool isSetting = pSettingType == ShutOffValveData.ePairingSettingType.SetPairing;			// 設定かどうかのフラグ
+			bool isSetting = pSettingType == ShutOffValveData.ePairingSettingType.Setting;			// 設定かどうかのフラグ
 			bool inProgress = false;               // 帰り値を受けるだけ
 
 			foreach (ShutOffValveData.ShutOffValveKitInfo svInfo in m_SvData.ShutOffValveKitInfoList)
@@ -1054,7 +1053,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
 					// If the SV is in pairing monitoring, all its checked ICs are reported under a
 					// separate message and nothing is sent.
-					if (m_SvData.IsHasPairingMonitor(svInfo.Address, ref inProgress))
+					if (m_SvData.IsHasPairingMonitor(svInfo.Address, out inProgress))
 					{
 						foreach (ShutOffValveData.PairingInfo info in checkedIc)
 						{
@@ -1291,7 +1290,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 					try
 					{
 						lock(this.m_lockObject)
-							this.DeviceSetting(checkedInfos, ngAdrs, ShutOffValveData.eDevicePairingSequence.Off);
+							this.DeviceSetting(checkedInfos, ngAdrs, ShutOffValveData.eDevicePairingSequence.End);
 					}
 					finally
 					{
@@ -1587,7 +1586,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 		{
 			switch (status)
 			{
-				case ShutOffValveData.eDataSettingStatus.Default:
+				case ShutOffValveData.eDataSettingStatus.DefaultData:
 					return Lang.ShutOffValveTool_PairingData_DataSettingStatus_DefaultData;
 				case ShutOffValveData.eDataSettingStatus.WriteData:
 					return Lang.ShutOffValveTool_PairingData_DataSettingStatus_WriteData;

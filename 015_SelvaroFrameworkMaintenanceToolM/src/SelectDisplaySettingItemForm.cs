@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
-using PowerSaving;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 {

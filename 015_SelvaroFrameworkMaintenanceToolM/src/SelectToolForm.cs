@@ -264,7 +264,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             }
 
             // オンライン/オフライン
-            m_operateMode.OnOffModeInfo = OperateMode.OnOffModeInfomation.ON;
+            m_operateMode.OnOffModeInfo = OperateMode.OnOffModeInfomation.OnlineMode;
 
             // 通信方式
             m_operateMode.ConnectDevice = OperateMode.ConnectDeviceType.MN_CONVERTER;

@@ -23,7 +23,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         {
             InitializeComponent();
 
-            _softPowerSaveLevelSettingManager = new Selvaro.Framework.MaintenanceTool.MtNetLibrary.SettingSoftPowerSaveLevel(MainProcess.SystemDefinitionInfo);
+            _softPowerSaveLevelSettingManager = new Selvaro.Framework.MaintenanceTool.MtNetLibrary.SettingSoftPowerSaveLevel(MainProcess.mtNetLibrary);
         }
 
         /// <summary>
@@ -78,7 +78,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             this.comboBox_NowIndoorSoftPowerSaveLevel.SelectedIndex = (int)_indoorSoftPowerSaveLevel;
 
             this.gradientLabel_IndoorAddress.Text = _displayTargetIndoorAddress.ToString("D2");
-            this.gradientLabel_IndoorName.Text = MainProcess.SystemDefinitionInfo.UnitAttributeInfo[_displayTargetIndoorAddress].AttributeName;
+            this.gradientLabel_IndoorName.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[_displayTargetIndoorAddress].AttributeName;
         }
 
         /// <summary>Click イベントのイベント ハンドラです。</summary>
@@ -92,7 +92,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             if(_displayTargetIndoorAddress != address)
             {
                 //室内機以外は設定しない
-                if (MainProcess.SystemDefinitionInfo.UnitAttributeInfo[address].AttributeCode == 131)
+                if (MainProcess.mtNetLibrary.UnitAttributeInfo[address].AttributeCode == 131)
                 {
                     //カーソルを待ち状態に変更
                     this.Enabled = false;
@@ -112,7 +112,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                             this.comboBox_NowIndoorSoftPowerSaveLevel.SelectedIndex = (int)nextIndoorSoftPowerSaveLevel;
 
                             this.gradientLabel_IndoorAddress.Text = _displayTargetIndoorAddress.ToString("D2");
-                            this.gradientLabel_IndoorName.Text = MainProcess.SystemDefinitionInfo.UnitAttributeInfo[_displayTargetIndoorAddress].AttributeName;
+                            this.gradientLabel_IndoorName.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[_displayTargetIndoorAddress].AttributeName;
                         }
                         else
                         {

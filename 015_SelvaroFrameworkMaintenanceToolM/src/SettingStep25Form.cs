@@ -144,13 +144,13 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             switch (MainProcess.FunctionBehavior.IFunctionOptionalConfiguration.GetStep25FunctionReleaseLevel())
             {
                 case 1:
-                    result = FuncReleaseLevel.A;
+                    result = FuncReleaseLevel.Distributer;
                     break;
                 case 2:
-                    result = FuncReleaseLevel.B;
+                    result = FuncReleaseLevel.Advanced;
                     break;
                 case 4:
-                    result = FuncReleaseLevel.B2;
+                    result = FuncReleaseLevel.Brinobex;
                     break;
                 default:
                     result = FuncReleaseLevel.None;
@@ -244,7 +244,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 // ユニット機能取得成功フラグ
                 bool funcGetSuccessFlg = false;
                 //「ユニット機能取得コマンド」を発行して、ユニットが機能設定非対応であるか確認する
-                if (this.step25.MonUnitFunc(this.nowTargetUnitAddress, ref funcGetSuccessFlg) == false || funcGetSuccessFlg == false)
+                if (this.step25.MonUnitFunc(this.nowTargetUnitAddress, out funcGetSuccessFlg) == false || funcGetSuccessFlg == false)
                 {
                     // メッセージ表示
                     MessageBox.Show(
@@ -477,7 +477,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     // ユニット機能取得成功フラグ
                     bool funcGetSuccessFlg = false;
                     // 「ユニット機能取得コマンド」を発行して、ユニットが機能設定非対応であるか確認する
-                    if (this.step25.MonUnitFunc(returnValue, ref funcGetSuccessFlg))
+                    if (this.step25.MonUnitFunc(returnValue, out funcGetSuccessFlg))
                     {
                         // 成功・失敗判定
                         if (funcGetSuccessFlg)

@@ -13,6 +13,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 		/// 設定値配列
 		/// </summary>
 		internal string[,] SettingValues;
+		/// <summary>
+		/// ユニットアドレス
+		/// </summary>
+		internal int UnitAdrs;
 
 		/// <summary>
 		/// コンストラクタ

@@ -28,7 +28,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 		{
 			InitializeComponent();
 
-			_target = new SoftPowerSaveSetting(MainProcess.UnitInfo);
+			_target = new SoftPowerSaveSetting(MainProcess.mtNetLibrary);
 			_address = address;
 		}
 
@@ -47,7 +47,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			if (_target.IsEnableSoftPowerSaving(_address) == true)
 			{
 				this.addressLabel.Text = _address.ToString();
-				this.modelNameLabel.Text = MainProcess.UnitInfo.UnitAttributeInfo[_address].AttributeName;
+				this.modelNameLabel.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[_address].AttributeName;
 
 				// ソフト省エネ画面に変更するコントロール用の情報を取得する
 				MonitorSoftPowerSaveState();
@@ -84,7 +84,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 					// ベースタイトルを変更する
 					addressLabel.Text = callModeAddress.ToString();
 					// This lookup runs only after the support check has passed for this address.
-					modelNameLabel.Text = MainProcess.UnitInfo.UnitAttributeInfo[callModeAddress].AttributeName;
+					modelNameLabel.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[callModeAddress].AttributeName;
 
 					// ソフト省エネ画面に変更するコントロール用の情報を取得する
 					MonitorSoftPowerSaveState();
@@ -187,13 +187,13 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			// ソフト省エネ画面のE/T制御モードを更新する
 			switch (_model.ETControlState)
 			{
-				case SoftPowerSaveSetting.PowerSavingState.On:
+				case SoftPowerSaveSetting.PowerSavingState.Normal:
 					// Checking one button unchecks its partner because each On/Off pair sits alone
 					// in its own panel.
 					this.eTControlOnButton.Checked = true;
 					break;
 
-				case SoftPowerSaveSetting.PowerSavingState.Off:
+				case SoftPowerSaveSetting.PowerSavingState.Invalid:
 					this.eTControlOffButton.Checked = true;
 					break;
 
@@ -213,11 +213,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			// ソフト省エネ画面の高機能省エネ制御モードを更新する
 			switch (_model.AdvancedPowerSaveControlState)
 			{
-				case SoftPowerSaveSetting.PowerSavingState.On:
+				case SoftPowerSaveSetting.PowerSavingState.Normal:
 					this.advancedPowerSaveControlOnButton.Checked = true;
 					break;
 
-				case SoftPowerSaveSetting.PowerSavingState.Off:
+				case SoftPowerSaveSetting.PowerSavingState.Invalid:
 					this.advancedPowerSaveControlOffButton.Checked = true;
 					break;
 
@@ -243,21 +243,21 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			{
 				// Any state other than a checked On button is written as Off, including when
 				// neither button is checked after an unrecognised monitor value.
-				_model.ETControlState = SoftPowerSaveSetting.PowerSavingState.On;
+				_model.ETControlState = SoftPowerSaveSetting.PowerSavingState.Normal;
 			}
 			else
 			{
-				_model.ETControlState = SoftPowerSaveSetting.PowerSavingState.Off;
+				_model.ETControlState = SoftPowerSaveSetting.PowerSavingState.Invalid;
 			}
 
 			// 高機能省エネ制御モード
 			if (this.advancedPowerSaveControlOnButton.Checked == true)
 			{
-				_model.AdvancedPowerSaveControlState = SoftPowerSaveSetting.PowerSavingState.On;
+				_model.AdvancedPowerSaveControlState = SoftPowerSaveSetting.PowerSavingState.Normal;
 			}
 			else
 			{
-				_model.AdvancedPowerSaveControlState = SoftPowerSaveSetting.PowerSavingState.Off;
+				_model.AdvancedPowerSaveControlState = SoftPowerSaveSetting.PowerSavingState.Invalid;
 			}
 		}
 		#endregion

@@ -646,11 +646,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // Box 80×40 px, icons fit 30×30 px. Font sizes are scaled by the font ratio at draw
             // time.
             UNIT_BOX_SIZE = new Size(80, 40);
-            UNIT_BOX_DISP_FONT = (string)System.Reflection.afc.usw();
+            UNIT_BOX_DISP_FONT = (string)afc.usw();
             UNIT_BOX_DISP_FONT_SIZE = 9;
 
             UNIT_BOX_IMAGE_SIZE = new Size(30, 30);
-            UNIT_BOX_NAME_FONT = (string)System.Reflection.afc.usw();
+            UNIT_BOX_NAME_FONT = (string)afc.usw();
             UNIT_BOX_NAME_FONT_SIZE = 16;
         }
         /// <summary>
@@ -753,7 +753,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                                 drawInfo.Attr == AttributeCodes.MT_SV_BS211AAAWITHCOU1)
                             {
                                 bool drawLine = false;
-                                foreach (Units unit in MainProcess.UnitInfoManager.UnitAttributeInfo[drawInfo.Addr].ConnectInfo)
+                                foreach (Units unit in MainProcess.mtNetLibrary.UnitInfoManager.UnitAttributeInfo[drawInfo.Addr].ConnectInfo)
                                 {
                                     if (unit.Address == model.TR.Address &&
                                         unit.AttributeCode == model.TR.AttributeCode)
@@ -968,15 +968,15 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                                             {
                                                 if (i == 0)
                                                 {
-                                                    adrStr = series.NGICUnitAdrList[i].ToString((string)System.Reflection.afc.uke());
+                                                    adrStr = series.NGICUnitAdrList[i].ToString((string)afc.uke());
                                                 }
                                                 else
                                                 {
-                                                    adrStr = adrStr + (string)System.Reflection.afc.uif() + series.NGICUnitAdrList[i].ToString((string)System.Reflection.afc.uke());
+                                                    adrStr = adrStr + (string)afc.uif() + series.NGICUnitAdrList[i].ToString((string)afc.uke());
                                                 }
                                             }
 
-                                            tmpDrawMessage += string.Format((string)System.Reflection.afc.vtg(), Environment.NewLine, Resources.ConnectInfoImageDrawer_001_InvalAdr, adrStr);
+                                            tmpDrawMessage += string.Format((string)afc.vtg(), Environment.NewLine, Resources.ConnectInfoImageDrawer_001_InvalAdr, adrStr);
                                         }
 
                                         tmpMessageSize = dummyGraphics.MeasureString(tmpDrawMessage, drawFont);
@@ -1439,7 +1439,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                         bool connect = false;
                         if (topSubBox.Attr == AttributeCodes.MT_SV_BS211AAADICONN)
                         {
-                            foreach (Units connectUnit in MainProcess.UnitInfoManager.UnitAttributeInfo[topSubBox.Addr].ConnectInfo)
+                            foreach (Units connectUnit in MainProcess.mtNetLibrary.UnitInfoManager.UnitAttributeInfo[topSubBox.Addr].ConnectInfo)
                             {
                                 if (topOcBox.Addr == connectUnit.Address && (int)topOcBox.Attr == connectUnit.AttributeCode)
                                 {
@@ -1485,12 +1485,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                                 // analyzedIcInfo here does not miss.
                                 if (icDrawInfo.ContainsKey(icAddr) &&
                                     analyzedIcInfo[icAddr].BunkiNo != null &&
-                                    MainProcess.UnitInfoManager.UnitAttributeInfo[icAddr].AttributeCode != (int)AttributeCodes.MT_SV_BS211AAANOTHERINFO)
+                                    MainProcess.mtNetLibrary.UnitInfoManager.UnitAttributeInfo[icAddr].AttributeCode != (int)AttributeCodes.MT_SV_BS211AAANOTHERINFO)
                                 {
                                     bool connect = false;
-                                    if (MainProcess.UnitInfoManager.UnitAttributeInfo[icAddr].AttributeCode == (int)AttributeCodes.MT_SV_BS211AAADICONN)
+                                    if (MainProcess.mtNetLibrary.UnitInfoManager.UnitAttributeInfo[icAddr].AttributeCode == (int)AttributeCodes.MT_SV_BS211AAADICONN)
                                     {
-                                        foreach (Units connectUnit in MainProcess.UnitInfoManager.UnitAttributeInfo[icAddr].ConnectInfo)
+                                        foreach (Units connectUnit in MainProcess.mtNetLibrary.UnitInfoManager.UnitAttributeInfo[icAddr].ConnectInfo)
                                         {
                                             if (topOcBox.Addr == connectUnit.Address && (int)topOcBox.Attr == connectUnit.AttributeCode)
                                             {
@@ -1544,12 +1544,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                         if (topOcBox != null &&
                             analyzedIcInfo.ContainsKey(icBox.Addr) &&
                             analyzedIcInfo[icBox.Addr].Parent != null &&
-                            MainProcess.UnitInfoManager.UnitAttributeInfo[icBox.Addr].AttributeCode != (int)AttributeCodes.MT_SV_BS211AAANOTHERINFO)
+                            MainProcess.mtNetLibrary.UnitInfoManager.UnitAttributeInfo[icBox.Addr].AttributeCode != (int)AttributeCodes.MT_SV_BS211AAANOTHERINFO)
                         {
                             bool connect = false;
-                            if (MainProcess.UnitInfoManager.UnitAttributeInfo[icBox.Addr].AttributeCode == (int)AttributeCodes.MT_SV_BS211AAADICONN)
+                            if (MainProcess.mtNetLibrary.UnitInfoManager.UnitAttributeInfo[icBox.Addr].AttributeCode == (int)AttributeCodes.MT_SV_BS211AAADICONN)
                             {
-                                foreach (Units connectUnit in MainProcess.UnitInfoManager.UnitAttributeInfo[icBox.Addr].ConnectInfo)
+                                foreach (Units connectUnit in MainProcess.mtNetLibrary.UnitInfoManager.UnitAttributeInfo[icBox.Addr].ConnectInfo)
                                 {
                                     if (topOcBox.Addr == connectUnit.Address && (int)topOcBox.Attr == connectUnit.AttributeCode)
                                     {
@@ -1836,15 +1836,15 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                             {
                                 if (i == 0)
                                 {
-                                    adrStr = series.NGICUnitAdrList[i].ToString((string)System.Reflection.afc.uke());
+                                    adrStr = series.NGICUnitAdrList[i].ToString((string)afc.uke());
                                 }
                                 else
                                 {
-                                    adrStr = adrStr + (string)System.Reflection.afc.uif() + series.NGICUnitAdrList[i].ToString((string)System.Reflection.afc.uke());
+                                    adrStr = adrStr + (string)afc.uif() + series.NGICUnitAdrList[i].ToString((string)afc.uke());
                                 }
                             }
 
-                            tmpDispMessage += string.Format((string)System.Reflection.afc.vtg(), Environment.NewLine, Resources.ConnectInfoImageDrawer_001_InvalAdr, adrStr);
+                            tmpDispMessage += string.Format((string)afc.vtg(), Environment.NewLine, Resources.ConnectInfoImageDrawer_001_InvalAdr, adrStr);
                         }
                     }
 

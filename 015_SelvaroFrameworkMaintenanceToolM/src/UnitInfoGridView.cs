@@ -75,7 +75,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             UpdateSerialNumberCell(unitAtr, GetDataCell(Resources.MainForm_SerialNumber));
 
             //●間接ユニット群選択セル
-            UpdateIndirectUnitsCell(UnitInfoViewDGV_ArrayNum.INDIRECT_UNITS,
+            UpdateIndirectUnitsCell(UnitInfoViewDGV_ArrayNum.IndirectUnits,
                                 unitAtr, GetDataCell(Resources.MainForm_030));
         }
     }

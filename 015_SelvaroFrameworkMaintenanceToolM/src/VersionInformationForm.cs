@@ -30,7 +30,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         {
             this.InitializeComponent();
             this.labelProductName.Text = this.AssemblyProduct;
-            this.labelVersion.Text = Properties.Resources.VersionInformatonName + MainProcess.GetVersionString();
+            this.labelVersion.Text = Properties.Resources.VersionInformatonName + MainProcess.GetDispVersion();
             string str = MainProcess.FunctionBehavior.IFunctionModeSelect.TitleBackCompanyName();
 
             if (str.Equals(Properties.Resources.ModeSelectFormTitle))

@@ -149,7 +149,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 
             #region 返答コマンド
             {
-                var cmd = new clsCommand(tx);
+                var cmd = new MnetCommand(tx);
                 var data = cmd.OP[1] + cmd.OP[2] + "00" + cmd.OP[4] + cmd.OP[5];
                 var kind = (Convert.ToInt32(cmd.CM, 16) + 0x80).ToString("X2");
                 rx = $"{cmd.HD}{kind}{data}";

@@ -606,7 +606,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperation
             {
                 int deadBandValue = 0;
                 bool returnValue = MnetCommandsAnalyzer
-                    .SetICFunctionItemMonitorRes(commandDeadBand[0].ResponseCommands[0],out deadBandValue);
+                    .SetICFunctionItemMonitorRes(commandDeadBand[0].ResponseCommands[0],out deadBandValue) == MnetCommandAnalyzerResult.OK;
                 if (returnValue)
                 {
                     // The raw item code counts half degrees. Codes 3 to 9 map to 1.5 to 4.5, which

@@ -8,5 +8,6 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     /// </summary>
     public partial class ICOperationMonitorExtendedData : OperationMonitorExtendedData
     {
+        public ICOperationMonitorExtendedData(MainteToolNetLibrary lib) : base(lib) { }
 }
 }

@@ -90,7 +90,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary {
         public bool CheckUnitExistance(int addr, AttributeCodes attr) {
             int checkAttr, checkOptionCd, checkModelTypeCode;
             // If the lookup fails, the result is false whatever the out values hold.
-            bool result = _netPack.GetUnitAttribute(addr, out checkAttr, out checkOptionCd, out checkModelTypeCode);
+            bool result = _netPack.get_unitAttribute(addr, out checkAttr, out checkOptionCd, out checkModelTypeCode);
 
             //対象指定チェック
             if ((result) && (attr == (AttributeCodes)checkAttr)) {
@@ -176,18 +176,18 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary {
             {
                 UnitAttribute unitAttr = _netPack.UnitAttributeInfo[addr];
                 //アドレスが未実装状態ならば自動認識をかける
-                if (unitAttr.AttributeCode == (int)AttributeCodes.OfflineUnit)
+                if (unitAttr.AttributeCode == (int)AttributeCodes.NONE_UNIT)
                 {
                     _netPack.UnitInfoManager.CreateUnit(addr);
                     unitAttr = _netPack.UnitAttributeInfo[addr];
                 }
                 IcOperationStateRestoreModel model = new IcOperationStateRestoreModel();
 
-                if (unitAttr.AttributeCode != (int)AttributeCodes.OfflineUnit)
+                if (unitAttr.AttributeCode != (int)AttributeCodes.NONE_UNIT)
                 {
                     model.Address = unitAttr.Address;
                     model.Attribute = (AttributeCodes)unitAttr.AttributeCode;
-                    model.Kisyu = unitAttr.GetModelTypeCode();
+                    model.Kisyu = unitAttr.KisyuCode.ToString();
                     model.KisyuName = GetKisyuNameForDisp(unitAttr);
                 }
                 else

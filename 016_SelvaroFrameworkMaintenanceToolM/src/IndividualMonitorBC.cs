@@ -208,10 +208,10 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 {
                     // 一括監視機能で機種情報監視応答を受信する機器、または未接続の場合は本体情報一括監視を行う
                     if (functionIdModel.CanIdentificationIndividualResponse ||
-                        UnitAtr.MainteToolNetLibrary.OpeMode.ConnectDevice == ConnectDeviceType.NoConnection)
+                        UnitAtr.MainteToolNetLibrary.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.TerminalNetworkMonitor)
                     {
                         // Only devices reporting lump monitoring are asked, and only if they
-                        // answer identification individually or no device is connected.
+                        // answer identification individually or over a terminal network monitor.
                         bcTypeName = UnitAtr.ReadUnitTypeName(adr);
                     }
                 }

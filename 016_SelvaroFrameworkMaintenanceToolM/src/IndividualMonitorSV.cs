@@ -96,13 +96,13 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             _unitAtr.SetUnitInformation(kisyuId, attachmentCode, kisyuCodeStr, applyRange, "", errorCode);
 
             string preErrorData = "";
-            if (((CommunicationEngine.Mnet.IResponce)item).HasResponse())
+            if (item.HasResponse())
             {
                 MnetCommandsAnalyzer.ErrorHistoryMonRes(item.ResponseCommands[0], out preErrorData);
             }
             this._unitAtr.SetErrorCode(preErrorData);
 
-            if (((CommunicationEngine.Mnet.IResponce)sessionInfo2).HasResponse())
+            if (sessionInfo2.HasResponse())
             {
                 MnetCommandsAnalyzer.ConnectInfoMonRes(sessionInfo2, out connectInfo);
             }
@@ -111,7 +111,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             // This default model is used when the function-identify request gets no answer.
             MnetCommandsAnalyzer.FunctionIdentifyMonResModel model = new MnetCommandsAnalyzer.FunctionIdentifyMonResModel();
 
-            if (((CommunicationEngine.Mnet.IResponce)sessionInfo3).HasResponse())
+            if (sessionInfo3.HasResponse())
             {
                 // Uses kisyuId parsed from the type response above, so this must stay after
                 // TypeMonRes; with no type response it receives 999.

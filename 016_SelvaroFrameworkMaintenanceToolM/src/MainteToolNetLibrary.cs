@@ -1118,6 +1118,16 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             return false;
         }
 
+        /// <summary>
+        /// G50がXML応答でMNET通信を中継するか（一要求の全応答を返せる）
+        /// </summary>
+        /// <returns>G50接続でXML応答が使えれば真</returns>
+        internal bool IsG50Protocol()
+        {
+            G50FamilyParam g50Param = MnetParam as G50FamilyParam;
+            return g50Param != null && g50Param.CanRecvXmlResponce;
+        }
+
         #region モード動作（サーバー）
         /// <summary>
         /// メンテナンスツールのモード指定の確認

@@ -32,6 +32,11 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             public static readonly string MultiAddress = string.Empty;
         }
 
+        /// <summary>接点信号の種別コード(コードはツリーにないため空の文字列)</summary>
+        public static readonly string apulse = string.Empty;
+        public static readonly string cpulse = string.Empty;
+        public static readonly string noConnect = string.Empty;
+
         #region プロパティ
         /// <summary>
         /// HD部を取得します。

@@ -1520,9 +1520,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             }
 
             //テーブル読み出し
-            ConvTbl[,] convTbl = this.MtNetPack.MonDataFile.GetMonConvTbl(unitAttribute, this.Edition);
-            PatternTbl[] ptnTbl = this.MtNetPack.MonDataFile.GetMonPatternTbl(this.Edition);
-            PatternTbl[] unitPtnTbl = this.MtNetPack.MonDataFile.GetMonPatternTbl(fileName, this.Edition);
+            ConvTbl[,] convTbl = this.MtNetPack.MonDataFile.LoadConv(unitAttribute, this.Edition);
+            PatternTbl[] ptnTbl = this.MtNetPack.MonDataFile.LoadPattern(this.Edition);
+            PatternTbl[] unitPtnTbl = this.MtNetPack.MonDataFile.LoadPattern(fileName, this.Edition);
 
             foreach (var section in rxFrame)
             {
@@ -1812,7 +1812,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             // A unit that has a table file name, a Maintenance type, attribute 131 with type 35 or
             // more, or attribute 155 uses the plain command + address + number frames. All others
             // use the computed address frames.
-            if (this.MtNetPack.MonDataFile.GetMonTxFlameFileName(unitAttribute) != "")
+            if (this.MtNetPack.MonDataFile.GetPreErrorFileName(unitAttribute) != "")
             {
                 this.CreateOfflinePreErrorFrameTable2(ref retTable);
             }
@@ -2314,7 +2314,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             }
             else
             {
-                fileName = this.MtNetPack.MonDataFile.GetMonTxFlameFileName(unitAttr);
+                fileName = this.MtNetPack.MonDataFile.GetPreErrorFileName(unitAttr);
                 if (string.IsNullOrEmpty(fileName) == false)
                 {
                     return fileName;

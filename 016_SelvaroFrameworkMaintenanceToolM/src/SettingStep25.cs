@@ -307,7 +307,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 for (int op1 = 0; op1 < SettingStep25.FUNCSET_MONITOR_NEW_OP1.Length; op1++)
                 {
                     string txCmd = RT60ShscommHex.SETTING_STEP25_MON + (Convert.ToInt32(Conversion.Val("&H" + FUNCSET_MONITOR_NEW_OP1[op1])) | ocOs4Bit).ToString("X2");
-                    int analyzeResult = (int)MnetCommandsAnalyzer.SetOCFunctionMonitorRes(_mtNetPack.MonManager.Polling(txCmd, unitAddr), op1, ocOs4Bit, ref itemOnOffTbl);
+                    int analyzeResult = (int)MnetCommandsAnalyzer.SetOCFunctionMonitorRes_21B9(_mtNetPack.MonManager.Polling(txCmd, unitAddr), op1, ocOs4Bit, ref itemOnOffTbl);
                     if (analyzeResult != 0)
                     {
                         return false;
@@ -319,7 +319,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 for (int op1 = 0; op1 < SettingStep25.FUNCSET_MONITOR_OP2.Length; op1++)
                 {
                     string txCmd = RT60ShscommHex.SETTING_STEP15_MON + FUNCSET_MONITOR_OP2[op1];
-                    int analyzeResult = (int)MnetCommandsAnalyzer.SetOCFunctionMonitorRes(_mtNetPack.MonManager.Polling(txCmd, unitAddr), op1, ref itemOnOffTbl);
+                    int analyzeResult = (int)MnetCommandsAnalyzer.SetOCFunctionMonitorRes_39FEB1(_mtNetPack.MonManager.Polling(txCmd, unitAddr), op1, ref itemOnOffTbl);
                     if (analyzeResult != 0)
                     {
                         return false;

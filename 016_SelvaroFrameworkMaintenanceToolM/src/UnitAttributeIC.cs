@@ -17,6 +17,15 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             BranchNo = branchNo;
         }
 
+        /// <summary>
+        /// 個体識別監視に対応する機種か。The model list is not in the tree, so no model is known to
+        /// support identification monitoring and this returns false.
+        /// </summary>
+        public static bool IsIndividualIdentificationMonitorSupportable(int kisyuCode, int typeCode)
+        {
+            return false;
+        }
+
         public UnitAttributeIC(int adr, MainteToolNetLibrary mtNetPackage)
         {
             _address = adr;

@@ -250,7 +250,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 		public virtual bool CanIcLEVProblemDetectionSupport()
 		{
 			// Decided by the IC LEV diagnostics process from the unit attribute.
-			return IC_LEVFaultDiagnostics.diagnosticsProcess.IsTargetOc(this.UnitAtr);
+			return Diagnostics.IC_LEVFaultDiagnostics.diagnosticsProcess.IsTargetOc(this.UnitAtr);
 		}
 
 		public virtual bool CanIncorrectPortConnectionSettingDetectionSupport()

@@ -1,7 +1,5 @@
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Commissioning;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Commissioning.Device;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.BatchAcquisition
 {

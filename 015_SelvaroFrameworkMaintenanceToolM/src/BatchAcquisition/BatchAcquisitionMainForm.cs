@@ -150,7 +150,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.BatchAcquisition
             var fs = this.GetMonitorData();
             // Multi-selection is off in monitor mode, so only the first selected address is used.
             var address = this.rsacAddressSelectGrid.GetSelectedAddressList().FirstOrDefault();
-            var main = new MonitorMain(this.m_cls_MtNetPackage);
+            var main = new Monitor.MonitorMain(this.m_cls_MtNetPackage);
             main.Run(address, fs);
         }
 
@@ -161,7 +161,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.BatchAcquisition
         {
             var fs = this.GetDownLoadDataList();
             var addressList = this.rsacAddressSelectGrid.GetSelectedAddressList();
-            var main = new DownloaderMain(this.m_cls_MtNetPackage, MainProcess.FunctionBehavior, MainProcess.MainThreadControl);
+            var main = new DownloaderMain(this.m_cls_MtNetPackage, MainProcess.FunctionBehavior, MainProcess.appInfo);
             // One timestamp is taken for the whole batch.
             main.Run(addressList, fs, DateTime.Now);
         }

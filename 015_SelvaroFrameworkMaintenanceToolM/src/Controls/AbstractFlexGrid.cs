@@ -7,7 +7,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls
         /// <summary>
         /// 汎用的なセル取得メソッドです。
         /// </summary>
-        protected T GetData<T>(int row, int col, T defaultValue)
+        protected T GetData<T>(int row, int col, T defaultValue = default(T))
         {
             try
             {

@@ -41,7 +41,17 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls
             /// <summary>
             /// 無効
             /// </summary>
-            Invalid
+            Invalid,
+
+            /// <summary>
+            /// 存在する
+            /// </summary>
+            Exist,
+
+            /// <summary>
+            /// 存在しない
+            /// </summary>
+            NotExist
         }
 
         #region フィールド
@@ -665,10 +675,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls
                         a.Font = new Font(a.Font, FontStyle.Bold);
                         break;
                     case EItemStatus.Unknown: //不明
+                    case EItemStatus.Exist: //存在する
                         a.Enabled = true;
                         a.Font = new Font(a.Font, FontStyle.Regular);
                         break;
-                    // Invalid disables the button, so it cannot be clicked.
+                    // Invalid and NotExist disable the button, so it cannot be clicked.
                     default: //無効
                         a.Enabled = false;
                         a.Font = new Font(a.Font, FontStyle.Regular);

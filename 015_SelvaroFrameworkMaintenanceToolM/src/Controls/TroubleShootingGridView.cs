@@ -2,13 +2,12 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using MainProcess.FunctionBehavior;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMonitor;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Common;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.UnitInformationManagement;
+using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.UnitInformationManagement;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls
 {
@@ -173,10 +172,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls
             string helpPath = "";
             int pageNo = 0;
             // The cell value must be a string or null for this cast. HelpFileExists fills helpPath
-            // and pageNo through ref.
+            // and pageNo through out.
             if (isDisplayHelp && 
                     troubleShootingUtil.HelpFileExists(unitAtr, (string)errorCodeCell.Value, 
-                        ref helpPath, ref pageNo))
+                        out helpPath, out pageNo))
             {
                 errorCodeCell.Tag = new TroubleShootingTag
                 {
@@ -216,10 +215,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls
             if (!_isDisabled)
             {
                 // 取扱説明書ファイルが使用できてリンク設定ならば
-                if (enableLink && IFunctionHelp.CanInstructionManualFile())
+                if (enableLink && MainProcess.FunctionBehavior.IFunctionHelp.CanInstructionManualFile())
                 {
                     // ヘルプファイルを取得する
-                    string helpPath = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), IFunctionHelp.GetInstructionManualFilePath());
+                    string helpPath = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), MainProcess.FunctionBehavior.IFunctionHelp.GetInstructionManualFilePath());
 
                     // ファイルが存在する場合のみリンクをつける
                     if (File.Exists(helpPath))

@@ -100,8 +100,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Diagnostics
         {
             // Gives the worker the main thread's culture, so formatting and resources inside
             // function match the UI.
-            System.Threading.Thread.CurrentThread.CurrentCulture = MainProcess.GetInstance.MainThreadCulture;
-            System.Threading.Thread.CurrentThread.CurrentUICulture = MainProcess.GetInstance.MainThreadCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = MainProcess.mtNetLibrary.MainThreadCulture;
+            System.Threading.Thread.CurrentThread.CurrentUICulture = MainProcess.mtNetLibrary.MainThreadCulture;
 
             // The finally block sets the handle and raises onCompleted even if function throws.
             // onCompleted runs on the worker thread and always gets null.

@@ -4,18 +4,11 @@ using System.Threading;
 
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms;
-using LogManager;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Diagnostics.Common;
 
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Diagnostics
 {
-    public class ProgressEventArgs : EventArgs
-    {
-        public object Data { get; set; }
-
-        public ProgressEventArgs( object data ) { Data = data; }
-    }
-
     public abstract class AbsProcessBase
     {
         /// <summary>
@@ -40,7 +33,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Diagnostics
 		{
 			m_mtNetLibrary = lib;
             m_opeMonManager = opeMonManager;
-            m_processLog = LogManager.LogManager.GetLogOutputInstance( LogManager.LogType.MAINTENANCETOOL );
+            m_processLog = LogManager.GetLogOutputInstance( LogType.MAINTENANCETOOL );
 		}
 
 		/// <summary>

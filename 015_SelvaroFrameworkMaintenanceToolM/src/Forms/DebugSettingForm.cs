@@ -11,10 +11,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms
 	using C1.Win.C1Command;
 	using C1.Win.C1Chart;
 	using C1.Win.C1List;
-	using MainProcess;
+	using static MainProcess;
 	using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 	using Selvaro.Framework.MaintenanceTool.UI;
-	using MessageForm;
+	using static MessageForm;
 	using Selvaro.Framework.CommunicationEngine.Mnet;
 	using Selvaro.Framework.CommunicationEngine.Kernel.Mnet;
 

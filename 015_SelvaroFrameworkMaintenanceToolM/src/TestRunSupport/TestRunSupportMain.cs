@@ -593,7 +593,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunSupport
 
             UnitAttribute[] attrs = monMain.UnitAddress.Select(p => this.cMainteToolNet.UnitAttributeInfo[p]).ToArray();
             Dictionary<int, MonitorDispTbl[]> dspTbl = monMain.GetMonitorDispModelDictionary(true);
-            OpeData opeData = new OpeData(attrs, cycle, dspTbl, refCheckExLib);
+            MtNetLibrary.TestRunSupport.OpeData opeData = new MtNetLibrary.TestRunSupport.OpeData(attrs, cycle, dspTbl, refCheckExLib);
             this.testRunGraphData.Update(opeData, cycle, dateTime);
             this.gForm.UpdateGraph();
         }

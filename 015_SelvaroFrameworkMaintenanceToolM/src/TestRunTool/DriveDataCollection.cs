@@ -3,10 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.TestTool;
-using PopDriver;
-using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.DataManagers;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMonitor;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
+using ProgressTimer = Selvaro.Framework.MaintenanceTool.MtNetLibrary.Diagnostics.Common.ProgressTimer;
 using Microsoft.Win32;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool
@@ -77,7 +76,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool
 
             this.m_testTool = new TestToolLibrary(mtNetLibrary);
 
-            this.processLog = LogManager.GetLogOutputInstance(LogManager.LogType.Process);
+            this.processLog = LogManager.GetLogOutputInstance(LogType.Process);
         }
 
         /// <summary>

@@ -261,7 +261,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool
                     if (this.testRunSettings.DoesConnectionCheck)
                     {
                         var fwc = new FaultyWiringCheck.FaultyWiringCheck(
-                            lib: this.lib,
+                            mtNetLibrary: this.lib,
                             opeMonMng: opeMonMng);
 
                         fwc.Run(monitORTgtUas, this.testRunSettings, this.testRunStatus, a);
@@ -283,7 +283,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool
                         this.testRunStatus.IascStatus.SetOcStateOutofTarget(this.testRunStatus.IascStatus.StatusList.Keys.Except(monitORTgtUas.Select(ua => ua.Address)));
 
                         var iasc = new IncorrectAddressSettingCheck_Simple.IncorrectAddressSettingCheck_Simple(
-                            lib: this.lib,
+                            mtNetLibrary: this.lib,
                             opeMonMng: opeMonMng);
 
                         iasc.Run(monitORTgtUas, this.testRunSettings, this.testRunStatus, a);
@@ -297,7 +297,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool
                     if (this.testRunSettings.DoesDriveDataCollection)
                     {
                         var ddc = new DriveDataCollection(
-                            lib: this.lib,
+                            mtNetLibrary: this.lib,
                             opeMonMng: opeMonMng);
 
                         ddc.Run(monitORTgtUas, this.testRunSettings, this.testRunStatus, a);

@@ -11,7 +11,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool
     /// every access, and nothing is cached here. A step that needs one consistent value should read
     /// it once into a local. Every call passes its built-in default as the last argument.
     /// </summary>
-    public static class TestToolParameter
+    public static partial class TestToolParameter
     {
         /// <summary>
         /// パラメータが格納されている ini ファイル管理クラスを取得します。

@@ -20,7 +20,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.UsbSerialConversi
     class UsbSerialConversionMain
     {
         private MainteToolNetLibrary _lib;
-        private static ILogOutput _log = LogManager.GetLogOutputInstance(LogManager.LogType.Debug);
+        private static ILogOutput _log = LogManager.GetLogOutputInstance(LogType.Debug);
 
         /// <summary>
         /// コンストラクタ

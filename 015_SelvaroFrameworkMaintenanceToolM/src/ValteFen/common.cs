@@ -14,7 +14,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.ValteFen
         {
             // The log is written before the modal box opens, so the text is recorded even while
             // the box waits for the user.
-            LogManager.LogManager.GetLogOutputInstance(LogManager.LogType.File).OutputLog(msg);
+            LogManager.GetLogOutputInstance(LogType.File).OutputLog(msg);
             return MessageBox.Show(msg, caption, buttons);
         }
 
@@ -65,7 +65,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.ValteFen
                 // stack trace, written to the log.
                 MsgAndLog(GetUnknownErrorMessage(current), "", MessageBoxButtons.OK);
                 // 不明なエラーはログ
-                LogManager.LogManager.GetLogOutputInstance(LogManager.LogType.File).OutputLog(ex.ToString());
+                LogManager.GetLogOutputInstance(LogType.File).OutputLog(ex.ToString());
             }
             return false;
         }

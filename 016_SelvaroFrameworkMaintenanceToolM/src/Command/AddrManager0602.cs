@@ -269,7 +269,19 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
         ErrorHistoryMonAllSystem,
         SetICFunctionMonitorRes,
         CoreNothingMode,
-        MeasureHistoryValue_Nothing
+        MeasureHistoryValue_Nothing,
+        PLSSettingUnitNothing,
+        PLSSettingUnitKWh,
+        PLSSettingUnitM3,
+        PLSSettingUnitMJ,
+        HistoryInterval_Nothing,
+        HistoryInterval_10Minutes,
+        HistoryInterval_15Minutes,
+        HistoryInterval_30Minutes,
+        PowerFailureReturn_Return,
+        PowerFailureReturn_Failure,
+        MeasureCategorySet_Temperature,
+        MeasureCategorySet_Humidity
     }
 
     /// <summary>

@@ -61,6 +61,8 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     internal static class MnetSendCommandDatas
     {
         public static readonly string AckOk = string.Empty;
+        public static readonly string ConnectionUnitInfoMonCheckMethodsSpecMonitor = string.Empty;
+        public static readonly string ConnectionUnitInfoMonCheckMethodsOldAddress = string.Empty;
         public static readonly string SendOp1ValueSetICFunctionMonitorOp1ValueCommonFunction = string.Empty;
         public static readonly string SendOp1ValueSetICFunctionMonitorOp1ValueHighModeMountBitPattern = string.Empty;
         public static readonly string SendOp1ValueSetICFunctionMonitorOp1ValueLowModeMountBitPattern = string.Empty;

@@ -166,6 +166,32 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     /// <summary>BCの電磁弁状態</summary>
     public class BcSvStates
     {
+        /// <summary>The reply layout is not in the tree, so no valve state is known: the result is empty.</summary>
+        public static BcSvStates FromResCommand(string rspCmd)
+        {
+            return new BcSvStates();
+        }
+    }
+
+    /// <summary>機能固有ユニット機能実行完了モニタリングの応答</summary>
+    public class AdditionalFuncMonInfo
+    {
+        public int Function { get; }
+        public int Status { get; }
+        public bool IsSettable { get; }
+        public bool Wifi { get; }
+        public bool BackUpToUsb { get; }
+        public bool UseFinish { get; }
+
+        public AdditionalFuncMonInfo(int function, int status, bool isSettable, bool wifi, bool backUpToUsb, bool useFinish)
+        {
+            this.Function = function;
+            this.Status = status;
+            this.IsSettable = isSettable;
+            this.Wifi = wifi;
+            this.BackUpToUsb = backUpToUsb;
+            this.UseFinish = useFinish;
+        }
     }
 
     /// <summary>禁止状態</summary>

@@ -130,14 +130,12 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
                     // Each channel uses three operands: a unit code and then a two-operand factor.
                     // Channel 1 uses 1-3 and channel 4 uses 10-12.
                     int index = (chNum - 1) * 3 + 1; //因数単位コードのインデックス
-                    switch (cmd.OP[index])
-                    {
-                        case MnetRecieveCommands.PLSSettingUnitNothing: pulseSettings[chNum].Units = PulseUnitCode.Nothing; break;
-                        case MnetRecieveCommands.PLSSettingUnitKWh: pulseSettings[chNum].Units = PulseUnitCode.kWh; break;
-                        case MnetRecieveCommands.PLSSettingUnitM3: pulseSettings[chNum].Units = PulseUnitCode.m3; break;
-                        case MnetRecieveCommands.PLSSettingUnitMJ: pulseSettings[chNum].Units = PulseUnitCode.MJ; break;
-                        default: pulseSettings[chNum].Units = PulseUnitCode.None; break;
-                    }
+                    // if/else: the codes are read at run time, not constants
+                    if (cmd.OP[index] == MnetRecieveCommands.PLSSettingUnitNothing) pulseSettings[chNum].Units = PulseUnitCode.Nothing;
+                    else if (cmd.OP[index] == MnetRecieveCommands.PLSSettingUnitKWh) pulseSettings[chNum].Units = PulseUnitCode.kWh;
+                    else if (cmd.OP[index] == MnetRecieveCommands.PLSSettingUnitM3) pulseSettings[chNum].Units = PulseUnitCode.m3;
+                    else if (cmd.OP[index] == MnetRecieveCommands.PLSSettingUnitMJ) pulseSettings[chNum].Units = PulseUnitCode.MJ;
+                    else pulseSettings[chNum].Units = PulseUnitCode.None;
                     string factorStr = cmd.OP[index + 1] + cmd.OP[index + 2]; //因数
                     // The "&h" prefix makes Val read the text as hex. The mask keeps the low 15
                     // bits, and the result is in hundredths. For example, "80"+"64" gives 0x64 =
@@ -165,23 +163,26 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
             MnetCommand cmd = new MnetCommand(rcvCmdStr.ToUpper());
             if (cmd.HD + cmd.CM == MnetRecieveCommands.MeasMcHistoryIntervalSettingMon)
             {
-                switch (cmd.OP[1])
+                // if/else: the codes are read at run time, not constants
+                if (cmd.OP[1] == MnetRecieveCommands.HistoryInterval_Nothing)
                 {
-                    case MnetRecieveCommands.HistoryInterval_Nothing:
-                        historyIntervalCode = HistoryIntervalCode.Nothing;
-                        break;
-                    case MnetRecieveCommands.HistoryInterval_10Minutes:
-                        historyIntervalCode = HistoryIntervalCode.Interval10Minutes;
-                        break;
-                    case MnetRecieveCommands.HistoryInterval_15Minutes:
-                        historyIntervalCode = HistoryIntervalCode.Interval15Minutes;
-                        break;
-                    case MnetRecieveCommands.HistoryInterval_30Minutes:
-                        historyIntervalCode = HistoryIntervalCode.Interval30Minutes;
-                        break;
-                    default:
-                        historyIntervalCode = HistoryIntervalCode.None;
-                        break;
+                    historyIntervalCode = HistoryIntervalCode.Nothing;
+                }
+                else if (cmd.OP[1] == MnetRecieveCommands.HistoryInterval_10Minutes)
+                {
+                    historyIntervalCode = HistoryIntervalCode.Interval10Minutes;
+                }
+                else if (cmd.OP[1] == MnetRecieveCommands.HistoryInterval_15Minutes)
+                {
+                    historyIntervalCode = HistoryIntervalCode.Interval15Minutes;
+                }
+                else if (cmd.OP[1] == MnetRecieveCommands.HistoryInterval_30Minutes)
+                {
+                    historyIntervalCode = HistoryIntervalCode.Interval30Minutes;
+                }
+                else
+                {
+                    historyIntervalCode = HistoryIntervalCode.None;
                 }
                 return true;
             }
@@ -424,23 +425,18 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
                 data.Time = new DateTime(year, mon, day, hour, min, sec);
 
                 // Any code other than return or failure is stored as None.
-                switch (cmd.OP[8])
+                // if/else: the codes are read at run time, not constants
+                if (cmd.OP[8] == MnetRecieveCommands.PowerFailureReturn_Return) //復帰
                 {
-                    case MnetRecieveCommands.PowerFailureReturn_Return: //復帰                      
-                        {
-                            data.PowerCategory = PowerHistoryModel.PowerFailureReturn.PowerReturn;
-                            break;
-                        }
-                    case MnetRecieveCommands.PowerFailureReturn_Failure: //停電
-                        {
-                            data.PowerCategory = PowerHistoryModel.PowerFailureReturn.PowerFailure;
-                            break;
-                        }
-                    default: //なし
-                        {
-                            data.PowerCategory = PowerHistoryModel.PowerFailureReturn.None;
-                            break;
-                        }
+                    data.PowerCategory = PowerHistoryModel.PowerFailureReturn.PowerReturn;
+                }
+                else if (cmd.OP[8] == MnetRecieveCommands.PowerFailureReturn_Failure) //停電
+                {
+                    data.PowerCategory = PowerHistoryModel.PowerFailureReturn.PowerFailure;
+                }
+                else //なし
+                {
+                    data.PowerCategory = PowerHistoryModel.PowerFailureReturn.None;
                 }
                 return true;
             }
@@ -637,23 +633,18 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
                 data.Time = new DateTime(year, mon, day, hour, min, sec);
                 // The channel number is read as decimal digits.
                 data.ChNo = (int)Microsoft.VisualBasic.Conversion.Val(cmd.OP[8]);
-                switch (cmd.OP[9])
+                // if/else: the codes are read at run time, not constants
+                if (cmd.OP[9] == MnetRecieveCommands.MeasureCategorySet_Temperature) //温度
                 {
-                    case MnetRecieveCommands.MeasureCategorySet_Temperature: //温度
-                        {
-                            data.UnitCode = EnvMcMeasurementCategory.Temperature;
-                            break;
-                        }
-                    case MnetRecieveCommands.MeasureCategorySet_Humidity: //湿度
-                        {
-                            data.UnitCode = EnvMcMeasurementCategory.Humidity;
-                            break;
-                        }
-                    default: //なし
-                        {
-                            data.UnitCode = EnvMcMeasurementCategory.None;
-                            break;
-                        }
+                    data.UnitCode = EnvMcMeasurementCategory.Temperature;
+                }
+                else if (cmd.OP[9] == MnetRecieveCommands.MeasureCategorySet_Humidity) //湿度
+                {
+                    data.UnitCode = EnvMcMeasurementCategory.Humidity;
+                }
+                else //なし
+                {
+                    data.UnitCode = EnvMcMeasurementCategory.None;
                 }
                 return true;
             }

@@ -503,26 +503,30 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
             // The code that marks an accepted reply also selects the general-release label here.
             // Any code not listed, including an empty slice from a short reply, gives
             // Version_None.
-            switch (element)
+            // if/else: the codes are read at run time, not constants
+            if (element == MessageDisplay.VersionInfo_None)
             {
-                case MessageDisplay.VersionInfo_None:
-                    ter = MessageDisplay.Version_Normal;
-                    break;
-                case MessageDisplay.VersionInfo_Work:
-                    ter = MessageDisplay.Version_Interim;
-                    break;
-                case MessageDisplay.Ok_ReceiveData:
-                    ter = MessageDisplay.Version_GeneralRelease;
-                    break;
-                case MessageDisplay.VersionInfo_Interim:
-                    ter = MessageDisplay.Version_WorkIntroduction;
-                    break;
-                case MessageDisplay.VersionInfo_TestVersion:
-                    ter = MessageDisplay.Version_TestVersion;
-                    break;
-                default:
-                    ter = MessageDisplay.Version_None;
-                    break;
+                ter = MessageDisplay.Version_Normal;
+            }
+            else if (element == MessageDisplay.VersionInfo_Work)
+            {
+                ter = MessageDisplay.Version_Interim;
+            }
+            else if (element == MessageDisplay.Ok_ReceiveData)
+            {
+                ter = MessageDisplay.Version_GeneralRelease;
+            }
+            else if (element == MessageDisplay.VersionInfo_Interim)
+            {
+                ter = MessageDisplay.Version_WorkIntroduction;
+            }
+            else if (element == MessageDisplay.VersionInfo_TestVersion)
+            {
+                ter = MessageDisplay.Version_TestVersion;
+            }
+            else
+            {
+                ter = MessageDisplay.Version_None;
             }
 
             // With unitCount 5, used is characters 13-16, useVer is 17-18 and monSub is 17-18.

@@ -58,10 +58,10 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
             }
 
             // 準拠チェック方式によって処理を分岐する
-            switch (rxCmd.OP[1])
+            // if/else: the codes are read at run time, not constants
+            // OP1 selects the check method. Any other value gives NG_BadAnswer.
+            if (rxCmd.OP[1] == MnetSendCommandDatas.ConnectionUnitInfoMonCheckMethodsSpecMonitor)
             {
-                // OP1 selects the check method. Any other value gives NG_BadAnswer.
-                case MnetSendCommandDatas.ConnectionUnitInfoMonCheckMethodsSpecMonitor:
                     checkMethod = eConnectionInfoCheckMethods.Monitor;
 
                     // OP数が足りない場合は解析できない
@@ -98,13 +98,16 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
                         }
                         connectionAdrs[rxCmd.OP.AsHex(2)].Add(rxCmd.OP.AsHex(i));
                     }
-                    break;
-                case MnetSendCommandDatas.ConnectionUnitInfoMonCheckMethodsOldAddress:
+            }
+            else if (rxCmd.OP[1] == MnetSendCommandDatas.ConnectionUnitInfoMonCheckMethodsOldAddress)
+            {
                     // The old address method returns OK with connectionAdrs untouched and
                     // totalFrameNo left at 0.
                     checkMethod = eConnectionInfoCheckMethods.Address;
                     return MnetCommandAnalyzerResult.OK;
-                default:
+            }
+            else
+            {
                     return MnetCommandAnalyzerResult.NG_BadAnswer;
             }
             return MnetCommandAnalyzerResult.OK;

@@ -243,22 +243,24 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
             if (cmd.HD + cmd.CM == MnetRecieveCommands.OldMcIOClassificationMon)
             {
                 // a相、c相、使用しないの判定
-                switch (cmd.OP[2])
+                // if/else: the codes are read at run time, not constants
+                if (cmd.OP[2] == MnetCommand.apulse)
                 {
-                    case MnetCommand.apulse:
-                        connectDeviceSetting.IOClassification = ConnectDeviceModel.IoClassification.aPulse;
-                        break;
-                    case MnetCommand.cpulse:
-                        connectDeviceSetting.IOClassification = ConnectDeviceModel.IoClassification.cPulse;
-                        break;
-                    case MnetCommand.noConnect:
-                        connectDeviceSetting.IOClassification = ConnectDeviceModel.IoClassification.NoConnect;
-                        break;
-                    // Any code other than the three above, including an unknown one, maps to
-                    // NoUse.
-                    default:
-                        connectDeviceSetting.IOClassification = ConnectDeviceModel.IoClassification.NoUse;
-                        break;
+                    connectDeviceSetting.IOClassification = ConnectDeviceModel.IoClassification.aPulse;
+                }
+                else if (cmd.OP[2] == MnetCommand.cpulse)
+                {
+                    connectDeviceSetting.IOClassification = ConnectDeviceModel.IoClassification.cPulse;
+                }
+                else if (cmd.OP[2] == MnetCommand.noConnect)
+                {
+                    connectDeviceSetting.IOClassification = ConnectDeviceModel.IoClassification.NoConnect;
+                }
+                // Any code other than the three above, including an unknown one, maps to
+                // NoUse.
+                else
+                {
+                    connectDeviceSetting.IOClassification = ConnectDeviceModel.IoClassification.NoUse;
                 }
                 
                 // デバイス分類コードに変換
@@ -767,7 +769,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
         /// <param name="rcvCommand">受電文字列</param>
         public static MnetCommandAnalyzerResult AdditionalFuncMonRes(
             string rcvCommand,
-            out AdditionalFuncMonInfo cmdInfo)
+            out Selvaro.Framework.MaintenanceTool.MtNetLibrary.AdditionalFuncMonInfo cmdInfo)
         {
             cmdInfo = null;
             MnetCommand cmd = new MnetCommand(rcvCommand);
@@ -786,7 +788,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
 
             // isSettable is true when bit 1 of operand 3 is 0. Function and status are parsed as
             // hexadecimal from operands 4 and 5.
-            cmdInfo = new AdditionalFuncMonInfo(
+            cmdInfo = new Selvaro.Framework.MaintenanceTool.MtNetLibrary.AdditionalFuncMonInfo(
                 function: int.Parse(cmd.OP[4], System.Globalization.NumberStyles.AllowHexSpecifier),
                 status: int.Parse(cmd.OP[5], System.Globalization.NumberStyles.AllowHexSpecifier),
                 isSettable: cmd.OP.GetBit(3, 1) == 0,

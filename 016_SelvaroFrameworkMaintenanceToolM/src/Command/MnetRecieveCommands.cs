@@ -554,5 +554,21 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
         public static readonly string CoreNothingMode = AddrManager0602.getInstance().GetRecvCmd(Address.CoreNothingMode);
         /// <summary>測定履歴 値なし</summary>
         public static readonly string MeasureHistoryValue_Nothing = AddrManager0602.getInstance().GetRecvCmd(Address.MeasureHistoryValue_Nothing);
+        /// <summary>パルス因数単位 なし/kWh/m3/MJ</summary>
+        public static readonly string PLSSettingUnitNothing = AddrManager0602.getInstance().GetRecvCmd(Address.PLSSettingUnitNothing);
+        public static readonly string PLSSettingUnitKWh = AddrManager0602.getInstance().GetRecvCmd(Address.PLSSettingUnitKWh);
+        public static readonly string PLSSettingUnitM3 = AddrManager0602.getInstance().GetRecvCmd(Address.PLSSettingUnitM3);
+        public static readonly string PLSSettingUnitMJ = AddrManager0602.getInstance().GetRecvCmd(Address.PLSSettingUnitMJ);
+        /// <summary>測定履歴積算インターバル なし/10分/15分/30分</summary>
+        public static readonly string HistoryInterval_Nothing = AddrManager0602.getInstance().GetRecvCmd(Address.HistoryInterval_Nothing);
+        public static readonly string HistoryInterval_10Minutes = AddrManager0602.getInstance().GetRecvCmd(Address.HistoryInterval_10Minutes);
+        public static readonly string HistoryInterval_15Minutes = AddrManager0602.getInstance().GetRecvCmd(Address.HistoryInterval_15Minutes);
+        public static readonly string HistoryInterval_30Minutes = AddrManager0602.getInstance().GetRecvCmd(Address.HistoryInterval_30Minutes);
+        /// <summary>停電履歴 復帰/停電</summary>
+        public static readonly string PowerFailureReturn_Return = AddrManager0602.getInstance().GetRecvCmd(Address.PowerFailureReturn_Return);
+        public static readonly string PowerFailureReturn_Failure = AddrManager0602.getInstance().GetRecvCmd(Address.PowerFailureReturn_Failure);
+        /// <summary>測定種別 温度/湿度</summary>
+        public static readonly string MeasureCategorySet_Temperature = AddrManager0602.getInstance().GetRecvCmd(Address.MeasureCategorySet_Temperature);
+        public static readonly string MeasureCategorySet_Humidity = AddrManager0602.getInstance().GetRecvCmd(Address.MeasureCategorySet_Humidity);
     }
 }

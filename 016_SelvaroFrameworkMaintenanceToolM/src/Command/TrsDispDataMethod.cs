@@ -6,7 +6,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     /// 受信データを表示用の値に変換する。表示パターンは、コマンド解析が使う 1(符号付きBCD、
     /// 符号は上位から1bit目)のみ。
     /// </summary>
-    public class TrsDispDataMethod
+    public partial class TrsDispDataMethod
     {
         private readonly ValueDisplayTypeModel valueDispModel;
 

@@ -34,6 +34,29 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.LinearInterpolation
             return (decimal)Calc(table, (double)x, (double)y);
         }
 
+        /// <summary>1次元の補間。x がラベルより小さいときは belowValue、大きいときは aboveValue とする</summary>
+        public static double Calc(LerpConvertTable table, double x, double belowValue, double aboveValue)
+        {
+            double[] labelX = table.LabelX;
+            if (x < labelX[0])
+            {
+                return belowValue;
+            }
+            return x > labelX[labelX.Length - 1] ? aboveValue : Calc(table, x);
+        }
+
+        /// <summary>2次元の補間。x,y のどちらかがラベルより小さいときは belowValue、大きいときは aboveValue とする</summary>
+        public static double Calc(LerpConvertTable table, double x, double y, double belowValue, double aboveValue)
+        {
+            double[] labelX = table.LabelX;
+            double[] labelY = table.LabelY;
+            if (x < labelX[0] || y < labelY[0])
+            {
+                return belowValue;
+            }
+            return x > labelX[labelX.Length - 1] || y > labelY[labelY.Length - 1] ? aboveValue : Calc(table, x, y);
+        }
+
         /// <summary>3次元の補間（各高さZの表で x,y を補間し、Z方向に補間）</summary>
         public static double Calc(IEnumerable<LerpConvertTable_3D> tables, double x, double y, double z)
         {

@@ -1242,7 +1242,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor
             }
 
             string fileName;
-            var ret = this._mtNetPack.MonDataFile.CheckMonitorTableFile(unitAtr, out fileName, out result);
+            var ret = this._mtNetPack.MonDataFile.BCheckMonitorTableFiles(unitAtr, out fileName, out result);
 
             if (!ret)
             {
@@ -1256,17 +1256,17 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor
 
         public GraphDispTbl[] GetGdpTable(UnitAttribute unitAtr)
         {
-            return this._mtNetPack.MonDataFile.ReadGPH(unitAtr);
+            return this._mtNetPack.MonDataFile.SearchGraphDispTable(unitAtr);
         }
 
         public string[] GetGraphProhibitTable()
         {
-            return this._mtNetPack.MonDataFile.ReadGraphProhibitTable();
+            return this._mtNetPack.MonDataFile.LoadPreError();
         }
 
         public string[] GetSpreadProhibitTable()
         {
-            return this._mtNetPack.MonDataFile.ReadSpreadProhibitTable();
+            return this._mtNetPack.MonDataFile.LoadPreErrorForSheet();
         }
 
         /// <summary>
@@ -1812,13 +1812,12 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor
         /// <returns></returns>
         public static bool IsMultiLineIcDspTbl(UnitAttribute unitAtr,MonitorDispTbl[] dspTbl)
         {
-            // unitAtr must implement IUnitCodeInformation, because a failed cast leaves null here.
-            IUnitCodeInformation unitCode = unitAtr as IUnitCodeInformation;
+            string tableAttributeName = MonitorTableLoader.GetTableAttributeName(unitAtr);
 
-            if (unitCode.TableAttributeName != CommunicationEngine.Mnet.yu.dta() &&
-                unitCode.TableAttributeName != CommunicationEngine.Mnet.yu.gbc() &&
-                unitCode.TableAttributeName != CommunicationEngine.Mnet.yu.gbd() &&
-                unitCode.TableAttributeName != CommunicationEngine.Mnet.yu.gbe())
+            if (tableAttributeName != CommunicationEngine.Mnet.yu.dta() &&
+                tableAttributeName != CommunicationEngine.Mnet.yu.gbc() &&
+                tableAttributeName != CommunicationEngine.Mnet.yu.gbd() &&
+                tableAttributeName != CommunicationEngine.Mnet.yu.gbe())
             {
                 return false;
             }
@@ -1975,7 +1974,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor
 
         public int GetUnitDispLineCount(int adr)
         {
-            var fileLineCount = this._mtNetPack.MonDataFile.CalculateDisplayLineCount(this._mtNetPack.UnitAttributeInfo[adr]);
+            var fileLineCount = this._mtNetPack.MonDataFile.GetDispLineCount(this._mtNetPack.UnitAttributeInfo[adr]);
             // A nonzero line count from the table file takes precedence. Otherwise the largest
             // ClassicDspY among the loaded rows is used, and an address that is not monitored
             // gives 0.
@@ -2638,7 +2637,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor
             // Conversion tables are cached by table name and then by table number. The edition
             // used at first load applies to every later read.
             if (!this.m_convBuf[tableName].ContainsKey(tableNo))
-                this.m_convBuf[tableName][tableNo] = this._mtNetPack.MonDataFile.ReadCONV(tableName, tableNo, this.MonitorEdition);
+                this.m_convBuf[tableName][tableNo] = this._mtNetPack.MonDataFile.LoadConvxxx(tableName, tableNo, this.MonitorEdition);
 
             return this.m_convBuf[tableName][tableNo];
         }

@@ -256,7 +256,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.OptionalConfiguration
         /// <returns>取得結果</returns>
         private BoardKind GetBoardKind_MAIN(MnetCommand command)
         {
-            var op1 = command.OP.AsHex(new int[] { 1, 2, 3, 4 });
+            var op1 = command.OP.AsHex(1, 4);
             // OP1–OP4 must equal this exact value. Any other header gives Invalid, whatever
             // OP12–OP14 hold.
             const int expectedOp1 = 0x01000201;
@@ -266,7 +266,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.OptionalConfiguration
             }
 
             // OP12～OP14の値で判定する
-            var op12 = command.OP.AsHex(new int[] { 12, 13, 14 });
+            var op12 = command.OP.AsHex(12, 14);
             // OP12–OP14 values 0x01–0x02 give MAIN10, 0x03–0x06 give MAIN12, and 0x15, 0x16, 0x24
             // and 0x25 give MAIN13. The values in between, such as 0x07–0x14 and 0x17–0x23, fall
             // to Invalid.

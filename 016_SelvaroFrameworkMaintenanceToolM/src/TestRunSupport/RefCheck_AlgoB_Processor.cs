@@ -1041,7 +1041,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.TestRunSupport {
 
                 var controlModeCond = controlMode == eControlMode.Time;
                 ret &= controlModeCond;
-                logWrite($"制御モード={TestRunSupportLib.toOkNg(controlModeCond)} v={TestRunSupportLib.joinCtlMode(controlMode)}(通常制御)");
+                logWrite($"制御モード={TestRunSupportLib.toOkNg(controlModeCond)} v={TestRunSupportLib.joinCtlMode(new[] { controlMode })}(通常制御)");
 
                 int f1StableCount;
                 m_f1_stableCount.TryGetValue(ii.Address, out f1StableCount);

@@ -130,18 +130,18 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.BatchAcquisition.
                 eFunctions func = pair.Key;
                 DownloadResults.Result res = pair.Value;
 
-                // NONE means no result was ever stored. This happens after an exception or a
-                // cancellation, so it is reported as an error together with any MTNET_ERR bit.
-                AppendResultMessage(errData, func, res, (result) => (result & eResult.MTNET_ERR) != 0 || result == eResult.NONE);
-                AppendResultMessage(notCompatible, func, res, (result) => result == eResult.UNSUPPORT_FUNC);
-                AppendResultMessage(dataCollecting, func, res, (result) => result == eResult.LOCALDATA);
-                AppendResultMessage(dataNothing, func, res, (result) => result == eResult.NO_DATA);
+                // None means no result was ever stored. This happens after an exception or a
+                // cancellation, so it is reported as an error together with any NG bit.
+                AppendResultMessage(errData, func, res, (result) => (result & eResult.NG) != 0 || result == eResult.None);
+                AppendResultMessage(notCompatible, func, res, (result) => result == eResult.Unsupported);
+                AppendResultMessage(dataCollecting, func, res, (result) => result == eResult.DataCollecting);
+                AppendResultMessage(dataNothing, func, res, (result) => result == eResult.DataNothing);
 
-                // Only the first per-unit entry is used. A missing unit gets NO_TARGET for every
+                // Only the first per-unit entry is used. A missing unit gets NotExist for every
                 // per-unit function, so reading more entries would repeat the same address list.
                 if (res is DownloadResults.UnitResults && notExistDatas.Length == 0)
                 {
-                    var items = (res as DownloadResults.UnitResults).Items.Where(x => x.Result == eResult.NO_TARGET);
+                    var items = (res as DownloadResults.UnitResults).Items.Where(x => x.Result == eResult.NotExist);
                     if (items.Any())
                     {
                         notExistDatas.AppendLine(CreateMessage(items.Select(x => x.Address)));
@@ -382,7 +382,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.BatchAcquisition.
             /// <returns></returns>
             private DownloadResults Download(DownloadArgs args)
             {
-                // Every target function and address starts as NONE, so anything never reached is
+                // Every target function and address starts as None, so anything never reached is
                 // still reported.
                 var results = new DownloadResults(args.TargetItems, args.TargetAddresses);
 
@@ -404,7 +404,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.BatchAcquisition.
                 foreach (int targetAddr in args.TargetAddresses)
                 {
                     // Any exception skips the remaining functions for this unit only. Their
-                    // entries keep the NONE value set in the DownloadResults constructor, and
+                    // entries keep the None value set in the DownloadResults constructor, and
                     // CreateResultMessage lists them under the error heading.
                     try
                     {
@@ -413,10 +413,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.BatchAcquisition.
                         if (!unitAttr.ExistsUnit)
                         {
                             //対象機種が見つからなかった場合
-                            results.Add(eFunctions.SystemInformation, eResult.NO_TARGET);
+                            results.Add(eFunctions.SystemInformation, eResult.NotExist);
                             foreach (var func in args.TargetItems.Where(x => x != eFunctions.SystemInformation))
                             {
-                                results.Add(func, targetAddr, eResult.NO_TARGET);
+                                results.Add(func, targetAddr, eResult.NotExist);
                             }
 
                             continue;
@@ -558,14 +558,14 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.BatchAcquisition.
 
             if (targetItems.Contains(eFunctions.SystemInformation))
             {
-                Add(eFunctions.SystemInformation, eResult.NONE);
+                Add(eFunctions.SystemInformation, eResult.None);
             }
 
             foreach (var func in targetItems.Where(x => x != eFunctions.SystemInformation))
             {
                 foreach (var address in targetAddresses)
                 {
-                    Add(func, address, eResult.NONE);
+                    Add(func, address, eResult.None);
                 }
             }
         }

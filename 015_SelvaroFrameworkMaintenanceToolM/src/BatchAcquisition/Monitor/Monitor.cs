@@ -2,6 +2,7 @@ using System.Windows.Forms;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.ErrorReportHistory;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OptionalConfiguration;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Download;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.BatchAcquisition.Monitor
 {

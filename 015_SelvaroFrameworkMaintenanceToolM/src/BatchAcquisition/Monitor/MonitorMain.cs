@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Download;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.BatchAcquisition.Monitor
 {

@@ -10,7 +10,6 @@ using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Common;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHC;
 using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHC.AHCRemoteIOSettingTable;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.AHC;
-using RefrigerantCircuitDiagramLibrary.Unit;
 using APPFORM = Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms;
 
 

@@ -1,6 +1,6 @@
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.AHC;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHC.AHCMonitor;
+using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHC.AHCMonitor;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

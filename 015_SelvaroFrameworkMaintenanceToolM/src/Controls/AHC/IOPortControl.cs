@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHC.AHCIOSettingTable;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHC.AHCMonitor;
+using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHC.AHCMonitor;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
 {

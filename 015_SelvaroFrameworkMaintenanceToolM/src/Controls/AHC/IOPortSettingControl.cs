@@ -1,6 +1,6 @@
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHC;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHC.AHCMonitor;
+using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHC.AHCMonitor;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

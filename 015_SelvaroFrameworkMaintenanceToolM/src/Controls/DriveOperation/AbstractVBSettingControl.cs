@@ -161,9 +161,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
             bool result = false;
             DriveOperationHVRF.VBSettingModel[] monVBData = null;
 
-            // result and monVBData are read after ExecuteAsync returns. If the action never ran,
+            // result and monVBData are read after SendInServer returns. If the action never ran,
             // they stay false and null.
-            ValveSettingControlCommon.ExecuteAsync(this, false, f =>
+            ValveSettingControlCommon.SendInServer(this, false, f =>
             {
                 result = DriveOperationHVRFLib.SendMonitorVB(TargetAddress, vbControlArray.Length, out monVBData);
             });
@@ -206,7 +206,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
                 setData[i].IsFixed = vbControlArray[i].VBSetting.IsFixed;
             }
 
-            ValveSettingControlCommon.ExecuteAsync(this, true, f =>
+            ValveSettingControlCommon.SendInServer(this, true, f =>
             {
                 try
                 {

@@ -21,7 +21,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
         private decimal _levLevelMin;
         private IContainer components;
         private GradientLabel gradientLabel01;
-        private LevUpDown upDownDOAS_LevLevel;
+        private Forms.DriveOperation.LevUpDown upDownDOAS_LevLevel;
 
 
         [Category("表示")]

@@ -141,7 +141,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
         {
             DriveOperationDisplayModel.Mode mode = default;
             // Mode changes only when reading succeeds. On failure the previous selection stays.
-            if (lib.GetDriveOperationMode(unit.Address, ref mode))
+            if (lib.GetDriveOperationMode(unit.Address, out mode))
             {
                 // モード取得成功時に画面反映
                 Mode = mode;

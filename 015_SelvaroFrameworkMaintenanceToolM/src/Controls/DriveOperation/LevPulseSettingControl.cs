@@ -186,7 +186,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
             DriveOperationHVRF.LEVSettingModel[] monLEVData = null;
 
             // ＬＥＶモニタ送信
-            ValveSettingControlCommon.hwo(this, false, obj =>
+            ValveSettingControlCommon.SendInServer(this, false, obj =>
             {
                 result = this.DriveOperationHVRFLib.SendMonitorLEV(
                     this.TargetAddress, LevPulseSettingControlArray.Length, ref monLEVData);
@@ -219,7 +219,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
             }
 
             // ＬＥＶ設定送信
-            ValveSettingControlCommon.hwo(this, true, obj =>
+            ValveSettingControlCommon.SendInServer(this, true, obj =>
             {
                 // The error text from the send is copied to the out parameter after the handler
                 // returns.

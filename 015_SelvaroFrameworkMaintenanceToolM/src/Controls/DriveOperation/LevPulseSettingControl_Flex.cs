@@ -169,7 +169,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
             Dictionary<LevPulseControl, DriveOperationHVRF.LEVSettingModel> monDataDict = new Dictionary<LevPulseControl, DriveOperationHVRF.LEVSettingModel>();
             // The read stops at the first valve that returns no data, so errorNoList holds at most
             // one entry; return leaves only the lambda, and the callback still runs.
-            ValveSettingControlCommon.ExecuteSemiMonkey(this, false, _ =>
+            ValveSettingControlCommon.SendInServer(this, false, _ =>
             {
                 // Disabled rows are neither read nor reported as failed.
                 foreach (var levControl in flowLayoutPanel.Controls.OfType<LevPulseControl>().
@@ -211,7 +211,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
         public void Send()
         {
             List<eValveNo> errorNoList = new List<eValveNo>();
-            ValveSettingControlCommon.ExecuteSemiMonkey(this, true, _ =>
+            ValveSettingControlCommon.SendInServer(this, true, _ =>
             {
                 foreach (var levControl in flowLayoutPanel.Controls.OfType<LevPulseControl>().
                         Where(c => c.Enabled))

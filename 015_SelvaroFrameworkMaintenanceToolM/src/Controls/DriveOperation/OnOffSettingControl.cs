@@ -266,9 +266,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
 		/// <returns>成功したか</returns>
 		public bool Monitor(DriveOperationLibrary lib, UnitAttribute unit)
 		{
-			// viewFlag is passed by ref and kept in the field between calls. On failure the
+			// viewFlag is filled through out and kept in the field between calls. On failure the
 			// display keeps its previous status.
-			if (!lib.GetDriveOnOff(unit.Address, ref this.viewFlag, out var myOnOffStatus))
+			if (!lib.GetDriveOnOff(unit.Address, out this.viewFlag, out var myOnOffStatus))
 			{
 				return false;
 			}

@@ -36,7 +36,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.Operatio
         /// 引数でGridの数や情報を指定して生成する
         /// </summary>
         /// <param name="gridModel"></param>
-        internal GridListPanel(MonitorDispModel gridModel)
+        internal GridListPanel(Forms.OperationMonitor.MonitorDispModel gridModel)
         {
             GridList = new List<C1FlexGrid>();
 
@@ -173,7 +173,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.Operatio
         /// データ表示更新
         /// </summary>
         /// <param name="gridModel"></param>
-        public void Update(MonitorDispModel gridModel)
+        public void Update(Forms.OperationMonitor.MonitorDispModel gridModel)
         {
             // データ設定
             gridModel.Info.ForEach(SetData);
@@ -246,7 +246,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.Operatio
         /// データを設定する.
         /// </summary>
         /// <param name="info"></param>
-        private void SetData(GridDispInfo info)
+        private void SetData(Forms.OperationMonitor.GridDispInfo info)
         {
             // GridNoが 0以上 且つ 管理情報.Gridの数を超えていない事
             if (info.GridNo < 0) return;

@@ -1,5 +1,3 @@
-using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Const;
-using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Setting;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Common;
 using System;
 

@@ -8,6 +8,8 @@ using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMonitor;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Diagnostics.IC_LEVFaultDiagnostics;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Diagnostics.Common;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Diagnostics.IC_LEVFaultDiagnostics
 {
@@ -135,7 +137,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Diagnostics.IC_LE
 				this.m_DiagProgressbar.Proc.Function += ProgressMonitorRun;
 
 				// 処理実行
-				this.m_DiagProgressbar.Proc.RunAsync(proc, parentForm, targetAddresses);
+				this.m_DiagProgressbar.Proc.RunAsync(new object[] { proc, parentForm, targetAddresses });
 				// プログレスバーフォームを表示
 				this.m_DiagProgressbar.ShowDialog();
 			}
@@ -306,7 +308,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Diagnostics.IC_LE
 				this.m_diagProgressForm.Proc.OnCancelRequested += DiagnosticProcess_CanceledByUser;
 
 				//　診断処理実行(別スレッド)
-				this.m_diagProgressForm.Proc.RunAsync(proc, data);
+				this.m_diagProgressForm.Proc.RunAsync(new object[] { proc, data });
 
 				end = false;
 				// Setting end here is the only way out of the wait loop below, so it is set even

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Diagnostics.IC_LEVFaultDiagnostics;
 
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Diagnostics.IC_LEVFaultDiagnostics

@@ -1,4 +1,4 @@
-using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.TestRunLibrarys;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Diagnostics.IC_LEVFaultDiagnostics;
 
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Diagnostics.IC_LEVFaultDiagnostics

@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Selvaro.Framework.MaintenanceTool.Resources.Language;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Diagnostics.IC_LEVFaultDiagnostics;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Diagnostics.IC_LEVFaultDiagnostics
 {
@@ -56,12 +57,17 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Diagnostics.IC_LE
 		/// <summary>
 		/// LEV診断1で保存した運転データのリスト
 		/// </summary>
-		private List<List<Forms.OperationMonitor.RcOpeDataDispModel>> opeData_diag1 = new List<List<Forms.OperationMonitor.RcOpeDataDispModel>>();
+		private List<List<MaintenanceToolNet.Forms.OperationMonitor.RcOpeDataDispModel>> opeData_diag1 = new List<List<MaintenanceToolNet.Forms.OperationMonitor.RcOpeDataDispModel>>();
 
 		/// <summary>
 		/// 起動時のコントロールモードを格納する
 		/// </summary>
 		private eControlMode[] startCtrlMode = new eControlMode[] { eControlMode.運転状態, eControlMode.連続運転状態 };
+
+		/// <summary>
+		/// コンストラクタ
+		/// </summary>
+		public diagnosticsProcess( MainteToolNetLibrary lib, OperationMonitorManager opeMonManager ) : base( lib, opeMonManager ) { }
 
 
 		/// <summary>
@@ -223,7 +229,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Diagnostics.IC_LE
 		/// </summary>
 		/// <param name="items">指定アイテム</param>
 		/// <returns>全て使用している：true</returns>
-		private static bool UseAllItems(params Forms.OperationMonitor.RcOpeDataDispModelItem[] items)
+		private static bool UseAllItems(params MaintenanceToolNet.Forms.OperationMonitor.RcOpeDataDispModelItem[] items)
 		{
 			// An empty argument list yields true. Each item must be present, not blank, not the
 			// hyphen placeholder, and parse as a double. Callers rely on this before calling Parse
@@ -246,7 +252,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Diagnostics.IC_LE
 		/// </summary>
 		/// <param name="items">指定アイテム</param>
 		/// <returns>使用している：true</returns>
-		private static bool UseItem(params Forms.OperationMonitor.RcOpeDataDispModelItem[] items)
+		private static bool UseItem(params MaintenanceToolNet.Forms.OperationMonitor.RcOpeDataDispModelItem[] items)
 		{
 			// Unlike UseAllItems there is no numeric check, because these values go through
 			// conversion tables rather than Parse.

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Selvaro.Framework.MaintenanceTool.Resources.Language;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Diagnostics.IC_LEVFaultDiagnostics;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Diagnostics.IC_LEVFaultDiagnostics
 {
@@ -348,7 +349,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Diagnostics.IC_LE
 			string processName = LanguageResources.閉故障診断;
 
 			//取得アイテムの設定    
-			Forms.OperationMonitor.RcOpeDataDispModelItem item_compInTemp = null;
+			MaintenanceToolNet.Forms.OperationMonitor.RcOpeDataDispModelItem item_compInTemp = null;
 
 			string processPartName;
 

@@ -9,7 +9,7 @@ using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Common;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHC;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHC.AHCMonitor;
+using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHC.AHCMonitor;
 using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHC.AHCRemoteIOSettingTable;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Common;
 

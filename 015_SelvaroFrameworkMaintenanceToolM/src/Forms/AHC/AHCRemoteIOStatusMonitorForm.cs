@@ -1,6 +1,6 @@
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHC;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHC.AHCRemoteIOSettingTable;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHC.AHCStatusMonitor;
+using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHC.AHCRemoteIOSettingTable;
+using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHC.AHCStatusMonitor;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

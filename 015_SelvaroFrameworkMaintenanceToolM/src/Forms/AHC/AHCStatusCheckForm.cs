@@ -6,7 +6,6 @@ using Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHC;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using System.Linq;
-using Selvaro.MtNet.Server;
 using C1.Win.C1List;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.AHC

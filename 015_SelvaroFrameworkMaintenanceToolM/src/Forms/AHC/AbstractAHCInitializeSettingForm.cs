@@ -19,10 +19,13 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.AHC
 		/// <summary>
 		/// The member order matches the tab order in initialSettingTabControl.
 		/// </summary>
-		public enum AHCInitialSettingTabPages
+		public enum TabPages
 		{
+			[EnumString("接続設定")]
 			ConnectionSetting,
-			IOPortSetting,
+			[EnumString("I/O割付")]
+			IOSetting,
+			[EnumString("I/Oデータ")]
 			IODataSetting
 		}
 

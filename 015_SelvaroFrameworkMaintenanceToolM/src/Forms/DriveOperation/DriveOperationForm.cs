@@ -1738,7 +1738,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
                     _driveOperationLibrary.GetDriveOperationForAhFlVd(selectedUnit.Address, out driveOperationModel);
                     // VAV reads the same state as air-handling units plus its wind value, which is
                     // sent back with VAV settings.
-                    _driveOperationLibrary.GetVavWind(selectedUnit.Address, ref _vavWind);
+                    _driveOperationLibrary.GetVavWind(selectedUnit.Address, out _vavWind);
                     break;
                 case AttributeCodes.INDOOR_AH_UNIT:
                 case AttributeCodes.AH_FLVC:
@@ -1781,7 +1781,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
             }
 
             DriveOperationDisplayModel.OnOff onOffPowerStatus = default(DriveOperationDisplayModel.OnOff);
-            if (_driveOperationLibrary.GetDriveOnOff(address, ref _timerSettingOfOnOff, ref onOffPowerStatus))
+            if (_driveOperationLibrary.GetDriveOnOff(address, out _timerSettingOfOnOff, out onOffPowerStatus))
             {
                 driveOperationModel.OnOffStatus = onOffPowerStatus;
             }
@@ -1809,7 +1809,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
             }
 
             DriveOperationDisplayModel.ModeBuWh operationModeBuWhStatus = default(DriveOperationDisplayModel.ModeBuWh);
-            if (_driveOperationLibrary.GetDriveOperationModeForBuWh(address, ref operationModeBuWhStatus))
+            if (_driveOperationLibrary.GetDriveOperationModeForBuWh(address, out operationModeBuWhStatus))
             {
                 driveOperationModel.ModeStatusForBuWh = operationModeBuWhStatus;
             }
@@ -1829,7 +1829,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
             }
 
             DriveOperationDisplayModel.Fan fan = default(DriveOperationDisplayModel.Fan);
-            if (_driveOperationLibrary.GetFan(address, windFlowType, ref fan))
+            if (_driveOperationLibrary.GetFan(address, windFlowType, out fan))
             {
                 driveOperationModel.FanStatus = fan;
             }
@@ -1893,7 +1893,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
             }
 
             DriveOperationDisplayModel.Damper damperStatus = default(DriveOperationDisplayModel.Damper);
-            if (_driveOperationLibrary.GetDamper(address, ref damperStatus))
+            if (_driveOperationLibrary.GetDamper(address, out damperStatus))
             {
                 driveOperationModel.DamperStatus = damperStatus;
             }
@@ -1907,7 +1907,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
             }
 
             DriveOperationDisplayModel.Humidifier humidifierStatus = default(DriveOperationDisplayModel.Humidifier);
-            if (_driveOperationLibrary.GetHumidifier(address, ref humidifierStatus))
+            if (_driveOperationLibrary.GetHumidifier(address, out humidifierStatus))
             {
                 driveOperationModel.HumidifierStatus = humidifierStatus;
             }
@@ -1939,7 +1939,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
             driveOperationModel.LevOpenStatus = DriveOperationDisplayModel.LevFix.Fix;
             int levOpenNumStatus = 0;
             DriveOperationDisplayModel.LevFix levOpenStatus = default(DriveOperationDisplayModel.LevFix);
-            if (_driveOperationLibrary.GetLev(address, 1, ref levOpenNumStatus, ref levOpenStatus))
+            if (_driveOperationLibrary.GetLev(address, 1, out levOpenNumStatus, out levOpenStatus))
             {
                 driveOperationModel.LevOpenNum = levOpenNumStatus;
                 driveOperationModel.LevOpenStatus = levOpenStatus;
@@ -1957,7 +1957,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
             driveOperationModel.Lev2OpenStatus = DriveOperationDisplayModel.LevFix.Fix;
             int lev2OpenNumStatus = 0;
             DriveOperationDisplayModel.LevFix lev2OpenStatus = default(DriveOperationDisplayModel.LevFix);
-            if (_driveOperationLibrary.GetLev(address, 2, ref lev2OpenNumStatus, ref lev2OpenStatus))
+            if (_driveOperationLibrary.GetLev(address, 2, out lev2OpenNumStatus, out lev2OpenStatus))
             {
                 driveOperationModel.Lev2OpenNum = lev2OpenNumStatus;
                 driveOperationModel.Lev2OpenStatus = lev2OpenStatus;

@@ -120,9 +120,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
             this.valveOpenSettingControl.IsSetting = true;
             this.valveOpenSettingControl.Name = "valveOpenSettingControl";
             this.valveOpenSettingControl.ValveLevel = 40;
-            this.valveOpenSettingControl.ValveLevelMax = 3000D;
-            this.valveOpenSettingControl.ValveLevelMin = 40D;
-            this.valveOpenSettingControl.ValveLevelStep = 10D;
+            this.valveOpenSettingControl.ValveLevelMax = 3000;
+            this.valveOpenSettingControl.ValveLevelMin = 40;
+            this.valveOpenSettingControl.ValveLevelStep = 10;
             this.valveOpenSettingControl.ValveStatus = DriveOperationDisplayModel.LevFix.lev;
             // 
             // DriveOperationFormPanel_DoasStep3

@@ -6,7 +6,6 @@ using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOperati
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperation;
-using Selvaro.Framework.MaintenanceTool.PopLibrary;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperation

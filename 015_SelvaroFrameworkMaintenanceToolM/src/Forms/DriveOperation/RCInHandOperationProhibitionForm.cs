@@ -10,7 +10,6 @@ using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Common;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOperation;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties;
-using Selvaro.Framework.MaintenanceTool.MtNet.Common;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Common;
 using MessageManager = Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Common.MessageManager;
 using OperationProhibitionStatusModel = Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperation.OperationProhibitionStatusModel;

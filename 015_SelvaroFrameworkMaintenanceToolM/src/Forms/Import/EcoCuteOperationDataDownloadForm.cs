@@ -5,7 +5,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Common;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Import;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor.OperationMonitorLibrary;
+using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor.OperationMonitorLibrary;
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.Import
 {
 	public class EcoCuteOperationDataDownloadForm : AbstractForm

@@ -8,7 +8,6 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls;
-using Selvaro.Framework.MaintenanceTool.MtNetExtention;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Import;
 using Condition = Selvaro.Framework.MaintenanceTool.MtNetLibrary.Import.DriveRecorderFileAnalysis.Condition;

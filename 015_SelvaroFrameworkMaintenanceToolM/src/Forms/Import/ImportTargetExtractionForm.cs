@@ -1,4 +1,3 @@
-using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.AppForms;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Common;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties;

@@ -1,6 +1,5 @@
 using MaintenanceToolNet.Forms.OperationMonitor;
 using Selvaro.Framework.CommunicationEngine.Mnet;
-using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMonitor.Data;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using System;
 using System.Collections.Generic;
@@ -120,7 +119,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
                         foreach (var unitAddress in unitAddressList)
                         {
                             cm.SendTotalTimeMonitor(unitAddress, ref tt);
-                            ((AbstractCompMonitor)cm).CompressorStartupNumberMonitor(unitAddress, ref tc);
+                            ((AbstractCompMonitor)cm).CompressorStartupNumberMonitor(unitAddress, out tc);
 
                             // Comp3だけMnet 7にならないと取得できない
                             tc.Comp3 = null;

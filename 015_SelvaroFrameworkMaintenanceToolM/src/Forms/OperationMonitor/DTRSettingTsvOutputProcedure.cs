@@ -1,7 +1,5 @@
 using C1.Win.C1List;
 using MaintenanceToolNet.Forms.Monitors.Controls;
-using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DataViewer;
-using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.Monitors;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Model;
@@ -492,8 +490,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
         private SetTsvModel.CompModel GetCompModel(AbstractCompMonitor compLib, int address)
         {
             var ret = new SetTsvModel.CompModel();
-            compLib.CompressorOperatingDataMonitor(address, ref ret.compTime);
-            compLib.CompressorStartupNumberMonitor(address, ref ret.compCount);
+            compLib.CompressorOperatingDataMonitor(address, out ret.compTime);
+            compLib.CompressorStartupNumberMonitor(address, out ret.compCount);
             return ret;
         }
 

@@ -6,6 +6,7 @@ using C1.Win.C1FlexGrid;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.OperationMonitor;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Edition.FunctionManager.Behavior;
 using Microsoft.VisualBasic;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMonitor
@@ -95,7 +96,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 		/// <summary>
 		/// スリムモニタ
 		/// </summary>
-		private SlimFunctionControl slimFunction;
+		private Controls.OperationMonitor.SlimFunctionControl slimFunction;
 
         /// <summary>
         /// This is created on the first graph and spreadsheet menu click and is null until then. It
@@ -204,7 +205,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
             if (this.slimFunction != null)
             {
                 SlimDispModel[] data2 = this.parnetObj.GetSlimDispModel(online);
-                this.slimFunction.SetData(data2);
+                this.slimFunction.SetDispData(data2);
                 slimFunction.BringToFront();
             }
 
@@ -394,6 +395,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
         private void setPanel(MonitorDispModel data, Panel ownerPanel, ref int v_Y)
         {
             Size size;
+            SizeF unitNameSizeF;
             Font boldFont;
             StringFormat format = new StringFormat();
             format.Alignment = StringAlignment.Near;
@@ -405,7 +407,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
                 size = g.MeasureString(data.DispData[0], this.normalFont,
                                         this.panelBodyMonitor.Size.Width, format).ToSize();
 
-                SizeF unitNameSizeF
+                unitNameSizeF
                     = g.MeasureString(data.UnitName + Resources.MonitorClassicFormForm_UnitName_AfterSpacing,
                         this.normalFont,
                         this.panelBodyMonitor.Size.Width,
@@ -1191,7 +1193,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
             var po = new Point(0, 0);
             var s2 = this.panelBodyMonitor.Size;
             this.slimFunction
-                = new SlimFunctionControl(this.parnetObj, p2,
+                = new Controls.OperationMonitor.SlimFunctionControl(this.parnetObj, p2,
                                         s, po,
                                         s2, this);
 
@@ -1204,7 +1206,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
                 += this.slimFunction_Closed;
 
             var list = this.parnetObj.GetSlimDispModel(this.online);
-            this.slimFunction.SetData(list);
+            this.slimFunction.SetDispData(list);
 
             this.slimFunction.Visible = true;
 

@@ -142,6 +142,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
             set { m_tableNo = value; }
         }
         internal bool Marked = false;
+        internal bool IsStringValue = false;
+        // IsAlways and IsDrawBigParen are read by the classic screen's grids; no code in the tree sets them.
+        internal bool IsAlways = false;
+        internal bool IsDrawBigParen = false;
 
         /// <summary>
         /// Name and Value start empty rather than null. Address, grid, row, column and numbers

@@ -822,7 +822,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 						// allowed and at least one identification model exists for it.
 						if (!unitAttribute.IsTypeNameLessPumyUnit() || (MainProcess.FunctionBehavior.IFunctionOnlineMain.CanModelSelect() && this.GetIdentificationModelList(unitAttribute, out list2) && list2.Count != 0))
 						{
-							if (RefrigerantCircuitLibrary.GetRcUnitContentFilePath(unitAttribute, refAttr, array, ref text) && File.Exists(text))
+							if (RefrigerantCircuitLibrary.GetRcUnitContentFilePath(unitAttribute, refAttr, array, out text) && File.Exists(text))
 							{
 								RcDispUnitInfoModel item = new RcDispUnitInfoModel(unitAttribute, refAttr.Address, text);
 								list.Add(item);
@@ -2545,7 +2545,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			{
 				string confirmUnitMessage = "";
 				string unitAddressError = "";
-				if (this.monitorLib.CheckTableFile(this.unitAddress[i], ref confirmUnitMessage, ref unitAddressError, ref resultCheckTable))
+				if (this.monitorLib.CheckTableFile(this.unitAddress[i], ref confirmUnitMessage, ref unitAddressError, out resultCheckTable))
 				{
 					list2.Add(this.unitAddress[i]);
 				}
@@ -3306,7 +3306,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 				{
 					this.driveOperationLib = new DriveOperationLibrary(MainProcess.mtNetLibrary);
 				}
-				DriveOperationForm driveOperationForm = new DriveOperationForm(dispadr, true, ref this.driveOperationLib);
+				Forms.DriveOperation.DriveOperationForm driveOperationForm = new Forms.DriveOperation.DriveOperationForm(dispadr, true, ref this.driveOperationLib);
 				driveOperationForm.ShowDialog((IWin32Window)this.monForm);
 				driveOperationForm.Dispose();
 			}
@@ -3346,7 +3346,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			}
 			if (dispadr != -1)
 			{
-				DriveOperationForm driveOperationForm = new DriveOperationForm(dispadr, true);
+				Forms.DriveOperation.DriveOperationForm driveOperationForm = new Forms.DriveOperation.DriveOperationForm(dispadr, true);
 				driveOperationForm.ShowDialog((IWin32Window)this.monForm);
 				driveOperationForm.Dispose();
 			}
@@ -3372,13 +3372,13 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 					using (DriveOperationNewBcForm driveOperationNewBcForm = new DriveOperationNewBcForm(num, true, this.owner))
 					{
 						driveOperationNewBcForm.ShowDialog((IWin32Window)this.monForm);
-						this.bcRestoreUnitList.AddRange(driveOperationNewBcForm.GetBcRestoreUnit());
+						this.bcRestoreUnitList.AddRange(driveOperationNewBcForm.GetRestoreUnit());
 						return;
 					}
 				}
-				DriveOperationBcForm driveOperationBcForm = new DriveOperationBcForm(num, true);
+				Forms.DriveOperation.DriveOperationBcForm driveOperationBcForm = new Forms.DriveOperation.DriveOperationBcForm(num, true);
 				driveOperationBcForm.ShowDialog((IWin32Window)this.monForm);
-				this.bcRestoreUnitList.AddRange(driveOperationBcForm.GetBcRestoreUnit());
+				this.bcRestoreUnitList.AddRange(driveOperationBcForm.GetRestoreUnits());
 				driveOperationBcForm.Dispose();
 			}
 		}
@@ -3401,13 +3401,13 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 					using (DriveOperationNewBcForm driveOperationNewBcForm = new DriveOperationNewBcForm(num, true, this.owner))
 					{
 						driveOperationNewBcForm.ShowDialog((IWin32Window)this.monForm);
-						this.bcRestoreUnitList.AddRange(driveOperationNewBcForm.GetBcRestoreUnit());
+						this.bcRestoreUnitList.AddRange(driveOperationNewBcForm.GetRestoreUnit());
 						return;
 					}
 				}
-				DriveOperationBcForm driveOperationBcForm = new DriveOperationBcForm(num, true);
+				Forms.DriveOperation.DriveOperationBcForm driveOperationBcForm = new Forms.DriveOperation.DriveOperationBcForm(num, true);
 				driveOperationBcForm.ShowDialog((IWin32Window)this.monForm);
-				this.bcRestoreUnitList.AddRange(driveOperationBcForm.GetBcRestoreUnit());
+				this.bcRestoreUnitList.AddRange(driveOperationBcForm.GetRestoreUnits());
 				driveOperationBcForm.Dispose();
 			}
 		}
@@ -3425,7 +3425,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			}
 			if (dispadr != -1)
 			{
-				DriveOperationHVRFForm driveOperationHVRFForm = new DriveOperationHVRFForm(dispadr);
+				Forms.DriveOperation.DriveOperationHVRFForm driveOperationHVRFForm = new Forms.DriveOperation.DriveOperationHVRFForm(dispadr);
 				driveOperationHVRFForm.ShowDialog((IWin32Window)this.monForm);
 				driveOperationHVRFForm.Dispose();
 			}
@@ -3606,7 +3606,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 				{
 					string empty = "";
 					string empty2 = "";
-					if (MainProcess.mtNetLibrary.UnitAttributeInfo[units.Address].IUnitEnables.CanStatusMonitor() && this.monitorLib.CheckTableFile(units.Address, ref empty, ref empty2, ref resultCheckTable))
+					if (MainProcess.mtNetLibrary.UnitAttributeInfo[units.Address].IUnitEnables.CanStatusMonitor() && this.monitorLib.CheckTableFile(units.Address, ref empty, ref empty2, out resultCheckTable))
 					{
 						if (!list.Contains(units.Address))
 						{

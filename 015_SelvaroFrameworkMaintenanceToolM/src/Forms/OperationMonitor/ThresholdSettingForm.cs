@@ -1,4 +1,3 @@
-using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.PrintMute;
 using RefrigerantCircuitDiagramLibrary;
 using System;
 using System.Collections.Generic;

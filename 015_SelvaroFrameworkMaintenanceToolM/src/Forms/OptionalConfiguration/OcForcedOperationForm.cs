@@ -271,7 +271,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OptionalCon
             {
                 // Only addresses that answer the monitor request get a unit count, so units that
                 // fail are left out of the compressor choices.
-                if ( this.OcForcedOperationLib.SendMonitor( address, ref unitNumber ) )
+                if ( this.OcForcedOperationLib.SendMonitor( address, out unitNumber ) )
                 {
                     //　OS用接続台数配列
                     this.UnitNumberList.Add( unitNumber );

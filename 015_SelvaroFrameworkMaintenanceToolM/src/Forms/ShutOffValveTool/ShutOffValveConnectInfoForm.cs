@@ -202,10 +202,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.ShutOffValv
             {
                 vIsSuccess = this.mShutOffValveData.GetConnectInfo(this.mTargetAddress,
                     MainProcess.FunctionBehavior.IsEnglish,
-                    ref this.mIsEchoBack, ref this.mIsTargetDevice, ref this.mIsErrorResponse,
-                    ref this.mIsAttTableSmallDischargeTemp,
-                    ref this.mIsAttTableSmallSuctionTemp,
-                    ref this.mIsAttTableOutdoorSuctionTemp);
+                    out this.mIsEchoBack, out this.mIsTargetDevice, out this.mIsErrorResponse,
+                    out this.mIsAttTableSmallDischargeTemp,
+                    out this.mIsAttTableSmallSuctionTemp,
+                    out this.mIsAttTableOutdoorSuctionTemp);
             }
             return vIsSuccess;
         }

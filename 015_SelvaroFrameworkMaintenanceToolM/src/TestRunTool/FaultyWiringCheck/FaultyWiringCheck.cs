@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using LogManager;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.TestTool;
+using ProgressTimer = Selvaro.Framework.MaintenanceTool.MtNetLibrary.Diagnostics.Common.ProgressTimer;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.FaultyWiringCheck
 {
@@ -23,7 +23,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Fault
         {
             this.opeMonMng = opeMonMng;
             m_mtNetLibrary = mtNetLibrary;
-            _log = LogManager.LogManager.GetLogOutputInstance(LogType.NotSave);
+            _log = LogManager.GetLogOutputInstance(LogType.NotSave);
         }
 
         private AbortionManager abortionMng = new AbortionManager();

@@ -55,7 +55,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Forms
 				// outside that range are ignored.
 				foreach (int address in Enumerable.Range(this.MultiSelectAddressControl.ButtonStart, this.MultiSelectAddressControl.ButtonCount))
 				{
-					list.Add(address, value.Contains(address) ? MultiSelectAddressControl.EAddressStatus.Selected : MultiSelectAddressControl.EAddressStatus.Free);
+					list.Add(address, value.Contains(address) ? MultiSelectAddressControl.EAddressStatus.Target : MultiSelectAddressControl.EAddressStatus.Unknown);
 				}
 				this.MultiSelectAddressControl.AddressStatusDictionary = list;
 			}

@@ -1,10 +1,6 @@
 using C1.Win.C1FlexGrid;
-using Selvaro.Framwwork.LogManager;
-using Selvaro.Framework.Air.EW.BusinessLogicV2.Group;
-using Selvaro.Framework.Air.EW.BusinessLogicV2.Group.MTX;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using static Selvaro.Framework.Air.EW.BusinessLogicV2.Log.LogMessage;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.IncorrectAddressSettingCheck
 {

@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using MtNetLibrary = Selvaro.Framework.MaintenanceTool.MtNetLibrary;
+using ProgressTimer = Selvaro.Framework.MaintenanceTool.MtNetLibrary.Diagnostics.Common.ProgressTimer;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.IncorrectAddressSettingCheck_Simple
 {
@@ -173,7 +174,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Incor
 
             // 室外機の試験状態を設定
 
-            TestRunStatus.eState state = m_result.GroupList.All(item => item.Result == eGroupResult.Finished_OK) ? TestRunStatus.eState.Checked : TestRunStatus.eState.Error;
+            TestRunStatus.eState state = m_result.GroupList.All(item => item.Result == eGroupResult.Finished_OK) ? TestRunStatus.eState.Finished_OK : TestRunStatus.eState.Error;
             m_testStatus.IascStatus.SetOcState(ocInfo.Address, state);
             OnProgress(m_testStatus);
         }

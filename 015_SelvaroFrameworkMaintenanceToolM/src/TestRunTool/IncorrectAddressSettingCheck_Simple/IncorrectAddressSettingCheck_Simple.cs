@@ -1,4 +1,3 @@
-using LogManager;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.TestTool;
 using System;

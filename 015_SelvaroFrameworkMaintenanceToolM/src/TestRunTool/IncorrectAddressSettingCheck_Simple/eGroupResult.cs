@@ -1,7 +1,5 @@
-using Selvaro.Framework.Air.EW.BusinessLogicV2.Group;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using static Selvaro.Framework.Air.EW.BusinessLogicV2.Log.LogMessage;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.IncorrectAddressSettingCheck_Simple
 {

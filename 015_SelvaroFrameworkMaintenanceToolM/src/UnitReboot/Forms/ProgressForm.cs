@@ -184,8 +184,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.UnitReboot.Forms
         {
             // The worker thread takes the main thread's culture, so resource strings load in the
             // same language as the UI.
-            System.Threading.Thread.CurrentThread.CurrentCulture = MainProcess.Instance.MainThreadCulture; 
-            System.Threading.Thread.CurrentThread.CurrentUICulture = MainProcess.Instance.MainThreadCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = MainProcess.mtNetLibrary.MainThreadCulture; 
+            System.Threading.Thread.CurrentThread.CurrentUICulture = MainProcess.mtNetLibrary.MainThreadCulture;
 
             if (this._proc == ProcList.GetUnitList)
             {

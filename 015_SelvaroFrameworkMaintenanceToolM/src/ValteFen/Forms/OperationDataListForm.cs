@@ -97,7 +97,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.ValteFen.Forms
       this.DialogResult = DialogResult.Abort;
       this.Exception = new ExitException
       {
-        Status = exitForm.Selection == MainProcess.ExitSelection.SelectMode ? ExitException.eStatus.SelectTestMode : ExitException.eStatus.Exit,
+        Status = exitForm.Selection == MainProcess.ExitSelection.SelectMode ? ExitException.eStatus.ModeSelect : ExitException.eStatus.Exit,
       };
     }
 

@@ -151,10 +151,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Commissioning.HVR
         private void M_backWorker_DowWork(object sender, DoWorkEventArgs e)
         {
             //リソースの整合性のためカルチャ指定
-            System.Threading.Thread.CurrentThread.CurrentCulture = MainProcess.MainThreadControl.MainThreadCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = MainProcess.mtNetLibrary.MainThreadCulture;
             // Anything looked up or formatted by culture on this thread then matches the main
             // thread.
-            System.Threading.Thread.CurrentThread.CurrentUICulture = MainProcess.MainThreadControl.MainThreadCulture;
+            System.Threading.Thread.CurrentThread.CurrentUICulture = MainProcess.mtNetLibrary.MainThreadCulture;
 
             e.Result = this.monitorDipSw();
         }

@@ -5,7 +5,7 @@ namespace Selvaro.Framework.CommunicationEngine.Mnet
 	/// <summary>
 	/// 通信・表示用の語句。テキストは同梱されていないため空文字。
 	/// </summary>
-	public static class CommunicationWord
+	public static partial class CommunicationWord
 	{
 		public const string ValidDigit1 = "";
 		/// <summary>Val() に渡す16進接頭辞</summary>

@@ -10,7 +10,7 @@ namespace Selvaro.Framework.CommunicationEngine.Mnet
     /// Count, the indexer and enumeration all read Commands directly, so they throw if Commands is
     /// set to null.
     /// </summary>
-    public class CommandSet : IEnumerable<SessionInfo>
+    public partial class CommandSet : IEnumerable<SessionInfo>
     {
         public string RequestID { get; set; }
         public List<SessionInfo> Commands { get; set; }
