@@ -7,7 +7,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     /// </summary>
     /// <remarks>
     /// </remarks>
-    public class SettingManager
+    public partial class SettingManager
     {
         /// <summary>iniファイルパス</summary>
         private readonly string INIFILE_PATH;

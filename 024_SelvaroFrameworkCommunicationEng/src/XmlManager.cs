@@ -176,6 +176,15 @@ namespace Selvaro.Framework.CommunicationEngine.G50Xml
         /// 拡張設定
         /// </summary>
         Advanced = 10,
+        /// <summary>
+        /// Simulator function (the library's name; its index number is not in the tree, and like every user type
+        /// other than Distributer it reads record ai15)
+        /// </summary>
+        Simulator = -1,
+        /// <summary>
+        /// M-NET access function (as Simulator: reads record ai15)
+        /// </summary>
+        Mnet = -2,
     }
 
     /// <summary>

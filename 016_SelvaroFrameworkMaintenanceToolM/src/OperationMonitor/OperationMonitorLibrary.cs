@@ -1486,7 +1486,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor
         {
             double monCyc = 0;
 
-            var modelKind = this._mtNetPack.GetG50ModelKind(this._mtNetPack.G50SystemData.Model);
+            var modelKind = this._mtNetPack.getG50FamilyVersion(this._mtNetPack.G50SystemData.Model);
             // The ratio multiplies every command interval. For example, 10 commands at 300 ms give
             // 3.0 s normally and 12.0 s when the ratio is 4.
             var ratio = (_mtNetPack.MtNetMode == MtNetModeKind.MfC && modelKind == 11) ? 4 : 1;	// Ｇ50 >= AZS60GJだったら総受信数の4倍待つ
