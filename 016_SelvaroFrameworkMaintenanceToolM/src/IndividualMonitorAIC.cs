@@ -308,7 +308,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 			this.aaa.SetUnitAttributeCode(address, this.aaa.AttributeCode, attr, this.aaa.FactoryPlaceCode);
 
 			// 通常監視
-			aaa.SetUnitInformation(
+			aaa.SetIndividualUnitInformation(
 				_groupNo: 999,// IU_Gで取得
 				_applicationVer: a_ver,
 				_iuModel: capacity_code,

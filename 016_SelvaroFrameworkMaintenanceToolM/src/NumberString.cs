@@ -3,7 +3,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     /// <summary>
     /// 設定ファイル・表示で使う文字列定数
     /// </summary>
-    internal static class NumberString
+    internal static partial class NumberString
     {
         /// <summary>有効（対応）</summary>
         public static readonly string A = "1";

@@ -1,12 +1,14 @@
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 {
     /// <summary>
-    /// テキスト変換の区切り・書式・名前の文字列(文字列はツリーにないため、どの項目も空の文字列)
+    /// テキスト変換の区切り・書式・名前の文字列(文字列はツリーにないため、ExportFileLog 以外は空の文字列)
     /// </summary>
     internal static class Strs
     {
         public static readonly string DOTOT = string.Empty;
-        public static readonly string ExportFileLog = string.Empty;
+        // The temporary folder name: an empty one would name, and delete, the whole temporary
+        // root, so it holds its own name.
+        public static readonly string ExportFileLog = nameof(ExportFileLog);
         public static readonly string HYO11 = string.Empty;
         public static readonly string HYO12 = string.Empty;
         public static readonly string HYO16 = string.Empty;

@@ -345,7 +345,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 					{
 						string aliveTable = "";
 						MonitorTableLoader.CheckTableResult checkResult;
-						if (MtNetPack.MonDataFile.CheckAliveTable(MtNetPack.UnitInfoManager.UnitAttributeInfo[(int)unitInfoModel.UnitAdrs], out aliveTable, out checkResult))
+						if (MtNetPack.MonDataFile.BCheckMonitorTableFiles(MtNetPack.UnitInfoManager.UnitAttributeInfo[(int)unitInfoModel.UnitAdrs], out aliveTable, out checkResult))
 						{
 							TextConverUnitModel data = new TextConverUnitModel();
 							data.Address = unitInfoModel.UnitAdrs;
@@ -1189,7 +1189,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 			MonitorCommandGenerator monc = new MonitorCommandGenerator(MtNetPack, mon);
 			for (int i = 0; i < adrs.Length; i++)
 			{
-				monc.CreateMonitorCommand(adrs[i], adrs, RequestID, MtNetPack.UnitInfoManager.UnitAttributeInfo[adrs[i]].CanUseLumpMonitor, false,
+				monc.CreateMonitorComamnds(adrs[i], adrs, RequestID, MtNetPack.UnitInfoManager.UnitAttributeInfo[adrs[i]].CanUseLumpMonitor, false,
 									out rxCommandAll[i], out rxCommandToAll[i], out dspTblAll[i]);
 
 				if (!mon.JudgeTrendDispEnabled(MtNetPack.UnitInfoManager.UnitAttributeInfo[adrs[i]]))
@@ -1323,7 +1323,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 		/// <param name="pass">パスワード</param>
 		public void EncryptFile(string file, string zipPath, string newFileName = null, string pass = "<zip-password>")
 		{
-			var tmpDir = MntFile.MakeTmpDir(Strs.ExportFileLog);
+			var tmpDir = MntFile.CreateTempDirectory(Strs.ExportFileLog);
 			// The file is copied under its final name into a fresh temporary folder, and then the
 			// whole folder is added. The archive therefore holds that one entry, at its root,
 			// under the chosen name.
@@ -1384,7 +1384,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 			_useTables.Clear();
 			for (int i = 0; i < adrs.Length; i++)
 			{
-				monc.CreateMonitorCommand(adrs[i], adrs, RequestID, MtNetPack.UnitInfoManager.UnitAttributeInfo[adrs[i]].CanUseLumpMonitor, false,
+				monc.CreateMonitorComamnds(adrs[i], adrs, RequestID, MtNetPack.UnitInfoManager.UnitAttributeInfo[adrs[i]].CanUseLumpMonitor, false,
 									out rxCommandAll[i], out rxCommandToAll[i], out dspTblAll[i]);
 
 				if (!mon.JudgeTrendDispEnabled(MtNetPack.UnitInfoManager.UnitAttributeInfo[adrs[i]]))

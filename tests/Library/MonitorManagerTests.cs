@@ -1,6 +1,3 @@
-// MonitorManager is not in the 016 build yet (shared/gaps: needs MainteToolNetLibrary, UnitAttribute, Command/MnetRecieveCommands);
-// drop this #if and its #endif once it is. Both tests pass against a build of 016 that includes it.
-#if MONITOR_MANAGER_BUILT
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -104,4 +101,3 @@ namespace MaintenanceTool.Tests.Library
         }
     }
 }
-#endif
