@@ -1,6 +1,7 @@
 using Selvaro.Framework.CommunicationEngine.Kernel.Mnet;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Edition.FunctionManager.Behavior;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -149,7 +150,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             switch (opeMode.ConnectDevice)
             {
-                case OperateMode.ConnectDeviceType.MNConvert:
+                case OperateMode.ConnectDeviceType.MnConverter:
 
 
                     // The USB serial adapter is stored under MNConvert and is tested before
@@ -162,10 +163,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                         // default.
                         switch (opeMode.UsbSerialConversionInformation.Series)
                         {
-                            case UsbSerialConversionInformation.eSeries.TypeA:
+                            case UsbSerialConversionInformation.eSeries.P:
                                 radioButton_TypeA.Checked = true;
                                 break;
-                            case UsbSerialConversionInformation.eSeries.TypeB:
+                            case UsbSerialConversionInformation.eSeries.M:
                                 radioButton_TypeB.Checked = true;
                                 break;
                         }
@@ -174,7 +175,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     {
                         switch (opeMode.MnConverterInfo.ConnectType)
                         {
-                            case MNConverterConnect.Direct:
+                            case MNConverterConnect.RS232C:
                                 this.radioMnUnitConnection.Checked = true;
 
                                 // The enum name, minus its "MN_CONVERTER_" prefix, is compared
@@ -189,7 +190,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                                 }
                                 break;
 
-                            case MNConverterConnect.ModemInput:
+                            case MNConverterConnect.modem:
                                 this.radioMnModemG2020.Checked = true;
                                 string mnModemSeriesName = opeMode.MnConverterInfo.Model.ToString().Replace("MN_CONVERTER_", "");
 
@@ -235,12 +236,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 case OperateMode.ConnectDeviceType.G50:
                     switch (opeMode.G50Info.G50Connect)
                     {
-                        case G50ConnectMode.DirectG50:
+                        case G50ConnectMode.LAN:
                             this.radioG50LanConnect.Checked = true;
                             this.textBoxG50IpAddress.Text = opeMode.G50Info.G50IPAddress;
                             break;
 
-                        case G50ConnectMode.DialupG50:
+                        case G50ConnectMode.DialupNetwork:
                             this.radioG50DialupConnect.Checked = true;
 
                             // An entry name that the dialup list does not contain is dropped.
@@ -255,12 +256,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                             this.textBoxG50DialupIpAddress.Text = opeMode.G50Info.G50IPAddress;
                             break;
 
-                        case G50ConnectMode.MailConnect:
+                        case G50ConnectMode.XmlByMail:
                             this.radioMailG50.Checked = true;
                             this.textBoxMailAddress.Text = opeMode.G50Info.SmtpToAddress;
                             break;
 
-                        case G50ConnectMode.VpnConnect:
+                        case G50ConnectMode.VPN:
                             this.radioG50VpnConnect.Checked = true;
                             this.textBoxVpnG50IPaddress.Text = opeMode.G50Info.G50IPAddress;
                             this.textBoxVpnIpAddress.Text = opeMode.G50Info.VPNIPAddress;
@@ -419,7 +420,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // MNコンバータ接続
             if (this.radioMnUnitConnection.Checked == true)
             {
-                opeModel.ConnectDevice = OperateMode.ConnectDeviceType.MNConvert;
+                opeModel.ConnectDevice = OperateMode.ConnectDeviceType.MnConverter;
 
                 if (MainProcess.FunctionBehavior.IsEnglish == true)
                 {
@@ -438,7 +439,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             if (this.radioG50LanConnect.Checked == true)
             {
                 opeModel.ConnectDevice = OperateMode.ConnectDeviceType.G50;
-                opeModel.G50Info.G50Connect = G50ConnectMode.DirectG50;
+                opeModel.G50Info.G50Connect = G50ConnectMode.LAN;
                 opeModel.G50Info.G50IPAddress = this.textBoxG50IpAddress.Text;
             }
             // G50ダイヤルアップ接続
@@ -446,7 +447,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             {
 
                 opeModel.ConnectDevice = OperateMode.ConnectDeviceType.G50;
-                opeModel.G50Info.G50Connect = G50ConnectMode.DialupG50;
+                opeModel.G50Info.G50Connect = G50ConnectMode.DialupNetwork;
 
                 // 選択してるダイヤルアップ情報を登録する
                 opeModel.G50Info.DialupEntryName = (string)this.cmbDialupEntryName.SelectedItem;
@@ -463,15 +464,15 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 // the constructor. That setting is written back as mail unless another route is
                 // picked.
                 opeModel.ConnectDevice = OperateMode.ConnectDeviceType.G50;
-                opeModel.G50Info.G50Connect = G50ConnectMode.MailConnect;
+                opeModel.G50Info.G50Connect = G50ConnectMode.XmlByMail;
                 opeModel.G50Info.SmtpToAddress = this.textBoxMailAddress.Text;
             }
             // モデム接続
             if (this.radioMnModemG2020.Checked == true)
             {
-                opeModel.ConnectDevice = OperateMode.ConnectDeviceType.MNConvert;
+                opeModel.ConnectDevice = OperateMode.ConnectDeviceType.MnConverter;
 
-                opeModel.MnConverterInfo.ConnectType = MNConverterConnect.ModemInput;
+                opeModel.MnConverterInfo.ConnectType = MNConverterConnect.modem;
                 // Same parse rule as the direct route. cmbUnitSerieses must have a selection,
                 // because a null SelectedItem fails at Replace.
                 opeModel.MnConverterInfo.Model = (MNConverterModel)System.Enum.Parse(typeof(MNConverterModel), ((string)this.cmbUnitSerieses.SelectedItem).Replace('-', '_'));
@@ -496,11 +497,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                             // gives TONE.
                             if (fileDataModel[3] == "プッシュ信号")
                             {
-                                opeModel.MnConverterInfo.ModemTone = MNConverterModemTone.PULSE;
+                                opeModel.MnConverterInfo.ModemTone = MNConverterModemTone.DP;
                             }
                             else
                             {
-                                opeModel.MnConverterInfo.ModemTone = MNConverterModemTone.TONE;
+                                opeModel.MnConverterInfo.ModemTone = MNConverterModemTone.PB;
                             }
 
                             break;
@@ -517,7 +518,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             else if (this.radioG50VpnConnect.Checked == true)
             {
                 opeModel.ConnectDevice = OperateMode.ConnectDeviceType.G50;
-                opeModel.G50Info.G50Connect = G50ConnectMode.VpnConnect;
+                opeModel.G50Info.G50Connect = G50ConnectMode.VPN;
                 opeModel.G50Info.G50IPAddress = this.textBoxVpnG50IPaddress.Text;
                 opeModel.G50Info.VPNIPAddress = this.textBoxVpnIpAddress.Text;
             }
@@ -527,12 +528,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             {
                 // An adapter is saved under MNConvert with IsActive set. The constructor tests
                 // IsActive first to restore this route.
-                opeModel.ConnectDevice = OperateMode.ConnectDeviceType.MNConvert;
+                opeModel.ConnectDevice = OperateMode.ConnectDeviceType.MnConverter;
 
                 UsbSerialConversionInformation info = new UsbSerialConversionInformation();
 
                 info.IsActive = true;
-                info.Series = (this.radioButton_TypeB.Checked == true ? UsbSerialConversionInformation.eSeries.TypeB : UsbSerialConversionInformation.eSeries.TypeA);
+                info.Series = (this.radioButton_TypeB.Checked == true ? UsbSerialConversionInformation.eSeries.M : UsbSerialConversionInformation.eSeries.P);
 
                 opeModel.UsbSerialConversionInformation = info;
             }

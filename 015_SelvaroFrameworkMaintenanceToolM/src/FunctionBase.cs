@@ -25,6 +25,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         /// <summary>USB-シリアル変換設定の使用可否</summary>
         public virtual bool CanSelectUsbSerialConversion() { return true; }
 
+        /// <summary>顧客仕様（設定内容の保存／リストア）の使用可否</summary>
+        public virtual bool CanSelectPropertyManagement() { return false; }
+
+        /// <summary>中継器通信（ValteFen）の使用可否</summary>
+        public virtual bool CanSelectValteFen() { return false; }
+
         /// <summary>機能使用の可否取得（機能認証コードを入力する機能）</summary>
         public virtual bool IsEditionAuthentication() { return false; }
 

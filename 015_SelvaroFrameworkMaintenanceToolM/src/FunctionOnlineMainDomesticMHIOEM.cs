@@ -179,6 +179,14 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         }
 
         /// <summary>
+        /// [運転モニタ] HU の操作を行えるかを返却する（HUはHVRFのライブラリで操作するため、HVRFと同じ）
+        /// </summary>
+        public bool CanDriveOperateHU()
+        {
+            return CanDriveOperateHVRF();
+        }
+
+        /// <summary>
         /// ソフトパワーセーブレベル設定 の操作を行えるかを返却する
         /// </summary>
         /// <returns>国内仕向け列テーブル ソフトパワーセーブレベル設定使用可能判定がございました。</returns>

@@ -134,6 +134,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
 		public bool CanDriveOperateHVRF() {
 			return false;
 		}
+		/// <summary>ドライブ操作機能(HU)使用の可否（HUはHVRFのライブラリで操作するため、HVRFと同じ）</summary>
+		/// <returns>true：使用可 false：使用不可</returns>
+		public bool CanDriveOperateHU() {
+			return CanDriveOperateHVRF();
+		}
 		/// <summary>
 		/// ソフト省エネ設定可否取得
 		/// 省エネレベルを設定できるかどうかの取得

@@ -768,7 +768,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // XML読込.
             SettingManager xmlManager = new SettingManager();
             // Replaces the field with the file's contents; the graph section below reads from it.
-            graphSetting = xmlManager.LoadGraphSetting(sFileName);
+            graphSetting = xmlManager.LoadSpreadSheetAndGraphSetting(sFileName);
 
             for (int t = 0; t < graphSetting.spreadSheetList.Count; t++)
             {
@@ -981,7 +981,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             }
             //XML書込
             SettingManager xmlManager = new SettingManager();
-            xmlManager.SaveGraphSetting(saveGraphSetting,FileName);
+            xmlManager.SaveSpreadSheetAndGraphSetting(saveGraphSetting,FileName);
         }
 
         /// <summary>

@@ -7,15 +7,12 @@ using System.Linq;
 using System.Runtime;
 using System.Windows.Forms;
 using Selvaro.Framework.CommunicationEngine.Kernel.Mnet;
-using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.ConfigureSetting;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMonitor;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OptionalConfiguration;
-using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.Settings;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Edition.FunctionManager.Behavior;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Resumer;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet;
 
@@ -44,7 +41,7 @@ internal partial class MainForm : Form
 			return;
 		}
 		var monitorMain = Forms.OperationMonitor.MonitorMain.CreateResume(requestID, this);
-		monitorMain.EndMoitor += hsv;
+		monitorMain.EndMoitor += MonitorMain_EndMonitor;
 		monitorMain.ResumeMonitor();
 	}
 
@@ -70,7 +67,7 @@ internal partial class MainForm : Form
 			e.Cancel = true;
 			return;
 		}
-		// Only MainMenu (after hit.hig()) and SelectMode let the window close. Any other selection
+		// Only MainMenu (after _monitorAddressQueue.hig()) and SelectMode let the window close. Any other selection
 		// cancels the close.
 		if (hiz && !hjr)
 		{
@@ -79,7 +76,7 @@ internal partial class MainForm : Form
 			hjj = exitDialogForm.dis();
 			if (hjj == MainProcess.ExitSelection.MainMenu)
 			{
-				hit.hig();
+				_monitorAddressQueue.hig();
 			}
 			else if (hjj != MainProcess.ExitSelection.SelectMode)
 			{
@@ -116,10 +113,10 @@ internal partial class MainForm : Form
 	{
 		// Font sizes are reset before any unit is selected.
 		DpiSetting.ResetFontSize(this);
-		if (MainProcess.mtNetLibrary.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.LAN)
+		if (MainProcess.mtNetLibrary.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.G50)
 		{
 			// Over LAN, the controller's own address is fed through the normal click handler, so
-			// the hjk and hiz checks apply to it too.
+			// the IsInitializeEnd and hiz checks apply to it too.
 			NotSelectableCheckBox selfCheckBox = new NotSelectableCheckBox
 			{
 				Tag = MainProcess.mtNetLibrary.GetSelfMnetAddress()
@@ -133,12 +130,12 @@ internal partial class MainForm : Form
 					// A request ID equal to this controller's own address clears hjw. That makes
 					// StartMonitorButton_Click refuse to start with a request-ID error unless
 					// IsEnglish is set. All other request IDs are stopped on the monitor manager.
-					string[] array = enumerable.Where((string x) => x == MainProcess.mtNetLibrary.GetSelfMnetAddress()).ToArray();
+					string[] array = enumerable.Where((string x) => x == MainProcess.mtNetLibrary.GetSelfMnetAddress().ToString()).ToArray();
 					if (array.Any())
 					{
 						hjw = false;
 					}
-					string[] array2 = enumerable.Where((string x) => x != MainProcess.mtNetLibrary.GetSelfMnetAddress()).Except(array).ToArray();
+					string[] array2 = enumerable.Where((string x) => x != MainProcess.mtNetLibrary.GetSelfMnetAddress().ToString()).Except(array).ToArray();
 					if (array2.Any())
 					{
 						MainProcess.mtNetLibrary.GetMonitorManager().StopOperationMonitor(array2);
@@ -166,8 +163,8 @@ internal partial class MainForm : Form
 		// The Tag is parsed from its text, unlike the casts elsewhere, so the synthetic box built
 		// in MainForm_Load also passes through here.
 		int unitAddress = int.Parse(notSelectableCheckBox.Tag.ToString());
-		// A click while hjk is set or hiz is clear is undone, and nothing else happens.
-		if (hjk || !hiz)
+		// A click while IsInitializeEnd is set or hiz is clear is undone, and nothing else happens.
+		if (IsInitializeEnd || !hiz)
 		{
 			notSelectableCheckBox.Checked = false;
 			return;
@@ -176,14 +173,14 @@ internal partial class MainForm : Form
 		// does. The listed modes just undo the click, and no screen is opened.
 		if (MainProcess.mtNetLibrary.UnitAttributeInfo[unitAddress].AttributeCode == 999)
 		{
-			switch (hjd)
+			switch (manageMode)
 			{
 			case ManageMode.AddressSearch:
 				notSelectableCheckBox.Enabled = false;
 				notSelectableCheckBox.Text = "";
 				notSelectableCheckBox.Font = new Font(notSelectableCheckBox.Font, FontStyle.Bold);
-				hit.Enqueue(unitAddress, new SettingManager().GetIndividualMonitorMode());
-				hsl();
+				_monitorAddressQueue.Enqueue(unitAddress, new SettingManager().GetIndividualMonitorMode());
+				SetMSOK();
 				notSelectableCheckBox.Refresh();
 				break;
 			case ManageMode.ConnectInfo:
@@ -199,7 +196,7 @@ internal partial class MainForm : Form
 			}
 			return;
 		}
-		switch (hjd)
+		switch (manageMode)
 		{
 		case ManageMode.AddressSearch:
 			SearchUnit(notSelectableCheckBox);
@@ -237,22 +234,22 @@ internal partial class MainForm : Form
 		checkBox.Text = "";
 		checkBox.Font = new Font(checkBox.Font, FontStyle.Bold);
 		int key = (int)checkBox.Tag;
-		hit.Enqueue(key, new SettingManager().GetIndividualMonitorMode());
-		hsl();
+		_monitorAddressQueue.Enqueue(key, new SettingManager().GetIndividualMonitorMode());
+		SetMSOK();
 		checkBox.Refresh();
 	}
 
 	private void SearchUnitForMode(NotSelectableCheckBox checkBox, ManageMode mode)
 	{
-		// hjk stays true from here, so every later unit click is unchecked and ignored until it is
-		// cleared elsewhere. hjd and hjs keep the requested mode and address. The search is always
+		// IsInitializeEnd stays true from here, so every later unit click is unchecked and ignored until it is
+		// cleared elsewhere. manageMode and _addressBeingSearched keep the requested mode and address. The search is always
 		// queued with ConnectInfo, whatever mode was asked for.
-		hjk = true;
+		IsInitializeEnd = true;
 		checkBox.Checked = true;
-		hsl();
-		hjd = mode;
-		hjs = (int)checkBox.Tag;
-		hit.Enqueue(hjs, IndividualMonitorMode.ConnectInfo);
+		SetMSOK();
+		manageMode = mode;
+		_addressBeingSearched = (int)checkBox.Tag;
+		_monitorAddressQueue.Enqueue(_addressBeingSearched, IndividualMonitorMode.ConnectInfo);
 	}
 
 	private void ShowConnectionInfo(NotSelectableCheckBox checkBox)
@@ -268,8 +265,8 @@ internal partial class MainForm : Form
 		// or a closed dialog still leaves the overview in search mode.
 		checkBox.Checked = false;
 		hor.Checked = false;
-		hsa(hor);
-		hjd = ManageMode.AddressSearch;
+		UpdateOptionCheckBoxes(hor);
+		manageMode = ManageMode.AddressSearch;
 		if (!unitAttribute.IUnitEnables.CanConnectInfo())
 		{
 			return;
@@ -289,14 +286,14 @@ internal partial class MainForm : Form
 	private void SelectDriveMonitorUnit(NotSelectableCheckBox checkBox)
 	{
 		int key = (int)checkBox.Tag;
-		// A checked box joins hjb in bold only when the unit supports status monitoring. Otherwise
-		// the click is undone. hjg stays visible while hjb holds at least one box.
+		// A checked box joins comCheckBoxList in bold only when the unit supports status monitoring. Otherwise
+		// the click is undone. hjg stays visible while comCheckBoxList holds at least one box.
 		if (checkBox.Checked)
 		{
 			if (MainProcess.mtNetLibrary.UnitAttributeInfo[key].IUnitEnables.CanStatusMonitor())
 			{
 				checkBox.Font = new Font(checkBox.Font, FontStyle.Bold);
-				hjb.Add(checkBox);
+				comCheckBoxList.Add(checkBox);
 				hjg.Visible = true;
 				hjg.BringToFront();
 			}
@@ -309,8 +306,8 @@ internal partial class MainForm : Form
 		{
 			checkBox.Checked = false;
 			checkBox.Font = new Font(checkBox.Font, FontStyle.Regular);
-			hjb.Remove(checkBox);
-			if (hjb.Count == 0)
+			comCheckBoxList.Remove(checkBox);
+			if (comCheckBoxList.Count == 0)
 			{
 				hjg.Visible = false;
 			}
@@ -327,8 +324,8 @@ internal partial class MainForm : Form
 		}
 		checkBox.Checked = false;
 		hoo.Checked = false;
-		hsa(hoo);
-		hjd = ManageMode.AddressSearch;
+		UpdateOptionCheckBoxes(hoo);
+		manageMode = ManageMode.AddressSearch;
 		IFunctionOnlineMain ifunctionOnlineMain = MainProcess.FunctionBehavior.IFunctionOnlineMain;
 		if (!MainProcess.mtNetLibrary.UnitAttributeInfo[num].IUnitEnables.CanOperate())
 		{
@@ -443,8 +440,8 @@ internal partial class MainForm : Form
 		}
 		checkBox.Checked = false;
 		hop.Checked = false;
-		hsa(hop);
-		hjd = ManageMode.AddressSearch;
+		UpdateOptionCheckBoxes(hop);
+		manageMode = ManageMode.AddressSearch;
 		OptionalConfigurationForm optionalConfigurationForm = new OptionalConfigurationForm(num);
 		optionalConfigurationForm.ShowDialog();
 	}
@@ -459,8 +456,8 @@ internal partial class MainForm : Form
 			return;
 		}
 		checkBox.Checked = false;
-		hsj();
-		hjd = ManageMode.AddressSearch;
+		ResetOptionCheckBoxes();
+		manageMode = ManageMode.AddressSearch;
 		if (unitAttribute.AttributeCode != 149)
 		{
 			return;
@@ -526,8 +523,8 @@ internal partial class MainForm : Form
 			return;
 		}
 		checkBox.Checked = false;
-		hsj();
-		hjd = ManageMode.AddressSearch;
+		ResetOptionCheckBoxes();
+		manageMode = ManageMode.AddressSearch;
 		if (unitAttribute.AttributeCode != 138)
 		{
 			return;
@@ -569,8 +566,8 @@ internal partial class MainForm : Form
 			return;
 		}
 		checkBox.Checked = false;
-		hsj();
-		hjd = ManageMode.AddressSearch;
+		ResetOptionCheckBoxes();
+		manageMode = ManageMode.AddressSearch;
 		// Attribute 153 opens only for addresses 201 to 250. Attribute 154 needs an address from 1
 		// to 100 and a GroupNo other than 999. Anything else returns without a message.
 		if (unitAttribute.AttributeCode == 153)
@@ -609,8 +606,8 @@ internal partial class MainForm : Form
 			return;
 		}
 		checkBox.Checked = false;
-		hsj();
-		hjd = ManageMode.AddressSearch;
+		ResetOptionCheckBoxes();
+		manageMode = ManageMode.AddressSearch;
 		if (unitAttribute.AttributeCode == 149)
 		{
 			if (unitAttribute.KisyuCode == 243)
@@ -674,30 +671,30 @@ internal partial class MainForm : Form
 		int unitAddress = (int)((NotSelectableCheckBox)sender).Tag;
 		if (MainProcess.mtNetLibrary.UnitAttributeInfo[unitAddress].AttributeCode != 999)
 		{
-			p(unitAddress);
-			O(unitAddress);
-			P(unitAddress);
-			hsq();
+			SetControlIndividualInfo(unitAddress);
+			SetControlsIndividualInfo(unitAddress);
+			SetDiagram(unitAddress);
+			CheckActiveUnitAttr();
 			float fontRatio = DpiSetting.GetFontRatio(this);
 			SystemDiagram systemDiagram = new SystemDiagram(MainProcess.mtNetLibrary);
 			Units unit = new Units(unitAddress, MainProcess.mtNetLibrary.UnitAttributeInfo[unitAddress].AttributeCode);
 			SystemDiagramDispModel seriesModel = systemDiagram.GetSeriesModel(unit);
-			hol.Size = SystemDiagramDrawer.GetDrawFieldSize(seriesModel, forPdfOutput: false, fontRatio);
+			picSeriesDiagram.Size = SystemDiagramDrawer.GetDrawFieldSize(seriesModel, isMultiSeries: false, fontRatio);
 			// Only the height is capped, and the bitmap is drawn at the capped size. For example,
 			// a reported field of 600x450 becomes 600x280.
-			if (hol.Size.Height > 280)
+			if (picSeriesDiagram.Size.Height > 280)
 			{
-				hol.Size = new Size(hol.Size.Width, 280);
+				picSeriesDiagram.Size = new Size(picSeriesDiagram.Size.Width, 280);
 			}
-			Bitmap image = new SystemDiagramDrawer(hol.Size, fontRatio).Draw(seriesModel, unitAddress, false);
-			hol.Image = image;
-			hol.Focus();
+			Bitmap image = new SystemDiagramDrawer(picSeriesDiagram.Size, fontRatio).Draw(seriesModel, unitAddress, false);
+			picSeriesDiagram.Image = image;
+			picSeriesDiagram.Focus();
 		}
 		else
 		{
-			hol.Visible = false;
-			hsh();
-			hsg();
+			picSeriesDiagram.Visible = false;
+			ClearIndivCellInfo();
+			SetControlsIndividualInfo();
 		}
 		// Enabled in both branches, including the one for attribute code 999.
 		hjh.Enabled = true;
@@ -712,7 +709,7 @@ internal partial class MainForm : Form
 		}
 		// The LAN notice appears only for G5_LAN without HTTPS, and only while the setting has not
 		// suppressed it. Cancel aborts the start.
-		if (MainProcess.mtNetLibrary.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.LAN && MainProcess.mtNetLibrary.OpeMode.G50Info.G50Connect == G50ConnectMode.G5_LAN && !MainProcess.mtNetLibrary.OpeMode.IsG50LanAndHTTPS)
+		if (MainProcess.mtNetLibrary.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.G50 && MainProcess.mtNetLibrary.OpeMode.G50Info.G50Connect == G50ConnectMode.LAN && !MainProcess.mtNetLibrary.OpeMode.IsG50LanAndHTTPS)
 		{
 			SettingManager settingManager = new SettingManager();
 			if (!settingManager.GetIsLanConnectionMessage() && new LanConnectionMessageForm().ShowDialog() == DialogResult.Cancel)
@@ -720,9 +717,9 @@ internal partial class MainForm : Form
 				return;
 			}
 		}
-		// hjx stays null unless the user answers Yes and picks a folder. Cancel at either prompt
+		// _checkboxTagSelected stays null unless the user answers Yes and picks a folder. Cancel at either prompt
 		// aborts the start before any selection is cleared.
-		hjx = null;
+		_checkboxTagSelected = null;
 		if (Forms.OperationMonitor.MonitorMain.IsRealtimeConversionAvailable)
 		{
 			DialogResult dialogResult = MessageBox.Show(Forms.MessageForm.CreateMessageText(Forms.MessageForm.MessageCode.I00153), "", MessageBoxButtons.YesNoCancel);
@@ -738,37 +735,37 @@ internal partial class MainForm : Form
 				{
 					return;
 				}
-				hjx = folderBrowserDialog.SelectedPath;
+				_checkboxTagSelected = folderBrowserDialog.SelectedPath;
 			}
 		}
-		hjk = true;
+		IsInitializeEnd = true;
 		hjg.Visible = false;
 		List<int> list = new List<int>();
-		foreach (CheckBox checkBox in hjb)
+		foreach (CheckBox checkBox in comCheckBoxList)
 		{
 			checkBox.Checked = false;
 			checkBox.Font = new Font(checkBox.Font, FontStyle.Regular);
 			list.Add((int)checkBox.Tag);
 		}
 		hoq.Checked = false;
-		hsa(hoq);
+		UpdateOptionCheckBoxes(hoq);
 		hla.Enabled = true;
 		hlp.Enabled = true;
 		if (!ConfirmRemoteMonitorSetting())
 		{
 			return;
 		}
-		hsl();
+		SetMSOK();
 		OperationMonitorLibrary operationMonitorLibrary = new OperationMonitorLibrary(MainProcess.mtNetLibrary);
-		hju = operationMonitorLibrary.IsSystemUnitMonitorEnabled(list);
-		hjt = new List<List<int>>();
-		hjt = operationMonitorLibrary.GetAddressListForMonitor(list, ConfirmDtrMonitor(list));
+		_doSortAddressList = operationMonitorLibrary.IsSystemUnitMonitorEnabled(list);
+		_addressListForMonitor = new List<List<int>>();
+		_addressListForMonitor = operationMonitorLibrary.GetAddressListForMonitor(list, ConfirmDtrMonitor(list));
 		bool doIndivisualMonitor = false;
 		// The first group that settles on individual monitoring decides the whole run; later
 		// groups cannot turn it back off. A single-address group counts only when the unit
 		// supports individual monitoring and its search is completed. A multi-address group counts
 		// when it is not system-monitor enabled and any member supports individual monitoring.
-		hjt.ForEach(delegate(List<int> addressList)
+		_addressListForMonitor.ForEach(delegate(List<int> addressList)
 		{
 			if (doIndivisualMonitor)
 			{
@@ -781,7 +778,7 @@ internal partial class MainForm : Form
 					doIndivisualMonitor = true;
 				}
 			}
-			else if (MainProcess.mtNetLibrary.GetMonitorManager().IsSystemMonitorEnabled(addressList))
+			else if (operationMonitorLibrary.IsSystemUnitMonitorEnabled(addressList))
 			{
 				doIndivisualMonitor = false;
 			}
@@ -792,14 +789,14 @@ internal partial class MainForm : Form
 		});
 		if (doIndivisualMonitor)
 		{
-			hjl = new WaitMonitorForm(false);
-			hjl.inf(this);
+			_waitMonitorForm = new WaitMonitorForm(false);
+			_waitMonitorForm.Show(this);
 		}
 		else
 		{
 			StartMonitor();
 		}
-		hjb.Clear();
+		comCheckBoxList.Clear();
 		hjh.Enabled = false;
 	}
 
@@ -807,27 +804,27 @@ internal partial class MainForm : Form
 	{
 		// These defaults are reset on every call: no mail settings, interval not fixed, interval
 		// 60. A non-LAN connection keeps them and always returns true.
-		hjn = null;
+		_informationForm = null;
 		hjo = false;
 		hjp = 60;
-		if (MainProcess.mtNetLibrary.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.LAN)
+		if (MainProcess.mtNetLibrary.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.G50)
 		{
 			bool hasG50Licence = MainProcess.mtNetLibrary.OpeMode.G50Info.G50Connect == G50ConnectMode.WAKUWAKU;
 			bool hasCCToken = MainProcess.mtNetLibrary.HasToken;
 			G50RemoteMonitorSettingForm g50RemoteMonitorSettingForm = new G50RemoteMonitorSettingForm(hasG50Licence, hasCCToken);
-			// On cancel, the selection is dropped, hsv runs and the mode returns to AddressSearch.
-			// The caller must then stop, because hsl has not run yet.
+			// On cancel, the selection is dropped, MonitorMain_EndMonitor runs and the mode returns to AddressSearch.
+			// The caller must then stop, because SetMSOK has not run yet.
 			if (g50RemoteMonitorSettingForm.ShowDialog(this) == DialogResult.Cancel)
 			{
-				hjb.Clear();
-				hsv();
-				hjd = ManageMode.AddressSearch;
+				comCheckBoxList.Clear();
+				MonitorMain_EndMonitor();
+				manageMode = ManageMode.AddressSearch;
 				g50RemoteMonitorSettingForm = null;
 				return false;
 			}
 			if (g50RemoteMonitorSettingForm.IsRemoteMailMonitor)
 			{
-				hjn = g50RemoteMonitorSettingForm.G50MonMailSet;
+				_informationForm = g50RemoteMonitorSettingForm.G50MonMailSet;
 			}
 			hjo = g50RemoteMonitorSettingForm.IsG50MonIntervalFixed;
 			hjp = g50RemoteMonitorSettingForm.G50MonInterval;

@@ -161,7 +161,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         {
             // CheckedChanged also fires when this button is unchecked. The mode is set without
             // testing Checked, and the same holds for the three handlers below.
-            this.CtrlMode = ManageMode.MCSetting;
+            this.manageMode = ManageMode.MCSetting;
         }
 
         /// <summary>
@@ -171,7 +171,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         /// <param name="e"></param>
         private void DCRadioButton_CheckedChanged(object sender, EventArgs e)
         {
-            this.CtrlMode = ManageMode.DCSetting;
+            this.manageMode = ManageMode.DCSetting;
         }
 
         /// <summary>
@@ -181,7 +181,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         /// <param name="e"></param>
         private void CDRadioButton_CheckedChanged(object sender, EventArgs e)
         {
-            this.CtrlMode = ManageMode.CDSetting;
+            this.manageMode = ManageMode.CDSetting;
         }
 
         /// <summary>
@@ -191,7 +191,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         /// <param name="e"></param>
         private void InterlockRadioButton_CheckedChanged(object sender, EventArgs e)
         {
-            this.CtrlMode = ManageMode.InterlockSetting;
+            this.manageMode = ManageMode.InterlockSetting;
         }
 
         /// <summary>
@@ -349,13 +349,13 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         private void CatalogViewTab_Click(object sender, EventArgs e)
         {
             //表示処理モード変更
-            this.Mode = DisplayMode.CatalogView;
+            this.displayMode = DisplayMode.CatalogView;
 
             //表示処理
-            View_Display();
+            SwitchAddressControlVisibility();
 
             //選択アドレスのステータスを表示
-            this.SettingAllStatusDisplay();
+            this.ReSetMSRelease();
         }
 
         /// <summary>
@@ -366,30 +366,30 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         private void ClassicViewTab_Click(object sender, EventArgs e)
         {
             //表示処理モード変更
-            this.Mode = DisplayMode.ClassicView;
+            this.displayMode = DisplayMode.ClassicView;
 
             //表示処理
-            View_Display();
+            SwitchAddressControlVisibility();
 
             //選択アドレスのステータスを表示
-            this.SettingAllStatusDisplay();
+            this.ReSetMSRelease();
         }
 
         /// <summary>
-        /// Same steps as the catalog and classic tabs: Mode must change before View_Display so the
+        /// Same steps as the catalog and classic tabs: displayMode must change before SwitchAddressControlVisibility so the
         /// new view is drawn, and status is refreshed after it.
         /// </summary>
         void SysDiagView_Tab_Click(object sender, EventArgs e)
         {
 
             //表示処理モード変更
-            this.Mode = DisplayMode.SystemDiagramView;
+            this.displayMode = DisplayMode.SystemDiagramView;
 
             //表示処理
-            View_Display();
+            SwitchAddressControlVisibility();
 
             //選択アドレスのステータスを表示
-            this.SettingAllStatusDisplay();
+            this.ReSetMSRelease();
         }
 
         /// <summary>
@@ -404,7 +404,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // in turn, and an empty list redraws nothing.
             foreach (int Addr in f.GetTargetAddresses())
             {
-                SelectedAddress_Display(Addr);
+                DisplayCellLayout(Addr);
             }
             f.Dispose();
         }
@@ -863,9 +863,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             // 機能実行
             Diagnostics.IC_LEVFaultDiagnostics.DiagnosticsMain process = new Diagnostics.IC_LEVFaultDiagnostics.DiagnosticsMain(MainProcess.mtNetLibrary);
-            // isPowerMonitor and the tool buttons are put back only after startFaultDiagnosticMenu
+            // isPowerMonitor and the tool buttons are put back only after BeginProcess
             // returns. The flag is cleared before EnableToolButtonForPowerMonitor runs.
-            process.startFaultDiagnosticMenu(this);
+            process.BeginProcess(this);
 
             //連続監視動作中フラグ（isPowerMonitor）を「False」にすると、ポートの設定ツール・温度カード計算ツール手順の有効化が行われてしまうので、変更する際はご注意ください
             isPowerMonitor = false;
@@ -888,7 +888,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // The handler is attached before RunBranchPortCheck so completion events raised during
             // the check reach it. A new TestRunMain is built on each click, so each run has its
             // own subscription.
-            process.OnIndividualMonitorCompleted += IndividualMonitorCompleted_EventHandler;
+            process.OnIndividualMonitorCompleted += HandleSearchCompleted;
             process.RunBranchPortCheck(this);
         }
 
@@ -918,7 +918,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             TestRunTool.Language.LanguageManager.Load();
             TestRunSupport.TestRunSupportMain process = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunSupport.TestRunSupportMain(MainProcess.mtNetLibrary, this);
-            process.OnIndividualMonitorCompleted += IndividualMonitorCompleted_EventHandler;
+            process.OnIndividualMonitorCompleted += HandleSearchCompleted;
             process.OnTestRunCompleted += TestRunSupportProcess_OnTestRunCompleted;
             // Unlike the fault diagnosis handler, this method does not clear isPowerMonitor or
             // re-enable the tool buttons after Run returns. Both handlers are attached before Run,
@@ -959,7 +959,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 // Catalog and classic views print the whole form, and the system diagram prints
                 // only its picture box. Any other mode prints nothing, even after the user chose
                 // Yes.
-                switch (this.Mode)
+                switch (this.displayMode)
                 {
                     case DisplayMode.CatalogView:
                     case DisplayMode.ClassicView:
@@ -968,7 +968,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                         break;
                     case DisplayMode.SystemDiagramView:
                         //Windows標準の印刷機能を使用して印刷処理
-                        obj.Print(this.PictureBoxSysDiag);
+                        obj.Print(this._pictureBoxSystemDiagram);
                         break;
                     default:
                         break;
@@ -990,14 +990,14 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             obj.InvokePaint += this.InvokePaint;
             obj.InvokePaintBackground += this.InvokePaintBackground;
 
-            switch (this.Mode)
+            switch (this.displayMode)
             {
                 case DisplayMode.CatalogView:
                 case DisplayMode.ClassicView:
                     success = obj.CopyToCripboard(this);
                     break;
                 case DisplayMode.SystemDiagramView:
-                    success = obj.CopyToCripboard(this.PictureBoxSysDiag);
+                    success = obj.CopyToCripboard(this._pictureBoxSystemDiagram);
                     break;
                 default:
                     // A mode with no copy target is reported to the user as a failed copy.

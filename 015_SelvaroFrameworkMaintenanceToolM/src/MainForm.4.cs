@@ -68,10 +68,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             }
 
             // 画面表示切替
-            this.SwitchDisplay();
+            this.SwitchAddressControlVisibility();
             // This runs on every switch, including when the diagram view was refused and Catalog
             // was chosen again.
-            this.DisplayResetData();
+            this.ReSetMSRelease();
         }
 
         /// <summary>
@@ -128,7 +128,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             }
 
             // 画面表示に反映
-            this.SwitchDisplay(tsmBtn);
+            this.UpdateOptionCheckBoxes(tsmBtn);
         }
 
         /// <summary>
@@ -173,7 +173,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             }
 
             // 画面表示に反映
-            this.SwitchDisplay(tsmBtn);
+            this.UpdateOptionCheckBoxes(tsmBtn);
         }
 
         /// <summary>
@@ -207,7 +207,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             }
 
             // 画面表示に反映
-            this.SwitchDisplay(tsmBtn);
+            this.UpdateOptionCheckBoxes(tsmBtn);
         }
 
         /// <summary>
@@ -241,7 +241,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             }
 
             // 画面表示に反映
-            this.SwitchDisplay(tsmBtn);
+            this.UpdateOptionCheckBoxes(tsmBtn);
         }
 
         /// <summary>

@@ -1,29 +1,13 @@
-using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Constants;
-using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.DriveMonitorUsageHelper;
-using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.DriveOperateUsageHelper;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveMonitorB;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.TestRunSupport;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.UnitConstants;
-using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.DriveMonitor_UnitInfoView;
-using PowerSaving.Shared;
 using RefrigerantCircuitDiagramLibrary;
-using RefrigerantCircuitDiagramLibrary.Properties;
 using System;
 using System.Windows;
 using System.Windows.Forms;
 using System.Windows.Media.Animation;
-using PopDriver;
-using UnitGroupInfo;
-using MtNetLibrary.Extensions.ExceptionExtension;
-using MtNetLibrary.Extensions.StringExtension;
 using System.Collections.Concurrent;
-using MtNetLibrary.Log.EntityClass;
-using LogManager;
-using LogManager.EntityClass.OperationLog;
-using MtNetLibrary.Log;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
@@ -89,12 +73,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         /// </summary>
         private void HandleSearchCompleted(object sender, TestRunMain.IndividualMonitorCompletedEventArgs e)
         {
-            OnInvidualMonitorCompleted(sender, new AddressSearchNotifyEventArgs(e.UnitAttr.Address));
+            addressSearchHandler_UnitSearchCompleted(sender, new AddressSearchNotifyEventArgs(e.UnitAttr.Address));
         }
 
         private void HandleSearchCompleted(object sender, IndividualMonitorCompletedEventArgs eventArgs)
         {
-            OnInvidualMonitorCompleted(sender, new AddressSearchNotifyEventArgs(eventArgs.UnitAttr.Address));
+            addressSearchHandler_UnitSearchCompleted(sender, new AddressSearchNotifyEventArgs(eventArgs.UnitAttr.Address));
         }
 
         /// <summary>
@@ -104,9 +88,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         /// <param name="e"></param>
         private void OnAddressSearchClosed(object sender, EventArgs e)
         {
-            // hjk is cleared first, so ClearAddressSearchingView already sees it as false.
-            hjk = false;
-            ClearAddressSearchingView();
+            // IsInitializeEnd is cleared first, so SetMSRelease already sees it as false.
+            IsInitializeEnd = false;
+            SetMSRelease();
         }
     }
 }

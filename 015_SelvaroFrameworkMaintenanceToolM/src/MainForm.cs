@@ -10,12 +10,9 @@ using System.Reflection;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMonitor;
-using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.AddressBookSearch;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties;
-using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TaskRunner;
-using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.UserSetting;
 
-using Selvaro.Framework.RefrigerantCircuitDiagramRenderer.UI;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Edition.FunctionManager.Behavior;
 using Command = Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
@@ -69,8 +66,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 chkUnit.BringToFront();
 
 
-                chkUnit.Click += chkAddress_Click;
-                chkUnit.MouseHover += chkAddress_MouseHover;
+                chkUnit.Click += UnitCheckBox_Click;
+                chkUnit.MouseHover += UnitCheckBox_ShowDiagram;
 
 
                 lstControlAddress.Add(chkUnit);
@@ -136,7 +133,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             if (_systemDiagramPanel != null) { _systemDiagramPanel.Dispose(); }
 
             btnAddressSearch.Enabled = true;
-            switch (_displayMode)
+            switch (displayMode)
             {
                 case DisplayMode.CatalogView:
                     CatalogAddressArrangement();
@@ -529,7 +526,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     column++;
                 }
 
-                Units connectUnit = MainProcess.mtNetLibrary.UnitAttributeInfo[adr].ConnectInfo[i];
+                Units connectUnit = MainProcess.mtNetLibrary.UnitAttributeInfo[adr].ConnectInfo.UnitList[i];
                 _gridIndividualInfoAttDatas[column, row].Value = connectUnit.Address;
 
                 string attributeName = MainProcess.mtNetLibrary.GetAttributeName(connectUnit.AttributeCode);
@@ -553,7 +550,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 }
             }
 
-            if (_displayMode == DisplayMode.CatalogView)
+            if (displayMode == DisplayMode.CatalogView)
             {
                 var ratio = DpiSetting.GetFontRatio(this);
                 var systemDiagram = new SystemDiagram(MainProcess.mtNetLibrary);
@@ -624,7 +621,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
         private void RelocateDiagramPanel()
         {
-            DisplayMode mode = _displayMode;
+            DisplayMode mode = displayMode;
             // Other modes leave the diagram panel where it is.
             if (mode == DisplayMode.CatalogView)
             {
@@ -694,7 +691,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
         public void StartMonitor()
         {
-            if (_loadFormMode != ManageMode.DriveMonitor)
+            if (manageMode != ManageMode.DriveMonitor)
             {
                 return;
             }
@@ -732,8 +729,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                         _monitorAddressQueue.Enqueue(tag, IndividualMonitorMode.Once);
                     }
 
-                    _waitMonitorForm = new WaitMonitorForm(isWaitingWhenBelowInterval: false);
-                    _waitMonitorForm.Notify(this);
+                    _waitMonitorForm = new WaitMonitorForm(false);
+                    _waitMonitorForm.Show(this);
                     return;
                 }
             }
@@ -750,20 +747,18 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 monitorTags = tempList.AsReadOnly();
             }
 
-            MonitorMain moniMain;
+            Forms.OperationMonitor.MonitorMain moniMain;
             {
                 if (_informationForm == null)
                 {
-                    moniMain = new MonitorMain(monitorTags.ToArray(), this);
+                    moniMain = new Forms.OperationMonitor.MonitorMain(monitorTags.ToArray(), this);
                 }
                 else
                 {
-                    moniMain = new MonitorMain(monitorTags.ToArray(), _informationForm, this);
+                    moniMain = new Forms.OperationMonitor.MonitorMain(monitorTags.ToArray(), _informationForm, this);
                 }
 
-                moniMain.SetMonitorInterval(
-                    updateMonitorIntervalMs: _monIntervalSettingValue_ms,
-                    updateMonitorIntervalLessErrLog: _monIntQueueAccessTimeSettingValue_ms);
+                moniMain.SetMonitorInterval(hjo, hjp);
 
                 moniMain.MonCycleCompleted += MonitorMain_MonCycleCompleted;
                 moniMain.EndMoitor += MonitorMain_EndMonitor;
@@ -773,7 +768,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     moniMain.EnableRealtimeConversion(_checkboxTagSelected);
                 }
 
-                moniMain.StartMonitor();
+                moniMain.InitMonitorStart();
 
                 // The information form and the real-time conversion tag apply to one monitor start
                 // only.
@@ -782,10 +777,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             }
             // Switching away from DriveMonitor makes later calls return immediately, and makes the
             // all-search-completed handler take the option-start path.
-            _loadFormMode = ManageMode.AddressSearch;
+            manageMode = ManageMode.AddressSearch;
         }
 
-        private void MonitorMain_MonCycleCompleted(object sender, MonitorMain.MonCycleCompletedEventArgs e)
+        private void MonitorMain_MonCycleCompleted(object sender, Forms.OperationMonitor.MonitorMain.MonCycleCompletedEventArgs e)
         {
             // The check runs only on the first cycle. An intact database is backed up. A corrupted
             // one triggers the exit error only if a restore is available; otherwise nothing
@@ -1029,7 +1024,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 return;
             }
 
-            if (_loadFormMode == ManageMode.DriveMonitor)
+            if (manageMode == ManageMode.DriveMonitor)
             {
                 this.Invoke(new MonitorStartDelegate(StartMonitor));
                 return;
@@ -1043,7 +1038,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             SetMSRelease();
             IsInitializeEnd = false;
             // The click handler runs again for the searched address to show its results.
-            chkAddress_Click(lstControlAddress[_addressBeingSearched], EventArgs.Empty);
+            UnitCheckBox_Click(lstControlAddress[_addressBeingSearched], EventArgs.Empty);
         }
 
         private void MonitorMain_EndMonitor()
@@ -1113,7 +1108,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             {
                 // Without completed settings, every unit whose code is not 999 is marked from
                 // stored data. Each unit is passed by its Address, not by its list index.
-                for (int i = 0; i < MainProcess.mtNetLibrary.UnitAttributeInfo.Count; i++)
+                for (int i = 0; i < MainProcess.mtNetLibrary.UnitAttributeInfo.Length; i++)
                 {
                     if (MainProcess.mtNetLibrary.UnitAttributeInfo[i].AttributeCode != 999)
                     {

@@ -1,6 +1,5 @@
 using Selvaro.Framework.CommunicationEngine.Kernel.Mnet;
 using Selvaro.Framework.CommunicationEngine.Mnet;
-using Selvaro.Framework.CommunicationEngine.Platform;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Authentication;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Common;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms;
@@ -219,6 +218,14 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         }
 
         /// <summary>
+        /// メイン画面を経ない処理（USBシリアル変換のモニタ）の開始時にタイトル画面を閉じる
+        /// </summary>
+        internal static void RunProcess()
+        {
+            AbortThread();
+        }
+
+        /// <summary>
         /// 画面をビットマップファイルに保存する
         /// </summary>
         /// <param name="a">保存する画面</param>
@@ -428,7 +435,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                                 {
                                     switch (operateMode.OnOffModeInfo)
                                     {
-                                        case OnOffModeInfomation.NormalMode:
+                                        case OnOffModeInfomation.OnlineMode:
                                             exitMode = ConnectAndShowMain(ref setting, isFirstTry, isLastTry);
                                             if (exitMode == ExitSelection.SelectMode)
                                             {
@@ -436,7 +443,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                                                 Application.UseWaitCursor = false;
                                             }
                                             break;
-                                        case OnOffModeInfomation.DevelopDataMode:
+                                        case OnOffModeInfomation.OfflineMode:
                                             logOutput.OutputLog(string.Format("自動返信ファイル確認ダイアログボックス(2/4) はいを返信(2/4) (日時={0})", DateTime.Now));
                                             exitMode = ShowOfflineMain(ref setting);
                                             break;
@@ -594,7 +601,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                         if (autoSelect)
                         {
                             //最後に検出したCOMポートが見つかったら、リストの先頭に移動
-                            int lastCommPortNo = setting.gyq();
+                            int lastCommPortNo = setting.GetPihcPortNo();
                             // The last used port is moved to the front so it is tried first. For
                             // example, with [3,5,7] and a last port of 7, the order becomes
                             // [7,3,5].
@@ -704,8 +711,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // For a normal-mode M-NET connection, Rcif with fast connect is tried first and
             // Rcif2020 without fast connect second. The list order is therefore the order of
             // connection tries.
-            if (a.OnOffModeInfo == OnOffModeInfomation.NormalMode &&
-                a.ConnectDevice == ConnectDeviceType.Mnet)
+            if (a.OnOffModeInfo == OnOffModeInfomation.OnlineMode &&
+                a.ConnectDevice == ConnectDeviceType.MnConverter)
             {                
                 toRet = new List<OverrideOperateMode>
                 {
@@ -775,7 +782,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         internal static string GetOperateMode(bool isProductName = false)
         {
             //表示項目データモードなら接続しない
-            if (operateMode.OnOffModeInfo != OnOffModeInfomation.NormalMode)
+            if (operateMode.OnOffModeInfo != OnOffModeInfomation.OnlineMode)
             {
                 return MainProcessMessageTags.DataMode;
             }
@@ -789,7 +796,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             switch (operateMode.ConnectDevice)
             {
-                case ConnectDeviceType.Mnet:
+                case ConnectDeviceType.MnConverter:
                     if (!isProductName)
                     {
                         return GetMnetConnectString();
@@ -878,8 +885,6 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             valueDisplayType = DebugSettingForm.SettingValueDisplayType;
             operateMode = DebugSettingForm.OperateMode;
             monitorManager = DebugSettingForm.MonManager;
-            TestMenuForm frm = new TestMenuForm();
-            frm.ShowDialog();
             return DialogResult.OK;
         }
 
@@ -1022,7 +1027,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             }
 
             //パスワード再設定
-            mtNetLibrary.LoginPassword = a.ubs();
+            mtNetLibrary.LoginPassword = a.GetLoginPassword();
 
             // Restricted mode skips recreating the operation log. Any error there is ignored.
             if (!isRestrictedMode)
@@ -1471,7 +1476,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         {
             switch (operateMode.ConnectDevice)
             {
-                case ConnectDeviceType.Mnet:
+                case ConnectDeviceType.MnConverter:
                     logOutput.OutputLog(string.Format("接続パラメータ作成 M-NET (日時={0})", DateTime.Now));
                     break;
                 case ConnectDeviceType.G50:
@@ -1482,7 +1487,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     if (!a.gyy())
                     {
                         Application.UseWaitCursor = false;
-                        UnblockMessageForm unblockMessageForm = new UnblockMessageForm();
+                        LanConnectionMessageForm unblockMessageForm = new LanConnectionMessageForm();
                         unblockMessageForm.ShowDialog();
                         Application.UseWaitCursor = true;
                     }
@@ -1572,7 +1577,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 logOutput.OutputLog(string.Format("接続完了 (日時={0})", DateTime.Now));
                 switch (operateMode.ConnectDevice)
                 {
-                    case ConnectDeviceType.Mnet:
+                    case ConnectDeviceType.MnConverter:
                         if (operateMode.UsbSerialConversionInformation.IsActive)
                         {
                             WaitTitleBackVisible();
@@ -1584,7 +1589,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                         }
                         else
                         {
-                            if (operateMode.MnConverterInfo.ConnectType == MNConverterConnect.Dialup)
+                            if (operateMode.MnConverterInfo.ConnectType == MNConverterConnect.modem)
                             {
                                 if (!operateMode.IsCustomerManageMode)
                                 {
@@ -1616,7 +1621,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     case ConnectDeviceType.G50:
                         a.F(operateMode.G50Info.G50IPAddress);
                         a.G(operateMode.G50Info.SerialNumber);
-                        if (operateMode.G50Info.G50Connect == G50ConnectMode.Vpn)
+                        if (operateMode.G50Info.G50Connect == G50ConnectMode.VPN)
                         {
                             a.g(operateMode.G50Info.VPNIPAddress);
                             logOutput.OutputLog(string.Format("接続設定保存 (日時={0})", DateTime.Now));
@@ -1625,7 +1630,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     case ConnectDeviceType.DataStorage:
                         Application.UseWaitCursor = false;
                         dataStorageManager = new DataStorageManager(mtNetLibrary);
-                        if (dataStorageManager.Initialize(true) != DataStorageState.Normal)
+                        if (dataStorageManager.Initialize(true) != DataStorageState.Ok)
                         {
                             dataStorageManager.IsConnect = false;
                             mtNetLibrary.Disconnect();
@@ -1774,7 +1779,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             if (functionBehavior.Options.IsTestrunTool)
             {
                 LanguageManager.Load(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Language"));
-                if (operateMode.ConnectDevice == ConnectDeviceType.Mnet && operateMode.MnConverterInfo.ConnectType == MNConverterConnect.Serial)
+                if (operateMode.ConnectDevice == ConnectDeviceType.MnConverter && operateMode.MnConverterInfo.ConnectType == MNConverterConnect.RS232C)
                 {
                     // The title screen is closed before the test-run mode dialogs are shown.
                     AbortThread();
@@ -1906,10 +1911,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             string connectmode = "";
             switch (operateMode.MnConverterInfo.ConnectType)
             {
-                case MNConverterConnect.Serial:
+                case MNConverterConnect.RS232C:
                     connectmode = "M-NET接続";
                     break;
-                case MNConverterConnect.Dialup:
+                case MNConverterConnect.modem:
                     connectmode = "M-NET接続";
                     break;
                 default:
@@ -1936,25 +1941,25 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             string connectmode = "";
             switch (operateMode.G50Info.G50Connect)
             {
-                case G50ConnectMode.Lan:
+                case G50ConnectMode.LAN:
                     connectmode = string.Format(MainProcessMessageTags.ConnectG50
                                                  , Properties.Resources.MainProcess_ConnectMode_G50
                                                  , operateMode.G50Info.G50IPAddress);
                     break;
 
-                case G50ConnectMode.Dialup:
+                case G50ConnectMode.DialupNetwork:
                     connectmode = string.Format(MainProcessMessageTags.RingConnectG50
                                                  , Properties.Resources.MainProcess_ConnectMode_G50
                                                  , operateMode.G50Info.G50IPAddress);
                     break;
 
-                case G50ConnectMode.MailXml:
+                case G50ConnectMode.XmlByMail:
                     connectmode = string.Format(MainProcessMessageTags.GeneralConnectG50
                                                  , Properties.Resources.MainProcess_ConnectMode_G50
                                                  , "");
                     break;
 
-                case G50ConnectMode.Vpn:
+                case G50ConnectMode.VPN:
                     connectmode = string.Format(MainProcessMessageTags.VPNConnectG50
                                                  , Properties.Resources.MainProcess_ConnectMode_G50
                                                  , operateMode.G50Info.G50IPAddress);
@@ -1981,7 +1986,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         {
             switch (operateMode.ConnectDevice)
             {
-                case ConnectDeviceType.Mnet:
+                case ConnectDeviceType.MnConverter:
                     if (operateMode.UsbSerialConversionInformation.IsActive)
                     {
                         return MessageManager.GetMessage(MessageManager.MessageCode.M02101);
@@ -2005,9 +2010,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         {
             switch (a)
             {
-                case MNConverterConnect.Serial:
-                    // The port number appears in the message only when it was chosen by hand. With
-                    // automatic selection no single port is named.
+                case MNConverterConnect.RS232C:
+                    // The port number is passed only when it was chosen by hand. MnetErrBase has
+                    // places for the text and the connection kind only, so the port is not shown.
                     if (!operateMode.MnConverterInfo.CommAutoSelect)
                         return string.Format(MainProcessMessageTags.MnetErrBase
                                             , Properties.Resources.MainProcess_MNErr_Base
@@ -2016,7 +2021,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     return string.Format(MainProcessMessageTags.MnetErrBase
                                             , Properties.Resources.MainProcess_MNErr_Base
                                             , Properties.Resources.MainProcess_MNErr_Serial);
-                case MNConverterConnect.Dialup:
+                case MNConverterConnect.modem:
                     return string.Format(MainProcessMessageTags.MnetErrBase
                                         , Properties.Resources.MainProcess_MNErr_Base
                                         , Properties.Resources.MainProcess_MNErr_Modem);
@@ -2034,16 +2039,16 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         {
             switch (a)
             {
-                case G50ConnectMode.Lan:
+                case G50ConnectMode.LAN:
                     return string.Format(MainProcessMessageTags.MnetErrBase, Properties.Resources.MainProcess_G50Err_Base, Properties.Resources.MainProcess_G50Err_LAN);
 
-                case G50ConnectMode.Dialup:
+                case G50ConnectMode.DialupNetwork:
                     return string.Format(MainProcessMessageTags.MnetErrBase, Properties.Resources.MainProcess_G50Err_Base, Properties.Resources.MainProcess_G50Err_DialUp);
 
-                case G50ConnectMode.MailXml:
+                case G50ConnectMode.XmlByMail:
                     return string.Format(MainProcessMessageTags.MnetErrBase, Properties.Resources.MainProcess_G50Err_Base, Properties.Resources.MainProcess_G50Err_XMLbyMail);
 
-                case G50ConnectMode.Vpn:
+                case G50ConnectMode.VPN:
                     return string.Format(MainProcessMessageTags.MnetErrBase, Properties.Resources.MainProcess_G50Err_Base, Properties.Resources.MainProcess_G50Err_VPN);
 
                 default:
@@ -2143,9 +2148,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             InputBox inputBox = new InputBox();
             SettingManager inputSettingManager = new SettingManager();
             string serialNo = "";
-            // The stored serial number is filled in only when the target equals ubl(). Otherwise
-            // the box starts empty.
-            if (a.Equals(inputSettingManager.ubl()))
+            // The stored serial number is filled in only when the target equals the stored G50 IP
+            // address. Otherwise the box starts empty.
+            if (a.Equals(inputSettingManager.GetLastG50IPAddress()))
             {//初期値を表示
                 serialNo = inputSettingManager.a();
             }

@@ -103,8 +103,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         //シリアル変換ケーブルの機種が逆ルックアップ辞書に含まれてるか調べて、そのインデックスを取得するために作成しました。
         Dictionary<eSeries, int> UsbSerialConversionSeriesIndex = new Dictionary<eSeries, int>()
         {
-            {eSeries.A, 0},
-            {eSeries.B , 1},
+            {eSeries.P, 0},
+            {eSeries.M, 1},
         };
         IFunctionModeSelect m_parentForm;
 
@@ -360,7 +360,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             }
             else
             {
-                _opeMode.OnOffModeInfo = OperateMode.OnOffModeInfomation.OFF_LINE;
+                _opeMode.OnOffModeInfo = OperateMode.OnOffModeInfomation.OfflineMode;
                 _opeMode.IsCustomerManageMode = false;
                 result = DialogResult.OK;
             }
@@ -385,7 +385,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 if (comInfo.IsUsbPort == true)
                 {
                     // USB-COM
-                    if(comInfo.DeviceType == eDeviceType.USBSerial)
+                    if(comInfo.DeviceType == eDeviceType.Other)
                         devicename = "漏えい検出部";
                     else
                         devicename = "エイター(自冷)";
@@ -644,7 +644,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             if (e.Page == this.tbSettings.Pages[PAGE_USB_SERIAL_CONVERSION])
             {
-                // Link index 0 gives series A and 1 gives B, via the reverse of
+                // Link index 0 gives series P and 1 gives M, via the reverse of
                 // UsbSerialConversionSeriesIndex.
                 this.m_UsbSerialConversionSeries = this.UsbSerialConversionSeriesIndex.ReverseLookup(e.Link.Index);
             }
@@ -685,7 +685,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
                         // RDモードの場合は G50ダイアルアップ先へ接続を行う
                         if (_opeMode.ConnectDevice == OperateMode.ConnectDeviceType.G50
-                            && _opeMode.G50Info.G50Connect == G50ConnectMode.Dialup)
+                            && _opeMode.G50Info.G50Connect == G50ConnectMode.DialupNetwork)
                         {
                             // ダイアログ表示
                             string message = "";
@@ -756,7 +756,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 else
                 {
                     OfflineParam param = new OfflineParam();
-                    _opeMode.OnOffModeInfo = OperateMode.OnOffModeInfomation.OFF_LINE;
+                    _opeMode.OnOffModeInfo = OperateMode.OnOffModeInfomation.OfflineMode;
                 }
                 // Set again because _opeMode may have been replaced by the customer form's result.
                 _opeMode.IsCustomerManageMode = true;
@@ -770,7 +770,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     return;
                 }
                 _opeMode.IsValteFenMode = true;
-                _opeMode.OnOffModeInfo = OperateMode.OnOffModeInfomation.OFF_LINE;
+                _opeMode.OnOffModeInfo = OperateMode.OnOffModeInfomation.OfflineMode;
                 this.DialogResult = DialogResult.OK;
             }
             else
@@ -783,21 +783,21 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                         {
                             return;
                         }
-                        _opeMode.OnOffModeInfo = OperateMode.OnOffModeInfomation.ON_LINE;
+                        _opeMode.OnOffModeInfo = OperateMode.OnOffModeInfomation.OnlineMode;
                         _opeMode.ConnectDevice = OperateMode.ConnectDeviceType.MnConverter;
 
                         if (m_GroupMnIndex == (int)MNConverterLinkIndex.Local)
                         {
-                            _opeMode.MnConverterInfo.ConnectType = MNConverterConnect.Local;
+                            _opeMode.MnConverterInfo.ConnectType = MNConverterConnect.RS232C;
                         }
                         else if (m_GroupMnIndex == (int)MNConverterLinkIndex.Remote)
                         {
-                            _opeMode.MnConverterInfo.ConnectType = MNConverterConnect.Remote;
+                            _opeMode.MnConverterInfo.ConnectType = MNConverterConnect.modem;
                         }
                         else
                         {
                             // Any index other than Local or Remote is treated as Local.
-                            _opeMode.MnConverterInfo.ConnectType = MNConverterConnect.Local;
+                            _opeMode.MnConverterInfo.ConnectType = MNConverterConnect.RS232C;
                         }
                         // Combo text uses '-' where the enum name uses '_'; "PAC-YG66FAA" parses
                         // as PAC_YG66FAA.
@@ -812,7 +812,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                         this.DialogResult = DialogResult.OK;
                         break;
                     case PAGE_G50:     // G50
-                        _opeMode.OnOffModeInfo = OperateMode.OnOffModeInfomation.ON_LINE;
+                        _opeMode.OnOffModeInfo = OperateMode.OnOffModeInfomation.OnlineMode;
                         _opeMode.ConnectDevice = OperateMode.ConnectDeviceType.G50;
 
                         _opeMode.G50Info.IsNLC = MainProcess.FunctionBehavior.Options.IsNLC;
@@ -846,7 +846,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                                 break;
 
                             case (int)G50LinkIndex.Dialup:
-                                _opeMode.G50Info.G50Connect = G50ConnectMode.Dialup;
+                                _opeMode.G50Info.G50Connect = G50ConnectMode.DialupNetwork;
 
                                 G50DialupSettingForm form2 = new G50DialupSettingForm();
                                 if (form2.ShowDialog(this, out string entryName, out string userName, out string password)
@@ -919,13 +919,13 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                         }
                         break;
                     case PAGE_LOGGER:     // ロガー
-                    _opeMode.OnOffModeInfo = OperateMode.OnOffModeInfomation.ON_LINE;
-                        _opeMode.ConnectDevice = OperateMode.ConnectDeviceType.Logger;
+                    _opeMode.OnOffModeInfo = OperateMode.OnOffModeInfomation.OnlineMode;
+                        _opeMode.ConnectDevice = OperateMode.ConnectDeviceType.DataStorage;
                         this.DialogResult = DialogResult.OK;
                         break;
                     case PAGE_SELF_CHASSIS_OPERATION:    // OFFLINE
                         OfflineParam param = new OfflineParam();
-                        _opeMode.OnOffModeInfo = OperateMode.OnOffModeInfomation.OFF_LINE;
+                        _opeMode.OnOffModeInfo = OperateMode.OnOffModeInfomation.OfflineMode;
                         _opeMode.IsCustomerManageMode = false;
                         this.DialogResult = DialogResult.OK;
                         break;
@@ -936,7 +936,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                         {
                             return;
                         }
-                        _opeMode.OnOffModeInfo = OperateMode.OnOffModeInfomation.ON_LINE;
+                        _opeMode.OnOffModeInfo = OperateMode.OnOffModeInfomation.OnlineMode;
                         // The USB cable path reuses the MnConverter device type and is told apart
                         // by UsbSerialConversionInformation.IsActive.
                         _opeMode.ConnectDevice = OperateMode.ConnectDeviceType.MnConverter;

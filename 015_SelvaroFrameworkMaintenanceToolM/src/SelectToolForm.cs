@@ -39,6 +39,23 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         private string[] selectedPortList;
 
         /// <summary>
+        /// ポート名の接頭辞
+        /// </summary>
+        private const string COMPORT = "COM";
+
+        /// <summary>
+        /// ポート名の前後の区切り(COM3がCOM31に一致しないように)
+        /// </summary>
+        private const string go = @"\b";
+
+        /// <summary>
+        /// USB接続機器の表示(M-NET機器、PIHC機器)と表示書式({0}:ポート名 {1}:機器)
+        /// </summary>
+        private const string USBMNETGROUP = "M-NET";
+        private const string USBPIHCGROUP = "PIHC";
+        private const string USBDEVICENAME = "{0} - {1}";
+
+        /// <summary>
         /// 必要なデザイナ変数です。
         /// </summary>
         private System.ComponentModel.IContainer components = null;
@@ -205,7 +222,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
                 if (info.IsUsbPort)
                 {
-                    if (info.DeviceType == eDeviceType.MNET)
+                    if (info.DeviceType == eDeviceType.CMS_MNG)
                     {
                         val = USBMNETGROUP;
                     }
@@ -267,10 +284,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             m_operateMode.OnOffModeInfo = OperateMode.OnOffModeInfomation.OnlineMode;
 
             // 通信方式
-            m_operateMode.ConnectDevice = OperateMode.ConnectDeviceType.MN_CONVERTER;
+            m_operateMode.ConnectDevice = OperateMode.ConnectDeviceType.MnConverter;
 
             // 機器接続
-            m_operateMode.MnConverterInfo.ConnectType = MNConverterConnect.DirectConnected;
+            m_operateMode.MnConverterInfo.ConnectType = MNConverterConnect.RS232C;
 
             // 機種
             m_operateMode.MnConverterInfo.Model = (MNConverterModel)Enum.Parse(typeof(MNConverterModel),
@@ -314,7 +331,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         private void SelectToolForm_Shown(object sender, EventArgs e)
         {
             MainProcess.AddToOperationLog(string.Format(Resources.Selected_Version,
-                ProductInformation.ApplicationVersion));
+                MainProcess.appInfo.AppVersion));
             MainProcess.InitWindow();
 
             // TopMostをTrue→Falseとすることで、最前面表示された状態をBackGround扱いに変更

@@ -107,13 +107,13 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         /// <returns>個別運転モード（"1＝①機能有効モード","2＝②管理者有効モード"）</returns>
         internal IndividualMonitorMode GetIndividualMonitorMode()
         {
-            IndividualMonitorMode individualMonitorMode = IndividualMonitorMode.Mode1;
+            IndividualMonitorMode individualMonitorMode = IndividualMonitorMode.Normal;
 
             try
             {
-                int intValue = this.ini.GetNumber(Values.TSETTING_INDIVIDUALMONITOR_SECTION, Values.TSETTING_INDIVIDUALMONITOR_MODE_KEY, (int)IndividualMonitorMode.Mode1);
+                int intValue = this.ini.GetNumber(Values.TSETTING_INDIVIDUALMONITOR_SECTION, Values.TSETTING_INDIVIDUALMONITOR_MODE_KEY, (int)IndividualMonitorMode.Normal);
                 // Enum.ToObject does not check that the number is a named member, so a stored 7
-                // comes back as an undefined IndividualMonitorMode value. Mode1 comes back only
+                // comes back as an undefined IndividualMonitorMode value. Normal comes back only
                 // when the key is missing or the read throws.
                 individualMonitorMode = (IndividualMonitorMode)Enum.ToObject(typeof(IndividualMonitorMode), intValue);
             }
@@ -257,14 +257,14 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         /// </summary> 
         internal void SetOfflineMailSetting(RemoteMonitorSetting value)
         {
-            this.ini.SetString(Values.TSETTING_REMOTEMONITOR_SECTION, Values.TSETTING_REMOTEMONITOR_ERRORNUMBER_KEY, value.ErrorNumberValue);
-            this.ini.SetString(Values.TSETTING_REMOTEMONITOR_SECTION, Values.TSETTING_REMOTEMONITOR_REMOTEIPADDRESS_KEY, value.RemoteIpAddressValue);
-            this.ini.SetString(Values.TSETTING_REMOTEMONITOR_SECTION, Values.TSETTING_REMOTEMONITOR_REMOTECOMMENT_KEY, value.RemoteCommentValue);
+            this.ini.SetString(Values.TSETTING_REMOTEMONITOR_SECTION, Values.TSETTING_REMOTEMONITOR_ERRORNUMBER_KEY, value.MailAdr1);
+            this.ini.SetString(Values.TSETTING_REMOTEMONITOR_SECTION, Values.TSETTING_REMOTEMONITOR_REMOTEIPADDRESS_KEY, value.MailAdr2);
+            this.ini.SetString(Values.TSETTING_REMOTEMONITOR_SECTION, Values.TSETTING_REMOTEMONITOR_REMOTECOMMENT_KEY, value.Title);
             // Written with DATE_TIME_FORMAT and read back by DateTime.Parse in
             // GetRemoteMonitorSetting, so that format must stay parseable under the current
             // culture.
-            this.ini.SetString(Values.TSETTING_REMOTEMONITOR_SECTION, Values.TSETTING_REMOTEMONITOR_SENDINGDATETIME_KEY, value.SendingDateTimeValue.ToString(Values.DATE_TIME_FORMAT));
-            this.ini.SetNumber(Values.TSETTING_REMOTEMONITOR_SECTION, Values.OFFLINEMAIL_SETTING_REMOTESENDINGINTERVALTIMER, value.SendingIntervalTimerValue);
+            this.ini.SetString(Values.TSETTING_REMOTEMONITOR_SECTION, Values.TSETTING_REMOTEMONITOR_SENDINGDATETIME_KEY, value.StartDate.ToString(Values.DATE_TIME_FORMAT));
+            this.ini.SetNumber(Values.TSETTING_REMOTEMONITOR_SECTION, Values.OFFLINEMAIL_SETTING_REMOTESENDINGINTERVALTIMER, value.CollectionInterval);
 
         }
 
@@ -275,45 +275,45 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         internal RemoteMonitorSetting GetRemoteMonitorSetting()
         {
             RemoteMonitorSetting value = new RemoteMonitorSetting();
-            value.ErrorNumberValue = this.ini.GetString(Values.TSETTING_REMOTEMONITOR_SECTION, Values.TSETTING_REMOTEMONITOR_ERRORNUMBER_KEY, "");
-            value.RemoteIpAddressValue = this.ini.GetString(Values.TSETTING_REMOTEMONITOR_SECTION, Values.TSETTING_REMOTEMONITOR_REMOTEIPADDRESS_KEY, "");
-            value.RemoteCommentValue = this.ini.GetString(Values.TSETTING_REMOTEMONITOR_SECTION, Values.TSETTING_REMOTEMONITOR_REMOTECOMMENT_KEY, "");
+            value.MailAdr1 = this.ini.GetString(Values.TSETTING_REMOTEMONITOR_SECTION, Values.TSETTING_REMOTEMONITOR_ERRORNUMBER_KEY, "");
+            value.MailAdr2 = this.ini.GetString(Values.TSETTING_REMOTEMONITOR_SECTION, Values.TSETTING_REMOTEMONITOR_REMOTEIPADDRESS_KEY, "");
+            value.Title = this.ini.GetString(Values.TSETTING_REMOTEMONITOR_SECTION, Values.TSETTING_REMOTEMONITOR_REMOTECOMMENT_KEY, "");
             // DateTime.Parse uses the current culture and throws FormatException when the stored
             // text is not a date; nothing here catches it. A missing key yields the current time,
             // formatted with DATE_TIME_FORMAT and then parsed.
-            value.SendingDateTimeValue = DateTime.Parse(this.ini.GetString(Values.TSETTING_REMOTEMONITOR_SECTION, Values.TSETTING_REMOTEMONITOR_SENDINGDATETIME_KEY, DateTime.Now.ToString(Values.DATE_TIME_FORMAT)));
-            // A missing interval defaults to 5 here, while TimerInterval in GetRemoteSettingStatus
+            value.StartDate = DateTime.Parse(this.ini.GetString(Values.TSETTING_REMOTEMONITOR_SECTION, Values.TSETTING_REMOTEMONITOR_SENDINGDATETIME_KEY, DateTime.Now.ToString(Values.DATE_TIME_FORMAT)));
+            // A missing interval defaults to 5 here, while DefineIdx in GetRemoteSettingStatus
             // defaults to 1; they are separate keys in separate sections.
-            value.SendingIntervalTimerValue = this.ini.GetNumber(Values.TSETTING_REMOTEMONITOR_SECTION, Values.OFFLINEMAIL_SETTING_REMOTESENDINGINTERVALTIMER, 5);
+            value.CollectionInterval = this.ini.GetNumber(Values.TSETTING_REMOTEMONITOR_SECTION, Values.OFFLINEMAIL_SETTING_REMOTESENDINGINTERVALTIMER, 5);
 
             return value;
         }
 
         internal void SetRemoteSettingStatus(OfflineMailSetting val)
         {
-            this.ini.SetNumber(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_TIMERINTERVAL, val.TimerInterval);
-            this.ini.SetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_MAIL_ADDRESS, val.MailAddress);
-            this.ini.SetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_SERVER_ADDRESS, val.ServerAddress);
+            this.ini.SetNumber(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_TIMERINTERVAL, val.DefineIdx);
+            this.ini.SetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_MAIL_ADDRESS, val.MailAdrFrom);
+            this.ini.SetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_SERVER_ADDRESS, val.MailAdrTo1);
             // The port is stored as text, not as a number, and is read back as text with an empty
             // default.
-            this.ini.SetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_PORTNUMBER, val.PortNumber);
-            this.ini.SetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_AUTHENTICATION_ID, val.AuthenticationId);
-            this.ini.SetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_AUTHENTICATION_PW, val.AuthenticationPw);
-            this.ini.SetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_MAIL_COMMENT, val.MailComment);
-            this.ini.SetNumber(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_ENCRYPT_CONNECTION_TYPE, val.EncryptConnectionType);
+            this.ini.SetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_PORTNUMBER, val.MailAdrTo2);
+            this.ini.SetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_AUTHENTICATION_ID, val.MailAdrCc);
+            this.ini.SetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_AUTHENTICATION_PW, val.MailTitle);
+            this.ini.SetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_MAIL_COMMENT, val.ProgressFolderPath);
+            this.ini.SetNumber(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_ENCRYPT_CONNECTION_TYPE, val.MonitoringInterval);
         }
         internal OfflineMailSetting GetRemoteSettingStatus()
         {
             OfflineMailSetting value = new OfflineMailSetting();
             // A missing interval defaults to 1; the encryption type defaults to 0 further down.
-            value.TimerInterval = this.ini.GetNumber(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_TIMERINTERVAL, 1);
-            value.MailAddress = this.ini.GetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_MAIL_ADDRESS, "");
-            value.ServerAddress = this.ini.GetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_SERVER_ADDRESS, "");
-            value.PortNumber = this.ini.GetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_PORTNUMBER, "");
-            value.AuthenticationId = this.ini.GetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_AUTHENTICATION_ID, "");
-            value.AuthenticationPw = this.ini.GetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_AUTHENTICATION_PW, "");
-            value.MailComment = this.ini.GetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_MAIL_COMMENT, "");
-            value.EncryptConnectionType = this.ini.GetNumber(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_ENCRYPT_CONNECTION_TYPE, 0);
+            value.DefineIdx = this.ini.GetNumber(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_TIMERINTERVAL, 1);
+            value.MailAdrFrom = this.ini.GetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_MAIL_ADDRESS, "");
+            value.MailAdrTo1 = this.ini.GetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_SERVER_ADDRESS, "");
+            value.MailAdrTo2 = this.ini.GetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_PORTNUMBER, "");
+            value.MailAdrCc = this.ini.GetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_AUTHENTICATION_ID, "");
+            value.MailTitle = this.ini.GetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_AUTHENTICATION_PW, "");
+            value.ProgressFolderPath = this.ini.GetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_MAIL_COMMENT, "");
+            value.MonitoringInterval = this.ini.GetNumber(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_ENCRYPT_CONNECTION_TYPE, 0);
             return value;
         }
 
@@ -1110,37 +1110,37 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         {
             StringBuilder text = new StringBuilder();
             text.AppendLine(Values.SPREADSHEET_HEADER);
-            foreach (SpreadSheetSetting spreadSheet in model.SpreadSheetSettings)
+            foreach (SpreadSheetSetting spreadSheet in model.SpreadSheetSettingList)
             {
-                // One line per item as name,unit,min,max. A comma inside ItemName or ItemUnit
+                // One line per item as name,unit,min,max. A comma inside either of the two texts
                 // would split into extra fields and shift the values when the file is read back.
-                text.Append(spreadSheet.ItemName).Append(Values.COMMA);
-                text.Append(spreadSheet.ItemUnit).Append(Values.COMMA);
-                text.Append(spreadSheet.MinValue.ToString()).Append(Values.COMMA);
-                text.Append(spreadSheet.MaxValue.ToString());
+                text.Append(spreadSheet.SerialNoBoardDistinct).Append(Values.COMMA);
+                text.Append(spreadSheet.SerialNoMachineDistinct).Append(Values.COMMA);
+                text.Append(spreadSheet.SetupValue.ToString()).Append(Values.COMMA);
+                text.Append(spreadSheet.SetupValueDecimalPointPosition.ToString());
                 text.AppendLine();
             }
             // Blank lines only separate the blocks; the loader skips them.
             text.AppendLine();
 
-            // Exactly three graphs are written, so model.GraphSettings needs at least three
+            // Exactly three graphs are written, so model.GraphSetting needs at least three
             // entries. Otherwise an index exception is thrown before anything reaches the disk.
             for (int graph = 0; graph < 3; graph++)
             {
-                GraphSetting graphSetting = model.GraphSettings[graph];
+                GraphSetting graphSetting = model.GraphSetting[graph];
                 // The header for graph 1 is built from the prefix, "1" and the suffix.
                 // LoadSpreadSheetAndGraphSetting recognises blocks only by exact comparison with
                 // GRAPH1_HEADER to GRAPH3_HEADER, so these pieces must produce those same strings.
                 text.Append(Values.GRAPH_HEADER_PREFIX).Append((graph + 1).ToString()).Append(Values.GRAPH_HEADER_SUFFIX).AppendLine();
-                text.Append(graphSetting.MinValue1.ToString()).Append(Values.COMMA);
-                text.Append(graphSetting.MaxValue1.ToString()).Append(Values.COMMA);
-                text.Append(graphSetting.MinValue2.ToString()).Append(Values.COMMA);
-                text.Append(graphSetting.MaxValue2.ToString()).Append(Values.COMMA);
-                text.Append(graphSetting.Interval.ToString()).Append(Values.COMMA);
+                text.Append(graphSetting.Radiator1TemperatureCalcDecimalPointPosition.ToString()).Append(Values.COMMA);
+                text.Append(graphSetting.Radiator2TemperatureCalcDecimalPointPosition.ToString()).Append(Values.COMMA);
+                text.Append(graphSetting.OutsideAirTemperatureCalcDecimalPointPosition.ToString()).Append(Values.COMMA);
+                text.Append(graphSetting.AtmosphericPressureCalcDecimalPointPosition.ToString()).Append(Values.COMMA);
+                text.Append(graphSetting.displayMeshPix.ToString()).Append(Values.COMMA);
                 // Item names follow the five numbers on the same line, each followed by a comma
                 // that is trimmed after the loop. With no item names, the comma trimmed is the one
-                // after Interval.
-                foreach (string itemName in graphSetting.ItemNames)
+                // after displayMeshPix.
+                foreach (string itemName in graphSetting.errCntCalcType)
                 {
                     text.Append(itemName).Append(Values.COMMA);
                 }
@@ -1215,11 +1215,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                         if (blocks[0] && items.Length >= 4)
                         {
                             SpreadSheetSetting spreadSheet = new SpreadSheetSetting();
-                            spreadSheet.ItemName = items[0];
-                            spreadSheet.ItemUnit = items[1];
-                            spreadSheet.MinValue = Microsoft.VisualBasic.Conversion.Val(items[2]);
-                            spreadSheet.MaxValue = Microsoft.VisualBasic.Conversion.Val(items[3]);
-                            model.SpreadSheetSettings.Add(spreadSheet);
+                            spreadSheet.SerialNoBoardDistinct = items[0];
+                            spreadSheet.SerialNoMachineDistinct = items[1];
+                            spreadSheet.SetupValue = Microsoft.VisualBasic.Conversion.Val(items[2]);
+                            spreadSheet.SetupValueDecimalPointPosition = Microsoft.VisualBasic.Conversion.Val(items[3]);
+                            model.SpreadSheetSettingList.Add(spreadSheet);
                         }
 
                         for (int graph = 0; graph < 3; graph++)
@@ -1230,23 +1230,23 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                             if (blocks[graph + 1] && items.Length >= 5)
                             {
                                 GraphSetting graphSetting = new GraphSetting();
-                                graphSetting.MinValue1 = Microsoft.VisualBasic.Conversion.Val(items[0]);
-                                graphSetting.MaxValue1 = Microsoft.VisualBasic.Conversion.Val(items[1]);
-                                graphSetting.MinValue2 = Microsoft.VisualBasic.Conversion.Val(items[2]);
-                                graphSetting.MaxValue2 = Microsoft.VisualBasic.Conversion.Val(items[3]);
+                                graphSetting.Radiator1TemperatureCalcDecimalPointPosition = Microsoft.VisualBasic.Conversion.Val(items[0]);
+                                graphSetting.Radiator2TemperatureCalcDecimalPointPosition = Microsoft.VisualBasic.Conversion.Val(items[1]);
+                                graphSetting.OutsideAirTemperatureCalcDecimalPointPosition = Microsoft.VisualBasic.Conversion.Val(items[2]);
+                                graphSetting.AtmosphericPressureCalcDecimalPointPosition = Microsoft.VisualBasic.Conversion.Val(items[3]);
                                 // Val returns a double and the cast truncates, so "2.9" gives an
                                 // interval of 2.
-                                graphSetting.Interval = (int)Microsoft.VisualBasic.Conversion.Val(items[4]);
+                                graphSetting.displayMeshPix = (int)Microsoft.VisualBasic.Conversion.Val(items[4]);
 
                                 List<string> itemNames = new List<string>();
                                 for (int index = 5; index < items.Length; index++)
                                 {
                                     itemNames.Add(items[index]);
                                 }
-                                graphSetting.ItemNames = itemNames.ToArray();
+                                graphSetting.errCntCalcType = itemNames.ToArray();
                                 // A graph with no block in the file keeps whatever the new model
                                 // already holds for it.
-                                model.GraphSettings[graph] = graphSetting;
+                                model.GraphSetting[graph] = graphSetting;
                             }
                         }
                     }
@@ -1254,5 +1254,526 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             }
             return model;
         }
+    
+
+        /// <summary>
+        /// MainDBの権限情報が現在のユーザーのものか
+        /// </summary>
+        /// <returns>true:一致, false:未登録または別ユーザー</returns>
+        internal bool gze()
+        {
+            // The user the rights were last set for is the one gzd stored.
+            return this.ini.GetString(Values.MAINDB_SECTION, Values.MAINDB_AUTH_USER_KEY, "") == Environment.UserName;
+        }
+
+        /// <summary>
+        /// MainDBの権限情報（現在のユーザー）の登録
+        /// </summary>
+        internal void gzd()
+        {
+            this.ini.SetString(Values.MAINDB_SECTION, Values.MAINDB_AUTH_USER_KEY, Environment.UserName);
+        }
+
+        /// <summary>
+        /// 解析ツール使用可否情報のパス取得
+        /// </summary>
+        internal string ubt()
+        {
+            return this.ini.GetString(Values.ANALYSISTOOL_SECTION, Values.ANALYSISTOOL_PATH_KEY, "");
+        }
+
+        /// <summary>
+        /// 解析ツール使用可否情報のパス登録
+        /// </summary>
+        internal void J(string path)
+        {
+            this.ini.SetString(Values.ANALYSISTOOL_SECTION, Values.ANALYSISTOOL_PATH_KEY, path);
+        }
+
+        /// <summary>
+        /// ログインパスワード（暗号化済み）取得
+        /// </summary>
+        internal string GetLoginPassword()
+        {
+            return this.ini.GetString(Values.LOGIN_SECTION, Values.LOGIN_PASSWORD_KEY, "");
+        }
+
+        /// <summary>
+        /// ログインパスワード（暗号化済み）登録
+        /// </summary>
+        internal void SetLoginPassword(string cryptData)
+        {
+            this.ini.SetString(Values.LOGIN_SECTION, Values.LOGIN_PASSWORD_KEY, cryptData);
+        }
+
+        /// <summary>
+        /// 前回パスワードを保持するかの取得
+        /// </summary>
+        internal bool GetKeeyLoginPasswordFlag()
+        {
+            return this.ini.GetNumber(Values.LOGIN_SECTION, Values.LOGIN_KEEP_PASSWORD_KEY, 0) != 0;
+        }
+
+        /// <summary>
+        /// 前回パスワードを保持するかの登録
+        /// </summary>
+        internal void SetKeeyLoginPasswordFlag(bool keep)
+        {
+            this.ini.SetNumber(Values.LOGIN_SECTION, Values.LOGIN_KEEP_PASSWORD_KEY, keep ? 1 : 0);
+        }
+
+        #region 前回の接続設定
+        /// <summary> 前回の接続方法取得 </summary>
+        internal int GetLastConnectMethod()
+        {
+            return this.ini.GetNumber(Values.LASTCONNECT_SECTION, Values.LASTCONNECT_METHOD_KEY, 0);
+        }
+
+        /// <summary> 前回の接続方法登録 </summary>
+        internal void PutLastConnectionIndex(int value)
+        {
+            this.ini.SetNumber(Values.LASTCONNECT_SECTION, Values.LASTCONNECT_METHOD_KEY, value);
+        }
+
+        /// <summary> 前回のMNコンバータ機種取得（MNConverterModelの値） </summary>
+        internal int GetLastMnConverterModel()
+        {
+            return this.ini.GetNumber(Values.LASTCONNECT_SECTION, Values.LASTCONNECT_MNCONVERTER_MODEL_KEY, 0);
+        }
+
+        /// <summary> 前回のMNコンバータ機種登録 </summary>
+        internal void PutLastMnConverterModelIndex(int value)
+        {
+            this.ini.SetNumber(Values.LASTCONNECT_SECTION, Values.LASTCONNECT_MNCONVERTER_MODEL_KEY, value);
+        }
+
+        /// <summary> 接続パネル種別取得（前回のMNコンバータ機種と同じ値） </summary>
+        internal int GetPanelKind()
+        {
+            return this.ini.GetNumber(Values.LASTCONNECT_SECTION, Values.LASTCONNECT_MNCONVERTER_MODEL_KEY, 0);
+        }
+
+        /// <summary> 接続パネル種別登録 </summary>
+        internal void SetPanelKind(int value)
+        {
+            this.ini.SetNumber(Values.LASTCONNECT_SECTION, Values.LASTCONNECT_MNCONVERTER_MODEL_KEY, value);
+        }
+
+        /// <summary> 前回接続したCOMポート番号取得 </summary>
+        internal int GetLastMnConverterCommPortNo()
+        {
+            return this.ini.GetNumber(Values.LASTCONNECT_SECTION, Values.LASTCONNECT_MNCONVERTER_COMMPORTNO_KEY, 0);
+        }
+
+        /// <summary> PIHCのCOMポート番号取得（前回接続したCOMポート番号） </summary>
+        internal int GetPihcPortNo()
+        {
+            return this.ini.GetNumber(Values.LASTCONNECT_SECTION, Values.LASTCONNECT_MNCONVERTER_COMMPORTNO_KEY, 0);
+        }
+
+        /// <summary> 前回接続したCOMポート番号登録 </summary>
+        internal void F(int commPortNo)
+        {
+            this.ini.SetNumber(Values.LASTCONNECT_SECTION, Values.LASTCONNECT_MNCONVERTER_COMMPORTNO_KEY, commPortNo);
+        }
+
+        /// <summary> COMポート自動判別の取得（true:自動判別） </summary>
+        internal bool GetPihcOffStatus()
+        {
+            return this.ini.GetNumber(Values.LASTCONNECT_SECTION, Values.LASTCONNECT_MNCONVERTER_AUTOSELECT_KEY, 0) != 0;
+        }
+
+        /// <summary> COMポート自動判別の登録 </summary>
+        internal void h(bool autoSelect)
+        {
+            this.ini.SetNumber(Values.LASTCONNECT_SECTION, Values.LASTCONNECT_MNCONVERTER_AUTOSELECT_KEY, autoSelect ? 1 : 0);
+        }
+
+        /// <summary> MNコンバータ機種を切り替えて再接続しない設定の取得 </summary>
+        internal bool X()
+        {
+            return this.ini.GetNumber(Values.LASTCONNECT_SECTION, Values.LASTCONNECT_MNCONVERTER_MODEL_FIXED_KEY, 0) != 0;
+        }
+
+        /// <summary> 前回のMNコンバータ接続先取得 </summary>
+        internal int GetLastMnConverterConnectionIndex()
+        {
+            return this.ini.GetNumber(Values.LASTCONNECT_SECTION, Values.LASTCONNECT_MNCONVERTER_CONNECTION_KEY, 0);
+        }
+
+        /// <summary> 前回のMNコンバータ接続先登録 </summary>
+        internal void PutLastMnConverterConnectionIndex(int value)
+        {
+            this.ini.SetNumber(Values.LASTCONNECT_SECTION, Values.LASTCONNECT_MNCONVERTER_CONNECTION_KEY, value);
+        }
+
+        /// <summary> 前回のG50接続先取得 </summary>
+        internal int GetLastG50ConnectionIndex()
+        {
+            return this.ini.GetNumber(Values.LASTCONNECT_SECTION, Values.LASTCONNECT_G50_CONNECTION_KEY, 0);
+        }
+
+        /// <summary> 前回のG50接続先登録 </summary>
+        internal void PutLastG50ConnectionIndex(int value)
+        {
+            this.ini.SetNumber(Values.LASTCONNECT_SECTION, Values.LASTCONNECT_G50_CONNECTION_KEY, value);
+        }
+
+        /// <summary> 前回のG50 IPアドレス取得 </summary>
+        internal string GetLastG50IPAddress()
+        {
+            return this.ini.GetString(Values.LASTCONNECT_SECTION, Values.LASTCONNECT_G50_IPADDRESS_KEY, "");
+        }
+
+        /// <summary> 前回のG50 IPアドレス登録 </summary>
+        internal void F(string ipAddress)
+        {
+            this.ini.SetString(Values.LASTCONNECT_SECTION, Values.LASTCONNECT_G50_IPADDRESS_KEY, ipAddress);
+        }
+
+        /// <summary> 前回のG50シリアル番号取得 </summary>
+        internal string a()
+        {
+            return this.ini.GetString(Values.LASTCONNECT_SECTION, Values.LASTCONNECT_G50_SERIALNO_KEY, "");
+        }
+
+        /// <summary> 前回のG50シリアル番号登録 </summary>
+        internal void G(string serialNumber)
+        {
+            this.ini.SetString(Values.LASTCONNECT_SECTION, Values.LASTCONNECT_G50_SERIALNO_KEY, serialNumber);
+        }
+
+        /// <summary> 前回のG50 VPN IPアドレス登録 </summary>
+        internal void g(string ipAddress)
+        {
+            this.ini.SetString(Values.LASTCONNECT_SECTION, Values.LASTCONNECT_G50_VPNIPADDRESS_KEY, ipAddress);
+        }
+
+        /// <summary> G50接続時のブロック解除メッセージを表示しない設定の取得 </summary>
+        internal bool gyy()
+        {
+            return this.ini.GetNumber(Values.LASTCONNECT_SECTION, Values.LASTCONNECT_G50_UNBLOCK_MESSAGE_HIDE_KEY, 0) != 0;
+        }
+
+        /// <summary> 前回の広域アクセス設定の選択取得 </summary>
+        internal int GetTbDisplaySettingIndex()
+        {
+            return this.ini.GetNumber(Values.LASTCONNECT_SECTION, Values.LASTCONNECT_TBDISPLAYSETTING_KEY, 0);
+        }
+
+        /// <summary> 前回の広域アクセス設定の選択登録 </summary>
+        internal void PutTbDisplaySettingIndex(int value)
+        {
+            this.ini.SetNumber(Values.LASTCONNECT_SECTION, Values.LASTCONNECT_TBDISPLAYSETTING_KEY, value);
+        }
+
+        /// <summary> 前回のUSBシリアル変換ケーブルのCOMポート番号取得 </summary>
+        internal int GetUsbSerialConversionComPortIndex()
+        {
+            return this.ini.GetNumber(Values.LASTCONNECT_SECTION, Values.LASTCONNECT_USBSERIAL_COMPORTNO_KEY, 0);
+        }
+
+        /// <summary> 前回のUSBシリアル変換ケーブルのCOMポート番号登録 </summary>
+        internal void PutUsbSerialConversionComIndex(int comPortNo)
+        {
+            this.ini.SetNumber(Values.LASTCONNECT_SECTION, Values.LASTCONNECT_USBSERIAL_COMPORTNO_KEY, comPortNo);
+        }
+
+        /// <summary> 前回のUSBシリアル変換ケーブル機種取得（eSeriesの値） </summary>
+        internal int GetUsbSerialConversionSeries()
+        {
+            return this.ini.GetNumber(Values.LASTCONNECT_SECTION, Values.LASTCONNECT_USBSERIAL_SERIES_KEY, 0);
+        }
+
+        /// <summary> 前回のUSBシリアル変換ケーブル機種登録 </summary>
+        internal void PutUsbSerialConversionSeriesIndex(int series)
+        {
+            this.ini.SetNumber(Values.LASTCONNECT_SECTION, Values.LASTCONNECT_USBSERIAL_SERIES_KEY, series);
+        }
+        #endregion 前回の接続設定
+
+        #region 表示設定
+        /// <summary> 表示設定画面を次回から表示しない設定の取得 </summary>
+        internal bool Z()
+        {
+            return this.ini.GetNumber(Values.DISPLAYTYPE_SECTION, Values.DISPLAYTYPE_SKIP_KEY, 0) != 0;
+        }
+
+        /// <summary> 表示設定画面を次回から表示しない設定の登録 </summary>
+        internal void i(bool skip)
+        {
+            this.ini.SetNumber(Values.DISPLAYTYPE_SECTION, Values.DISPLAYTYPE_SKIP_KEY, skip ? 1 : 0);
+        }
+
+        /// <summary> 温度表示単位取得（既定:摂氏） </summary>
+        internal int d()
+        {
+            return this.ini.GetNumber(Values.DISPLAYTYPE_SECTION, Values.DISPLAYTYPE_TEMP_KEY, (int)ValueDisplayTypeModel.TempDisplayType.CELSIUS);
+        }
+
+        /// <summary> 温度表示単位登録 </summary>
+        internal void K(int value)
+        {
+            this.ini.SetNumber(Values.DISPLAYTYPE_SECTION, Values.DISPLAYTYPE_TEMP_KEY, value);
+        }
+
+        /// <summary> 圧力表示単位取得（既定:kgf） </summary>
+        internal int D()
+        {
+            return this.ini.GetNumber(Values.DISPLAYTYPE_SECTION, Values.DISPLAYTYPE_PRESSURE_KEY, (int)ValueDisplayTypeModel.PressureDisplayType.KGF);
+        }
+
+        /// <summary> 圧力表示単位登録 </summary>
+        internal void l(int value)
+        {
+            this.ini.SetNumber(Values.DISPLAYTYPE_SECTION, Values.DISPLAYTYPE_PRESSURE_KEY, value);
+        }
+
+        /// <summary> 能力表示単位取得（既定:kcal） </summary>
+        internal int e()
+        {
+            return this.ini.GetNumber(Values.DISPLAYTYPE_SECTION, Values.DISPLAYTYPE_CAPACITY_KEY, (int)ValueDisplayTypeModel.CapacityDisplayType.KCAL);
+        }
+
+        /// <summary> 能力表示単位登録 </summary>
+        internal void L(int value)
+        {
+            this.ini.SetNumber(Values.DISPLAYTYPE_SECTION, Values.DISPLAYTYPE_CAPACITY_KEY, value);
+        }
+
+        /// <summary> 銘板表示取得 </summary>
+        internal int E()
+        {
+            return this.ini.GetNumber(Values.DISPLAYTYPE_SECTION, Values.DISPLAYTYPE_PRODUCTBRAND_KEY, (int)ValueDisplayTypeModel.ProductBrandDisplayType.MELVIRIXELECTRIC);
+        }
+
+        /// <summary> 銘板表示登録 </summary>
+        internal void m(int value)
+        {
+            this.ini.SetNumber(Values.DISPLAYTYPE_SECTION, Values.DISPLAYTYPE_PRODUCTBRAND_KEY, value);
+        }
+
+        /// <summary> 機種表示（true:形名）登録 </summary>
+        internal void l(bool modelName)
+        {
+            this.ini.SetNumber(Values.DISPLAYTYPE_SECTION, Values.DISPLAYTYPE_MODELNAME_KEY, modelName ? 1 : 0);
+        }
+        #endregion 表示設定
+
+        /// <summary> G50接続（true:G50, false:インターロックKIT）の登録 </summary>
+        internal void SaveG50Setting(bool isG50)
+        {
+            this.ini.SetNumber(Values.USEROPTION_OPTION_SECTION, Values.USEROPTION_G50_KEY, isG50 ? 1 : 0);
+        }
+
+        /// <summary> モニター連携設定が使用可能か </summary>
+        internal bool IsMonitorCooperationAvailable()
+        {
+            return this.ini.GetNumber(Values.USEROPTION_OPTION_SECTION, Values.USEROPTION_MONITORCOOPERATION_KEY, 0) != 0;
+        }
+
+        /// <summary> オプション設定完了後にモニターを開始するか </summary>
+        internal bool IsMonitorStartAfterOption()
+        {
+            return this.ini.GetNumber(Values.USEROPTION_OPTION_SECTION, Values.USEROPTION_MONITORSTARTAFTEROPTION_KEY, 0) != 0;
+        }
+
+        /// <summary> インポートファイルのフォルダ取得 </summary>
+        internal string h()
+        {
+            // Falls back to the data directory when no folder has been saved.
+            return this.ini.GetString(Values.IMPORT_SECTION, Values.IMPORT_DIRECTORY_KEY, MtNetLibrary.Common.MntFile.DataDirectory);
+        }
+
+        /// <summary> インポートファイルのフォルダ登録 </summary>
+        internal void I(string directory)
+        {
+            this.ini.SetString(Values.IMPORT_SECTION, Values.IMPORT_DIRECTORY_KEY, directory);
+        }
+
+        /// <summary> インポートファイルの種類（フィルタ番号）取得 </summary>
+        internal int A(int value)
+        {
+            // The argument is only the fallback returned when the key is missing.
+            return this.ini.GetNumber(Values.IMPORT_SECTION, Values.IMPORT_FILTERINDEX_KEY, value);
+        }
+
+        /// <summary> インポートファイルの種類（フィルタ番号）登録 </summary>
+        internal void I(int filterIndex)
+        {
+            this.ini.SetNumber(Values.IMPORT_SECTION, Values.IMPORT_FILTERINDEX_KEY, filterIndex);
+        }
+    
+
+        /// <summary>
+        /// エラー通報（MNC）の通信設定取得
+        /// </summary>
+        internal void GetErrReportProtcolSetting(out int baudrate, out int parityBit, out int dataBit, out int stopBit, out int timeout)
+        {
+            // Baud rate, parity, data bit and stop bit are list indexes; the timeout is in tenths
+            // of a second.
+            baudrate = this.ini.GetNumber(Values.ERRREPORT_SECTION, Values.ERRREPORT_BAUDRATE_KEY, 0);
+            parityBit = this.ini.GetNumber(Values.ERRREPORT_SECTION, Values.ERRREPORT_PARITYBIT_KEY, 0);
+            dataBit = this.ini.GetNumber(Values.ERRREPORT_SECTION, Values.ERRREPORT_DATABIT_KEY, 0);
+            stopBit = this.ini.GetNumber(Values.ERRREPORT_SECTION, Values.ERRREPORT_STOPBIT_KEY, 0);
+            timeout = this.ini.GetNumber(Values.ERRREPORT_SECTION, Values.ERRREPORT_TIMEOUT_KEY, 0);
+        }
+
+        /// <summary> トレンド表示のフォントサイズ取得 </summary>
+        internal int getFontSize()
+        {
+            return this.ini.GetNumber(Values.MONITORTREND_SECTION, Values.MONITORTREND_FONTSIZE_KEY, 9);
+        }
+
+        /// <summary> トレンド表示のフォントサイズ登録 </summary>
+        internal void SetFontSize(int value)
+        {
+            this.ini.SetNumber(Values.MONITORTREND_SECTION, Values.MONITORTREND_FONTSIZE_KEY, value);
+        }
+
+        /// <summary> LEV固定（操作済み）アドレス一覧取得 </summary>
+        internal List<int> GetFixedLEVList()
+        {
+            List<int> addresses = new List<int>();
+            string value = this.ini.GetString(Values.LEV_SECTION, Values.LEV_FIXED_ADDRESSES_KEY, "");
+            if (!value.Equals(""))
+            {
+                foreach (string address in value.Split(','))
+                {
+                    addresses.Add((int)Microsoft.VisualBasic.Conversion.Val(address));
+                }
+            }
+            return addresses;
+        }
+
+        /// <summary> LEV固定（操作済み）アドレス一覧登録 </summary>
+        internal void SetFixedLEVList(List<int> addresses)
+        {
+            this.ini.SetString(Values.LEV_SECTION, Values.LEV_FIXED_ADDRESSES_KEY, string.Join(Values.COMMA, addresses));
+        }
+
+        /// <summary> LEV操作済みアドレス一覧取得 </summary>
+        internal List<int> GetFinishedLevAddresses()
+        {
+            return GetFixedLEVList();
+        }
+
+        /// <summary> LEV操作済みアドレス一覧登録 </summary>
+        internal void StoreLevAddresses(List<int> addresses)
+        {
+            SetFixedLEVList(addresses);
+        }
+
+        /// <summary> 開発者向けモニター設定画面を使用するか </summary>
+        internal bool SettingOption()
+        {
+            return this.ini.GetNumber(Values.MONITORSETTING_SECTION, Values.MONITORSETTING_DEVELOPER_KEY, 0) != 0;
+        }
+
+        /// <summary> 開発者向けモニター設定画面を使用するかの登録 </summary>
+        internal void SettingOption(bool useSetting)
+        {
+            this.ini.SetNumber(Values.MONITORSETTING_SECTION, Values.MONITORSETTING_DEVELOPER_KEY, useSetting ? 1 : 0);
+        }
+
+        /// <summary> 開発者向けモニター設定画面を使用するか </summary>
+        internal bool LatestMonitorCapacity()
+        {
+            return SettingOption();
+        }
+
+        /// <summary> 開発者向けモニター設定画面を使用するかの登録 </summary>
+        internal void SetLatestMonitor(bool useSetting)
+        {
+            SettingOption(useSetting);
+        }
+
+        /// <summary> 機能設定画面の表示モード取得 </summary>
+        internal int GetFunctionSettingMode()
+        {
+            return this.ini.GetNumber(Values.FUNCTIONSETTING_SECTION, Values.FUNCTIONSETTING_MODE_KEY, 0);
+        }
+
+        /// <summary> 機能設定画面の表示モード登録 </summary>
+        internal void SetFunctionSettingMode(int mode)
+        {
+            this.ini.SetNumber(Values.FUNCTIONSETTING_SECTION, Values.FUNCTIONSETTING_MODE_KEY, mode);
+        }
+
+        #region フォルダ
+        // An empty path comes back when nothing is stored; each caller then uses its own folder.
+
+        /// <summary> インポート対象ファイルのフォルダ取得 </summary>
+        internal string GetImportPath()
+        {
+            return this.ini.GetString(Values.FOLDER_SECTION, Values.FOLDER_IMPORT_KEY, "");
+        }
+
+        /// <summary> インポート対象ファイルのフォルダ登録 </summary>
+        internal void SetImportPath(string path)
+        {
+            this.ini.SetString(Values.FOLDER_SECTION, Values.FOLDER_IMPORT_KEY, path);
+        }
+
+        /// <summary> エクスポート先フォルダ取得 </summary>
+        internal string GetExportPath()
+        {
+            return this.ini.GetString(Values.FOLDER_SECTION, Values.FOLDER_EXPORT_KEY, "");
+        }
+
+        /// <summary> エクスポート先フォルダ登録 </summary>
+        internal void SetExportPath(string path)
+        {
+            this.ini.SetString(Values.FOLDER_SECTION, Values.FOLDER_EXPORT_KEY, path);
+        }
+
+        /// <summary> インポートモード選択の保存先フォルダ取得 </summary>
+        internal string GetSelectedPath()
+        {
+            return this.ini.GetString(Values.FOLDER_SECTION, Values.FOLDER_SELECTED_KEY, "");
+        }
+
+        /// <summary> インポートモード選択の保存先フォルダ登録 </summary>
+        internal void SetSelectedPath(string path)
+        {
+            this.ini.SetString(Values.FOLDER_SECTION, Values.FOLDER_SELECTED_KEY, path);
+        }
+
+        /// <summary> レポート出力先フォルダ取得 </summary>
+        internal string GetLastSelectedFolderPath()
+        {
+            return this.ini.GetString(Values.FOLDER_SECTION, Values.FOLDER_REPORT_KEY, "");
+        }
+
+        /// <summary> レポート出力先フォルダ登録 </summary>
+        internal void SaveFolderPath(string path)
+        {
+            this.ini.SetString(Values.FOLDER_SECTION, Values.FOLDER_REPORT_KEY, path);
+        }
+
+        /// <summary> TSVファイル出力先フォルダ取得 </summary>
+        internal string GetTsvFileOutputPath()
+        {
+            return this.ini.GetString(Values.FOLDER_SECTION, Values.FOLDER_TSVOUTPUT_KEY, "");
+        }
+
+        /// <summary> TSVファイル出力先フォルダ登録 </summary>
+        internal void SetTsvFileOutputPath(string path)
+        {
+            this.ini.SetString(Values.FOLDER_SECTION, Values.FOLDER_TSVOUTPUT_KEY, path);
+        }
+
+        /// <summary> FXログファイルのフォルダ取得 </summary>
+        internal string GetFxLogFilePuthPath()
+        {
+            return this.ini.GetString(Values.FOLDER_SECTION, Values.FOLDER_FXLOG_KEY, "");
+        }
+
+        /// <summary> FXログファイルのフォルダ登録 </summary>
+        internal void SetFxLogFilePuthPath(string path)
+        {
+            this.ini.SetString(Values.FOLDER_SECTION, Values.FOLDER_FXLOG_KEY, path);
+        }
+        #endregion フォルダ
     }
 }

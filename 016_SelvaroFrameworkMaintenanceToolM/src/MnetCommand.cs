@@ -119,7 +119,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         {
             reqMnetCommand = new MnetCommand(reqCommand);
             int mnetCmdHeaderNum = int.Parse(reqMnetCommand.HD + reqMnetCommand.CM, NumberStyles.AllowHexSpecifier) + 0x80;
-            return mnetCmdHeaderNum.ToString("X") + reqCommand.Substring(4, reqCommand.Length - 4);
+            return mnetCmdHeaderNum.ToString("X4") + reqCommand.Substring(4, reqCommand.Length - 4);
         }
         #endregion
 

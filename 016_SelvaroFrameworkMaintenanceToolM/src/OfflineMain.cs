@@ -543,7 +543,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary {
         private Dictionary<string, ErrorNameInfoModel> GetErrorCodeList() {
 
             // ErrorCodeTbl.xmlからエラーコード情報一覧を取得する
-            ErrorCodeTbl[] errorCodeTblData = this._mtNetPack.MonDataFile.GetErrorCodeInfo(new UnitAttributeNONE(UnitClassificationType.Common));
+            ErrorCodeTbl[] errorCodeTblData = this._mtNetPack.MonDataFile.ReadErrorCodeTable(new UnitAttributeNONE(0));
 
             // 返却用エラー名称辞書
             Dictionary<string, ErrorNameInfoModel> errorCodeNameDic = new Dictionary<string, ErrorNameInfoModel>();

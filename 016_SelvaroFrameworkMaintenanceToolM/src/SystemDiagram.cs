@@ -6,7 +6,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     /// <summary>
     /// 接続情報からシステム配管図モデルを組み立てる
     /// </summary>
-    public class SystemDiagram
+    public partial class SystemDiagram
     {
         private readonly MainteToolNetLibrary _mtNetPackage;
         /// <summary>UnitAttributeInfo は読むたびに複製されるので、組み立て1回分を持っておく</summary>

@@ -11,6 +11,10 @@ namespace Selvaro.Framework.CommunicationEngine.Kernel.Mnet {
 		/// <summary>
 		/// モデム型
 		/// </summary>
-		modem		
+		modem,
+		/// <summary>
+		/// MQTT中継（AnakoStatus の設定ファイル）
+		/// </summary>
+		ANAKO
 	}
 }

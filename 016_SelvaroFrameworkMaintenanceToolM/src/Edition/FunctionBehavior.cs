@@ -19,7 +19,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Edition.FunctionManager
     }
 
     /// <summary>モード選択の機能</summary>
-    public interface IFunctionModeSelect
+    public partial interface IFunctionModeSelect
     {
         bool CanSelectDispType();
         bool GetCanCheckAndRestoreMainDb();
@@ -63,7 +63,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Edition.FunctionManager
     }
 
     /// <summary>オンラインメイン画面の機能</summary>
-    public interface IFunctionOnlineMain
+    public partial interface IFunctionOnlineMain
     {
         bool CanAHCInitializeSetting();
         bool CanAHCStateMonitor();
@@ -92,7 +92,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Edition.FunctionManager
     }
 
     /// <summary>ヘルプの機能</summary>
-    public interface IFunctionHelp
+    public partial interface IFunctionHelp
     {
         bool CanInstructionManualFile();
         bool CanOpenHelpFile();

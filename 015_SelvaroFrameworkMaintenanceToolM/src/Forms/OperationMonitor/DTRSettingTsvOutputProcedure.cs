@@ -583,7 +583,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
             textConvert.ProgressChanged += (i) => { };
 
             var setManager = new SettingManager();
-            textConvert.StabilizationWaitTime = setManager.GetStabilizationWaitTime();
+            textConvert.StabilizationWaitTime = setManager.GetDewTempCheckWaitTime();
 
             // The start and end times are the same conversion time.
             textConvert.Run(addresses.ToArray(), conversionTime, conversionTime, format, Path.Combine(folder, fileName), records);

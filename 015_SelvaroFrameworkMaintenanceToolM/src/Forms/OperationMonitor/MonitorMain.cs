@@ -1235,7 +1235,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			Directory.CreateDirectory(outputDirPath);
 			TextConvert textConvert = new TextConvert(monitorDataMtNetLibrary, MainProcess.FunctionBehavior.IFunctionDriveMonitor.GetOperationalMode(), requestID, MainProcess.FunctionBehavior.IFunctionDriveMonitor.CanEstimateSpurtTemperature(), false);
 			SettingManager settingManager = new SettingManager();
-			textConvert.StabilizationWaitTime = settingManager.GetStabilizationWaitTime();
+			textConvert.StabilizationWaitTime = settingManager.GetDewTempCheckWaitTime();
 			textConvert.ProgressChanged += delegate(int progress)
 			{
 			};
@@ -1649,7 +1649,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			if (this.estimateSpurtTemperature == null)
 			{
 				SettingManager settingManager = new SettingManager();
-				this.estimateSpurtTemperature = new EstimateSpurtTemperature(MainProcess.mtNetLibrary, this.monitorLib, settingManager.GetStabilizationWaitTime());
+				this.estimateSpurtTemperature = new EstimateSpurtTemperature(MainProcess.mtNetLibrary, this.monitorLib, settingManager.GetDewTempCheckWaitTime());
 			}
 			// The column is added even when no value can be shown, so every row of a shared grid
 			// has the same column count. A value needs a calculable unit, a successful calculation

@@ -64,7 +64,7 @@ namespace Selvaro.Framework.CommunicationEngine.Mnet
 			// The reply header is the request header plus 0x80, read as hex; for example "1234..."
 			// becomes "12B4..." and the rest of the request is kept unchanged.
 			int mnetCmdHeaderNum = int.Parse(reqMnetCommand.HD + reqMnetCommand.CM, System.Globalization.NumberStyles.AllowHexSpecifier) + 0x80;
-			string resCommand = mnetCmdHeaderNum.ToString("X") + reqCommand.Substring(4, reqCommand.Length - 4);
+			string resCommand = mnetCmdHeaderNum.ToString("X4") + reqCommand.Substring(4, reqCommand.Length - 4);
 			Match m = new Regex(MnetRecieveCommands.DataIdentificationMonitorRes).Match(resCommand);
 			// For multiple replies, every canned reply with the same DID is returned, not only the
 			// first one.
