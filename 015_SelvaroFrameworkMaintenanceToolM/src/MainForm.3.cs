@@ -935,9 +935,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         {
             // 機能実行
             var frm = new ShutOffValveConnectInfoForm(false);    //　室外機試運転支援ツールの開始
-            // Shown without an owner. FinalEnd runs whatever the dialog returns.
+            // Shown without an owner. PerformExitTasks runs whatever the dialog returns.
             frm.ShowDialog();
-            FinalEnd();
+            PerformExitTasks();
         }
 
         /// <summary>

@@ -30,7 +30,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
     /// <summary>
     /// モニター点検ツールメイン処理クラス
     /// </summary>
-    public static class MainProcess
+    public static partial class MainProcess
     {
         //有効期限(下限)
         private static DateTime validityLowerLimit = new DateTime(2026, 04, 01, 00, 00, 00);

@@ -1868,7 +1868,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void TrendForm_Visible(object sender, EventArgs e)
+        internal void TrendForm_Visible(object sender, EventArgs e)
         {
             // The owner is hidden together with this form when it is minimized, and shown again on
             // any other resize. The cast requires the owner to be a Form.

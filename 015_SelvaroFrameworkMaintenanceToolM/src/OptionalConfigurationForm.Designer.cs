@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using System;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Edition.FunctionManager.Behavior;
+using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OptionalConfiguration;
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 {
 	class OptionalConfigurationForm : Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.AbstractForm

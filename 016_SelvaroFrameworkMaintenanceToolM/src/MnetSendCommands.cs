@@ -9,7 +9,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     /// fixed for the life of the process. If any of these calls throws, the whole class fails to
     /// initialize and none of its codes can be read.
     /// </summary>
-    internal static class MnetSendCommands
+    internal static partial class MnetSendCommands
     {
         /// <summary>強制転回設定_送信電文</summary>
         public static readonly string ForcedRotationSet = cg.cly();

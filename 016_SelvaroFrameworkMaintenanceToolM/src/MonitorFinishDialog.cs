@@ -5,7 +5,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     /// <summary>
     /// モニタ終了ダイアログのライブラリ（登録済みモニタ情報の取得）
     /// </summary>
-    public class MonitorFinishDialog
+    public partial class MonitorFinishDialog
     {
         /// <summary>
         /// モニタ種別

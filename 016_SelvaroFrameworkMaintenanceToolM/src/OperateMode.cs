@@ -41,7 +41,11 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             /// <summary>PC LAN</summary>
             PcLAN = 5,
             /// <summary>端末ネットワークモニタ</summary>
-            TerminalNetworkMonitor = 6
+            TerminalNetworkMonitor = 6,
+            /// <summary>used by the main window's branch for it; nothing in this version selects it</summary>
+            RS485 = 7,
+            /// <summary>used by the main window's branch for it; nothing in this version selects it</summary>
+            CsvFile = 8
         }
 
         /// <summary>

@@ -132,9 +132,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms
 
 			MtNetPackage = new MainteToolNetLibrary(strDate, unitAssyCode,
 				strMaintemngMtEditionPath, isUse, FunctionBehavior.Options.IsDevelop, FunctionBehavior.Options.IsUS, false,
-				MtNetModeKind.General);
+				MtNetModeKind.Normal);
 			OperateMode operateMode = new OperateMode();
-				operateMode.OnOffModeInfo = OperateMode.OnOffModeInfomation.OnLine;
+				operateMode.OnOffModeInfo = OperateMode.OnOffModeInfomation.OnlineMode;
 			OperateMode = operateMode;
 			MtNetPackage.SetOperateMode(operateMode);
 
@@ -154,9 +154,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms
 				return;
 			}
 
-			// In the MQTT branch this object is discarded. createTelemetryParam sets OffLine on
+			// In the MQTT branch this object is discarded. createTelemetryParam sets OfflineMode on
 			// its own result.
-			operateMode.OnOffModeInfo = OperateMode.OnOffModeInfomation.OffLine;
+			operateMode.OnOffModeInfo = OperateMode.OnOffModeInfomation.OfflineMode;
 
 			if (radioButton5decide.Checked == true) {
 				// 5誤決定Mqtt
@@ -173,10 +173,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms
 					// replaced. The dialog stays open so another port can be picked.
 					return;
 				}
-				operateMode.ConnectDevice = OperateMode.ConnectDeviceType.MNConverter;
-				operateMode.MnConverterInfo.ConnectType = MNConverterConnect.USB;
-				operateMode.MnConverterInfo.MNType = MNModeType.MN2;
-				operateMode.MnConverterInfo.Model = MNConverterModel.SBX03A210US;
+				operateMode.ConnectDevice = OperateMode.ConnectDeviceType.MnConverter;
+				operateMode.MnConverterInfo.ConnectType = MNConverterConnect.RS232C;
+				operateMode.MnConverterInfo.MNType = MNModeType.Maintenance;
+				operateMode.MnConverterInfo.Model = MNConverterModel.PAC_IF013B_USB;
 				// Expects a name of the form COMn, so "COM3" gives 3. Any other remainder makes
 				// int.Parse throw before a connection is tried.
 				operateMode.MnConverterInfo.CommPortNo = int.Parse(this.cmbComport.Text.Replace("COM", ""));			
@@ -185,10 +185,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms
 			{
 				// The IP text is passed as typed and is not checked here.
 				LogManager.IsOutputLog = true;
-				operateMode.ConnectDevice = OperateMode.ConnectDeviceType.Ethernet;
+				operateMode.ConnectDevice = OperateMode.ConnectDeviceType.G50;
 				operateMode.G50Info.IsNLC = true;
 				operateMode.G50Info.IsNoXmlMnet = false;
-				operateMode.G50Info.G50Connect = G50ConnectMode.ethernet;
+				operateMode.G50Info.G50Connect = G50ConnectMode.LAN;
 				operateMode.G50Info.G50IPAddress = tbxIPAddress.Text;
 			}
 
@@ -666,12 +666,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms
 				// non-null after construction.
 				var op = new OperateMode
 				{
-					OnOffModeInfo = OperateMode.OnOffModeInfomation.OffLine,
-					ConnectDevice = OperateMode.ConnectDeviceType.MNConverter, // MnetConverter使用する必要あり
+					OnOffModeInfo = OperateMode.OnOffModeInfomation.OfflineMode,
+					ConnectDevice = OperateMode.ConnectDeviceType.MnConverter, // MnetConverter使用する必要あり
 					MnConverterInfo =
 					{
-						ConnectType = MNConverterConnect.USB,
-						Model = MNConverterModel.SBX03A210US,
+						ConnectType = MNConverterConnect.RS232C,
+						Model = MNConverterModel.PAC_IF013B_USB,
 						CommPortNo = 0,
 					},
 					MqttInfo = {

@@ -236,7 +236,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool
                 processLog.OutputLog("動作確認モニタ停止終了");
                 foreach (UnitAttribute oc in inout.Where(ocInfo => TestToolLibrary.IsTargetIndoorUnit(ocInfo.AttributeCode)))
                 {
-                    m_testTool.SetDriveState(oc.Address, eDriveState.StopDecided);
+                    m_testTool.SetDriveState(oc.Address, eDriveState.Off);
                     processLog.OutputLog("アドレス " + oc.Address + " 動作状態を「停止」に変更しました");
                 }
                 asyncObject.OnCanceled -= this.Abort;
@@ -440,7 +440,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool
             eDriveMode driveMode = mode == DriveMode.Cool ? eDriveMode.Cool : eDriveMode.Heat;
             foreach (int adr in adrs)
             {
-                m_testTool.SetDriveState(adr, eDriveState.Runnning);
+                m_testTool.SetDriveState(adr, eDriveState.On);
                 m_testTool.SetDriveMode(adr, driveMode);
             }
         }
@@ -454,11 +454,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool
         private bool CheckCollectionValue(IEnumerable<int> ocAdrs, out IEnumerable<int> notCompletedOcAddresses)
         {
             List<int> notCompleted = new List<int>();
-            List<MonitorDispModel> models = m_OpeMonMng.GetMonitorDispModels();
+            List<MaintenanceToolNet.Forms.OperationMonitor.MonitorDispModel> models = m_OpeMonMng.GetMonitorDispModels();
             foreach (int ocAdr in ocAdrs)
             {
                 // Takes item 89 for this address from the first model that holds it.
-                GridDispInfo info = models
+                MaintenanceToolNet.Forms.OperationMonitor.GridDispInfo info = models
                     .SelectMany(model => model.Info.Where(item => item.Adr == ocAdr))
                     .FirstOrDefault(item => item.ItemNo == 89);
                 int value = 0;

@@ -48,7 +48,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool {
             foreach (var osInfo in this.TargetOCInfo.OSInfoList.Where((a) => attrs.Contains((AttributeCodes)a.AttributeCode))) {
                 this.m_ocUnits[osInfo.Address] = new ConUnit_OC(osInfo);
             }
-            attrs = new AttributeCodes[] { AttributeCodes.分岐, AttributeCodes.ﾌﾚｷｼﾌﾞﾙﾍｯﾀﾞｰ };
+            attrs = new AttributeCodes[] { AttributeCodes.BC, AttributeCodes.ﾌﾚｷｼﾌﾞﾙﾍｯﾀﾞｰ };
             foreach (var bcInfo in this.TargetOCInfo.BCInfoList.Where((a) => attrs.Contains((AttributeCodes)a.AttributeCode))) {
                 this.m_bcUnits[bcInfo.Address] = new ConUnit_BC(bcInfo);
             }

@@ -10,7 +10,6 @@ using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Forms;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.IncorrectAddressSettingCheck_Simple;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Language;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
-using PowerSaving.Common;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool
 {
@@ -138,7 +137,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool
         /// 試運転設定の入力</summary>
         private DialogResult InputTestRunSettings()
         {
-            var cassets = lib.UnitAttributeInfo.Where(ua => ua.AttributeCode == (int)UnitAttr.Casset);
+            var cassets = lib.UnitAttributeInfo.Where(ua => ua.AttributeCode == (int)AttributeCodes.OC);
             DialogResult ret;
             // The settings form is shown again until the confirmation form returns OK, and it is
             // prefilled with the last entered settings.
@@ -368,7 +367,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool
                 var ua = this.lib.UnitAttributeInfo[address];
                 // An unknown unit is created first and then read again from the table, so
                 // checkFunc sees the created entry.
-                if (ua.AttributeCode == (int)UnitAttr.Unknown)
+                if (ua.AttributeCode == (int)AttributeCodes.NONE_UNIT)
                 {
                     this.lib.UnitInfoManager.CreateUnit(address);
                     ua = lib.UnitAttributeInfo[address];

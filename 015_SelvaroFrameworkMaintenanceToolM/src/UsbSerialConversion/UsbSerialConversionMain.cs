@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using Selvaro.Framework.CommunicationEngine.Platform;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMonitor;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties;
@@ -187,8 +186,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.UsbSerialConversi
 
                 monMain.MonitorFormShown += (sender, e) =>
                 {
-                    var trendForm = (Forms.OperationMonitor.MonitorTrendForm)sender;
-                    trendForm.Resize -= trendForm.MonitorTrendForm_Resize;
+                    var trendForm = (MonitorTrendForm)sender;
+                    trendForm.Resize -= trendForm.TrendForm_Visible;
                 };
 
                 var pSaving = new PowerSaving(dummyForm);
@@ -202,7 +201,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.UsbSerialConversi
                     // only from the Shown event.
                     monMain.EndMoitor += () => { isFinished = true; };
 
-                    dummyForm.Shown += (sender, e) => { monMain.StartMonitor(); };
+                    dummyForm.Shown += (sender, e) => { monMain.InitMonitorStart(); };
                     dummyForm.Show();
                     // This loop pumps messages every 100 ms, so the method blocks until EndMoitor
                     // fires. If it never fires, the loop never exits.

@@ -1,7 +1,7 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.ValteFen.ValteFenLibrary;
+using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.ValteFen.ValteFenLibrary;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.ValteFen
 {

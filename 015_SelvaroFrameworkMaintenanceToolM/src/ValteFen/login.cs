@@ -4,7 +4,6 @@ using Mtnet = Selvaro.Framework.MaintenanceTool.MtNetLibrary.ValteFen;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.ValteFen
 {
-    using Forms = global::Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.ValteFen.Forms;
 
     /// <summary>
     /// ログイン

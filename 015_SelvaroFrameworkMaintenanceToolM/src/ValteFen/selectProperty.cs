@@ -6,7 +6,6 @@ using Mtnet = Selvaro.Framework.MaintenanceTool.MtNetLibrary.ValteFen;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.ValteFen
 {
-    using Forms = global::Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.ValteFen.Forms;
 
     /// <summary>
     /// プロパティ選択

@@ -9,7 +9,6 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.ValteFen
     using System.ComponentModel;
     using Forms;
     using System.Text;
-    using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.Logger;
     using System.Linq;
     using System.Collections.Generic;
     using System.Net;
@@ -314,7 +313,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.ValteFen
                                 // non-OK reply reports only its status.
                                 if (res.HttpStatus == HttpStatusCode.OK)
                                 {
-                                    if (res.ResponseData.result != eAPIResult.success)
+                                    if (res.ResponseData.result != eAPIResult.Sucess)
                                     {
                                         this.OnUploadError?.Invoke(new uploadErrorInfo() { HttpStatus = res.HttpStatus, Result = res.ResponseData.result });
                                         return;
@@ -370,13 +369,13 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.ValteFen
                 monLib.SetLumpMonitor();
                 monLib.MakeMonitorComamnds();
 
-                var dispTbl = monLib.GetMonitorDispTbl();
+                var dispTbl = monLib.GetMonitorDispTbl(false);
 
                 Dictionary<int, IEnumerable<MtNetLibrary.MonitorDispTbl>> table = null;
                 Dictionary<int, DateTime> times = null;
 
                 monLib.GetOfflineDataByAddress(un, monLib.CycleNumberMin, monLib.CycleNumberMax,
-                    ref dispTbl, ref table, ref times);
+                    ref dispTbl, out table, out times);
 
                 var mData = new MaintenanceData();
                 mData.userId = userName;

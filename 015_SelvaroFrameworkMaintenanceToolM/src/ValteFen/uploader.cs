@@ -6,7 +6,6 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.ValteFen
 {
     using System.Collections.Generic;
     using System.Windows.Forms;
-    using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.Logger;
 
     /// <summary>
     /// Loops login, then property selection, then upload, until login is cancelled or an
@@ -47,7 +46,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.ValteFen
 
         private bool loginDlg()
         {
-            return login.Start(mfLib, this.currentForm, ref UserId, out UserToken) == login.eResult.OK;
+            return login.Start(mfLib, this.currentForm, ref UserId, out UserToken, false) == login.eResult.OK;
         }
 
         internal MainProcess.ExitSelection GetExitCode()
@@ -67,7 +66,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.ValteFen
             {
                 // The saved setting must split into at least two parts: protocol first, then host.
                 // Any further parts are ignored.
-                var css = cs.Split(new[] { ConnectionSettingSplitter }, StringSplitOptions.None);
+                var css = cs.Split(new[] { ValteFen.SettingManager.ConnectionSettingSplitter }, StringSplitOptions.None);
                 mfLib.Protocol = css[0];
                 mfLib.Host = css[1];
             }
@@ -86,7 +85,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.ValteFen
                         property = null;
                         info = null;
 
-                        if (login.Start(mfLib, null, ref UserId, out UserToken, isAcyncClose: true) == login.eResult.Cancel)
+                        if (login.Start(mfLib, null, ref UserId, out UserToken, isFirstLogin: true) == login.eResult.Cancel)
                             break;
                     }
 

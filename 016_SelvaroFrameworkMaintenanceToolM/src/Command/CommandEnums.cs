@@ -44,5 +44,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
         PowerOutage = 1,
         Energized = 2,
         Unknown = 3,
+        // used by the main window's branch for it; nothing in this version selects it
+        IDUMON = 4,
     }
 }

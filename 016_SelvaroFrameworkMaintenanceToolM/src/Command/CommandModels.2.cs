@@ -164,7 +164,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     }
 
     /// <summary>BCの電磁弁状態</summary>
-    public class BcSvStates
+    public partial class BcSvStates
     {
         /// <summary>The reply layout is not in the tree, so no valve state is known: the result is empty.</summary>
         public static BcSvStates FromResCommand(string rspCmd)

@@ -481,8 +481,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.ShutOffValv
         private void InspectInitWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             // このスレッドのカルチャを変更
-            Thread.CurrentThread.CurrentCulture = MainProcess.Current.MainThreadCulture;
-            Thread.CurrentThread.CurrentUICulture = MainProcess.Current.MainThreadCulture;
+            Thread.CurrentThread.CurrentCulture = MainProcess.mtNetLibrary.MainThreadCulture;
+            Thread.CurrentThread.CurrentUICulture = MainProcess.mtNetLibrary.MainThreadCulture;
             // The result is kept in _inspectResult and read by the completion handler on the UI
             // thread.
             _inspectResult = _svData.InspectInit(_selectedCircuit, SelectedItem, IsFreonGasAlarmOfCircuitInspect, inspectOptionCheckBox.Checked);
@@ -497,7 +497,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.ShutOffValv
         {
             // A failed init shows Fail with its message and never starts the inspection. The
             // process button then runs the end step.
-            if (_inspectResult != InspectResultList.Success)
+            if (_inspectResult != InspectResultList.OK)
             {
                 _inspectStatusForm.SetInspectState(InspectSatusForm.InspectStateList.Fail, GetResultMessage(_inspectResult));
                 return;
@@ -518,8 +518,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.ShutOffValv
         private void InspectStartWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             // このスレッドのカルチャを変更
-            Thread.CurrentThread.CurrentCulture = MainProcess.Current.MainThreadCulture;
-            Thread.CurrentThread.CurrentUICulture = MainProcess.Current.MainThreadCulture;
+            Thread.CurrentThread.CurrentCulture = MainProcess.mtNetLibrary.MainThreadCulture;
+            Thread.CurrentThread.CurrentUICulture = MainProcess.mtNetLibrary.MainThreadCulture;
             _inspectResult = _svData.InspectStart(_selectedCircuit, SelectedItem, IsFreonGasAlarmOfCircuitInspect);
         }
 
@@ -530,20 +530,20 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.ShutOffValv
         /// <param name="e">イベント</param>
         private void InspectStartWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // Stuck leaves the dialog in Start, so the process button can still stop the
+            // Cancel leaves the dialog in Start, so the process button can still stop the
             // inspection and run the end step.
-            if (_inspectResult == InspectResultList.Stuck)
+            if (_inspectResult == InspectResultList.Cancel)
             {
                 return;
             }
 
             switch (_inspectResult)
             {
-                case InspectResultList.Success:
+                case InspectResultList.OK:
                     // Complete and End wait for the process button, which runs the end step.
                     _inspectStatusForm.SetInspectState(InspectSatusForm.InspectStateList.Complete, "");
                     break;
-                case InspectResultList.Stop:
+                case InspectResultList.InspectEnd:
                     _inspectStatusForm.SetInspectState(InspectSatusForm.InspectStateList.End, "");
                     break;
                 default:
@@ -560,8 +560,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.ShutOffValv
         private void InspectEndWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             // このスレッドのカルチャを変更
-            Thread.CurrentThread.CurrentCulture = MainProcess.Current.MainThreadCulture;
-            Thread.CurrentThread.CurrentUICulture = MainProcess.Current.MainThreadCulture;
+            Thread.CurrentThread.CurrentCulture = MainProcess.mtNetLibrary.MainThreadCulture;
+            Thread.CurrentThread.CurrentUICulture = MainProcess.mtNetLibrary.MainThreadCulture;
             // Stop was set by the process button before this worker started, and it tells
             // InspectEnd that the inspection was interrupted.
             bool isStopInspect = _inspectStatusForm.InspectState == InspectSatusForm.InspectStateList.Stop;
@@ -582,7 +582,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.ShutOffValv
                 _inspectStatusForm.SetInspectState(InspectSatusForm.InspectStateList.Cancel, GetResultMessage(_inspectResult));
                 return;
             }
-            if (_inspectResult != InspectResultList.Success)
+            if (_inspectResult != InspectResultList.OK)
             {
                 // Only a failed end step is reported, in a message box shown before the dialog
                 // closes.
@@ -602,19 +602,19 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.ShutOffValv
         /// <returns>実施結果メッセージ</returns>
         private string GetResultMessage(InspectResultList res)
         {
-            // Results without a case here, such as Success, Stop, Stuck and None, give an empty
+            // Results without a case here, such as OK, InspectEnd, Cancel and None, give an empty
             // message.
             string returnMessage = "";
             switch (res)
             {
-                case InspectResultList.ComErrorOnInit:
-                case InspectResultList.ComErrorOnTest:
+                case InspectResultList.ComError_Init:
+                case InspectResultList.ComError_End:
                     returnMessage = Resources.ShutOffValveTool_Message_ComError;
                     break;
-                case InspectResultList.ComErrorOnInspect:
+                case InspectResultList.ComError_Start:
                     returnMessage = Resources.ShutOffValveTool_Message_ComError_InspectStart;
                     break;
-                case InspectResultList.InvalidResOnInit:
+                case InspectResultList.InvalidResponse:
                     returnMessage = string.Format(Resources.ShutOffValveTool_Message_InvalidResponse,
                                                   _svData.InvalidResAdr);
                     break;
@@ -644,7 +644,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.ShutOffValv
                     }
                     returnMessage = sb.ToString();
                     break;
-                case InspectResultList.InspectNotComplete:
+                case InspectResultList.InspectNotComp:
                     returnMessage = Resources.ShutOffValveTool_Message_InspectNotComp;
                     break;
                 case InspectResultList.InspectError:

@@ -31,7 +31,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.ShutOffValv
 
         /// <summary>
         /// The key is the kit address and the values are valve numbers. This list holds valves last
-        /// set to Close, which are sent as Open. closeValveListDic holds those set to OpenFix.
+        /// set to Close, sent as Close. closeValveListDic holds those set to OpenFix, sent as OpenFix.
         /// </summary>
         Dictionary<int, List<int>> openValveListDic = new Dictionary<int, List<int>>();
         Dictionary<int, List<int>> closeValveListDic = new Dictionary<int, List<int>>();
@@ -553,23 +553,23 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.ShutOffValv
                                 }
 
                                 var valveNo = pair.Value.ValveNo;
-                                // The command sent is paired with the chosen state: Close sends
-                                // LevCtrlStateList.Open, OpenFix sends LevCtrlStateList.Close, and
-                                // Release sends Rel. AutoControlValve relies on the same pairing.
-                                // It re-sends Open for valves in openValveListDic and Close for
+                                // The command sent matches the chosen state: Close sends
+                                // LevCtrlStateList.Close, OpenFix sends LevCtrlStateList.OpenFix, and
+                                // Release sends Release. AutoControlValve relies on the same pairing.
+                                // It re-sends Close for valves in openValveListDic and OpenFix for
                                 // those in closeValveListDic, so the two places must change
                                 // together.
-                                var requestChange = ShutOffValveData.LevCtrlStateList.Open;
+                                var requestChange = ShutOffValveData.LevCtrlStateList.Close;
                                 switch (selectedState)
                                 {
                                     case eLevStates.Close:
-                                        requestChange = ShutOffValveData.LevCtrlStateList.Open;
-                                        break;
-                                    case eLevStates.OpenFix:
                                         requestChange = ShutOffValveData.LevCtrlStateList.Close;
                                         break;
+                                    case eLevStates.OpenFix:
+                                        requestChange = ShutOffValveData.LevCtrlStateList.OpenFix;
+                                        break;
                                     case eLevStates.Release:
-                                        requestChange = ShutOffValveData.LevCtrlStateList.Rel;
+                                        requestChange = ShutOffValveData.LevCtrlStateList.Release;
                                         break;
                                 }
 
@@ -577,7 +577,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.ShutOffValv
                                 // An address counts as failed if the send returns false or sets
                                 // errFlag. The SortedSet reports each address once, in ascending
                                 // order.
-                                if (!mow.SendSettingLev(svAdr, valveNo, requestChange, ref errFlag) || errFlag)
+                                if (!mow.SendSettingLev(svAdr, valveNo, requestChange, out errFlag) || errFlag)
                                 {
                                     if (!ngAdrList.Contains(svAdr))
                                     {
@@ -741,9 +741,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.ShutOffValv
                             return;
                         // Membership in the open list decides the command; every other valve in
                         // ctrlList came from the close list.
-                        var requestChange = openValveListDic[key].Contains(valveNo) ? ShutOffValveData.LevCtrlStateList.Open : ShutOffValveData.LevCtrlStateList.Close;
+                        var requestChange = openValveListDic[key].Contains(valveNo) ? ShutOffValveData.LevCtrlStateList.Close : ShutOffValveData.LevCtrlStateList.OpenFix;
                         var errFlag = false;
-                        mow.SendSettingLev(key, valveNo, requestChange, ref errFlag);
+                        mow.SendSettingLev(key, valveNo, requestChange, out errFlag);
                     }
                 }
                 

@@ -225,7 +225,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.ShutOffValv
             // A kit counts as connected only if kits were returned and the responding device is
             // the target.
             bool vIsSvKitConnected = this.mShutOffValveData.ShutOffValveKitInfoList.Any() && this.mIsTargetDevice;
-            bool vIsSvDetailInfoConnected = this.mShutOffValveData.ShutOffValveKitInfoList.Any(a => a.AttributeIsSvDetail);
+            bool vIsSvDetailInfoConnected = this.mShutOffValveData.ShutOffValveKitInfoList.Any(a => a.IsBcBs);
             this.btnSensorInfo.Enabled = vIsSvKitConnected && !this.mIsErrorResponse && !this.mIsComError;
             // Each button needs its own connection or table condition, and every button is
             // disabled after an error response or a communication error.

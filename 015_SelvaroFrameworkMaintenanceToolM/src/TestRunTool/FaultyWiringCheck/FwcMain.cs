@@ -184,7 +184,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Fault
                     foreach (var icInfo in ocInfo.ICInfoList)
                     {
                         // 運転遮断を実施
-                        m_testToolLib.SetDriveState(icInfo.Address, eDriveState.Stop);
+                        m_testToolLib.SetDriveState(icInfo.Address, eDriveState.Off);
                     }
                 }
             }
@@ -295,7 +295,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Fault
             foreach (ICInfo icInfo in ocInfo.ICInfoList)
             {
                 // 運転遮断命令 7F01H 送信
-                if(!m_testToolLib.SetDriveState(icInfo.Address, eDriveState.Stop))
+                if(!m_testToolLib.SetDriveState(icInfo.Address, eDriveState.Off))
                 {
                     outputLog(methodName, icInfo.Address, LogMsgConsts.eMessage.Failed);
                     throw new CommErrorException(icInfo.Address);
@@ -305,7 +305,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Fault
             }
 
             // 室外機ファン運転命令 7F80H 送信
-            if (!m_testToolLib.OperateFan(ocInfo.Address, eFanOperation.AllOn, 1, TestToolParameter.FWC_OcFanOperationValue))
+            if (!m_testToolLib.OperateFan(ocInfo.Address, eFanOperation.SetValueAndFix, 1, TestToolParameter.FWC_OcFanOperationValue))
             {
                 outputLog(methodName, ocInfo.Address, LogMsgConsts.eMessage.Failed);
                 throw new CommErrorException(ocInfo.Address);
@@ -355,7 +355,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Fault
                     $": taoLowerLimit = {taoLowerLimit}, taoUpperLimit = {taoUpperLimit}");
                 // The outdoor fan is stopped before the failure is thrown. Its send result is
                 // ignored, so the temperature error is always what gets reported.
-                m_testToolLib.OperateFan(ocInfo.Address, eFanOperation.Stop, 1, 0);
+                m_testToolLib.OperateFan(ocInfo.Address, eFanOperation.SetValueAndFix, 1, 0);
                 throw new FailureException(eErrorCodes.OutTempError);
             }
 
@@ -424,7 +424,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Fault
             {
                 // The single & makes all three commands go out even when an earlier one fails. The
                 // first unit with any failure ends the loop with a CommErrorException.
-                allSendOK &= m_testToolLib.SetDriveState(icInfo.Address, eDriveState.Start) 
+                allSendOK &= m_testToolLib.SetDriveState(icInfo.Address, eDriveState.On) 
                     & m_testToolLib.SetDriveMode(icInfo.Address, getDriveMode(m_Errflag_mw)) 
                     & m_testToolLib.OperateFanSpeedFix(icInfo.Address, eFixRelease.Fix, eFanSpeedValue.Stop);
                 if (!allSendOK)
@@ -470,7 +470,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Fault
                 {
                     // The single & sends all three commands regardless of earlier failures, as in
                     // fwc_R2.
-                    allSendOK &= m_testToolLib.SetDriveState(icInfo.Address, eDriveState.Start) 
+                    allSendOK &= m_testToolLib.SetDriveState(icInfo.Address, eDriveState.On) 
                         & m_testToolLib.SetDriveMode(icInfo.Address, eDriveMode.Cool) 
                         & m_testToolLib.OperateFanSpeedFix(icInfo.Address, eFixRelease.Fix, eFanSpeedValue.Stop);
                     if (!allSendOK)
@@ -585,8 +585,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Fault
                 {
                     // An error suspend or stop mode ends the wait at once, even if the wait window
                     // has not run out or never started.
-                    F_OFF = ctrlMode.IsErrorSuspend || (ctrlMode.CtrlMode == eControlMode.StopMode);
-                    outputLog(methodName, ocInfo.Address, $" {LogMsgConsts.Action.MonitorControlMode}: IsErrorSuspend={ctrlMode.IsErrorSuspend}, IsStopMode={(ctrlMode.CtrlMode == eControlMode.StopMode)}");
+                    F_OFF = ctrlMode.IsErrorSuspend || (ctrlMode.CtrlMode == eControlMode.Stop);
+                    outputLog(methodName, ocInfo.Address, $" {LogMsgConsts.Action.MonitorControlMode}: IsErrorSuspend={ctrlMode.IsErrorSuspend}, IsStopMode={(ctrlMode.CtrlMode == eControlMode.Stop)}");
                     if (F_OFF)
                     {
                         outputLog(methodName, ocInfo.Address, LogMsgConsts.eMessage.F_TimerStops);

@@ -210,7 +210,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Incor
                 // cancel.
                 foreach (var icInfo in ocInfo.ICInfoList)
                 {
-                    tool.SetDriveState(icInfo.Address, eDriveState.OFF);
+                    tool.SetDriveState(icInfo.Address, eDriveState.Off);
                     _Logger.OutputLog(S_TestRunTool_IASC.STOP_IC + icInfo.Address + S_TestRunTool_IASC.PROCESS);
                 }
 

@@ -108,7 +108,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Incor
             {
                 // 故障した母機にファン制御をしても制御できないだけなので処理は継続
                 bool flg_tmp = m_testToolLib.OperateFan(
-                    addrsTmp, eFanOperation.MANUAL, 1, _FanValue);
+                    addrsTmp, eFanOperation.SetValueAndFix, 1, _FanValue);
                 // The same value is sent to every address in the list, whether or not the previous
                 // send succeeded.
                 outputLog(S_TestRunTool_IASC.FAN, addrsTmp, (flg_tmp ? S_TestRunTool_IASC.MONITOR_SUCCESS : S_TestRunTool_IASC.MONITOR_FAILURE)

@@ -69,7 +69,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Incor
                 {
                     // 値取得に成功した場合に操作処理をする
                     // さしあたってログは実装なしとする
-                    m_testToolLib.OperateValve(address, ered, eFixRelease.FIX, ValveState);
+                    m_testToolLib.OperateValve(address, ered, eFixRelease.Fix, ValveState);
                 }
                 // キャンセル
                 if (m_bgw.CancellationPending)
@@ -79,11 +79,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Incor
             }
             // Both LEVs are fixed at opening 0 and the fan is stopped, even if some valve reads
             // failed.
-            m_testToolLib.OperateLev(address, eValveNo.RV_OPC_LEV1, 0, eLevOperation.FIXING);
-            m_testToolLib.OperateLev(address, eValveNo.RV_OPC_LEV2, 0, eLevOperation.FIXING);
+            m_testToolLib.OperateLev(address, eValveNo.RV_OPC_LEV1, 0, eLevOperation.SetValueAndFix);
+            m_testToolLib.OperateLev(address, eValveNo.RV_OPC_LEV2, 0, eLevOperation.SetValueAndFix);
 
             // 室外ファンの設定
-            m_testToolLib.OperateFan(address, eFanOperation.STOP, 2, 0);
+            m_testToolLib.OperateFan(address, eFanOperation.SetValueAndFix, 2, 0);
 
             outputLog(S_TestRunTool_IASC.OS002, address, S_TestRunTool_IASC.FIXING_AND_CONTROL_ACTUATOR + S_TestRunTool_IASC.PROCESS);
             return;

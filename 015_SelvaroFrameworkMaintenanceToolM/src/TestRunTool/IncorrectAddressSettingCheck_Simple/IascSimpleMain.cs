@@ -99,14 +99,14 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Incor
                     updateProgress(m_testStatus.IascStatus, ocInfo.Address, 20);
                     // Outdoor temperature strictly above the threshold selects cooling. A
                     // temperature equal to the threshold selects heating.
-                    mode = iriJoruonda > TestToolParameter.IASCs_OutTempThreshold ? MtNetLibrary.eDriveMode.ThermoCoolOperation : MtNetLibrary.eDriveMode.ThermoHeatOperation;
+                    mode = iriJoruonda > TestToolParameter.IASCs_OutTempThreshold ? MtNetLibrary.eDriveMode.Cool : MtNetLibrary.eDriveMode.Heat;
                 }
                 else // 水冷却の場合、直接IC
                 {
                     mode = operateIc(ocInfo);
                 }
 
-                // Every indoor unit is put into Ready with thermo off before any group starts, so
+                // Every indoor unit is switched on in fan mode before any group starts, so
                 // only the group under test is asked to run.
                 operateIcStop(ocInfo);
                 updateProgress(m_testStatus.IascStatus, ocInfo.Address, 15);
@@ -163,7 +163,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Incor
                 outputLog(funcName, ocInfo.Address, @"Stop OC FAN");
                 foreach(var ic in ocInfo.ICInfoList)
                 {
-                    m_testToolLib.SetDriveState(ic.Address, MtNetLibrary.eDriveState.Stop);                    
+                    m_testToolLib.SetDriveState(ic.Address, MtNetLibrary.eDriveState.Off);                    
                 }
 
                 updateProgress(m_testStatus.IascStatus, ocInfo.Address, 100);
@@ -216,7 +216,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Incor
             checkAbortion();
 
 
-            ConnectInfo connectInfo;
+            MtNetLibrary.ConnectInfo connectInfo;
             if (!m_testToolLib.MonitorConnectionInfo(ocInfo.Address, out connectInfo))
             {
                 outputLog(funcName, ocInfo.Address, @"Fail to check system configuration.");
@@ -227,7 +227,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Incor
 
 
             // Units are added to the existing lists; nothing here clears them first.
-            foreach (Units item in connectInfo.UnitList)
+            foreach (MtNetLibrary.Units item in connectInfo.UnitList)
             {
                 switch (item.AttributeCode)
                 {
@@ -322,9 +322,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Incor
         {
             foreach (var ic in icInfoAddress)
             {
-                // The second call only happens if Ready succeeded. The first failure throws and
+                // The second call only happens if On succeeded. The first failure throws and
                 // leaves the remaining units unchanged.
-                if (!m_testToolLib.SetDriveState(ic, MtNetLibrary.eDriveState.Ready) || !m_testToolLib.SetDriveMode(ic, MtNetLibrary.eDriveMode.ThermoOffOperation))
+                if (!m_testToolLib.SetDriveState(ic, MtNetLibrary.eDriveState.On) || !m_testToolLib.SetDriveMode(ic, MtNetLibrary.eDriveMode.Fan))
                 {
                     outputLog(funcName, ic, "Fail to set IC drive.");
                     throw new CommErrorException(ic);
@@ -343,7 +343,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Incor
             string funcName = MethodBase.GetCurrentMethod().Name;
 
             // OUTファン運転指令運転
-            if (!m_testToolLib.OperateFan(ocInfo.Address, MtNetLibrary.eFanOperation.On, 1, TestToolParameter.IASCs_OcFanOperationValue))
+            if (!m_testToolLib.OperateFan(ocInfo.Address, MtNetLibrary.eFanOperation.SetValueAndFix, 1, TestToolParameter.IASCs_OcFanOperationValue))
             {
                 outputLog(funcName, ocInfo.Address, @"Fail to operate fan");
                 throw new CommErrorException(ocInfo.Address);
@@ -390,7 +390,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Incor
         /// <param name="driveMode">IC運転モード</param>
         private void operateIcGroup(OCInfo ocInfo, IascSimple_GroupInfo groupInfo, MtNetLibrary.eDriveMode driveMode)
         {
-            string funcName = MethodBase.GetCurrentMethod().Name + (driveMode == MtNetLibrary.eDriveMode.ThermoCoolOperation ? "_CoolingTest" : "_HeatingTest");
+            string funcName = MethodBase.GetCurrentMethod().Name + (driveMode == MtNetLibrary.eDriveMode.Cool ? "_CoolingTest" : "_HeatingTest");
 
             // Order matters: the group is started and its startup awaited before the other indoor
             // units are stopped.
@@ -410,19 +410,19 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Incor
             var timerThermoOff = new Stopwatch();
 
             // 運転中の待機時間は暖房試験で拠点制御運転を行う場合のみ設ける
-            var waitoffCooling = IsUsedBaceHeat && driveMode == MtNetLibrary.eDriveMode.ThermoHeatOperation
+            var waitoffCooling = IsUsedBaceHeat && driveMode == MtNetLibrary.eDriveMode.Heat
                 ? TestToolParameter.IASCs_ThermoOnWaitMin_Heat : -1;
 
             while (true)
             {
                 var addressOfOcSideIsMonitored = operateOperationMonitor(funcName, ocInfo); // 監視する接続先室外機アドレス取得                
                 MtNetLibrary.OCControlMode modeOcSideIsMonitored = new MtNetLibrary.OCControlMode();
-                // A negative address becomes OtherErrorStop, which isNotUnitCondition treats as
+                // A negative address becomes ErrorStop, which isNotUnitCondition treats as
                 // out of scope, so the group is cancelled on this pass.
                 if (addressOfOcSideIsMonitored < 0)
                 {
                     outputLog(funcName, ocInfo.Address, "Can't Find OC for Operation Monitor.");
-                    modeOcSideIsMonitored.CtrlMode = MtNetLibrary.eControlMode.OtherErrorStop;
+                    modeOcSideIsMonitored.CtrlMode = MtNetLibrary.eControlMode.ErrorStop;
                 }
                 else if (!operateControlMode(funcName, addressOfOcSideIsMonitored, out modeOcSideIsMonitored))
                 {
@@ -503,7 +503,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Incor
             foreach (int ic in groupInfo.GroupUnitAddresses)
             {
                 // 試運転を実施
-                if (!m_testToolLib.SetDriveState(ic, MtNetLibrary.eDriveState.Run) || !m_testToolLib.SetDriveMode(ic, driveMode))
+                if (!m_testToolLib.SetDriveState(ic, MtNetLibrary.eDriveState.TestRun) || !m_testToolLib.SetDriveMode(ic, driveMode))
                 {
                     outputGroupLog(funcName, groupInfo, ic, "Fail to set IC drive.");
                     throw new CommErrorException(ic);
@@ -643,7 +643,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Incor
                 case MtNetLibrary.eControlMode.Operating_DifIcOutTemp_DifOutTemp:    // 運転中(吐出温度差+出口温度差)
                 case MtNetLibrary.eControlMode.Operating_Defrost:            // 運転中(デフロ)
                 // Defrost, condensing temperature detection and test run all count as running.
-                case MtNetLibrary.eControlMode.Defrosting:                   // デフロ運転中
+                case MtNetLibrary.eControlMode.Defrost:                   // デフロ運転中
                 case MtNetLibrary.eControlMode.Defrosting_LowOa:             // デフロ(低外気)
                 case MtNetLibrary.eControlMode.CondTempDetecting: // 凝縮温度検出中
                 case MtNetLibrary.eControlMode.HotTest:  // 試運転中
@@ -709,7 +709,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Incor
         /// <param name="DriveMode">IC運転モード</param>
         private void checkIcPipeTemp(OCInfo ocInfo, IascSimple_GroupInfo groupInfo, MtNetLibrary.eDriveMode DriveMode)
         {
-            string funcName = MethodBase.GetCurrentMethod().Name + (DriveMode == MtNetLibrary.eDriveMode.ThermoCoolOperation ? "_CoolingTest" : "_HeatingTest");
+            string funcName = MethodBase.GetCurrentMethod().Name + (DriveMode == MtNetLibrary.eDriveMode.Cool ? "_CoolingTest" : "_HeatingTest");
 
             // タイマ初期化
             var timerTotal = new Stopwatch();
@@ -720,7 +720,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Incor
             int failureCount = 0;
             for (;;)
             {
-                if (DriveMode == MtNetLibrary.eDriveMode.ThermoCoolOperation)
+                if (DriveMode == MtNetLibrary.eDriveMode.Cool)
                 {
                     // The SVs are fixed again on every pass for the BCs serving indoor units
                     // outside the group under test.
@@ -807,7 +807,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Incor
             }
 
             // 冷却試験の場合は固定したBC_SVを解放する
-            if (DriveMode == MtNetLibrary.eDriveMode.ThermoCoolOperation)
+            if (DriveMode == MtNetLibrary.eDriveMode.Cool)
             {
                 operateBcSvStop(funcName, getIcInfoOperateBctoOc(ocInfo, groupInfo));
             }
@@ -890,7 +890,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Incor
             {
                 try
                 {
-                    bool result = driveMode == MtNetLibrary.eDriveMode.ThermoCoolOperation
+                    bool result = driveMode == MtNetLibrary.eDriveMode.Cool
                         ? checkPipeTempCooling(funcName, opeMonDispInfo, groupInfo, ic)
                         : checkPipeTempHeating(funcName, opeMonDispInfo, groupInfo, ic);
                     if (!result)
@@ -976,9 +976,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Incor
             foreach (int ic in groupInfo.GroupUnitAddresses)
             {
                 // Return values are ignored, so a failed unit does not stop the rest from being
-                // sent Ready and Stop.
-                m_testToolLib.SetDriveState(ic, MtNetLibrary.eDriveState.Ready);
-                m_testToolLib.SetDriveState(ic, MtNetLibrary.eDriveState.Stop);
+                // sent On and Off.
+                m_testToolLib.SetDriveState(ic, MtNetLibrary.eDriveState.On);
+                m_testToolLib.SetDriveState(ic, MtNetLibrary.eDriveState.Off);
                 outputGroupLog(funcName, groupInfo, ic, "Stop IC-BC.");
             }
         }

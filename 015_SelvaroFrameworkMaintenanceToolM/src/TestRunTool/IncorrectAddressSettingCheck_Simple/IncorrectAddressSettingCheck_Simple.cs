@@ -3,8 +3,6 @@ using Selvaro.Framework.MaintenanceTool.MtNetLibrary.TestTool;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using eOcAttribute = Selvaro.Framework.MaintenanceTool.MtNetLibrary.eOcAttribute;
-using eIcAttribute = Selvaro.Framework.MaintenanceTool.MtNetLibrary.eIcAttribute;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.IncorrectAddressSettingCheck_Simple
 {
@@ -137,7 +135,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Incor
                         foreach (var ic in callStopList.SelectMany(x => x.ICInfoList))
                         {
                             // エラー終了の場合は室内機を停止
-                            testToolLibrary.SetDriveState(ic.Address, eDriveState.Stop);
+                            testToolLibrary.SetDriveState(ic.Address, eDriveState.Off);
                         }
 
                         // 全てのOCの進捗を100%に更新

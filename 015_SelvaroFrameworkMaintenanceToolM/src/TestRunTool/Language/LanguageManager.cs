@@ -45,7 +45,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Langu
             }
             catch
             {
-                string xmlString = Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Properties.Resources.defaultlanguage;
+                string xmlString = Properties.Resources.defaultlanguage;
                 var  serializer = new XmlSerializer(typeof(List<language>));
 
                 using (StringReader fileReader = new StringReader(xmlString))

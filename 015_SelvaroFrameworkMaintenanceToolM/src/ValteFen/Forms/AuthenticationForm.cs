@@ -61,14 +61,14 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.ValteFen.Forms
       // The configured pattern describes rejected input, so a match means invalid. The text box's
       // MaxLength fills the pattern's {0} placeholder.
       return !System.Text.RegularExpressions.Regex.IsMatch(input,
-              string.Format(Message.get("LoginIDTextBoxRegex"), this.loginIDTextBox.MaxLength));
+              string.Format(ValteFen.Message.get("LoginIDTextBoxRegex"), this.loginIDTextBox.MaxLength));
     }
 
     private bool isValidPassword(string input)
     {
       // As with the ID, a match against the configured pattern marks the password invalid.
       return !System.Text.RegularExpressions.Regex.IsMatch(input,
-              Message.get("PasswordRegex"));
+              ValteFen.Message.get("PasswordRegex"));
     }
 
     /// <summary>
@@ -237,11 +237,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.ValteFen.Forms
     {
       if (isFirstLogin)
       {
-        this.cancelButton.Text = Message.get("Label.Ok.Fist");
+        this.cancelButton.Text = ValteFen.Message.get("Label.Ok.Fist");
       }
       else
       {
-        this.cancelButton.Text = Message.get("Label.Cancel");
+        this.cancelButton.Text = ValteFen.Message.get("Label.Cancel");
       }
     }
 

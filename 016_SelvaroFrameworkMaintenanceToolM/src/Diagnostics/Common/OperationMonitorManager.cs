@@ -13,7 +13,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Diagnostics.Common
     /// <summary>
     /// 特定工程運転において、運転モニタの整理を行うクラス
     /// </summary>
-    public class OperationMonitorManager
+    public partial class OperationMonitorManager
     {
         /// <summary>ログ出力</summary>
         protected ILogOutput processLog;

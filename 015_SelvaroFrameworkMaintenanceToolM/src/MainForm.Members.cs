@@ -1,0 +1,43 @@
+using System;
+using System.Windows.Forms;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
+
+namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
+{
+    /// <summary>
+    /// メインフォーム(個別情報の取得元とツール実行中のメニュー制御)
+    /// </summary>
+    internal partial class MainForm : Form
+    {
+        /// <summary>個別情報（単体情報）の取得元</summary>
+        private readonly MainFormLib _individualInfoProvider = new MainFormLib(MainProcess.mtNetLibrary);
+
+        /// <summary>
+        /// 連続監視を使うツールの実行中は、ツールメニューを押せなくする
+        /// </summary>
+        private void DisableToolButtonForPowerMonitor()
+        {
+            this.menuStrip.Items["ToolMenuItem"].Enabled = false;
+        }
+
+        /// <summary>
+        /// 連続監視中（isPowerMonitor）でなければ、ツールメニューを押せるようにする
+        /// </summary>
+        private void EnableToolButtonForPowerMonitor()
+        {
+            if (!this.isPowerMonitor)
+            {
+                this.menuStrip.Items["ToolMenuItem"].Enabled = true;
+            }
+        }
+
+        /// <summary>
+        /// 試運転支援ツールの終了（キャンセルを含む）で、連続監視中を解除してツールメニューを戻す
+        /// </summary>
+        private void TestRunSupportProcess_OnTestRunCompleted(object sender, EventArgs e)
+        {
+            this.isPowerMonitor = false;
+            this.EnableToolButtonForPowerMonitor();
+        }
+    }
+}

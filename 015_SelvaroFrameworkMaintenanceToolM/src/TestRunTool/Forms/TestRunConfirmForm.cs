@@ -1,0 +1,39 @@
+using System.Linq;
+using System.Windows.Forms;
+using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Language;
+
+namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Forms
+{
+    /// <summary>
+    /// 試運転開始前の確認画面。実施する試験と所要時間を示し、開始(OK)か設定に戻る(Cancel)かを選ぶ。
+    /// </summary>
+    internal class TestRunConfirmForm : Form
+    {
+        internal TestRunConfirmForm(TestRunStatus status)
+        {
+            var panel = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoSize = true, FlowDirection = FlowDirection.TopDown, Padding = new Padding(8) };
+            panel.Controls.Add(new Label { Name = "labelMessage", AutoSize = true, Text = "The test run starts with the following tests. Start now?" });
+            foreach (var item in status.Items.Where(a => a.Value.Enable))
+            {
+                panel.Controls.Add(new Label { AutoSize = true, Text = string.Format("{0}: {1}", item.Key, item.Value.RequiredTime) });
+            }
+            panel.Controls.Add(new Label { AutoSize = true, Text = string.Format("Total: {0}", status.Items.Values.Where(a => a.Enable).Aggregate(System.TimeSpan.Zero, (sum, a) => sum + a.RequiredTime)) });
+            var okButton = new Button { Name = "buttonOK", AutoSize = true, Text = "Start", DialogResult = DialogResult.OK };
+            var cancelButton = new Button { Name = "buttonCancel", AutoSize = true, Text = "Back", DialogResult = DialogResult.Cancel };
+            panel.Controls.Add(okButton);
+            panel.Controls.Add(cancelButton);
+            this.Controls.Add(panel);
+            this.AcceptButton = okButton;
+            this.CancelButton = cancelButton;
+            this.Name = "TestRunConfirmForm";
+            this.Text = "Test run";
+            this.AutoSize = true;
+            this.AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            LanguageManager.Apply(this, "TestRunConfirm");
+        }
+    }
+}
