@@ -40,7 +40,9 @@ internal partial class MainForm : Form
 		{
 			return;
 		}
-		var monitorMain = Forms.OperationMonitor.MonitorMain.CreateResume(requestID, this);
+		// ResumeMonitor opens a trend screen and goes on in the background, so the IDs cannot be
+		// resumed one after another; the first one is resumed.
+		var monitorMain = Forms.OperationMonitor.MonitorMain.CreateResume(requestID.First(), this);
 		monitorMain.EndMoitor += MonitorMain_EndMonitor;
 		monitorMain.ResumeMonitor();
 	}

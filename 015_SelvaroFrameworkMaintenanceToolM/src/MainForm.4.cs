@@ -75,20 +75,19 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         }
 
         /// <summary>
-        /// Forwards to the shared menu handler with the original sender, so that handler can tell
-        /// which item was clicked.
+        /// This item has no function in this version, so it forwards to the no-action handler.
         /// </summary>
         private void ToolStripMenuItem2_Clicked(object sender, EventArgs e)
         {
-            this.MenuAction_Click(sender, e);
+            this.MenuItem_NoAction(sender, e);
         }
 
         /// <summary>
-        /// Forwards to the shared button handler with the original sender unchanged.
+        /// This item has no function in this version, so it forwards to the no-action handler.
         /// </summary>
         private void ToolStripMenuItem3_Clicked(object sender, EventArgs e)
         {
-            this.ButtonAction_Click(sender, e);
+            this.MenuItem_NoAction(sender, e);
         }
 
         /// <summary>

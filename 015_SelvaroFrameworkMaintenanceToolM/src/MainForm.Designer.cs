@@ -212,9 +212,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             this.btnMonCooperationSet = (Button)control(new Button { AutoSize = true }, "btnMonCooperationSet", null);
             this.rdbMonitor = (RadioButton)control(new RadioButton { AutoSize = true }, "rdbMonitor", null);
             this.rdbOperate = (RadioButton)control(new RadioButton { AutoSize = true }, "rdbOperate", null);
+            this.btnDriveInfo = (Button)control(new Button { AutoSize = true, Visible = false }, "btnDriveInfo", null);
+            this.specialOrderSettingButton = (Button)control(new Button { AutoSize = true }, "specialOrderSettingButton", null);
             FlowLayoutPanel functions = new FlowLayoutPanel { Name = "functions", Dock = DockStyle.Fill, AutoSize = true };
             functions.Controls.AddRange(new Control[] { this.hor, this.hoq, this.hop, this.hoo, this.chkCsvOption, this.btnAddressSearch, this._btnStop,
-                this.hjg, this.hjh, this.hla, this.hlp, this.btnMonCooperationSet, this.rdbMonitor, this.rdbOperate });
+                this.hjg, this.hjh, this.hla, this.hlp, this.btnMonCooperationSet, this.rdbMonitor, this.rdbOperate, this.btnDriveInfo, this.specialOrderSettingButton });
             this.hlz.Controls.Add(functions);
 
             this.rdoCatalogView = (RadioButton)control(new RadioButton { AutoSize = true }, "rdoCatalogView", this.CatalogViewTab_Click);

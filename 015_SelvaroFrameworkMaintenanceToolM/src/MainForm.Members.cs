@@ -39,5 +39,38 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             this.isPowerMonitor = false;
             this.EnableToolButtonForPowerMonitor();
         }
+
+        /// <summary>
+        /// 画面表示時、アドレスサーチの状態から始める（機能ボタンをすべて外す）
+        /// </summary>
+        private void AddressSearchStart_InitSearch()
+        {
+            this.ResetOptionCheckBoxes();
+            this.manageMode = ManageMode.AddressSearch;
+        }
+
+        /// <summary>
+        /// 運転監視を始める。運転監視チェックボックスと同じく運転監視モードにし、ユニットを選んで開始ボタンで監視が始まる。
+        /// アドレスサーチ済みかどうかで手順は変わらない（未サーチのユニットは選んだときにサーチされる）。
+        /// </summary>
+        private void DoStartMonitor(bool isAddressSearched)
+        {
+            this.hoq.Checked = true;
+            this.ckbDriveMonitor_SelectedIndexChanged(this.hoq, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// 読み込み後、保存済みのユニットでアドレスの表示を更新する
+        /// </summary>
+        private void AfterLoadSetRefregControl()
+        {
+            foreach (UnitAttribute unit in MainProcess.mtNetLibrary.UnitAttributeInfo)
+            {
+                if (unit.AttributeCode != 999)
+                {
+                    this.Completed(unit.Address);
+                }
+            }
+        }
     }
 }

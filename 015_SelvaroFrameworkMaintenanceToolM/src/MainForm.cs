@@ -1053,7 +1053,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 // In CSV mode, searching is treated as done and the controls are disabled before
                 // the unit states are redrawn.
                 _isSearched = true;
-                this.Invoke(new MethodInvoker(DisableControlsForCsv));
+                this.Invoke(new MethodInvoker(DisableListViewDataGridView));
             }
 
             ReSetMSRelease();

@@ -80,6 +80,15 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         }
 
         /// <summary>
+        /// 重ねて開いた画面のアドレスを設定アドレスにする（画面は子画面の後で Adr との違いを見てアドレス変更を反映する）
+        /// </summary>
+        /// <param name="intAdr">画面のアドレス</param>
+        public static void SetOverlapFlag(int intAdr)
+        {
+            adr = intAdr;
+        }
+
+        /// <summary>
         /// 括り運転通信時の処理
         /// </summary>
         /// <param name="currentAdr">設定中のアドレス</param>

@@ -144,7 +144,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 		}
 
 		/// <summary>
-		/// Pulse maps to Make10, ToneType1 to MakeT1, ToneType2 to MakeT2. Anything else, including
+		/// Pulse maps to DP, ToneType1 to MakeT1, ToneType2 to MakeT2. Anything else, including
 		/// no selection, maps to MakeT3.
 		/// </summary>
 		private MNConverterModemTone GetConvertModemTone()
@@ -152,7 +152,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			MNConverterModemTone mnconverterModemTone;
 			if (this.RadioButton_PulseType.Checked)
 			{
-				mnconverterModemTone = MNConverterModemTone.Make10;
+				mnconverterModemTone = MNConverterModemTone.DP;
 			}
 			else if (this.RadioButton_ToneType1.Checked)
 			{

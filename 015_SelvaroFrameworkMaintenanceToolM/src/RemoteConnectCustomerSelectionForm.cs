@@ -56,7 +56,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 				string text = selectedSettingFileData[3];
 				if (text == Resources.ToneType_Pulse)
 				{
-					converterModemToneType = MNConverterModemTone.Make10;
+					converterModemToneType = MNConverterModemTone.DP;
 				}
 				else if (text == Resources.ToneType_Type1)
 				{

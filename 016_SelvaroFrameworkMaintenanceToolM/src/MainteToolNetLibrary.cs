@@ -26,7 +26,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     /// <summary>
     /// メンテナンスツールNETライブラリ
     /// </summary>
-    public class MainteToolNetLibrary
+    public partial class MainteToolNetLibrary
     {
         /// <summary>
         /// 処理フロー一覧取得に使用する

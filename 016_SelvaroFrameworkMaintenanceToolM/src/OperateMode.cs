@@ -45,7 +45,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             /// <summary>used by the main window's branch for it; nothing in this version selects it</summary>
             RS485 = 7,
             /// <summary>used by the main window's branch for it; nothing in this version selects it</summary>
-            CsvFile = 8
+            CsvFile = 8,
+            /// <summary>used by the optional-configuration window's check for it; nothing in this version selects it</summary>
+            Modbus = 9
         }
 
         /// <summary>

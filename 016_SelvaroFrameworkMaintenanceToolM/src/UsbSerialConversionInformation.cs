@@ -16,7 +16,13 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             P,
 
             /// <summary>PAC-SC46AM-J（M）</summary>
-            M
+            M,
+
+            /// <summary>E (another version's series: the terminal program gets a code prefix); nothing in this version selects it</summary>
+            E,
+
+            /// <summary>F (another version's series); nothing in this version selects it</summary>
+            F
         }
 
         #endregion

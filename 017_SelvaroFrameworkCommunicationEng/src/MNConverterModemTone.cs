@@ -19,6 +19,18 @@ namespace Selvaro.Framework.CommunicationEngine.Kernel.Mnet {
 		/// <summary>
 		/// その他
 		/// </summary>
-		Else	= 3
+		Else	= 3,
+		/// <summary>
+		/// トーンT1 (remote-connection customer screens; the modem dials it with no P/T prefix)
+		/// </summary>
+		MakeT1	= 4,
+		/// <summary>
+		/// トーンT2 (remote-connection customer screens; the modem dials it with no P/T prefix)
+		/// </summary>
+		MakeT2	= 5,
+		/// <summary>
+		/// トーンT3 (remote-connection customer screens; the modem dials it with no P/T prefix)
+		/// </summary>
+		MakeT3	= 6
 	}
 }

@@ -32,7 +32,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Edition.FunctionManager
     }
 
     /// <summary>運転モニタの機能</summary>
-    public interface IFunctionDriveMonitor
+    public partial interface IFunctionDriveMonitor
     {
         int GetOperationalMode();
         bool CanEstimateSpurtTemperature();

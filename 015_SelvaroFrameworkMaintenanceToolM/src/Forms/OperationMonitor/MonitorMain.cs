@@ -437,9 +437,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			// Commands are built with the operate mode set to Offline, and the mode is left Online
 			// afterwards. ResumeMonitor relies on these commands because IsResumeMode makes
 			// ExitAndInit_DoWork skip building them.
-			MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo = OperateMode.OnOffModeInfomation.Offline;
+			MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo = OperateMode.OnOffModeInfomation.OfflineMode;
 			monitorMain.monitorLib.MakeMonitorComamnds();
-			MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo = OperateMode.OnOffModeInfomation.Online;
+			MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo = OperateMode.OnOffModeInfomation.OnlineMode;
 			return monitorMain;
 		}
 
@@ -1130,7 +1130,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 		public void MonitorResultDisplayed()
 		{
 			this.monitorLib.MonitorResultDisplayed();
-			if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.Online)
+			if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.OnlineMode)
 			{
 				// Online with a device other than RealAPE or Msdt, the progress display is left as
 				// it is.
@@ -1167,7 +1167,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			}
 			// Listeners receive the new form each time it is replaced.
 			this.InvokeMonitorFormCreated();
-			if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.Online)
+			if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.OnlineMode)
 			{
 				this.monForm.UpdateMonitorStatus(true, false);
 				return;
@@ -1182,7 +1182,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 		/// </summary>
 		public bool Exit()
 		{
-			if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.Online)
+			if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.OnlineMode)
 			{
 				if (MessageBox.Show((IWin32Window)this.monForm, Resources.MonitorMain_004, "", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
 				{
@@ -1263,7 +1263,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			result.SetValueDispTypeModel(MainProcess.valueDisplayType);
 			result.SetOperateMode(new OperateMode
 			{
-				OnOffModeInfo = OperateMode.OnOffModeInfomation.Offline
+				OnOffModeInfo = OperateMode.OnOffModeInfomation.OfflineMode
 			});
 			result.CreateMonitorDataFileLoader();
 			// The temporary OperationMonitorLibrary only loads the stored monitor info into result
@@ -2554,7 +2554,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 					this.WaitHide();
 					if (this.messageBox(this.owner, string.Format(Resources.MonitorMain_001, confirmUnitMessage, this.unitAddress[i], unitAddressError), MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.Cancel)
 					{
-						if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.Online)
+						if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.OnlineMode)
 						{
 							this.endMonitor();
 						}
@@ -2575,7 +2575,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 				{
 					this.messageBox(this.owner, Resources.MonitorMain_002, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				}
-				if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.Online)
+				if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.OnlineMode)
 				{
 					this.endMonitor();
 				}
@@ -2583,7 +2583,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 				return;
 			}
 			this.monitorLib.SetLumpMonitor();
-			if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.Online)
+			if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.OnlineMode)
 			{
 				// The developer settings dialog needs a RealAPE connection, the monitor-setting
 				// function, the develop option and messages enabled.
@@ -2620,7 +2620,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 				else if (MainProcess.mtNetLibrary.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.Msdt)
 				{
 					// Msdt takes its interval from SetMonitorInterval.
-					this.monitorLib.CycleType = (this.isCycleFixed ? MonitorCycleType.Fixed : MonitorCycleType.Auto);
+					this.monitorLib.CycleType = (this.isCycleFixed ? MonitorCycleType.Fix : MonitorCycleType.Auto);
 					this.monitorLib.FixedCycleValue = this.fixedMonitorInterval;
 				}
 				this.monitorBackWork = new BackgroundWorker();
@@ -2681,7 +2681,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 				this.commandFailed = true;
 				return;
 			}
-			if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.Online)
+			if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.OnlineMode)
 			{
 				switch (this.monitorLib.CycleType)
 				{
@@ -2713,7 +2713,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 						}
 					}
 					break;
-				case MonitorCycleType.Fixed:
+				case MonitorCycleType.Fix:
 					this.monitorLib.MonitorCycle = this.monitorLib.FixedCycleValue;
 					break;
 				case MonitorCycleType.UseFile:
@@ -3602,7 +3602,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 					}
 				}
 				int num2 = 0;
-				foreach (Units units in MainProcess.mtNetLibrary.UnitAttributeInfo[adr].ConnectInfo)
+				foreach (Units units in MainProcess.mtNetLibrary.UnitAttributeInfo[adr].ConnectInfo.UnitList)
 				{
 					string empty = "";
 					string empty2 = "";
@@ -3661,7 +3661,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			List<int> list2 = new List<int>();
 			if (result)
 			{
-				foreach (Units units2 in MainProcess.mtNetLibrary.UnitAttributeInfo[adr].ConnectInfo)
+				foreach (Units units2 in MainProcess.mtNetLibrary.UnitAttributeInfo[adr].ConnectInfo.UnitList)
 				{
 					if (units2.AttributeCode == 128 && MainProcess.mtNetLibrary.UnitAttributeInfo[units2.Address].IUnitEnables.CanStatusMonitor())
 					{

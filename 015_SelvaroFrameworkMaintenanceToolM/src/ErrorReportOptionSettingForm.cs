@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
+{
+    /// <summary>
+    /// 不具合報告書作成機能（オプション設定）画面。この版にはこの機能のライブラリが無いため、画面だけを表示する。
+    /// </summary>
+    public class ErrorReportOptionSettingForm : Form
+    {
+    }
+}
