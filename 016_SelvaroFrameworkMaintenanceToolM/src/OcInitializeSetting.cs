@@ -106,8 +106,8 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 
                 var settingCmdNo1 = int.Parse(_setItemCode2CmdNo[model1.ItemCode].ToString(CultureInfo.InvariantCulture));
                 var settingCmdNo2 = model2 != null ? int.Parse(_setItemCode2CmdNo[model2.ItemCode].ToString(CultureInfo.InvariantCulture)) : new Nullable<int>();
-                var val1 = model1.SetValue;
-                var val2 = model2 != null ? model2.SetValue : null;
+                var val1 = Convert.ToInt32(model1.SetValue, 16);
+                var val2 = model2 != null ? Convert.ToInt32(model2.SetValue, 16) : new Nullable<int>();
 
                 // 2個ずつ送る仕様はVB資産を踏襲したものでしかない
                 // 拡張性を考慮するならHWHPInitializeSettingDataModel等に複数項目を突っ込んで

@@ -57,7 +57,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 sysInfo.Load(RequestID, out unitInfos);
 
                 // FileMode.Create overwrites an existing file. The text is written in Shift_JIS.
-                using (var writer = new StreamWriter(File.Open(filePath, FileMode.Create), Encoding.GetEncoding(AppEncoding.ShiftJIS)))
+                using (var writer = new StreamWriter(File.Open(filePath, FileMode.Create), Encoding.GetEncoding(CommonMnet.CSTR_SJIS)))
                 {
                     // 単体情報
                     writer.WriteLine(CreateIndividualInfoTitleLine(_convertTable));

@@ -15,6 +15,12 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         EVK62 = 8,
         HVK85FA = 9,
         HVK97FB = 10,
+        /// <summary>
+        /// HNB102, HNB108 and HNB108iP are not in the tree: negative values, which no unit reports.
+        /// </summary>
+        HNB102 = -1,
+        HNB108 = -2,
+        HNB108iP = -3,
     }
 
     public enum eConnectionInfoCheckMethods

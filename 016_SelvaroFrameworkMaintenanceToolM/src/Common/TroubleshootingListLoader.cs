@@ -11,7 +11,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Common
     /// <summary>
     /// 故障予知項目資料一覧取得クラス
     /// </summary>
-    class TroubleshootingListLoader : CSVLoader
+    partial class TroubleshootingListLoader : CSVLoader
     {
         public static string DirPath;
 

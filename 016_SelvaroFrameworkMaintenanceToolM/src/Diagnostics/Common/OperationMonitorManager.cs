@@ -213,7 +213,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Diagnostics.Common
 
             // Outdoor units are ordered by capacity, largest first, with equal capacities ordered
             // by lower address first.
-            int[] arrAdrs = lib.UnitAttributeInfo.Where(a => dispModels.ContainsKey(a.Address) && a.AttributeCode == AttributeCodes.AC)
+            int[] arrAdrs = lib.UnitAttributeInfo.Where(a => dispModels.ContainsKey(a.Address) && a.AttributeCode == (int)AttributeCodes.OS)
                                                  .ToArray()
                                                  .Select(a => a.Address)
                                                  .Where(a => lib.UnitAttributeInfo[a] is UnitAttributeOS)
