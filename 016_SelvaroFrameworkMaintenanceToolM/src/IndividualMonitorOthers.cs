@@ -1,5 +1,3 @@
-using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.MnetCommandsGenerator;
-
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 {
     // Individual monitors of the OS, HB, HU, CC, RC and SC units. No unit-specific monitoring is
@@ -9,114 +7,48 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     /// <summary>
     /// 個別監視クラス （機種大分類：OS）
     /// </summary>
-    internal class IndividualMonitorOS : IndividualMonitorBase, IIndividualMonitor
+    internal class IndividualMonitorOS : IndividualMonitorUNKNOWN
     {
         internal IndividualMonitorOS(UnitAttribute a) : base(a) { }
-
-        public void IndividualMonitorSimple()
-        {
-            IndividualMonitor(IndividualMonitorMode.Simple);
-        }
-
-        public void IndividualMonitor(IndividualMonitorMode monitorMode = IndividualMonitorMode.Normal)
-        {
-            this.UpdateUnitPowerStatus(RcvMax._18);
-            this.UnitAtr.SetIndividualComplete(monitorMode);
-        }
     }
 
     /// <summary>
     /// 個別監視クラス （機種大分類：HB）
     /// </summary>
-    internal class IndividualMonitorHB : IndividualMonitorBase, IIndividualMonitor
+    internal class IndividualMonitorHB : IndividualMonitorUNKNOWN
     {
         internal IndividualMonitorHB(UnitAttribute a) : base(a) { }
-
-        public void IndividualMonitorSimple()
-        {
-            IndividualMonitor(IndividualMonitorMode.Simple);
-        }
-
-        public void IndividualMonitor(IndividualMonitorMode monitorMode = IndividualMonitorMode.Normal)
-        {
-            this.UpdateUnitPowerStatus(RcvMax._18);
-            this.UnitAtr.SetIndividualComplete(monitorMode);
-        }
     }
 
     /// <summary>
     /// 個別監視クラス （機種大分類：HU）
     /// </summary>
-    internal class IndividualMonitorHU : IndividualMonitorBase, IIndividualMonitor
+    internal class IndividualMonitorHU : IndividualMonitorUNKNOWN
     {
         internal IndividualMonitorHU(UnitAttribute a) : base(a) { }
-
-        public void IndividualMonitorSimple()
-        {
-            IndividualMonitor(IndividualMonitorMode.Simple);
-        }
-
-        public void IndividualMonitor(IndividualMonitorMode monitorMode = IndividualMonitorMode.Normal)
-        {
-            this.UpdateUnitPowerStatus(RcvMax._18);
-            this.UnitAtr.SetIndividualComplete(monitorMode);
-        }
     }
 
     /// <summary>
     /// 個別監視クラス （機種大分類：CC）
     /// </summary>
-    internal class IndividualMonitorCC : IndividualMonitorBase, IIndividualMonitor
+    internal class IndividualMonitorCC : IndividualMonitorUNKNOWN
     {
         internal IndividualMonitorCC(UnitAttribute a) : base(a) { }
-
-        public void IndividualMonitorSimple()
-        {
-            IndividualMonitor(IndividualMonitorMode.Simple);
-        }
-
-        public void IndividualMonitor(IndividualMonitorMode monitorMode = IndividualMonitorMode.Normal)
-        {
-            this.UpdateUnitPowerStatus(RcvMax._18);
-            this.UnitAtr.SetIndividualComplete(monitorMode);
-        }
     }
 
     /// <summary>
     /// 個別監視クラス （機種大分類：RC）
     /// </summary>
-    internal class IndividualMonitorRC : IndividualMonitorBase, IIndividualMonitor
+    internal class IndividualMonitorRC : IndividualMonitorUNKNOWN
     {
         internal IndividualMonitorRC(UnitAttribute a) : base(a) { }
-
-        public void IndividualMonitorSimple()
-        {
-            IndividualMonitor(IndividualMonitorMode.Simple);
-        }
-
-        public void IndividualMonitor(IndividualMonitorMode monitorMode = IndividualMonitorMode.Normal)
-        {
-            this.UpdateUnitPowerStatus(RcvMax._18);
-            this.UnitAtr.SetIndividualComplete(monitorMode);
-        }
     }
 
     /// <summary>
     /// 個別監視クラス （機種大分類：SC）
     /// </summary>
-    internal class IndividualMonitorSC : IndividualMonitorBase, IIndividualMonitor
+    internal class IndividualMonitorSC : IndividualMonitorUNKNOWN
     {
         internal IndividualMonitorSC(UnitAttribute a) : base(a) { }
-
-        public void IndividualMonitorSimple()
-        {
-            IndividualMonitor(IndividualMonitorMode.Simple);
-        }
-
-        public void IndividualMonitor(IndividualMonitorMode monitorMode = IndividualMonitorMode.Normal)
-        {
-            this.UpdateUnitPowerStatus(RcvMax._18);
-            this.UnitAtr.SetIndividualComplete(monitorMode);
-        }
     }
 }
