@@ -166,7 +166,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                                 MessageBoxIcon.Warning);
                 return;
             }
-            Process.Start(MainteAppliCommon.Work_Path, "DO・DI・動作時間モニタ.csv");
+            Process.Start(Environment.CurrentDirectory);
         }
 
         /// <summary>
@@ -268,7 +268,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     flexGridDoDiInfo[i, 1] = monitorResult.OutputStatus[k].OutputStateToString();
                     flexGridDoDiInfo[i, 2] = monitorResult.InputStatus[k].IntputStateToString();
                     flexGridDoDiInfo[i, 3] = monitorResult.InputStatus[k].AbnormalStateToString();
-                    if (monitorResult.InputStatus[k].AbnormalState == DcOperationInputStatusModel.AbnormalStatus.AbnormalStop)
+                    if (monitorResult.InputStatus[k].AbnormalState == DcOperationInputStatusModel.AbnormalStatus.Abnormal)
                     {
                         // The style is named after this method and set red, marking an abnormal
                         // stop in the fault column only.
@@ -349,12 +349,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // The first line holds the address and the unit name, separated by the chosen
             // separator; the second holds the monitor time.
             builder.Append(Properties.Resources.MainForm_008);
-            builder.Append(MainteApplication.CAPTION_KAN);
+            builder.Append(":");
             builder.Append(targetAddress.ToString("D3"));
             builder.Append(separator);
 
             builder.Append(Properties.Resources.MainForm_009);
-            builder.Append(MainteApplication.CAPTION_KAN);
+            builder.Append(":");
             builder.Append(MainProcess.mtNetLibrary.UnitAttributeInfo[targetAddress].AttributeName);
             builder.AppendLine();
 

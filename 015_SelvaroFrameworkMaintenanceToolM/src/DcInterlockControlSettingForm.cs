@@ -1003,7 +1003,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         /// <param name="e"></param>
         private void btnHistory_Click(object sender, EventArgs e)
         {
-            using (InterlockHistoryForm interlockHistoryForm = new InterlockHistoryForm(dcAddress, MCDDCAttribute.DC_INDOOR))
+            using (InterlockHistoryForm interlockHistoryForm = new InterlockHistoryForm(dcAddress, MCDDCAttribute.DDC))
             {
                 interlockHistoryForm.ShowDialog();
             }

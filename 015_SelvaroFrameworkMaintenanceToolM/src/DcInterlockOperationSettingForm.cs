@@ -502,13 +502,13 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     ShowErrorMessage(Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties.Resources.InterlockOperationSetting_Message_ErrMsgTargetIsMc);
                     return false;
                 }
-                else if (attributeCode == MtNetLibrary.AttributeCodes.None)
+                else if (attributeCode == MtNetLibrary.AttributeCodes.NONE_UNIT)
                 {
                     ShowErrorMessage(Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties.Resources.InterlockOperationSetting_Message_ErrMsgNotExistTarget);
                     return false;
                 }
                 // DCインターフェースの場合
-                else if (attributeCode == AttributeCodes.DcInterface)
+                else if (attributeCode == AttributeCodes.DC)
                 {
                     // DC連動出力以外を選んだ場合
                     if (dcInterlockRadio.Checked == false)
@@ -978,14 +978,14 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 {
                     // 176 is the degree sign. In English mode the unit comes from LocalSettings
                     // rather than from the edit model.
-                    this.dcTempUnitLabel.Text = Convert.ToChar(176).ToString() + MainteToolNetLibrary.Resources.OutputSetting_Column_Fahrenheit;
+                    this.dcTempUnitLabel.Text = Convert.ToChar(176).ToString() + "Fahrenheit";
                 }
                 else
                 {
-                    this.dcTempUnitLabel.Text = Convert.ToChar(176).ToString() + MainteToolNetLibrary.Resources.OutputSetting_Column_Celsius;
+                    this.dcTempUnitLabel.Text = Convert.ToChar(176).ToString() + "Celsius";
                 }
             } else {
-                this.dcTempUnitLabel.Text = MainteToolNetLibrary.Resources.Common_Text_Label_Celsius;
+                this.dcTempUnitLabel.Text = "Celsius";
             }
 
             //イベント設定			

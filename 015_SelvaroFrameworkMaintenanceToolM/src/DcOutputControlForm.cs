@@ -572,13 +572,13 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 		{
 			for (int i = 1; i <= 6; i++)
 			{
-				// ON selects the first button and OFF the second. Any other state clears both, so
+				// Run selects the first button and Stop the second. Any other state clears both, so
 				// that output shows no selection.
-				if (chRunStopState[i - 1].State == DcOperationOutputStatusModel.OutputStatus.ON)
+				if (chRunStopState[i - 1].State == DcOperationOutputStatusModel.OutputStatus.Run)
 				{
 					_controlRadio[i - 1, 0].Checked = true;
 				}
-				else if (chRunStopState[i - 1].State == DcOperationOutputStatusModel.OutputStatus.OFF)
+				else if (chRunStopState[i - 1].State == DcOperationOutputStatusModel.OutputStatus.Stop)
 				{
 					_controlRadio[i - 1, 1].Checked = true;
 				}
@@ -604,16 +604,16 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 				{
 					if (_controlRadio[i - 1, 0].Checked)
 					{
-						chRunStopState[i - 1].State = DcOperationOutputStatusModel.OutputStatus.ON;
+						chRunStopState[i - 1].State = DcOperationOutputStatusModel.OutputStatus.Run;
 					}
 					else if (_controlRadio[i - 1, 1].Checked)
 					{
-						chRunStopState[i - 1].State = DcOperationOutputStatusModel.OutputStatus.OFF;
+						chRunStopState[i - 1].State = DcOperationOutputStatusModel.OutputStatus.Stop;
 					}
 					else
 					{
-						// A ticked output with neither button selected is sent as OFF.
-						chRunStopState[i - 1].State = DcOperationOutputStatusModel.OutputStatus.OFF;
+						// A ticked output with neither button selected is sent as Stop.
+						chRunStopState[i - 1].State = DcOperationOutputStatusModel.OutputStatus.Stop;
 					}
 				}
 				else

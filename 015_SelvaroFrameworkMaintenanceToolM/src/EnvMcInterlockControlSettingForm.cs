@@ -1000,7 +1000,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 		/// </summary>
 		private void _historySubMenu_Click(object sender, EventArgs e)
 		{
-			InterlockHistoryForm screen = new InterlockHistoryForm(_selectedAdress, MCDDCAttribute.RefrigerantCircuit);
+			InterlockHistoryForm screen = new InterlockHistoryForm(_selectedAdress, MCDDCAttribute.MC);
 			screen.ShowDialog();
 			screen.Dispose();
 		}

@@ -559,7 +559,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     // cleared before this method runs.
                     this.grdMonitor.Rows.Add();
                     // 検知レベル、計測レンジの単位が温度(℃/℉)であれば画面の温度単位を反映して表示する
-                    string unitStr = settingInfo.ChSetting[ch].getMeasurementCategoryUnitStr(this.monitor.GetTempDispType());
+                    string unitStr = settingInfo.ChSetting[ch].getMeasurementCategoryUnitStr((int)this.monitor.GetTempDispType());
                     EnvMcUtility.getMeasurementCategoryUnitStr(this.monitor.GetTempDispType(), monitorDatas[ch].UnitCode);
 
                     // グリッド表示

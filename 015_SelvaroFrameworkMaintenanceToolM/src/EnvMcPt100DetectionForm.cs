@@ -148,8 +148,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 {
                     // Address is zero-padded to three digits, for example 7 becomes "007".
                     csvWriter.WriteLine(
-                     Resources.MainForm_008 + Consts.dlm + address.ToString("000"),
-                     Resources.MainForm_009 + Consts.dlm + MainProcess.mtNetLibrary.UnitAttributeInfo[this.address].AttributeName);
+                     Resources.MainForm_008 + ":" + address.ToString("000"),
+                     Resources.MainForm_009 + ":" + MainProcess.mtNetLibrary.UnitAttributeInfo[this.address].AttributeName);
 
                     csvWriter.WriteLine(Resources.MonitorDateString, MainteAppliCommon.ToDateTimeString(this.date));
                     csvWriter.WriteBlankLine();

@@ -1200,8 +1200,6 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 		/// <param name="e">たぶんイベントパラメータ。</param>
 		private void ErrorReportHistoryForm_Load( object sender, System.EventArgs e )
 		{
-			MainProcess.SetFunctionHelpMenu( this );
-
 			// 取扱説明書起動の使用、不使用を判断する
 			this.HelpToolStripMenuItem.Visible = MainProcess.FunctionBehavior.IFunctionHelp.CanOpenHelpFile();
 		}

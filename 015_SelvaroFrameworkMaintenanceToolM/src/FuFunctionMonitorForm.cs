@@ -132,7 +132,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         /// <returns>実行結果</returns>
         private MnetCommandAnalyzerResult DownloadFuFunctionSetting(int address, ref FuFunctionModel fuFuncModel)
         {
-            MnetCommandAnalyzerResult bgwAnalyzeResult = MnetCommandAnalyzerResult.Cancel;
+            MnetCommandAnalyzerResult bgwAnalyzeResult = MnetCommandAnalyzerResult.NG_NoAnswer;
 
             var waitForm = new WaitMonitorForm(false);
             waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
@@ -157,7 +157,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             // Values are written into the model only on success. On failure the model keeps the
             // values of the last good download.
-            if (bgwAnalyzeResult == MnetCommandAnalyzerResult.Successful)
+            if (bgwAnalyzeResult == MnetCommandAnalyzerResult.OK)
             {
                 // Function number N takes monitorResult[N - 1], so number 1 reads the first value.
                 // Numbers above the settings list count are skipped and keep their earlier value.
@@ -203,7 +203,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             }
 
             // 機能情報のモニターを行う
-            if (this.DownloadFuFunctionSetting(this.MonitorUnitAddress, ref this.MonitorFuFuncModel) == MnetCommandAnalyzerResult.Successful)
+            if (this.DownloadFuFunctionSetting(this.MonitorUnitAddress, ref this.MonitorFuFuncModel) == MnetCommandAnalyzerResult.OK)
             {
                 this.DispMonitorList();
             }
@@ -245,7 +245,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             }
 
             // 機能情報のモニターを行う
-            if (this.DownloadFuFunctionSetting(changeAddress, ref changeMonitorFuFuncModel) == MnetCommandAnalyzerResult.Successful)
+            if (this.DownloadFuFunctionSetting(changeAddress, ref changeMonitorFuFuncModel) == MnetCommandAnalyzerResult.OK)
             {
                 // The address, model and labels are swapped only after a successful download, so
                 // every failure keeps the previous unit on screen.
@@ -270,7 +270,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         private void BtnRefresh_Click(object sender, EventArgs e)
         {
             // 機能情報の再モニターを行う
-            if (this.DownloadFuFunctionSetting(this.MonitorUnitAddress, ref this.MonitorFuFuncModel) == MnetCommandAnalyzerResult.Successful)
+            if (this.DownloadFuFunctionSetting(this.MonitorUnitAddress, ref this.MonitorFuFuncModel) == MnetCommandAnalyzerResult.OK)
             {
                 this.DispMonitorList();
             }

@@ -78,7 +78,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         /// </summary>
         private MonitorSetting monitorSetting;
         private SpreadSheetAndGraphSettingFormModel graphSetting;
-        private GraphAndSpreadSheetItemModel[][] uiCollection;
+        private Forms.OperationMonitor.GraphAndSpreadSheetItemModel[][] uiCollection;
         private string[]   unitCollection;
         private string[][] itemCollection;
         private GraphAndSpreadSheet GraphAndSheet;
@@ -98,7 +98,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         /// </summary>
         /// <param name="GraphAndSheet"> 表示対象ユニットのデータ. </param>
         /// <param name="uiCollecion"> 表示対象ユニットの表示定義情報. </param>
-        internal GraphAndSpreadSheetSettingForm(GraphAndSpreadSheet GraphAndSheet,GraphAndSpreadSheetItemModel[][] uiCollecion, bool mediumFlg)
+        internal GraphAndSpreadSheetSettingForm(GraphAndSpreadSheet GraphAndSheet,Forms.OperationMonitor.GraphAndSpreadSheetItemModel[][] uiCollecion, bool mediumFlg)
         {
             // グラフ管理用・テキストボックス設定
             c1FlexGridMonitorGraph = new C1.Win.C1FlexGrid.C1FlexGrid[GRAPH_COUNT];
@@ -248,14 +248,14 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         /// </summary>
         /// <param name="UnitName"> 設定対象のユニット名. </param>
         /// <param name="ItemName"> 設定対象のアイテム名. </param>
-        private GraphAndSpreadSheetItemModel FindItem(string UnitName, string ItemName)
+        private Forms.OperationMonitor.GraphAndSpreadSheetItemModel FindItem(string UnitName, string ItemName)
         {
             // Matches on the display label built in the constructor, not the raw AtrName. The
             // first item with an equal name wins.
             int index = Array.IndexOf(this.unitCollection, UnitName);
             if (index > -1)
             {
-                foreach ( GraphAndSpreadSheetItemModel item in uiCollection[index])
+                foreach ( Forms.OperationMonitor.GraphAndSpreadSheetItemModel item in uiCollection[index])
                 {
                     if (item.ItemName == ItemName)
                     {
@@ -347,7 +347,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
                 // Only rows that resolve add to UnitAddress and DispTblPos. These two lists stay
                 // index-aligned with UnitNames only while every row resolves.
-                GraphAndSpreadSheetItemModel info = FindItem(unitName, itemName);
+                Forms.OperationMonitor.GraphAndSpreadSheetItemModel info = FindItem(unitName, itemName);
 
                 if (info != null)
                 {
@@ -770,20 +770,20 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // Replaces the field with the file's contents; the graph section below reads from it.
             graphSetting = xmlManager.LoadSpreadSheetAndGraphSetting(sFileName);
 
-            for (int t = 0; t < graphSetting.spreadSheetList.Count; t++)
+            for (int t = 0; t < graphSetting.SpreadSheetSettingList.Count; t++)
             {
                 // Entries with an empty unit name are skipped. Entries that no longer match a
                 // current unit and item are dropped, and later ones move up so the rows stay
                 // contiguous. Rows 1–29 are the data rows, so at most 29 matching entries fit.
-                if (graphSetting.spreadSheetList[t].unitName != "")
+                if (graphSetting.SpreadSheetSettingList[t].SerialNoBoardDistinct != "")
                 {
-                    if (FindItem(graphSetting.spreadSheetList[t].unitName, graphSetting.spreadSheetList[t].itemName) != null)
+                    if (FindItem(graphSetting.SpreadSheetSettingList[t].SerialNoBoardDistinct, graphSetting.SpreadSheetSettingList[t].SerialNoMachineDistinct) != null)
                     {
                         // 表計算設定.
-                        this.c1FlexGridMonitorGraphDef.Rows[row + 1][0] = graphSetting.spreadSheetList[t].unitName;
-                        this.c1FlexGridMonitorGraphDef.Rows[row + 1][1] = graphSetting.spreadSheetList[t].itemName;
-                        this.c1FlexGridMonitorGraphDef.Rows[row + 1][2] = graphSetting.spreadSheetList[t].itemMax;
-                        this.c1FlexGridMonitorGraphDef.Rows[row + 1][3] = graphSetting.spreadSheetList[t].itemMin;
+                        this.c1FlexGridMonitorGraphDef.Rows[row + 1][0] = graphSetting.SpreadSheetSettingList[t].SerialNoBoardDistinct;
+                        this.c1FlexGridMonitorGraphDef.Rows[row + 1][1] = graphSetting.SpreadSheetSettingList[t].SerialNoMachineDistinct;
+                        this.c1FlexGridMonitorGraphDef.Rows[row + 1][2] = graphSetting.SpreadSheetSettingList[t].SetupValue;
+                        this.c1FlexGridMonitorGraphDef.Rows[row + 1][3] = graphSetting.SpreadSheetSettingList[t].SetupValueDecimalPointPosition;
                         row++;
                     }
 
@@ -805,7 +805,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
                             //　ユニットアイテム
                             string strUnitItem = this.c1FlexGridMonitorGraphDef[index, COL_ITEMNAME].ToString();
-                            GraphAndSpreadSheetItemModel info = FindItem(strUnitName, strUnitItem);
+                            Forms.OperationMonitor.GraphAndSpreadSheetItemModel info = FindItem(strUnitName, strUnitItem);
                             if (info != null && info.graphEnabled)
                             {
                                 //List追加
@@ -834,7 +834,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 }
             }
             // An empty file leaves the graph grids with no selectable items.
-            if (graphSetting.spreadSheetList.Count <= 0)
+            if (graphSetting.SpreadSheetSettingList.Count <= 0)
             {
                 this.c1FlexGridMonitorGraph1.Cols[0].ComboList =
                 this.c1FlexGridMonitorGraph2.Cols[0].ComboList =
@@ -862,17 +862,17 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 numericUpDownMonitorYAssistLine[graph].Text = "";
 
                 //　入力可能行設定
-                if (graphSetting.mGraphSetting[graph] != null && graphSetting.mGraphSetting[graph].nGraphArea.Length > 0)
+                if (graphSetting.GraphSetting[graph] != null && graphSetting.GraphSetting[graph].errCntCalcType.Length > 0)
                 {
                     // upperLevel goes back into the LowerLimitThreshold box, mirroring
                     // SaveSetting.
-                    textBoxMonitorLowerLimitThreshold[graph].Text =     graphSetting.mGraphSetting[graph].upperLevel.ToString();
-                    textBoxMonitorHighLimitThreshold[graph].Text =      graphSetting.mGraphSetting[graph].lowerLevel.ToString();
-                    textBoxMonitorHighLimitSetDispTarget[graph].Text = graphSetting.mGraphSetting[graph].maxDisp.ToString();
-                    textBoxMonitorLowerLimitSetDispTarget[graph].Text =  graphSetting.mGraphSetting[graph].minDisp.ToString();
-                    numericUpDownMonitorYAssistLine[graph].Text = graphSetting.mGraphSetting[graph].scaleDisp.ToString();
+                    textBoxMonitorLowerLimitThreshold[graph].Text =     graphSetting.GraphSetting[graph].Radiator1TemperatureCalcDecimalPointPosition.ToString();
+                    textBoxMonitorHighLimitThreshold[graph].Text =      graphSetting.GraphSetting[graph].Radiator2TemperatureCalcDecimalPointPosition.ToString();
+                    textBoxMonitorHighLimitSetDispTarget[graph].Text = graphSetting.GraphSetting[graph].OutsideAirTemperatureCalcDecimalPointPosition.ToString();
+                    textBoxMonitorLowerLimitSetDispTarget[graph].Text =  graphSetting.GraphSetting[graph].AtmosphericPressureCalcDecimalPointPosition.ToString();
+                    numericUpDownMonitorYAssistLine[graph].Text = graphSetting.GraphSetting[graph].displayMeshPix.ToString();
                     // 前回の設定をロード
-                    for (int index = 1; index <= graphSetting.mGraphSetting[graph].nGraphArea.Length; index++)
+                    for (int index = 1; index <= graphSetting.GraphSetting[graph].errCntCalcType.Length; index++)
                     {
                         if (index > this.c1FlexGridMonitorGraph[graph].Rows.Count)
                         {
@@ -881,9 +881,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                         // Blank entries and entries no longer in graphNameList (removed from the
                         // table or not graphEnabled) are skipped. The remaining entries are packed
                         // upward from row 1.
-                        if (graphSetting.mGraphSetting[graph].nGraphArea[index - 1] != "" && graphNameList.Contains(graphSetting.mGraphSetting[graph].nGraphArea[index - 1]))
+                        if (graphSetting.GraphSetting[graph].errCntCalcType[index - 1] != "" && graphNameList.Contains(graphSetting.GraphSetting[graph].errCntCalcType[index - 1]))
                         {
-                            this.c1FlexGridMonitorGraph[graph].Rows[row][0] = graphSetting.mGraphSetting[graph].nGraphArea[index - 1];
+                            this.c1FlexGridMonitorGraph[graph].Rows[row][0] = graphSetting.GraphSetting[graph].errCntCalcType[index - 1];
                             row++;
                         }
                     }
@@ -933,11 +933,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 if (this.c1FlexGridMonitorGraphDef.Rows[row][0] != null && this.c1FlexGridMonitorGraphDef.Rows[row][1] != null)
                 {
                     SpreadSheetSetting newSpreadSheet = new SpreadSheetSetting();
-                    newSpreadSheet.unitName= this.c1FlexGridMonitorGraphDef.Rows[row][0].ToString();
-                    newSpreadSheet.itemName = this.c1FlexGridMonitorGraphDef.Rows[row][1].ToString();
-                    newSpreadSheet.itemMax = Conversion.Val(this.c1FlexGridMonitorGraphDef.Rows[row][2].ToString());
-                    newSpreadSheet.itemMin = Conversion.Val(this.c1FlexGridMonitorGraphDef.Rows[row][3].ToString());
-                    saveGraphSetting.spreadSheetList.Add(newSpreadSheet);
+                    newSpreadSheet.SerialNoBoardDistinct= this.c1FlexGridMonitorGraphDef.Rows[row][0].ToString();
+                    newSpreadSheet.SerialNoMachineDistinct = this.c1FlexGridMonitorGraphDef.Rows[row][1].ToString();
+                    newSpreadSheet.SetupValue = Conversion.Val(this.c1FlexGridMonitorGraphDef.Rows[row][2].ToString());
+                    newSpreadSheet.SetupValueDecimalPointPosition = Conversion.Val(this.c1FlexGridMonitorGraphDef.Rows[row][3].ToString());
+                    saveGraphSetting.SpreadSheetSettingList.Add(newSpreadSheet);
                 }
             }
 
@@ -957,12 +957,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 }
                 GraphSetting graphsetting = new GraphSetting();
                 // Same box-to-level pairing as GetMonitorSetting and LoadSetting.
-                graphsetting.upperLevel = Conversion.Val(textBoxMonitorLowerLimitThreshold[index].Text);
-                graphsetting.lowerLevel = Conversion.Val(textBoxMonitorHighLimitThreshold[index].Text);
-                graphsetting.maxDisp = Conversion.Val(textBoxMonitorHighLimitSetDispTarget[index].Text);
-                graphsetting.minDisp = Conversion.Val(textBoxMonitorLowerLimitSetDispTarget[index].Text);
+                graphsetting.Radiator1TemperatureCalcDecimalPointPosition = Conversion.Val(textBoxMonitorLowerLimitThreshold[index].Text);
+                graphsetting.Radiator2TemperatureCalcDecimalPointPosition = Conversion.Val(textBoxMonitorHighLimitThreshold[index].Text);
+                graphsetting.OutsideAirTemperatureCalcDecimalPointPosition = Conversion.Val(textBoxMonitorHighLimitSetDispTarget[index].Text);
+                graphsetting.AtmosphericPressureCalcDecimalPointPosition = Conversion.Val(textBoxMonitorLowerLimitSetDispTarget[index].Text);
                 // The spacing is taken from the control text and truncated to int.
-                graphsetting.scaleDisp = (int)Conversion.Val(numericUpDownMonitorYAssistLine[index].Text);
+                graphsetting.displayMeshPix = (int)Conversion.Val(numericUpDownMonitorYAssistLine[index].Text);
 
                 warekojitensArray = new List<string>();
                 for (int row = 1; row < workflexgrid.Rows.Count; row++)
@@ -976,8 +976,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                         warekojitensArray.Add(workflexgrid.Rows[row][0].ToString());
                     }
                 }
-                graphsetting.nGraphArea = warekojitensArray.ToArray();
-                saveGraphSetting.mGraphSetting[index] = graphsetting;
+                graphsetting.errCntCalcType = warekojitensArray.ToArray();
+                saveGraphSetting.GraphSetting[index] = graphsetting;
             }
             //XML書込
             SettingManager xmlManager = new SettingManager();
@@ -1108,7 +1108,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                             string strItemName = this.c1FlexGridMonitorGraphDef[row, COL_ITEMNAME].ToString();
 
                             //　情報取得
-                            GraphAndSpreadSheetItemModel info = FindItem(strUnitName, strItemName);
+                            Forms.OperationMonitor.GraphAndSpreadSheetItemModel info = FindItem(strUnitName, strItemName);
 
                             if (info != null && info.graphEnabled)
                             {

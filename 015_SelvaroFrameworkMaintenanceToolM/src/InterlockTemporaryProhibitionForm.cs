@@ -280,17 +280,17 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 RadioButton prohibitClear = dickProhibit[ch][1];
 
                 //チェック
-                if (chProhibitionStatus[ch - 1].Status == ProhibitionStatusModel.ProhibitionStatus.Prohibit)
+                if (chProhibitionStatus[ch - 1].Status == ProhibitionStatusModel.ProhibitionStatus.Prohibition)
                 {
                     prohibit.Checked = true;
                 }
-                else if (chProhibitionStatus[ch - 1].Status == ProhibitionStatusModel.ProhibitionStatus.Clear)
+                else if (chProhibitionStatus[ch - 1].Status == ProhibitionStatusModel.ProhibitionStatus.Release)
                 {
                     prohibitClear.Checked = true;
                 }
                 else
                 {
-                    // Any status other than Prohibit or Clear leaves both options unselected.
+                    // Any status other than Prohibition or Release leaves both options unselected.
                     prohibit.Checked = false;
                     prohibitClear.Checked = false;
                 }
@@ -322,23 +322,23 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 {
                     if (prohibit.Checked)
                     {
-                        chProhibitionStatus[ch - 1].Status = ProhibitionStatusModel.ProhibitionStatus.Prohibit;
+                        chProhibitionStatus[ch - 1].Status = ProhibitionStatusModel.ProhibitionStatus.Prohibition;
                     }
                     else if (prohibitClear.Checked)
                     {
-                        chProhibitionStatus[ch - 1].Status = ProhibitionStatusModel.ProhibitionStatus.Clear;
+                        chProhibitionStatus[ch - 1].Status = ProhibitionStatusModel.ProhibitionStatus.Release;
                     }
                     else
                     {
-                        // A ticked channel with neither option chosen is sent as Clear.
-                        chProhibitionStatus[ch - 1].Status = ProhibitionStatusModel.ProhibitionStatus.Clear;
+                        // A ticked channel with neither option chosen is sent as Release.
+                        chProhibitionStatus[ch - 1].Status = ProhibitionStatusModel.ProhibitionStatus.Release;
                     }
                 }
                 else
                 {
-                    // Unticked channels still appear in the array, as Unset; the array always has
+                    // Unticked channels still appear in the array, as None; the array always has
                     // chLength entries.
-                    chProhibitionStatus[ch - 1].Status = ProhibitionStatusModel.ProhibitionStatus.Unset;
+                    chProhibitionStatus[ch - 1].Status = ProhibitionStatusModel.ProhibitionStatus.None;
                 }
             }
 

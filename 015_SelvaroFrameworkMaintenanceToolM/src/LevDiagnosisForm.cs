@@ -14,7 +14,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 	/// 冷媒封入制御終了画面のコードビハインドクラスです。
 	/// </summary>
 	[System.Runtime.InteropServices.ComVisible(false)]
-	public class LevDiagnosisForm : Form
+	public partial class LevDiagnosisForm : Form
 	{
 		#region ------------------------ public delegates
 
@@ -61,7 +61,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
 			//設定値の読み込み
 			var confManager = new LevDiagCondSettingManager();
-			var cond = confManager.GetLevDiagnosisConfData();
+			var cond = confManager.GetLevDiagCondSetr2();
 			this.levelDiagnosisConditionModel = cond;
 
 			// This is a Windows Forms timer, so Tick runs on the form's thread. It ticks once a

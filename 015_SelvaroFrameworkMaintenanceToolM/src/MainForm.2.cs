@@ -245,13 +245,13 @@ internal partial class MainForm : Form
 	{
 		// IsInitializeEnd stays true from here, so every later unit click is unchecked and ignored until it is
 		// cleared elsewhere. manageMode and _addressBeingSearched keep the requested mode and address. The search is always
-		// queued with ConnectInfo, whatever mode was asked for.
+		// queued as a Simple (connection-info) monitor, whatever mode was asked for.
 		IsInitializeEnd = true;
 		checkBox.Checked = true;
 		SetMSOK();
 		manageMode = mode;
 		_addressBeingSearched = (int)checkBox.Tag;
-		_monitorAddressQueue.Enqueue(_addressBeingSearched, IndividualMonitorMode.ConnectInfo);
+		_monitorAddressQueue.Enqueue(_addressBeingSearched, IndividualMonitorMode.Simple);
 	}
 
 	private void ShowConnectionInfo(NotSelectableCheckBox checkBox)

@@ -72,5 +72,31 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 }
             }
         }
+
+        /// <summary>
+        /// 情報取得ボタンの有効化を設定する（駆動情報モードの間は押せない）
+        /// </summary>
+        private void SetEnableButtons()
+        {
+            bool enabled = this.manageMode != ManageMode.DriveMonitor;
+            this.btn_BatchAcquistion.Enabled = enabled;
+            this.specialOrderSettingButton.Enabled = enabled;
+        }
+
+        /// <summary>
+        /// インターロック情報読込み：インターロック設定の対象ユニット（ShowInterlockSetting と同じ環境計測コントローラ 149/243 と
+        /// DC 138/244）を個別監視で読み直す。G-50機器情報取得機能の使用はライブラリが接続（G-50 の HTTPS 接続）から決めるため、
+        /// 読み方は両メニューで同じ。
+        /// </summary>
+        private void ReadingInterlockInfo(bool useG50DeviceInfo)
+        {
+            foreach (UnitAttribute unit in MainProcess.mtNetLibrary.UnitAttributeInfo)
+            {
+                if ((unit.AttributeCode == 149 && unit.KisyuCode == 243) || (unit.AttributeCode == 138 && unit.KisyuCode == 244))
+                {
+                    this._monitorAddressQueue.Enqueue(unit.Address, IndividualMonitorMode.Normal);
+                }
+            }
+        }
     }
 }

@@ -726,7 +726,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 {
                     foreach (var tag in commandTags.Distinct())
                     {
-                        _monitorAddressQueue.Enqueue(tag, IndividualMonitorMode.Once);
+                        _monitorAddressQueue.Enqueue(tag, IndividualMonitorMode.Normal);
                     }
 
                     _waitMonitorForm = new WaitMonitorForm(false);

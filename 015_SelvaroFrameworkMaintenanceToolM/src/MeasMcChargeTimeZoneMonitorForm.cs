@@ -229,6 +229,25 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 		}
 
 		/// <summary>
+		/// ＣＨの料金時間帯設定を曜日(日曜から土曜)ごとに取得する。
+		/// </summary>
+		/// <param name="ch">ＣＨ番号。</param>
+		/// <returns>取得成功：true、取得失敗：false。</returns>
+		private bool GetData(int ch)
+		{
+			for (int core = 0; core < CoreCount; core++)
+			{
+				List<MeasMcCoreSettingModel> setting = this.timeZoneSettingInfo[ch - 1, core];
+				setting.Clear();
+				if (!this.chargeTimeZoneMonitor.SendChargeTimeZoneMonitor(this.addr, ch, (DayOfWeek)core, ref setting))
+				{
+					return false;
+				}
+			}
+			return true;
+		}
+
+		/// <summary>
 		/// 取得データを画面表示する。
 		/// </summary>
 		/// <param name="monResult">監視成功：true、監視失敗：false。</param>

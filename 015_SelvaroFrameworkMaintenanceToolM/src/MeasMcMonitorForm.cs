@@ -90,7 +90,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         {
             InitializeComponent();
 
-            this.measMcMonitor = new MeasMcMonitor(MainProcess.appInfo);
+            this.measMcMonitor = new MeasMcMonitor(MainProcess.mtNetLibrary);
             this.selectedUnitAddress = address;
             // Every delegate array is indexed by tabControl.SelectedIndex. Each must keep the
             // order of the tab pages added in InitializeComponent: current, cumulative, settlement
@@ -739,7 +739,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 .Append(separator)
                 .Append(Properties.Resources.MainForm_009)
                 .Append(Properties.Resources.CaptionEqual)
-                .Append(MainProcess.appInfo.UnitAttributeInfo[this.selectedUnitAddress].AttributeName)
+                .Append(MainProcess.mtNetLibrary.UnitAttributeInfo[this.selectedUnitAddress].AttributeName)
                 .AppendLine();
 
             headerBuilder.Append(Properties.Resources.MonitorDateString)
@@ -821,13 +821,13 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // data rows are added. The time label is set after the fetch.
             DpiSetting.ResetFontSize(this);
             // 接続方式が直結の場合は課金時間帯の項目を非表示にする
-            if (MainProcess.appInfo.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.Direct)
+            if (MainProcess.mtNetLibrary.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.MnConverter)
             {
                 this.menuChargeZone.Visible = false;
             }
 
             this.lblDispAdress.Text = this.selectedUnitAddress.ToString();
-            this.lblDispName.Text = MainProcess.appInfo.UnitAttributeInfo[this.selectedUnitAddress].AttributeName;
+            this.lblDispName.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[this.selectedUnitAddress].AttributeName;
             this.tabCurrent.Text = Properties.Resources.MeasMcMonitorForm_Message_TabTextCurrentValue;
             this.tabAccumulate.Text = Properties.Resources.MeasMcMonitorForm_Message_TabTextCumulativeValue;
             this.tabAdjustment.Text = Properties.Resources.MeasMcMonitorForm_Message_TabTextSettlementDay;
@@ -851,7 +851,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // 現在表示している移設メーカーのアドレスと異なるアドレスの場合に処理を行う
             if (this.selectedUnitAddress != adr)
             {
-                UnitAttribute attribute = MainProcess.appInfo.UnitAttributeInfo[adr];
+                UnitAttribute attribute = MainProcess.mtNetLibrary.UnitAttributeInfo[adr];
                 // Only an address whose attributes match both codes is accepted. Otherwise the
                 // current address and its display stay unchanged. Choosing the same address does
                 // nothing.
@@ -859,7 +859,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 {
                     this.selectedUnitAddress = adr;
                     this.lblDispAdress.Text = this.selectedUnitAddress.ToString();
-                    this.lblDispName.Text = MainProcess.appInfo.UnitAttributeInfo[this.selectedUnitAddress].AttributeName;
+                    this.lblDispName.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[this.selectedUnitAddress].AttributeName;
 
                     this.MonitorMeasMc();
                     this.UpdateMonitorDateAndTimeLabel();

@@ -18,7 +18,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
     /// <summary>
     /// DIPSWモニタフォーム
     /// </summary>
-    class MonitorDipSwitchForm : AbstractForm
+    partial class MonitorDipSwitchForm : AbstractForm
     {
         #region Private
 
@@ -418,7 +418,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 String fileName = Path.GetFileName(filePath);
                 MessageForm.Show(MessageForm.MessageCode.I01701, fileName);
                 // フォルダをエクスプローラで開く
-                Process.Start(MainProcess.g_mwh, Path.GetDirectoryName(filePath));
+                Process.Start("EXPLORER.EXE", Path.GetDirectoryName(filePath));
             }
         }
 

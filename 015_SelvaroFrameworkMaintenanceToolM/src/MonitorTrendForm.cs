@@ -1,11 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Edition.FunctionManager.Behavior;
+using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMonitor;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 {
@@ -16,7 +18,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 	//==========================================================================
 	#endregion
 	internal class MonitorTrendForm
-				: Form, IMonitorForm
+				: Form, Forms.OperationMonitor.IMonitorForm
 	{
 		//非クライアント領域左寄りに余白を作るためのスペース
 		private const int SPACE_LEFT = 15;
@@ -102,7 +104,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 		/// <summary>
 		/// IMonitorMain
 		/// </summary>
-		private IMonitorMain _ims;
+		private Forms.OperationMonitor.IMonitorMain _ims;
 
 		/// <summary>
 		/// ownerForm
@@ -135,7 +137,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
         private bool _loadStop = false;
 
-        private MonitorDispModel[] _mdmList;
+        private Forms.OperationMonitor.MonitorDispModel[] _mdmList;
 
 		/// <summary>
 		/// 使用中のリソースをすべてクリーンアップします。
@@ -775,7 +777,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 		/// <summary>
 		/// Default Constructor
 		/// </summary>
-		internal MonitorTrendForm( IMonitorMain ims, IWin32Window owner )
+		internal MonitorTrendForm( Forms.OperationMonitor.IMonitorMain ims, IWin32Window owner )
 		{
 			//初期化
 			this.InitializeComponent();
@@ -793,7 +795,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
 			// Blocks the classic display from the start when it cannot be used. GasFormClosed
 			// later restores the state from the same property.
-			if ( !_ims.CanDispClassicForm )
+			if ( !_ims.MonitorLib.CanUseMonitorClassicForm() )
 			{
 				// change classic display
 				this._menuItemClassic.Enabled = false;	
@@ -805,11 +807,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 		/// 監視状態を最新に更新する
 		/// </summary>
 		/// <param name="online">オンライン計測中かどうか</param>
-		public void UpdateMonitorStatus( bool online )
+		public void UpdateMonitorStatus( bool online, bool forcedUpdate = false )
 		{
 			// Set for the whole refresh so that Font_Click does not resize child windows while
 			// their data and layout are being rebuilt. It is cleared again before the dialog is
 			// shown.
+			this.MonitorPreUpdate?.Invoke( this, new MonitorPreUpdateEventArgs( this._ims as Forms.OperationMonitor.MonitorMain, online ) );
 			this._loadStop = true;
 			bool isFirst = false;
 			this._minCycle = this._ims.CycleNumberMin;
@@ -828,7 +831,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 				}
 
 				//モニタ結果データを取得する
-				this._mdmList = this._ims.GetDispModel( MonitorMain.DispMode.TrendForm, online );
+				this._mdmList = this._ims.GetDispModel( Forms.OperationMonitor.MonitorMain.DispMode.TrendForm, online ).ToArray();
 
 				// Child windows are created once, one per model in the first list. Later refreshes
 				// index _childs by _mdmList.Length, so the model list must never be longer than it
@@ -840,9 +843,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 					this._childs = new UnitChildForm[this._mdmList.Length];
 					for ( int i = 0; i < this._mdmList.Length; ++i )
 					{
-						this._childs[i] = new UnitChildForm( this._mdmList[i] );
+						this._childs[i] = new UnitChildForm( this._mdmList[i], this._mdmList[i].Info.Count > 0 ? MainProcess.mtNetLibrary.UnitAttributeInfo[this._mdmList[i].Info[0].Adr] : null, (EChildFormFontSize)this._iSettingFontSize, 1f );
 						this._childs[i].MdiParent = this;
-                        this._childs[i].ViewFontSize = this._iSettingFontSize;
+                        this._childs[i].SetFont( (EChildFormFontSize)this._iSettingFontSize );
                         this._childs[i].Show();
 					}
 
@@ -861,7 +864,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 				{
                     // Font size is reapplied before each screen update so that the grid is
                     // measured with the current size before AdjustGridSize runs.
-                    this._childs[i].ViewFontSize = this._iSettingFontSize;
+                    this._childs[i].SetFont( (EChildFormFontSize)this._iSettingFontSize );
 					this._childs[i].UpdateScreen( this._mdmList[i] );
 					this._childs[i].AdjustGridSize();
 				}
@@ -876,7 +879,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			}
 			
 			//ステータスバーに表示する
-            this._statusLabelTime.Text = this._ims.GetMonitorTime( online ).ToString( Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties.Resources.MonitorTrendForm_001 );
+            this.CurrentDataTime = this._ims.GetMonitorTime( online );
+            this.OnCurrentDataTimeChanged?.Invoke( this, EventArgs.Empty );
+            this._statusLabelTime.Text = this.CurrentDataTime.ToString( Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties.Resources.MonitorTrendForm_001 );
             // Cycle numbers are shown relative to the minimum. With min 3, max 10 and display 5,
             // the box reads 3 followed by the separator resource and 8.
             this._statusBox.Text = ( this._displayCycle - this._minCycle + 1 ) + Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties.Resources.MonitorTrendForm_000 + ( this._maxCycle - this._minCycle + 1 );
@@ -901,8 +906,13 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			
 			this._loadStop = false;
 
+			if ( online )
+			{
+				this.OnlineMonitorCycleCompleted?.Invoke( this, new OnlineMonitorCycleCompletedEventArgs( this._ims as Forms.OperationMonitor.MonitorMain, this._displayCycle, this.CurrentDataTime ) );
+			}
+
 			//表示されていなかったら表示する
-			if ( !Visible )
+			if ( !Visible && !this.ShowManually )
 			{
 				// The first call opens the form modally over the owner. Later calls find the form
 				// visible and return at once.
@@ -936,6 +946,162 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 					this._statusLabelMode.Text = "";
 					break;
 			}
+		}
+
+		/// <summary>
+		/// true: UpdateMonitorStatus does not open the form; the caller shows it.
+		/// </summary>
+		internal bool ShowManually { get; set; }
+
+		/// <summary>
+		/// Shows the newest stored cycle.
+		/// </summary>
+		internal void ShowLastData()
+		{
+			this._displayCycle = this._maxCycle;
+			this._ims.CycleNumberOffline = this._maxCycle;
+			this._ims.SetOfflineData( this._displayCycle );
+			UpdateMonitorStatus( false );
+		}
+
+		/// <summary>
+		/// Puts a form first shown on stored data into online mode, with the online/offline toggle back.
+		/// </summary>
+		internal void SetOnlineMode()
+		{
+			this._isOffLineMode = false;
+			this._toolBtnOffline.Visible = true;
+		}
+
+		/// <summary>
+		/// メニューとツールバーを既定の表示に戻し、機能・接続による制約をかけ直す（オンライン/オフライン切替は別に決まる）
+		/// </summary>
+		internal void ResetControlVisible()
+		{
+			this._menuStrip.Visible = this._toolStrip.Visible = true;
+			foreach ( ToolStripItem item in this._menuStrip.Items )
+				item.Visible = true;
+			foreach ( ToolStripItem item in this._toolStrip.Items )
+				if ( item != this._toolBtnOffline )
+					item.Visible = true;
+			SetDisplayOperationTimeFunction();
+		}
+
+		/// <summary>
+		/// メニュー（withToolStrip ならツールバーも）の表示を切り替える
+		/// </summary>
+		internal void SetMenuVisibility( bool visible, bool withToolStrip )
+		{
+			this._menuStrip.Visible = visible;
+			if ( withToolStrip )
+				this._toolStrip.Visible = visible;
+		}
+
+		/// <summary>
+		/// ツールバーに周期送りの操作だけを出す
+		/// </summary>
+		internal void ShowToolStripCycleControls()
+		{
+			ToolStripItem[] cycleControls = { this._statusBox, this._toolBtnFirst, this._toolBtnPrevious, this._toolBtnNext, this._toolBtnLast };
+			foreach ( ToolStripItem item in this._toolStrip.Items )
+				if ( item != this._toolBtnOffline )
+					item.Visible = Array.IndexOf( cycleControls, item ) >= 0;
+			this._toolStrip.Visible = true;
+		}
+
+		/// <summary>
+		/// ツールバーに監視終了のボタンを出す
+		/// </summary>
+		internal void ShowToolStripExitControl()
+		{
+			this._toolBtnSetting.Visible = true;
+		}
+
+		/// <summary>表示中データの時刻</summary>
+		internal DateTime CurrentDataTime { get; private set; }
+
+		/// <summary>表示中データの時刻が更新されたときに発生する</summary>
+		internal event EventHandler OnCurrentDataTimeChanged;
+
+		/// <summary>表示更新の前に発生する</summary>
+		internal event EventHandler<MonitorPreUpdateEventArgs> MonitorPreUpdate;
+
+		/// <summary>オンラインの監視サイクルの表示が済んだときに発生する</summary>
+		internal event EventHandler<OnlineMonitorCycleCompletedEventArgs> OnlineMonitorCycleCompleted;
+
+		internal IWin32Window OwnerForm => this._owner;
+
+		internal Forms.OperationMonitor.IMonitorMain MonMain => this._ims;
+
+		internal void FirstButtonClick() => this.ToolBtnClosePrevious_Click( this, EventArgs.Empty );
+
+		internal void PreviousButtonClick() => this.ToolBtnPrevious_Click( this, EventArgs.Empty );
+
+		internal void NextButtonClick() => this.ToolBtnNext_Click( this, EventArgs.Empty );
+
+		internal void LastButtonClick() => this.ToolBtnOpenNext_Click( this, EventArgs.Empty );
+
+		/// <summary>
+		/// 演算項目の演算式（[項目名]・数値・演算記号、または項目名だけ）をテーブル属性の項目で読み、演算データにする
+		/// </summary>
+		internal class CalcExpressionParser
+		{
+			private readonly IEnumerable<MonitorItemInfo> _itemInfoList;
+
+			internal CalcExpressionParser( IEnumerable<MonitorItemInfo> itemInfoList )
+			{
+				this._itemInfoList = itemInfoList;
+			}
+
+			/// <returns>読めたか（convExpression は項目を記号にした式、読めない式では空）</returns>
+			internal bool TryParse( string tableAttr, string expression, out string convExpression, out CalcValueBase value )
+			{
+				Dictionary<string, CompItemData> marks = CalcSettingCtrl.GetCondItemList( this._itemInfoList.Where( info => info.ConvTableAttribute == tableAttr )
+					.SelectMany( info => info.Items.Values.Select( item => new CompItemData( info.ConvTableNo, item.ItemNo, item.ItemName, item.PosY, item.PosX ) ) ) );
+				string text = marks.Values.Any( item => item.ItemName == expression ) ? "[" + expression + "]" : expression;
+				convExpression = CalcSettingCtrl.GetConvExpression( text, marks );
+				try
+				{
+					value = ExpressionParser<CalcValueBase, plus, minus, multiply, divide>.Parse(
+						mark => marks.ContainsKey( mark ) ? new Value( tableAttr, marks[mark].TableNo, marks[mark].ItemNo ) : new Value( "", 0, 0, decimal.Parse( mark ) ), convExpression );
+					return true;
+				}
+				catch ( Exception )
+				{
+					value = null;
+					return false;
+				}
+			}
+		}
+
+		internal class MonitorPreUpdateEventArgs : EventArgs
+		{
+			internal MonitorPreUpdateEventArgs( Forms.OperationMonitor.MonitorMain monMain, bool isCycleComplete )
+			{
+				this.MonMain = monMain;
+				this.IsCycleComplete = isCycleComplete;
+			}
+
+			internal Forms.OperationMonitor.MonitorMain MonMain { get; }
+
+			/// <summary>true: 監視サイクルが完了してオンラインの表示を更新する</summary>
+			internal bool IsCycleComplete { get; }
+		}
+
+		internal class OnlineMonitorCycleCompletedEventArgs : EventArgs
+		{
+			internal OnlineMonitorCycleCompletedEventArgs( Forms.OperationMonitor.MonitorMain monMain, int cycle, DateTime currentDateTime )
+			{
+				this.MonMain = monMain;
+				this.Cycle = cycle;
+				this.CurrentDateTime = currentDateTime;
+			}
+
+			internal Forms.OperationMonitor.MonitorMain MonMain { get; }
+
+			internal int Cycle { get; }
+
+			internal DateTime CurrentDateTime { get; }
 		}
 
 		/// <summary>
@@ -1067,13 +1233,6 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 _toolBarSeparetorForLEVDiag.Visible = false;
 				_tstbtnOperation.Visible = false;
 
-			}
-			// This is checked in both modes, after the visibility settings, so it can only disable
-			// the classic switch and never re-enable it.
-			if (!_ims.CanDispTrendForm)
-			{
-				this._menuItemClassic.Enabled = false;
-				this._toolBtnClassic.Enabled = false;
 			}
 
 			// Help is shown only when the help file can be opened, whatever the connection mode.
@@ -1391,7 +1550,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         /// <param name="e">イベント情報</param>
         private void ToolStripMenuItemClassic_Click(object sender, EventArgs e)
         {
-            _ims.SwitchMonitorForm(MonitorMain.DispMode.ClassicForm);
+            _ims.SwitchMonitorForm(Forms.OperationMonitor.MonitorMain.DispMode.ClassicForm);
         }
 
         /// <summary>
@@ -1419,7 +1578,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 {
                     foreach (UnitChildForm child in MdiChildren)
                     {
-                        child.ViewFontSize = viewFontSize;
+                        child.SetFont((EChildFormFontSize)viewFontSize);
                         child.AdjustGridSize();
                     }
                     this.AdjustGridSize();
@@ -1582,8 +1741,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         private void GasFormClosed()
         {
             //classic表示モードの起動を許可する
-            this._menuItemClassic.Enabled = this._ims.CanDispClassicForm;
-            this._toolBtnClassic.Enabled = this._ims.CanDispClassicForm;
+            this._menuItemClassic.Enabled = this._ims.MonitorLib.CanUseMonitorClassicForm();
+            this._toolBtnClassic.Enabled = this._ims.MonitorLib.CanUseMonitorClassicForm();
         }
 
         /// <summary>

@@ -121,7 +121,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             for (int i = 1; i <= 10; i++)
             {
                 int index = i - 1;
-                if (oldCdManage.Slots[i].CurrentIOSetting != Selvaro.Framework.MaintenanceTool.MtNetLibrary.OldCdSlot.IOSetting.NoUse)
+                if (oldCdManage.Slots[i].CurrentIOSetting != Selvaro.Framework.MaintenanceTool.MtNetLibrary.OldCdSlot.IOSetting.None)
                 {
                     slotSettingButtons[index].Enabled = true;
                 }
@@ -260,10 +260,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 return;
             }
 
-            // Tag holds the address handed to the contact-assignment form, not the slot number
-            // shown on the button (button "1" carries "28"). int.Parse throws if a Tag is missing
-            // or not numeric.
-            int address = int.Parse(btn.Tag.ToString());
+            // The slot handed to the contact-assignment form is the button's place in
+            // slotSettingButtons (button "1" is slot 1), the index its Slots are read with.
+            int address = Array.IndexOf(slotSettingButtons, btn) + 1;
             using (OldCdContactAssignmentSettingForm settingForm = new OldCdContactAssignmentSettingForm(unitAddress, address, oldCdManage))
             {
                 settingForm.ShowDialog();

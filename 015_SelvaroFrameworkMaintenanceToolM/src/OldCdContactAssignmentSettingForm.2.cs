@@ -93,9 +93,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
       bw.DoWork += (x, y) => {
         result = fht.C();
       };
+      bw.RunWorkerCompleted += (x, y) => waitForm.Close();
       bw.RunWorkerAsync();
-      // The worker sets result. It is read only after the modal wait dialog returns, and stays
-      // false if fht.C() has not finished by then.
+      // The worker sets result; the wait dialog closes when the worker has finished.
       waitForm.ShowDialog(this);
       return result;
     }

@@ -519,7 +519,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             {
                 // 設定ファイルを開く
                 using (FileStream stream = File.Open(path, FileMode.Open, FileAccess.Read))
-                using (StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding(FileControl.EncodingNameSjis)))
+                using (StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("Shift_JIS")))
                 {
                     // 初行チェック
                     string line = streamReader.ReadLine();
@@ -725,7 +725,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             {
                 // ファイルを新規作成
                 using (FileStream stream = File.Open(path, FileMode.Create, FileAccess.Write))
-                using (StreamWriter writer = new StreamWriter(stream, Encoding.GetEncoding(FileControl.EncodingNameSjis)))
+                using (StreamWriter writer = new StreamWriter(stream, Encoding.GetEncoding("Shift_JIS")))
                 {
                     // 初行を書き込み
                     writer.Write(this.GetHeaderLineToCombinationSetting());

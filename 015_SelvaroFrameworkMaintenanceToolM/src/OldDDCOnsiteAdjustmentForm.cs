@@ -1,11 +1,7 @@
 using System;
 using System.Windows.Forms;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Resources;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.UnitGroupInfo;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.PopuportDefinition;
-using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.UnitGroupInfo;
 
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
@@ -168,10 +164,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             lblResetAbnormalityNumber.Text = aodModel.DebugDataText.SW35VText;
 
             //SW33操作状態用
-            biSW33CustomerPhysical.SetValue(debugData.SW33OperationValue.ToString(ConstCommon.Common_DataFormat_Binary));			//ビット表示
+            biSW33CustomerPhysical.SetValue(Convert.ToString(debugData.SW33OperationValue, 2));			//ビット表示
 
             //物理状態用
-            biDispMode.SetValue(debugData.SW33PhysicalValue.ToString(ConstCommon.Common_DataFormat_Binary));
+            biDispMode.SetValue(Convert.ToString(debugData.SW33PhysicalValue, 2));
 
             // This text selects the branch in btnError2Result_Click: abnormality 2 if it equals
             // the Abnormality2Input resource, general input otherwise.
@@ -332,7 +328,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                             return;
                         }
 
-                        if (aodModel.ResetReturn == OldDCOnsiteAdjusetmentModel.ReturnKind.OK)
+                        if (aodModel.ResetReturn == OldDCOnsiteAdjusetmentModel.ReturnKind.Complete)
                         {
                             bResult = true;
                             return;
@@ -492,11 +488,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             {
                 // The button text changes only on a successful send with an OK reply. Otherwise it
                 // keeps its old text, so the next click repeats the same mode.
-                if (aodModel.controlReturn == OldDCOnsiteAdjusetmentModel.ReturnKind.OK && runMode == 0)
+                if (aodModel.controlReturn == OldDCOnsiteAdjusetmentModel.ReturnKind.Complete && runMode == 0)
                 {
                     btnAddAdj.Text = Properties.Resources.OldDDCOnsiteAdjustmentForm_Run;
                 }
-                else if (aodModel.controlReturn == OldDCOnsiteAdjusetmentModel.ReturnKind.OK && runMode == 1)
+                else if (aodModel.controlReturn == OldDCOnsiteAdjusetmentModel.ReturnKind.Complete && runMode == 1)
                 {
                     btnAddAdj.Text = Properties.Resources.OldDDCOnsiteAdjustmentForm_Stop;
                 }

@@ -242,10 +242,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
             // firstDate+9, ten days inclusive.
             for (int i = 1; i <= TOTAL_POWERVALUE_ROWS; i++) {
                 // 室内電力値の取得
-                ommMana.SendPhotocalorieMonitor( deviceAddress, i, firstDate, endDate, PowerTimeClassification.INE, ref this.chPowerDatas[i - 1].inTimePower );
+                ommMana.SendPhotocalorieMonitor( deviceAddress, i, firstDate, endDate, PowerTimeClassification.inTime, ref this.chPowerDatas[i - 1].inTimePower );
 
                 // 室外電力値の取得
-                ommMana.SendPhotocalorieMonitor( deviceAddress, i, firstDate, endDate, PowerTimeClassification.OUTE, ref this.chPowerDatas[i - 1].outTimePower );
+                ommMana.SendPhotocalorieMonitor( deviceAddress, i, firstDate, endDate, PowerTimeClassification.outTime, ref this.chPowerDatas[i - 1].outTimePower );
             }
         }
 
@@ -259,7 +259,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
             DateTime endDate = startDateYY;
 
             for (int i = 1; i <= TOTAL_POWERVALUE_ROWS; i++) {
-                ommMana.SendPhotocalorieMonitor( deviceAddress, i, startDate, endDate, PowerTimeClassification.OUTE, ref this.chPowerDatas[i - 1].outTimePower );
+                ommMana.SendPhotocalorieMonitor( deviceAddress, i, startDate, endDate, PowerTimeClassification.outTime, ref this.chPowerDatas[i - 1].outTimePower );
             }
         }
 

@@ -4,7 +4,7 @@ using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Edition.FunctionManager.Beh
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OptionalConfiguration;
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 {
-	class OptionalConfigurationForm : Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.AbstractForm
+	partial class OptionalConfigurationForm : Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.AbstractForm
 	{
 
 		// Form overrides dispose to clean up the component list.

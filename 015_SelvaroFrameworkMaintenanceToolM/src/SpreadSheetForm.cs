@@ -28,8 +28,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
             this.Left = Screen.PrimaryScreen.WorkingArea.Width - this.Width;
 
             // 24シリーズオンオフ以外の場合はCheckBox1を見えないようにする
-            if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.standard) {
-                // checkBox1 is shown only in standard mode, and it starts checked, so the view
+            if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.OnlineMode) {
+                // checkBox1 is shown only online, and it starts checked, so the view
                 // follows new rows by default.
                 checkBox1.Visible = true;
             } else {
@@ -43,7 +43,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
         /// </summary>
         private void CreeateFlexGrid() {
             // タイトル行を作成
-            if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.standard) {
+            if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.OnlineMode) {
                 flexGrid1[0, 0] = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
             }
             

@@ -753,7 +753,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                                 drawInfo.Attr == AttributeCodes.MT_SV_BS211AAAWITHCOU1)
                             {
                                 bool drawLine = false;
-                                foreach (Units unit in MainProcess.mtNetLibrary.UnitInfoManager.UnitAttributeInfo[drawInfo.Addr].ConnectInfo)
+                                foreach (Units unit in MainProcess.mtNetLibrary.UnitInfoManager.UnitAttributeInfo[drawInfo.Addr].ConnectInfo.UnitList)
                                 {
                                     if (unit.Address == model.TR.Address &&
                                         unit.AttributeCode == model.TR.AttributeCode)
@@ -837,7 +837,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             {
                 if (series != null)
                 {
-                    if (series.DrawStatus == SystemDiagramDrawStatus.Normal)
+                    if (series.DrawStatus == SystemDiagramDrawStatus.CanDrawing)
                     {
                         int numOfLines;
                         int numOfOc;
@@ -953,11 +953,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                                 using (Graphics dummyGraphics = Graphics.FromImage(dummyImage))
                                 {
                                     SizeF tmpMessageSize = new SizeF(0.0f, 0.0f);
-                                    if (series.DrawStatus == SystemDiagramDrawStatus.ParseError)
+                                    if (series.DrawStatus == SystemDiagramDrawStatus.Unretrieval)
                                     {
                                         tmpMessageSize = dummyGraphics.MeasureString(Resources.ConnectInfoImageDrawer_002, drawFont);
                                     }
-                                    else if (series.DrawStatus == SystemDiagramDrawStatus.InvalidAddrExist)
+                                    else if (series.DrawStatus == SystemDiagramDrawStatus.Uncorrespondence)
                                     {
                                         string tmpDrawMessage = Resources.ConnectInfoImageDrawer_001;
 
@@ -1130,7 +1130,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         {
             // Overwritten in both branches before return.
             Rectangle ret = new Rectangle(0, 0, 1, 1);
-            if (series != null && series.DrawStatus == SystemDiagramDrawStatus.Normal)
+            if (series != null && series.DrawStatus == SystemDiagramDrawStatus.CanDrawing)
             {
                 // BCが存在するか
                 bool existBc = series.BcLineUnits.Count > 0;
@@ -1439,7 +1439,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                         bool connect = false;
                         if (topSubBox.Attr == AttributeCodes.MT_SV_BS211AAADICONN)
                         {
-                            foreach (Units connectUnit in MainProcess.mtNetLibrary.UnitInfoManager.UnitAttributeInfo[topSubBox.Addr].ConnectInfo)
+                            foreach (Units connectUnit in MainProcess.mtNetLibrary.UnitInfoManager.UnitAttributeInfo[topSubBox.Addr].ConnectInfo.UnitList)
                             {
                                 if (topOcBox.Addr == connectUnit.Address && (int)topOcBox.Attr == connectUnit.AttributeCode)
                                 {
@@ -1490,7 +1490,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                                     bool connect = false;
                                     if (MainProcess.mtNetLibrary.UnitInfoManager.UnitAttributeInfo[icAddr].AttributeCode == (int)AttributeCodes.MT_SV_BS211AAADICONN)
                                     {
-                                        foreach (Units connectUnit in MainProcess.mtNetLibrary.UnitInfoManager.UnitAttributeInfo[icAddr].ConnectInfo)
+                                        foreach (Units connectUnit in MainProcess.mtNetLibrary.UnitInfoManager.UnitAttributeInfo[icAddr].ConnectInfo.UnitList)
                                         {
                                             if (topOcBox.Addr == connectUnit.Address && (int)topOcBox.Attr == connectUnit.AttributeCode)
                                             {
@@ -1549,7 +1549,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                             bool connect = false;
                             if (MainProcess.mtNetLibrary.UnitInfoManager.UnitAttributeInfo[icBox.Addr].AttributeCode == (int)AttributeCodes.MT_SV_BS211AAADICONN)
                             {
-                                foreach (Units connectUnit in MainProcess.mtNetLibrary.UnitInfoManager.UnitAttributeInfo[icBox.Addr].ConnectInfo)
+                                foreach (Units connectUnit in MainProcess.mtNetLibrary.UnitInfoManager.UnitAttributeInfo[icBox.Addr].ConnectInfo.UnitList)
                                 {
                                     if (topOcBox.Addr == connectUnit.Address && (int)topOcBox.Attr == connectUnit.AttributeCode)
                                     {
@@ -1822,11 +1822,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     {
                         tmpDispMessage = Resources.ConnectInfoImageDrawer_002;
                     }
-                    else if (series.DrawStatus == SystemDiagramDrawStatus.ParseError)
+                    else if (series.DrawStatus == SystemDiagramDrawStatus.Unretrieval)
                     {
                         tmpDispMessage = Resources.ConnectInfoImageDrawer_002;
                     }
-                    else if (series.DrawStatus == SystemDiagramDrawStatus.InvalidAddrExist)
+                    else if (series.DrawStatus == SystemDiagramDrawStatus.Uncorrespondence)
                     {
                         tmpDispMessage = Resources.ConnectInfoImageDrawer_001;
                         if (series.NGICUnitAdrList.Length > 0)

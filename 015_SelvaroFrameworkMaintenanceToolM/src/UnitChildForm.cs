@@ -19,7 +19,7 @@ using System.Security.Permissions;
 
 
 
-namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
+namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMonitor
 {
     /// <summary>
     /// ユニット画面
@@ -988,8 +988,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                             if (i == monitorConv.GridNo)
                             {
                                 isSet[i] = true;
-                                // nns items show the placeholder instead of their value.
-                                if (monitorConv.nns)
+                                // IsAlways items show the placeholder instead of their value.
+                                if (monitorConv.IsAlways)
                                 {
                                     // 空白文字を代入
                                     grid.Rows[monitorConv.Row + grid.Rows.Fixed][monitorConv.Col + grid.Cols.Fixed] =

@@ -58,14 +58,59 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         WH = 192,
         DIF = 253,
         /// <summary>
-        /// IP, VK and PE are not in the tree: negative values, which no unit reports.
+        /// IP, VK, PE, ModelU and ModelR are not in the tree: negative values, which no unit reports.
         /// </summary>
         IP = -1,
         VK = -2,
         PE = -3,
         /// <summary>
+        /// Choices of the AHC connection setting (not unit codes): choose, and an address given directly; RemoteControllerButton marks a remote-controller button in place of an address.
+        /// </summary>
+        Choice = -51,
+        NonApplicable = -52,
+        RemoteControllerButton = -53,
+        ModelU = -10,
+        ModelR = -11,
+        /// <summary>室外機代表・フレキシブルヘッダー：ツリーに無いコード（負の値）</summary>
+        室外機代表 = -4,
+        ﾌﾚｷｼﾌﾞﾙﾍｯﾀﾞｰ = -5,
+        /// <summary>Data collectors, label scanner and interface controller of the error history: not in the tree (negative values).</summary>
+        PDC = -6,
+        SPDC = -7,
+        CDS = -8,
+        INTCTR = -9,
+        /// <summary>
         /// 999 is above every real code, all of which fall within 0 to 255.
         /// </summary>
         NONE_UNIT = 999,
+        // 運転操作画面・運転状態回復での呼び名（中継器＝室外機、手動登録＝室内機）。コードの無い種類は負の値
+        OUTDOOR_UNIT = OC,
+        INDOOR_UNIT = IC,
+        LOSSNAY = LC,
+        INDOOR_AH_UNIT = AH,
+        WATER_HEATER = WH,
+        BOOSTER_UNIT = BU,
+        Repeater = OC,
+        IcManual = IC,
+        Undefined = NONE_UNIT,
+        AH_FLVC = -20,
+        VAV = -21,
+        MDS = -22,
+        ATE = -23,
+        // 系統図の描画で使う呼び名：コードがツリーに無いので負の値
+        MT_SV_SPECIAL = -30,
+        MT_SV_BY211AAA = -31,
+        MT_SV_BC211AAA = -32,
+        MT_SV_BV211AAA = -33,
+        MT_SV_BA211AAA = -34,
+        MT_SV_BCNOINCAPACITY = -35,
+        MT_SV_BD211AAA = -36,
+        MT_SV_IC211AAA = -37,
+        MT_SV_BS211AAA = -38,
+        MT_SV_BS211AAAWITHCOU1 = -39,
+        MT_SV_BS211AAANOTHERINFO = -40,
+        MT_SV_BS211AAADICONN = -41,
+        MT_SV_RC221KAA = -42,
+        MT_SV_RC221KAARS485 = -43,
     }
 }

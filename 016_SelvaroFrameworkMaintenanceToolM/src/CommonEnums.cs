@@ -23,6 +23,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         None = 0,
         Temperature = 17,
         Humidity = 26,
+        SetTemp = -1,
+        MstexTempWH = -2,
+        FloorNewTemperatureSet = -3,
     }
 
     /// <summary>

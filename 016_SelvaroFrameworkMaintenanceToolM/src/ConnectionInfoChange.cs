@@ -6,7 +6,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     /// <summary>
     /// 通信先接続情報変更
     /// </summary>
-    public class ConnectionInfoChange
+    public partial class ConnectionInfoChange
     {
         #region 【列挙型】
         /// <summary>
@@ -24,6 +24,17 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             IndividualSetting,
             /// <summary>個別削除</summary>
             IndividualDeletion,
+            // 以下は別版の接続情報変更画面の項目。指令符号の値はツリーに無く、この版のコードは値を作らない
+            /// <summary>設備変更</summary>
+            Equipment = -1,
+            /// <summary>グループ変更</summary>
+            Group = -2,
+            /// <summary>ブランチ変更</summary>
+            Branch = -3,
+            /// <summary>アドレス接続</summary>
+            RelationalAddress = -4,
+            /// <summary>自動接続</summary>
+            AutoConnection = -5,
         }
         #endregion
 

@@ -25,7 +25,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     /// <summary>
     /// 室内機の運転状態を保存し、後で元に戻す
     /// </summary>
-    public class DriveDataRestorer
+    public partial class DriveDataRestorer
     {
         private readonly DriveOperationLibrary _driveOperation;
 

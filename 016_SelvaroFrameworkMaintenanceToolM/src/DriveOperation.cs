@@ -12,7 +12,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperation
     /// <summary>
     /// 運転操作監視クラス
     /// </summary>
-    public class DriveOperationLibrary
+    public partial class DriveOperationLibrary
     {
         /// <summary>
         /// MTパッククラス
@@ -1415,8 +1415,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperation
         /// <param name="adr">アドレス</param>
         /// <param name="onOff">OnOff情報</param>
         /// <param name="delay">運転遅れ時間</param>
-        public void SendOnOffSetting(int adr,
-            DriveOperationDisplayModel.OnOff onOff, int? delay)
+        /// <returns>応答があればOK、無ければNG_NoAnswer、送れないOnOffはNG_BadAnswer</returns>
+        public MnetCommandAnalyzerResult SendOnOffSetting(int adr,
+            DriveOperationDisplayModel.OnOff onOff, int? delay = null)
         {
             // 戻り値
             StringBuilder retValue = new StringBuilder();
@@ -1436,7 +1437,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperation
                     break;
 
                 default:
-                    return;
+                    return MnetCommandAnalyzerResult.NG_BadAnswer;
             }
 
             // 停止の場合、運転遅れ時間取得不可のため、HL固定参照とする
@@ -1461,6 +1462,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperation
             commandsGeneral.Add(MnetCommandsGenerator.SetDriveOpe(adr, retValue.ToString()));
             Selvaro.Framework.CommunicationEngine.Mnet.CommandSet commands =
                 mMtNetPack.MonManager.MultiPolling(commandsGeneral);
+            return commands[0].ResponseCommands.Count > 0 ? MnetCommandAnalyzerResult.OK : MnetCommandAnalyzerResult.NG_NoAnswer;
         }
 
         #endregion
@@ -1627,7 +1629,8 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperation
         /// </summary>
         /// <param name="adr">アドレス</param>
         /// <param name="mode">モード情報</param>
-        public void SendModeSetting(int adr, DriveOperationDisplayModel.Mode mode)
+        /// <returns>応答があればOK、無ければNG_NoAnswer、送れないモードはNG_BadAnswer</returns>
+        public MnetCommandAnalyzerResult SendModeSetting(int adr, DriveOperationDisplayModel.Mode mode)
         {
             // 戻り値
             StringBuilder retValue = new StringBuilder();
@@ -1667,7 +1670,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperation
                     break;
 
                 default:
-                    return;
+                    return MnetCommandAnalyzerResult.NG_BadAnswer;
             }
 
             // モードセッティング情報送信命令送信
@@ -1676,6 +1679,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperation
             commandsGeneral.Add(MnetCommandsGenerator.SetDriveMode(adr, retValue.ToString()));
             Selvaro.Framework.CommunicationEngine.Mnet.CommandSet commands =
                 mMtNetPack.MonManager.MultiPolling(commandsGeneral);
+            return commands[0].ResponseCommands.Count > 0 ? MnetCommandAnalyzerResult.OK : MnetCommandAnalyzerResult.NG_NoAnswer;
         }
 
         #endregion

@@ -627,6 +627,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             /// ON
             /// </summary>
             Fixed = 1,
+            // 運転操作画面での呼び名
+            On = Fixed,
+            Off = UnFix,
         }
         /// <summary>
         /// SV値の定義
@@ -641,6 +644,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             /// オンの状態
             /// </summary>
             ON = 1,
+            // 運転操作画面での呼び名
+            On = ON,
+            Off = OFF,
         }
         /// <summary>
         /// 送信アドレス
@@ -755,6 +761,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             /// 開度固定
             /// </summary>
             Fixed = 1,
+            // 運転操作画面での呼び名
+            On = Fixed,
+            Off = UnFix,
         }
         /// <summary>
         /// 送信アドレス

@@ -3,7 +3,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     /// <summary>
     /// 運転操作表示用モデル
     /// </summary>
-    public class DriveOperationDisplayModel
+    public partial class DriveOperationDisplayModel
     {
         /// <summary>
         /// 機器ファイルでの無効モード値
@@ -31,6 +31,12 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             /// 個別モード
             /// </summary>
             Individual,
+            // 運転操作画面での呼び名（一括・系統・個別）と複数選択
+            Ventilation,
+            D1 = All,
+            D2 = Series,
+            D3 = Individual,
+            Manual = Individual,
         }
 
         /// <summary>
@@ -74,6 +80,22 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             /// SETBACK
             /// </summary>
             Setback,
+            // 運転操作画面の追加モード（DOAS・外気処理など）
+            CoolDry,
+            CoolHeat,
+            DriveOfWholeHome,
+            消費電力優先運転モード,
+            複数冷房重視運転モード,
+            Undefined,
+            /// <summary>故障診断の運転パターン</summary>
+            HIGH_COOL___,
+            LOW_COOL___,
+            SUPER_DRY__,
+            DRY________,
+            FAN________,
+            BU_WH______,
+            HEAT_______,
+            MILDWH_____,
         }
 
         /// <summary>
@@ -104,7 +126,18 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             /// <summary>
             /// 冷房
             /// </summary>
-            Cooling
+            Cooling,
+            // BU・WHの選択肢として使う運転モード
+            Auto,
+            Dry,
+            Cool,
+            Heat,
+            CoolDry,
+            /// <summary>故障診断の風量</summary>
+            High,
+            Low,
+            Mid,
+            SuperHigh,
         }
 
         /// <summary>
@@ -128,6 +161,10 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             /// テスト
             /// </summary>
             Test,
+            // 運転操作画面での呼び名
+            On = Operation,
+            Off = Stop,
+            TestRun = Test,
         }
 
         /// <summary>
@@ -163,6 +200,13 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             /// 弱
             /// </summary>
             Low,
+            // 風速設定コントロールでの呼び名と追加の風速
+            Med,
+            Slow,
+            Std,
+            AutoWindVelocity,
+            Hi = High,
+            Unknown = None,
         }
 
         /// <summary>
@@ -186,6 +230,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             /// バイパス
             /// </summary>
             ByPass,
+            // ダンパの開・閉
+            Open,
+            Close,
         }
 
         /// <summary>
@@ -209,6 +256,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             /// 停止
             /// </summary>
             Stop,
+            // 加湿設定コントロールでの呼び名
+            Unselected = None,
+            Forced = Operation,
         }
 
         /// <summary>
@@ -228,6 +278,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             /// 開度固定解除
             /// </summary>
             FixRelease,
+            // 開度任意（パルス指定）は開度固定解除と同じ
+            Any = FixRelease,
+            Pulse = FixRelease,
         }
 
         /// <summary>

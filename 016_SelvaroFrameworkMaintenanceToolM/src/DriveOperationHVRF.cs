@@ -7,7 +7,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     /// <summary>
     /// HVRF方式のドライブ動作の受け渡しクラスです。
     /// </summary>
-    public class DriveOperationHVRF
+    public partial class DriveOperationHVRF
     {
         private MainteToolNetLibrary nm;
 

@@ -45,7 +45,11 @@ public enum ErrorType
             /// <summary>
             /// 即時エラー
             /// </summary>
-            UnitError = 2
+            UnitError = 2,
+            // The error history screen's names for the same three levels, in the order of its buttons.
+            AL500 = CommError,
+            FT500 = UnitErrorDelay,
+            IN500 = UnitError
         }
 
         /// <summary>

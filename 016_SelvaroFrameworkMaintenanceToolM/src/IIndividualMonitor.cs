@@ -20,6 +20,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         Simple = 0,
         Normal = 1,
         Detail = 2,
+        /// <summary>コードはツリーに無い（負の値）</summary>
+        NeedSetWait = -1,
+        OC = -2,
     }
 
     /// <summary>

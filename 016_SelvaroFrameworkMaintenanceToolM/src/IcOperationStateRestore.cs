@@ -14,7 +14,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary {
 	/// <summary>
 	///  運転状態回復テーブル行モデルクラス
 	/// </summary>
-	public class IcOperationStateRestoreModel {
+	public partial class IcOperationStateRestoreModel {
 		/// <summary>運転状態保存日時
 		/// </summary>
 		public DateTime StoreDateTime;	// 保存日時
@@ -49,7 +49,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary {
 	/// <summary>
 	/// 運転状態回復クラス
 	/// </summary>
-	public class IcOperationStateRestore {
+	public partial class IcOperationStateRestore {
 
 		/// <summary> 運転状態保存用ファイル名
 		/// </summary>

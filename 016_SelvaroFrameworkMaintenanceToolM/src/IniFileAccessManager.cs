@@ -122,10 +122,15 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         }
 
         /// <summary>
-        /// ファイルへ書き込む。
+        /// ファイルへ書き込む。ファイル名が空なら、Windows のプロファイル API と同じく何も書かない
+        /// （設定ファイル名は隠し文字列で、この版では空: README）。
         /// </summary>
         private static void WriteText(string filePath, string text)
         {
+            if (string.IsNullOrEmpty(filePath))
+            {
+                return;
+            }
             File.WriteAllText(filePath, text, new UTF8Encoding(false));
         }
 

@@ -5,7 +5,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     /// <summary>
     /// OC-LEVの開閉値の送受信に関する機能を提供します。
     /// </summary>
-    public class OcLevOperation
+    public partial class OcLevOperation
     {
         /// <summary>
         /// 最大開度

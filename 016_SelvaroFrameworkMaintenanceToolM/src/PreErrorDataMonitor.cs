@@ -18,7 +18,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     /// <summary>
     /// 運転前状態監視クラス
     /// </summary>
-    public class PreErrorDataMonitor
+    public partial class PreErrorDataMonitor
     {
         #region クラス変数
 
@@ -928,7 +928,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             monitorInfo.CommandInterval = 0;
             monitorInfo.NotifyInterval = 0;
             monitorInfo.PopAccessInterval = 0;
-            monitorInfo.EndDateTime = DateTime.Parse(CCText.MONITOR_ENDTIME_DEFAULT);
+            monitorInfo.EndDateTime = DateTime.Parse(NumberString.DateTime0);
             monitorInfo.CurTxDateTime = this.MonStartDateTime;
             monitorInfo.CurMoniRecordNo = 0;
             monitorInfo.Updated = DateTime.Now;
@@ -1347,7 +1347,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                         {
                             errCodeRecTxRx.Add(rec);
                         }
-                        else if (rec.HDCMOP.StartsWith(MnetSendCodes.PreErrDataGroupSettingReq))
+                        else if (rec.HDCMOP.StartsWith(MnetSendCommands.PreErrDataGroupSettingReq))
                         {
                             errCodeRecTxRx.Add(rec);
                         }
@@ -1377,7 +1377,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                     foreach (TxRxDataModel errCodeRec in errCodeRecTxRx)
                     {
                         // The loop does not stop, so the last matching record sets ErrCode.
-                        if (errCodeRec.HDCMOP.StartsWith(MnetSendCodes.PreErrDataGroupSettingReq))
+                        if (errCodeRec.HDCMOP.StartsWith(MnetSendCommands.PreErrDataGroupSettingReq))
                         {
                             txFrameTbl.ErrCode = errCodeRec.HDCMOP;
                         }
@@ -2003,7 +2003,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             {
                 //管理コードを機種情報に付加する
                 string errorCode = ERROR_CODE_DEFAULT;
-                if (txFrameTbl.ErrCode != null && txFrameTbl.ErrCode.Length > 0 && txFrameTbl.ErrCode.StartsWith(MnetSendCodes.PreErrDataGroupSettingReq))
+                if (txFrameTbl.ErrCode != null && txFrameTbl.ErrCode.Length > 0 && txFrameTbl.ErrCode.StartsWith(MnetSendCommands.PreErrDataGroupSettingReq))
                 {
                     // Flags are the hex byte at characters 5-6. Bit 0x10 must be set for any code
                     // to be shown. With 0x20 also set, the code is read from characters 15-18,

@@ -10,7 +10,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     /// Half a Celsius degree is about one Fahrenheit degree, which is why callers double a Celsius
     /// dead band in Fahrenheit. The table spans the set-temperature range of the units.
     /// </remarks>
-    public static class SearchFTempMethod
+    public static partial class SearchFTempMethod
     {
         private const double MIN_CELSIUS = -40.0;
 
@@ -56,7 +56,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     /// <summary>
     /// 温水機（HW）の華氏温度の換算表
     /// </summary>
-    public static class SearchTempMethodHW
+    public static partial class SearchTempMethodHW
     {
         /// <summary>
         /// 換算表を作り直す（温水機も同じ表を使う）

@@ -7,7 +7,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 	/// <summary>
 	/// 属性コードから機種属性クラスを生成する
 	/// </summary>
-	internal class UnitAttributeFactory
+	internal partial class UnitAttributeFactory
 	{
 		private delegate UnitAttribute UnitCreator(int adr, MainteToolNetLibrary lib);
 

@@ -55,6 +55,30 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         ThermoOn = 22,
         PipeCleaning = 24,
         RefLeakDetec = 25,
+        /// <summary>Control modes whose codes are not in the tree: negative values, which no unit reports.</summary>
+        運転状態 = -101,
+        連続運転状態 = -102,
+        除霜運転状態 = -103,
+        停止運転状態 = -104,
+        サーモオフ停止運転状態 = -105,
+        異常停止状態 = -106,
+        初期設定状態 = -107,
+        エネ再状態 = -108,
+        漏洩検知運転状態 = -109,
+        除霜準備運転状態 = -110,
+        Operating = -111,
+        Operating_DifOutTemp = -112,
+        Operating_LowOa = -113,
+        Operating_LowOa_DifOutTemp = -114,
+        Operating_DifIcOutTemp = -115,
+        Operating_DifIcOutTemp_DifOutTemp = -116,
+        Operating_Defrost = -117,
+        Defrosting_LowOa = -118,
+        CondTempDetecting = -119,
+        HotTest = -120,
+        Waiting = -121,
+        EC = -122,
+        HPC = -123,
     }
 
     public enum eDamper
@@ -86,6 +110,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         AutoCool2 = 45,
         AutoHeat2 = 44,
         Setback = 2,
+        // DOASの加熱・冷却開始温度の範囲を読むときの呼び名
+        ヒートモード開始 = Heat,
+        クールモード開始 = Cool,
         SetbackCool = 96,
         SetbackHeat = 97,
         Auto2 = 98,
@@ -96,6 +123,8 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         HotWater = 146,
         AntiFreeze = 147,
         Cooling = 148,
+        /// <summary>試運転の標準モード：コードはツリーに無い（負の値）</summary>
+        Standard = -1,
     }
 
     /// <summary>
@@ -195,6 +224,8 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         ExHigh1 = 10,
         Auto = 11,
         CancelAuto = 12,
+        /// <summary>学習リセット：コードはツリーに無い（負の値）</summary>
+        Reset_ = -1,
     }
 
     /// <summary>
@@ -204,6 +235,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     {
         Fix = 1,
         Release = 128,
+        // 運転操作画面での呼び名
+        FixState = Fix,
+        ReleaseState = Release,
     }
 
     public enum eFreonGasAlarmType
@@ -372,6 +406,8 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     public enum eRefSysTempMonitorRegion
     {
         Undifined = 0,
+        /// <summary>群指定（コードはツリーに無い：負の値）</summary>
+        Group = -1,
     }
 
     /// <summary>
@@ -438,6 +474,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     {
         ON = 1,
         OFF = 0,
+        // 運転操作画面での呼び名
+        Valve_1 = ON,
+        Valve_0 = OFF,
     }
 
     public enum eTempCmdPattern
@@ -518,6 +557,8 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     public enum eVBKind
     {
         MV1 = 17,
+        // 緊急充填弁：点番号はツリーに無い（負の値）
+        EmgFill = -1,
     }
 
     /// <summary>
@@ -540,6 +581,16 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         _8_LEV5b = 8,
         LEV1a = 10,
         LEV2a = 11,
+        /// <summary>熱交分割LEV：コードはツリーに無い（負の値）</summary>
+        RV_OPC_LEV1 = -1,
+        RV_OPC_LEV2 = -2,
+        // 運転操作画面での呼び名。ユニットが返さない弁は負の値
+        NA = _Invalid,
+        LEV1 = _1,
+        LEV2 = _2,
+        LEV3 = _3,
+        ValveC1Sub = -11,
+        ValveC3Sub = -13,
     }
 
     public enum eValveOnOff
@@ -560,5 +611,10 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         _21S4a = 83,
         _21S4b = 90,
         _21S4c = 175,
+        /// <summary>熱交分割の弁：コードはツリーに無い（負の値）</summary>
+        HASHI1_OPC_LEV1 = -1,
+        HASHI1_OPC_LEV2 = -2,
+        HASHI2_OPC_LEV1 = -3,
+        HASHI2_OPC_LEV2 = -4,
     }
 }

@@ -22,7 +22,10 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             E,
 
             /// <summary>F (another version's series); nothing in this version selects it</summary>
-            F
+            F,
+
+            /// <summary>システムコントローラ (another version's series); nothing in this version selects it</summary>
+            SystemController
         }
 
         #endregion

@@ -23,7 +23,11 @@ namespace Selvaro.Framework.CommunicationEngine.Kernel.Mnet {
 		/// <summary>
 		/// VPN接続
 		/// </summary>
-		VPN
+		VPN,
+		/// <summary>
+		/// 他の版の接続種別（この版の接続設定からは選ばれない）
+		/// </summary>
+		WAKUWAKU
 
 	}
 }

@@ -189,12 +189,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls
         public void UpdateUnitTypeNameCell(UnitAttribute unitAtr, DataGridViewCell unitTypeNameCell)
         {
             // Links only when the type name was written by identification.
-            updateUnitIdInfoCell(unitTypeNameCell, unitAtr.WriteSts_TypeName == UnitIdFunc_WriteSts.Identification);
+            updateUnitIdInfoCell(unitTypeNameCell, unitAtr.WriteSts_TypeName != UnitIdFunc_WriteSts.No);
         }
 
         public void UpdateSerialNumberCell(UnitAttribute unitAtr, DataGridViewCell serialNumberCell)
         {
-            updateUnitIdInfoCell(serialNumberCell, unitAtr.WriteSts_SerialNumber == UnitIdFunc_WriteSts.Identification);
+            updateUnitIdInfoCell(serialNumberCell, unitAtr.WriteSts_SerialNumber != UnitIdFunc_WriteSts.No);
         }
 
         /// <summary>

@@ -9,9 +9,7 @@ using System.Windows.Forms.Integration;
 
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor;
-using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.TestRunLibrarys;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMonitor;
-using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMonitor.NewMonitor;
 
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Diagnostics
@@ -35,7 +33,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Diagnostics
             // has run. A non-Form owner passes a null parent.
             return new OperationMonitorManager( frmOpemon.OwnerForm as System.Windows.Forms.Form )
             {
-                m_opemonForm = frmOpemon, monitorMain = frmOpemon.MonMain as MonitorMain,
+                m_opemonForm = frmOpemon, monitorMain = frmOpemon.MonMain as Forms.OperationMonitor.MonitorMain,
             };
         }
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.CommDriver;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor;
 using System.ComponentModel;
 using System.Data;
@@ -70,7 +69,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms
                 if (value)
                 {
                     // モニタ中の場合、使用できない機能は表示しない
-                    if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.ON)
+                    if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.OnlineMode)
                     {
                         preErrorDataCheckBox.Visible = MainProcess.FunctionBehavior.IFunctionOnlineMain.CanPreErrorDataMonitor();
                     }

@@ -71,7 +71,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms
             // X2 gives two uppercase hex digits. For example, 10 is shown as "0A".
             this.lblFromAdr.Text = _adr.ToString("X2");
             this.lblFromAttribute.Text =
-                MainProcess.LanguageManager.UnitAttributeInfo[_adr].AttributeName;
+                MainProcess.mtNetLibrary.UnitAttributeInfo[_adr].AttributeName;
 
             // Focus starts in the text box so keyboard entry works without a click.
             this.ActiveControl = this.commandStringTextBox;
@@ -134,7 +134,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms
 
                 this.lblFromAdr.Text = _adr.ToString("X2");
                 this.lblFromAttribute.Text =
-                    MainProcess.LanguageManager.UnitAttributeInfo[_adr].AttributeName;
+                    MainProcess.mtNetLibrary.UnitAttributeInfo[_adr].AttributeName;
             }
         }
 
@@ -166,14 +166,14 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms
                 ManualCommandModel data =
                     new ManualCommandModel(
                         _adr,
-                        MainProcess.LanguageManager.GetMonitorManager().SelfMnetAddress,
+                        MainProcess.mtNetLibrary.GetMonitorManager().SelfMnetAddress,
                         this.commandStringTextBox.Text.ToString());
 
                 // 送信データ表示
                 this.DispCommand(data.FromAddress, data.ToAddress, new string[] { data.TxCommand }, DispMode.Tx);
 
                 SendManualCommand command = new SendManualCommand(
-                    MainProcess.LanguageManager);
+                    MainProcess.mtNetLibrary);
 
                 ManualCommandModel receiveData =
                     command.Send(data);

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMonitor;
-using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunSupport.Forms;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Forms;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
@@ -17,6 +16,8 @@ using Selvaro.Framework.CommunicationEngine.Mnet;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunSupport
 {
+    using MonitorMain = Forms.OperationMonitor.MonitorMain;
+
     /// <summary>
     /// Runs one test-run session: select outdoor units, take settings, prepare units, then monitor
     /// cycle by cycle until the final cycle or a stop request, and write result files. Raises
@@ -354,7 +355,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunSupport
                         // the rest.
                         if (!(mLogic is TestRunSupportLib))
                         {
-                            if (!mLogic.Prepare(setting.Mode, ref error))
+                            if (!((RefCheck_AlgoB_Processor)mLogic).Prepare(setting.Mode, out error))
                             {
                                 capaRet = false;
                                 break;
@@ -491,7 +492,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunSupport
 
             #endregion
 
-            monMain.StartMonitor();
+            monMain.InitMonitorStart();
         }
 
         /// <summary>

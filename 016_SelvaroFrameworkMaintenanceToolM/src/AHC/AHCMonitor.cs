@@ -3,7 +3,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHC
     /// <summary>
     /// AHCのモニタ
     /// </summary>
-    public class AHCMonitor
+    public partial class AHCMonitor
     {
         /// <summary>拡張モジュール</summary>
         public enum UseExpandModule { None, NotUse, Module8IN, Module16IN, Module8OUT }

@@ -6,7 +6,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHC
     /// <summary>
     /// AHCのリモートIO設定表(表の行は表データから読み込みます。表データはツリーにありません)
     /// </summary>
-    public class AHCRemoteIOSettingTable
+    public partial class AHCRemoteIOSettingTable
     {
         public enum AndOr { AND, OR }
 
@@ -31,7 +31,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHC
 
         /// <summary>表の1行</summary>
         [Serializable]
-        public class RemoteIOTableModel
+        public partial class RemoteIOTableModel
         {
             public int KeyNo { get; set; }
             public int SettingCount { get; set; }

@@ -6,17 +6,17 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     // More models the command analyzers fill from replies and the generator sends. Each holds only what they use.
 
     /// <summary>旧CDのスロット</summary>
-    public class OldCdSlot
+    public partial class OldCdSlot
     {
         /// <summary>入出力設定</summary>
         public enum IOSetting { None, Input, Output }
     }
 
     /// <summary>旧CDの接点</summary>
-    public class OldCdContact
+    public partial class OldCdContact
     {
         /// <summary>機能区分</summary>
-        public enum FunctionCategory { RunPulse, StopPulse, Level, Abnormal1, Abnormal2 }
+        public enum FunctionCategory { RunPulse, StopPulse, Level, Abnormal1, Abnormal2, OperationStatus = -1, AbnormalCode = -2, Trc = -3, GeneralInput = -4, OsfMonitor = -6, FanMonitor = -7, Op = -8 }
 
         /// <summary>機能番号</summary>
         public int FunctionNumber { get; set; }
@@ -25,7 +25,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     }
 
     /// <summary>旧CDの接点割付</summary>
-    public class OldCdContactList : List<OldCdContact>
+    public partial class OldCdContactList : List<OldCdContact>
     {
     }
 
@@ -71,8 +71,8 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     public class DebugDataModel
     {
         public enum COSMonitoringTimeKind { None, TenSecond, OneMinute, ThreeMinute, TenMinute }
-        public enum DebugDataStateKind { None, Normal, Abnormality }
-        public enum DispModeKind { None, Usual, DeliverCheckMode }
+        public enum DebugDataStateKind { None, Normal, Abnormality, CategoryNoMatch = -1 }
+        public enum DispModeKind { None, Usual, DeliverCheckMode, Warning = -1 }
         public enum PoweRecoveryKind { None, ResumeAfterStop, ResumeAfterState }
         public enum ResetAbnormalityKind { None, Stop, LevelInput }
         public enum SW35Kind { None, TestMode, CoseTimeSet }
@@ -151,7 +151,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     }
 
     /// <summary>圧縮機積算発停回数</summary>
-    public struct CompTotalCount
+    public partial struct CompTotalCount
     {
         public int? Comp1 { get; set; }
         public int? Comp2 { get; set; }
@@ -214,7 +214,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     }
 
     /// <summary>パルス設定</summary>
-    public class PulseSettingModel
+    public partial class PulseSettingModel
     {
         public PulseUnitCode Units { get; set; }
         /// <summary>因数</summary>
@@ -239,7 +239,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     }
 
     /// <summary>計測MCの料金時間帯設定</summary>
-    public class MeasMcCoreSettingModel
+    public partial class MeasMcCoreSettingModel
     {
         public TimeSpan StartTime { get; set; }
         /// <summary>料金区分</summary>
@@ -247,14 +247,14 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     }
 
     /// <summary>環境計測MCの設定</summary>
-    public class EnvMcSettingModel
+    public partial class EnvMcSettingModel
     {
         /// <summary>チャンネル(1と2)ごとの設定</summary>
         public Dictionary<int, ChSettingModel> ChSetting { get; } = new Dictionary<int, ChSettingModel>();
     }
 
     /// <summary>環境計測MCの計測値</summary>
-    public class EnvMcMeasuredValueModel
+    public partial class EnvMcMeasuredValueModel
     {
         /// <summary>警報検知状態(応答のコードのまま)</summary>
         public int DetectionStatus { get; set; }
@@ -297,8 +297,12 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     /// <summary>室内機機能モニタ</summary>
     public class ICFunctionMonitorModel
     {
-        public enum ICFunctionWindVelocityType { None, Step2, Step3, Step4, FCU, MB, VentilationUnit_Step2, VentilationUnit_Step3, VentilationUnit_Step4 }
-        public enum ICOperationSpec { A_Old_NoAuto, B_Old_Auto1, C_New_NoAuto_NoSetback, D_New_NoAuto_Setback, E_New_Auto1_NoSetback, F_New_Auto1_Setback, G_New_Auto2_NoSetback, H_New_Auto2_Setback }
+        public enum ICFunctionWindVelocityType { None, Step2, Step3, Step4, FCU, MB, VentilationUnit_Step2, VentilationUnit_Step3, VentilationUnit_Step4,
+            // 運転操作画面での呼び名（段数の名前）。ユニットが返さない種類は負の値
+            WindNone = None, Two = Step2, Three = Step3, Four = Step4, One = -1, Five = -5, Six = -6, Seven = -7, Eight = -8, Ventilation = -9, VentilationUnit = -10, Cassette = -11, Reverse = -12, DOAS = -13 }
+        public enum ICOperationSpec { A_Old_NoAuto, B_Old_Auto1, C_New_NoAuto_NoSetback, D_New_NoAuto_Setback, E_New_Auto1_NoSetback, F_New_Auto1_Setback, G_New_Auto2_NoSetback, H_New_Auto2_Setback,
+            // 運転操作画面での呼び名（旧＝単一設定温度、新＝2点設定温度）
+            Single = A_Old_NoAuto, SingleAuto = B_Old_Auto1, Dual = C_New_NoAuto_NoSetback, DualSetback = D_New_NoAuto_Setback, DualAuto = E_New_Auto1_NoSetback, DualAutoSetback = F_New_Auto1_Setback, DualAutoDual = G_New_Auto2_NoSetback, DualAutoDualSetback = H_New_Auto2_Setback }
         public enum ICFunctionCoolTempRange { Normal, Middle, Low }
         public enum ICFunctionHeatType { CoolOnly, HeatPump }
         public enum ICFunctionSensorPosition { OnBody, OnRemote }
@@ -361,17 +365,17 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     }
 
     /// <summary>室内機機能設定</summary>
-    public class IndoorUnitFunctionSetting
+    public partial class IndoorUnitFunctionSetting
     {
         public enum eFunctionNumber { Cooling, Heating, Dehumi, Fan, InOperation, ThermoDifferential, DifferentialOfAuto, LowTempFanTemperature, DustSensorUp, FrontBackRoomModel }
     }
 
     /// <summary>接続機器</summary>
-    public class ConnectDeviceModel
+    public partial class ConnectDeviceModel
     {
-        public enum ConnectDeviceName { None, Power100V, Power200V, Whole100V, Whole200V, Gas, Water, Calorie }
-        public enum IoClassification { NoUse, aPulse, cPulse, NoConnect }
-        public enum PulseUnit { None, kWhPower, kWhAll, m3, liter, Mcal }
+        public enum ConnectDeviceName { None, Power100V, Power200V, Whole100V, Whole200V, Gas, Water, Calorie, NONE = None, NOTFOUND = -1, PulseInput = -2, HP = -3, PACK3 = -4, FZ9K = -5, DT9163 = -6, DT9163H = -7, DT9264 = -8, DT9264H = -9 }
+        public enum IoClassification { NoUse, aPulse, cPulse, NoConnect, INDISOPECIFIED = NoUse, Input = -1, Output = -2, DI = -3, DO = -4 }
+        public enum PulseUnit { None, kWhPower, kWhAll, m3, liter, Mcal, NONE = None, M3 = m3, L = liter, Kg = -1, Ton = -2, TonDt9264 = -3 }
 
         public IoClassification IOClassification { get; set; }
         public ConnectDeviceName DeviceClassification { get; set; }
@@ -409,7 +413,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     }
 
     /// <summary>時間帯設定</summary>
-    public class TimeZoneModel
+    public partial class TimeZoneModel
     {
         public TimeSpan StartTime { get; set; }
         public TimeSpan EndTime { get; set; }
@@ -427,10 +431,10 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     /// <summary>インターロック運転/停止モード</summary>
     public class InterlockRunModeModel
     {
-        /// <summary>回路1と2の禁止指令有無(添字は回路番号)</summary>
-        public bool[] ProhibitionCmdEnabled { get; } = new bool[3];
-        /// <summary>回路1と2の異常時動作可否(添字は回路番号)</summary>
-        public bool[] OperationInAbnormalPermitted { get; } = new bool[3];
+        /// <summary>回路1から6の禁止指令有無(添字は回路番号)</summary>
+        public bool[] ProhibitionCmdEnabled { get; } = new bool[7];
+        /// <summary>回路1から6の異常時動作可否(添字は回路番号)</summary>
+        public bool[] OperationInAbnormalPermitted { get; } = new bool[7];
     }
 
     /// <summary>異常通報設定</summary>
@@ -445,7 +449,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     /// 16進2桁(しきい値設定は上位桁が上限、下位桁が下限)で、しきい値は10倍した値の10進4桁で表し、
     /// 設定送信と監視応答で同じ読み書きをします。
     /// </summary>
-    public abstract class InterlockOperationSettingModel
+    public abstract partial class InterlockOperationSettingModel
     {
         /// <summary>しきい値の設定</summary>
         public enum ThresholdSetting { ManualSetting, Detection, Cancellation, Prohibit }
@@ -515,7 +519,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     }
 
     /// <summary>インターロック運転</summary>
-    public class InterlockOperationModel : InterlockOperationSettingModel
+    public partial class InterlockOperationModel : InterlockOperationSettingModel
     {
         /// <summary>発生条件</summary>
         public enum InterlockCondition { Upper, UpperHit, UpperAdmission, UpperAdmissionHit, Lower, LowerHit, LowerAdmission, LowerAdmissionHit, Range, RangeHit, RangeAdmission, RangeAdmissionHit }
@@ -535,7 +539,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     }
 
     /// <summary>M-NETインターロック運転</summary>
-    public class MNetInterlockOperationModel : InterlockOperationSettingModel
+    public partial class MNetInterlockOperationModel : InterlockOperationSettingModel
     {
         /// <summary>発生条件</summary>
         public enum InterlockCondition { ConditionA, ConditionB, ConditionC, ConditionD }
@@ -558,7 +562,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     }
 
     /// <summary>インターロック運転の指令</summary>
-    public class InterlockOperationCmdModel
+    public partial class InterlockOperationCmdModel
     {
         /// <summary>指令の区分</summary>
         public enum MnetCmdCategory { None, Run, Mode, Temp, McFanSpeed, McSave, Dido, MONITORING_AND_OPERATION, MONITORING_AND_OPERATION_IN_CAPA_SAVE_MODE, MONITORING_AND_OPERATION_IN_FAHRENHEIT, MONITORING_AND_OPERATION_IN_FAN_SPEED }
@@ -590,7 +594,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     }
 
     /// <summary>M-NETインターロック運転の指令</summary>
-    public class MNetInterlockOperationCmdModel
+    public partial class MNetInterlockOperationCmdModel
     {
         /// <summary>指令の区分</summary>
         public enum MnetCmdCategory { None, DCOnOff, DCOperMode, DCTemp, DCFanSpeed, DCInterlock, Contact, MnetFanSpeed, MnetHeatValue, PowerSaving }
@@ -624,7 +628,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     }
 
     /// <summary>DC運転の入力状態</summary>
-    public class DcOperationInputStatusModel
+    public partial class DcOperationInputStatusModel
     {
         public enum InputStatus { Stop, Run }
         public enum AbnormalStatus { Normal, Abnormal }
@@ -634,17 +638,17 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     }
 
     /// <summary>DC運転の出力状態</summary>
-    public class DcOperationOutputStatusModel
+    public partial class DcOperationOutputStatusModel
     {
-        public enum OutputStatus { Stop, Run }
+        public enum OutputStatus { Stop, Run, Nothing }
 
         public OutputStatus State { get; set; }
     }
 
     /// <summary>DC運転時間</summary>
-    public class DcOperationTimeModel
+    public partial class DcOperationTimeModel
     {
-        public enum TimeCategory { Today }
+        public enum TimeCategory { Today, SummaryCurrent }
     }
 
     /// <summary>Modbus情報</summary>

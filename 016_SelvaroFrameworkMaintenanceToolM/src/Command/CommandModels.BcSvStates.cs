@@ -5,7 +5,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     public partial class BcSvStates
     {
         /// <summary>BCの1分岐の電磁弁状態</summary>
-        public class SvState
+        public partial class SvState
         {
             /// <summary>この分岐を固定・解除の対象にするか</summary>
             public bool Enabled { get; set; }

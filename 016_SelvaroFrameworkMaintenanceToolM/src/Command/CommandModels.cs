@@ -72,14 +72,14 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     }
 
     /// <summary>旧VDの入出力</summary>
-    public class OldVdInputOutputModel
+    public partial class OldVdInputOutputModel
     {
         /// <summary>接点状態</summary>
-        public enum ContactState { None, Stop, Run, OFF, ON, Normal, Abnormal }
+        public enum ContactState { None, Stop, Run, OFF, ON, Normal, Abnormal, Unmount = -1, Disable = -2 }
     }
 
     /// <summary>旧DCの現地調整</summary>
-    public class OldDCOnsiteAdjusetmentModel
+    public partial class OldDCOnsiteAdjusetmentModel
     {
         /// <summary>運転状態</summary>
         public enum RunStateKind { None, Stop, Run }
@@ -94,7 +94,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     /// <summary>
     /// 環境計測MCの値の読み方
     /// </summary>
-    internal static class EnvMcUtility
+    public static partial class EnvMcUtility
     {
         /// <summary>
         /// 16進4桁の符号付き値(2の補数)を読みます。
@@ -164,6 +164,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             switch (category)
             {
                 case EnvMcMeasurementCategory.Temperature:
+                case EnvMcMeasurementCategory.SetTemp:
+                case EnvMcMeasurementCategory.MstexTempWH:
+                case EnvMcMeasurementCategory.FloorNewTemperatureSet:
                     return dispType == ValueDisplayTypeModel.TempDisplayType.Fahrenheit ? Properties.Resources.FahrenheitUnit : Properties.Resources.CelsiusUnit;
                 case EnvMcMeasurementCategory.Humidity:
                     return Properties.Resources.HumidityUnit;

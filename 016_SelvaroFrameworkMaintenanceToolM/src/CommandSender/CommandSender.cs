@@ -16,7 +16,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.CommandSender
     /// <summary>
     /// 1台のユニットへ監視・設定コマンドを1つずつ送り、応答を解析する
     /// </summary>
-    public class CommandSender
+    public partial class CommandSender
     {
         private readonly MainteToolNetLibrary _mtNetPack;
 

@@ -11,7 +11,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Common
     /// <summary>
     /// テーブルファイルの管理処理クラス
     /// </summary>
-    public class MntFile
+    public partial class MntFile
     {
         /// <summary>
         /// 実行ファイルを配置しているディレクトリ

@@ -11,6 +11,8 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Download
         NotExist = 3,
         DataCollecting = 4,
         DataNothing = 5,
+        /// <summary>The unit does not have the item: nothing is written and nothing is reported.</summary>
+        NA = 6,
         NG = 65536,
         CommError = 65537,
         FileEmpty = 65538,

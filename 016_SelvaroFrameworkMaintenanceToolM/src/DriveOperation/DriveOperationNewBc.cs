@@ -829,6 +829,10 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperation
             /// 主フラグ③
             /// </summary>
             _3 = 2,
+            // 運転操作画面での呼び名
+            Svm1 = _1,
+            Svm2 = _1b,
+            Svm3 = _3,
         }
 
         /// <summary>
@@ -879,6 +883,11 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperation
             /// LEV④
             /// </summary>
             _4 = 0x04,
+            // 運転操作画面での呼び名
+            Lev1 = _1,
+            Lev2 = _2,
+            Lev3 = _3,
+            Lev4 = _4,
         }
     }
 }

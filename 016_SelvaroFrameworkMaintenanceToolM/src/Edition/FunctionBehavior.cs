@@ -40,7 +40,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Edition.FunctionManager
     }
 
     /// <summary>運転操作の機能</summary>
-    public interface IFunctionDriveOperation
+    public partial interface IFunctionDriveOperation
     {
     }
 

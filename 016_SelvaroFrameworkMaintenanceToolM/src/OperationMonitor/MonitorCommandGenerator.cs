@@ -8,7 +8,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor
 	/// <summary>
 	/// ユニット毎の運転モニタ要求コマンド・応答の先頭・モニタ表示テーブルを、監視テーブルから作る
 	/// </summary>
-	public class MonitorCommandGenerator
+	public partial class MonitorCommandGenerator
 	{
 		private readonly MainteToolNetLibrary _mtNetPack;
 		private readonly OperationMonitorLibrary _monitorLibrary;

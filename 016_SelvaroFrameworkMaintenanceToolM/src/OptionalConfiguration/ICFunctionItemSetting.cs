@@ -29,7 +29,23 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.OptionalConfiguration
             /// <summary>不正回答</summary>
             NG_BadAnswer = 4,
             /// <summary>他アドレスを選択</summary>
-            NG_OtherAttribute = 5
+            NG_OtherAttribute = 5,
+            /// <summary>通信失敗（画面での名前：未回答と同じ）</summary>
+            Failure = NG_NoAnswer,
+            /// <summary>設定失敗（画面での名前：不正回答と同じ）</summary>
+            Error = NG_BadAnswer,
+            /// <summary>ビジー（応答の解析からは出ない）</summary>
+            Busy = 6,
+            /// <summary>中止（応答の解析からは出ない）</summary>
+            Cancel = 7,
+            // LC機能設定画面での名前
+            Success = OK,
+            CommunicationError = NG_NoAnswer,
+            AccessDeniedError = NG_BadAnswer,
+            UnSupportError = NG_Invalid,
+            /// <summary>設定値の誤り（画面が判定する）</summary>
+            FunctionValueError = 8,
+            Critical = Cancel
         }
 
         /// <summary>機能No未取得状態</summary>

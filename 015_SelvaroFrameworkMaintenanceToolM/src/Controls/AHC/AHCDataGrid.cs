@@ -10,6 +10,7 @@ using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Common;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHC;
 using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHC.AHCRemoteIOSettingTable;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.AHC;
+using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties;
 using APPFORM = Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms;
 
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHC.AHCIOSettingTable;
+using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHC.AHCIOSettingTable;
 using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHC.AHCMonitor;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC

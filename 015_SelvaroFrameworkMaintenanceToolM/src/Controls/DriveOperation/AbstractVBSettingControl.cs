@@ -117,7 +117,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
                 var vbSetting = vbControl.VBSetting;
                 vbSetting.IsFixed = false;
 
-                vbControl.Initialize(vbSetting);
+                vbControl.Initialize(vbSetting, null);
             }
         }
 
@@ -142,7 +142,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
                 for (int i = 0; i < vbControlArray.Length; i++)
                     vbControlArray[i].Initialize(monVBData[i], i);
                 foreach (var vbControlData in addVBData)
-                    vbControlDict[vbControlData.Key].Initialize(vbControlData.Value);
+                    vbControlDict[vbControlData.Key].Initialize(vbControlData.Value, null);
             }
             else
             {

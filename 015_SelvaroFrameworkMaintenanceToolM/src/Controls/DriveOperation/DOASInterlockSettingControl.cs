@@ -7,15 +7,15 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
 {
 	public class DOASInterlockSettingControl : AbstractDriveOperationSettingControl
 	{
-		MtNetLibrary.DriveOperation.DriveOperationDisplayModel.DOASInterlock interlockStatus;
+		MtNetLibrary.DriveOperationDisplayModel.DOASInterlock interlockStatus;
 		readonly IContainer components;
 		private System.Windows.Forms.RadioButton radioButton01;
 		private System.Windows.Forms.RadioButton radioButton02;
 		private GradientLabel gradientLabel1;
 		[Category("表示")]
-		[DefaultValue(default(MtNetLibrary.DriveOperation.DriveOperationDisplayModel.DOASInterlock))]
+		[DefaultValue(default(MtNetLibrary.DriveOperationDisplayModel.DOASInterlock))]
 		[Description("運転操作 DOAS連動制御 を設定します。")]
-		public MtNetLibrary.DriveOperation.DriveOperationDisplayModel.DOASInterlock InterlockStatus
+		public MtNetLibrary.DriveOperationDisplayModel.DOASInterlock InterlockStatus
 		{
 			get { return interlockStatus; }
 			set
@@ -27,7 +27,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
 		public DOASInterlockSettingControl()
 		{
 			InitializeComponent();
-			interlockStatus = default(MtNetLibrary.DriveOperation.DriveOperationDisplayModel.DOASInterlock);
+			interlockStatus = default(MtNetLibrary.DriveOperationDisplayModel.DOASInterlock);
 			// Both buttons are always visible. The layout here does not depend on unit
 			// capabilities.
 			SetInterlockControlVisibleLocation();
@@ -45,11 +45,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
 			}
 			if (radioButton.Equals(radioButton01))
 			{
-				interlockStatus = MtNetLibrary.DriveOperation.DriveOperationDisplayModel.DOASInterlock.DOASInterlockON;
+				interlockStatus = MtNetLibrary.DriveOperationDisplayModel.DOASInterlock.DOASInterlockON;
 			}
 			else if (radioButton.Equals(radioButton02))
 			{
-				interlockStatus = MtNetLibrary.DriveOperation.DriveOperationDisplayModel.DOASInterlock.DOASInterlockOFF;
+				interlockStatus = MtNetLibrary.DriveOperationDisplayModel.DOASInterlock.DOASInterlockOFF;
 			}
 		}
 		void SetInterlockControlVisibleLocation()
@@ -75,10 +75,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
 		{
 			switch (interlockStatus)
 			{
-				case MtNetLibrary.DriveOperation.DriveOperationDisplayModel.DOASInterlock.DOASInterlockON:
+				case MtNetLibrary.DriveOperationDisplayModel.DOASInterlock.DOASInterlockON:
 					radioButton01.Checked = true;
 					break;
-				case MtNetLibrary.DriveOperation.DriveOperationDisplayModel.DOASInterlock.DOASInterlockOFF:
+				case MtNetLibrary.DriveOperationDisplayModel.DOASInterlock.DOASInterlockOFF:
 					radioButton02.Checked = true;
 					break;
 				// Any value other than ON or OFF leaves both buttons unchecked.

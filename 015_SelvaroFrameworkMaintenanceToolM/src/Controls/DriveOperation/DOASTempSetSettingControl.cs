@@ -7,6 +7,7 @@ using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOperation
 {
+    using TempUpDown = Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperation.TempUpDown;
     /// <summary>
     /// Panel for the DOAS cold coil and supply air set temperatures. Bounds are held in Celsius and
     /// shown in Celsius or Fahrenheit. The value-changed handlers keep the cold coil value at or
@@ -176,7 +177,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
 
             // When the last operation is UpDown, every check below is skipped, the interlock with
             // supply air included.
-            if (upDownColdCoilSL.LastOperation == TempUpDown.TempLastOperation.UpDown)
+            if (upDownColdCoilSL.LastOperation is TempUpDown.TempLastOperation.Up or TempUpDown.TempLastOperation.Down)
                 return;
 
             // Cold coil設定値が、Cold coil温度最大値を超えてはならない
@@ -218,7 +219,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
 
             // This mirrors the cold coil handler. Supply air must stay within its own bounds and
             // must not fall below cold coil.
-            if (upDownSupplyAir.LastOperation == TempUpDown.TempLastOperation.UpDown)
+            if (upDownSupplyAir.LastOperation is TempUpDown.TempLastOperation.Up or TempUpDown.TempLastOperation.Down)
                 return;
 
             // Supply air設定値が、Supply air温度最大値を超えてはならない

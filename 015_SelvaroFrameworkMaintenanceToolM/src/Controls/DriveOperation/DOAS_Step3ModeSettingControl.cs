@@ -3,7 +3,6 @@ using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperation;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperation;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.LogicalAnalyzer;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
@@ -160,7 +159,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
         {
             // Null when not edited. True only when the analyzer result is Normal.
             return IsSetting
-                ? lib.SendModeSetting(unit.Address, Mode) == MnetCommandAnalyzerResult.Normal
+                ? lib.SendModeSetting(unit.Address, Mode) == MnetCommandAnalyzerResult.OK
                 : new bool?();
         }
 

@@ -6,6 +6,7 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOperation
 {
+    using TempUpDown = Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperation.TempUpDown;
     /// <summary>
     /// Panel for the heating and cooling start and stop temperatures. Controls hold Celsius values;
     /// only the range check converts to the display unit. Each start is kept at or above its stop.
@@ -29,7 +30,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
         #region プロパティ
 
         /// <summary>Temp単位として摂氏を使用するかどうか。</summary>
-        private bool isCelsius => MainProcess.RateTypeModel?.TempDispType == ValueDisplayTypeModel.TempDisplayType.Celsius;
+        private bool isCelsius => MainProcess.mtNetLibrary?.ValueDispType?.TempDispType == ValueDisplayTypeModel.TempDisplayType.Celsius;
 
         #endregion
 
@@ -217,7 +218,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
         {
             // The result is discarded. Slot 2 has no control here and matches the placeholder
             // SendIfSet puts in the same position.
-            _ = lib.GetTemp(unit.Address, out double[] values, eTempCmdPattern.Current);
+            _ = lib.GetTemp(unit.Address, out double[] values);
 
             SetTempValue(加熱開始温度TempUpDown, values[0]);
             SetTempValue(加熱停止温度TempUpDown, values[1]);
@@ -258,7 +259,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
 
                         (double)this.冷却開始温度TempUpDown.Value,
                         (double)this.冷却停止温度TempUpDown.Value,
-                    }, eTempCmdPattern.Current)
+                    })
                 : new bool?();
         }
 

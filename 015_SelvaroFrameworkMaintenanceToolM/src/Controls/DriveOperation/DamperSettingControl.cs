@@ -9,7 +9,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
 {
 	public class DamperSettingControl : AbstractDriveOperationSettingControl
 	{
-		MtNetLibrary.DriveOperation.DriveOperationDisplayModel.Damper damper;
+		MtNetLibrary.DriveOperationDisplayModel.Damper damper;
 		bool hasDamperFunction;
 		bool hasAutoDamper;
 		readonly System.ComponentModel.IContainer components;
@@ -28,9 +28,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
 			new Point(361, 1)
 		};
 		[Category("表示")]
-		[DefaultValue(MtNetLibrary.DriveOperation.DriveOperationDisplayModel.Damper.None)]
+		[DefaultValue(MtNetLibrary.DriveOperationDisplayModel.Damper.None)]
 		[Description("運転操作 ダンパ を設定します。")]
-		public MtNetLibrary.DriveOperation.DriveOperationDisplayModel.Damper Damper
+		public MtNetLibrary.DriveOperationDisplayModel.Damper Damper
 		{
 			get { return damper; }
 			set
@@ -70,7 +70,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
 		public DamperSettingControl()
 		{
 			InitializeComponent();
-			damper = MtNetLibrary.DriveOperation.DriveOperationDisplayModel.Damper.None;
+			damper = MtNetLibrary.DriveOperationDisplayModel.Damper.None;
 			ChangeDamperRadioButtonStatus();
 		}
 		protected override void radioButton_CheckedChanged(object sender, EventArgs e)
@@ -85,15 +85,15 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
 			}
 			if (radioButton.Equals(radioButton01))
 			{
-				damper = MtNetLibrary.DriveOperation.DriveOperationDisplayModel.Damper.Auto;
+				damper = MtNetLibrary.DriveOperationDisplayModel.Damper.Auto;
 			}
 			else if (radioButton.Equals(radioButton02))
 			{
-				damper = MtNetLibrary.DriveOperation.DriveOperationDisplayModel.Damper.Open;
+				damper = MtNetLibrary.DriveOperationDisplayModel.Damper.Open;
 			}
 			else if (radioButton.Equals(radioButton03))
 			{
-				damper = MtNetLibrary.DriveOperation.DriveOperationDisplayModel.Damper.Close;
+				damper = MtNetLibrary.DriveOperationDisplayModel.Damper.Close;
 			}
 		}
 		void SetRadioButtonVisibleLocation()
@@ -163,14 +163,14 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
 		{
 			switch (damper)
 			{
-				case MtNetLibrary.DriveOperation.DriveOperationDisplayModel.Damper.Auto:
+				case MtNetLibrary.DriveOperationDisplayModel.Damper.Auto:
 					// Checking one button clears the others in the same container.
 					radioButton01.Checked = true;
 					break;
-				case MtNetLibrary.DriveOperation.DriveOperationDisplayModel.Damper.Open:
+				case MtNetLibrary.DriveOperationDisplayModel.Damper.Open:
 					radioButton02.Checked = true;
 					break;
-				case MtNetLibrary.DriveOperation.DriveOperationDisplayModel.Damper.Close:
+				case MtNetLibrary.DriveOperationDisplayModel.Damper.Close:
 					radioButton03.Checked = true;
 					break;
 				// None or any other value clears all buttons, so the constructor leaves nothing

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Common;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperation;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperation.DriveOperationDisplayModel;
+using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperationDisplayModel;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOperation
 {

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperation;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms;
 
@@ -94,7 +95,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
             for (int i = 0; i < LevPulseSettingControlArray.Length; i++)
             {
                 // Each valve starts with no setting until the first monitor read.
-                LevPulseSettingControlArray[i].Initialize(null, i + 1);
+                LevPulseSettingControlArray[i].Initialize(null, (eValveNo)(i + 1), false);
             }
         }
 
@@ -146,7 +147,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
                 setting.IsFixed = false;
 
                 LevPulseSettingControlArray[i].Initialize(
-                    setting, i + 1);
+                    setting, (eValveNo)(i + 1), false);
             }
         }
 
@@ -165,7 +166,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
                     // Monitored entries are matched to the controls by index. Entry i fills valve
                     // i + 1.
                     LevPulseSettingControlArray[i].Initialize(
-                        monLEVData[i], i + 1);
+                        monLEVData[i], (eValveNo)(i + 1), false);
                 }
             }
             else

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
-using LogManager;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperation;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms;

@@ -293,7 +293,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
 				return null;
 			}
 
-			return lib.SendOnOffSetting(unit.Address, this.OnOffStatus) == MnetCommandAnalyzerResult.Success;
+			return lib.SendOnOffSetting(unit.Address, this.OnOffStatus) == MnetCommandAnalyzerResult.OK;
 		}
 
 #endregion メソッド定義

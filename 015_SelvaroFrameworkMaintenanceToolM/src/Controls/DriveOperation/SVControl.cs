@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperation;
-using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperation.DriveOperationHVRF;
+using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperationHVRF;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOperation
 {

@@ -3,8 +3,9 @@ using System.Windows.Forms;
 using System.Threading;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOperation;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperation;
-using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperation.DriveOperationHVRF;
+using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperationHVRF;
 
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOperation

@@ -4,8 +4,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Common;
-using MtDriveOperationDisplayModel = Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperation.DriveOperationDisplayModel;
-using MtFan = Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperation.DriveOperationDisplayModel.Fan;
+using MtDriveOperationDisplayModel = Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperationDisplayModel;
+using MtFan = Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperationDisplayModel.Fan;
 using MtICFunctionWindVelocityType = Selvaro.Framework.MaintenanceTool.MtNetLibrary.ICFunctionMonitorModel.ICFunctionWindVelocityType;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOperation
@@ -469,7 +469,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
             // The fan is read according to WindVelocityType, so the step count should be set
             // before monitoring. If the read fails, Fan and the check state are left unchanged and
             // false is returned.
-            if (lib.GetFan(unit.Address, WindVelocityType, ref tmpFan))
+            if (lib.GetFan(unit.Address, WindVelocityType, out tmpFan))
             {
                 // The value is assigned through the property so that the checked button follows
                 // the monitored value.
@@ -489,7 +489,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
 
             // The setting is always sent in Manual mode, with the current step count and the
             // selected Fan value.
-            lib.SendFanSetting(unit.Address, MtDriveOperationDisplayModel.ICDriveOperationMode.Manual, WindVelocityType, Fan, false);
+            lib.SendFanSetting(unit.Address, MtDriveOperationDisplayModel.ICDriveOperationMode.Manual, WindVelocityType, Fan);
             return true;
         }
 

@@ -20,7 +20,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.Operatio
             // chose tons. Otherwise the kilowatt title is returned, which is null if its key is
             // missing.
             string str = manager.GetString(atrName + "_ICCapType_" + col);
-            if (!string.IsNullOrEmpty(str) && (MainProcess.mainInstance.CapacityDispType == Selvaro.Framework.MaintenanceTool.MtNetLibrary.ValueDisplayTypeModel.CapacityDisplayType.Ton))
+            if (!string.IsNullOrEmpty(str) && (MainProcess.valueDisplayType.CapacityDispType == Selvaro.Framework.MaintenanceTool.MtNetLibrary.ValueDisplayTypeModel.CapacityDisplayType.Ton))
             {
                 return str;
             }

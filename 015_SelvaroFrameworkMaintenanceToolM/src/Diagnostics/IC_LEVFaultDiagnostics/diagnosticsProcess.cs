@@ -6,7 +6,6 @@ using Selvaro.Framework.MaintenanceTool.MtNetLibrary.TestTool;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Selvaro.Framework.MaintenanceTool.Resources.Language;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Diagnostics.IC_LEVFaultDiagnostics;
 
@@ -269,7 +268,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Diagnostics.IC_LE
 			// For each unit connected to the outdoor unit: create it if its attribute is unknown,
 			// log if its search did not finish, start individual monitoring if needed, then
 			// advance progress.
-			foreach(Units conUnit in m_mtNetLibrary.UnitAttributeInfo[ocAddress].ConnectInfo)
+			foreach(Units conUnit in m_mtNetLibrary.UnitAttributeInfo[ocAddress].ConnectInfo.UnitList)
 			{
 				var unitAttr = m_mtNetLibrary.UnitAttributeInfo[conUnit.Address];
 
@@ -442,7 +441,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Diagnostics.IC_LE
 				{
 					m_processLog.OutputLog(String.Format(LanguageResources.診断モード判定_アドレス_以降のログは監視開始時点のログです, OcInfo.Me.Address));
 
-					OcInfo.DiagnosticsMode = get_DiagnosticsMode(validIndoors);
+					// 吸込温度のみで判定：凝縮温度のしきい値は越えられない値にする
+					OcInfo.DiagnosticsMode = get_DiagnosticsMode(validIndoors, double.PositiveInfinity, thres_Heating_C, OcInfo.Me.Address);
 
 					m_processLog.OutputLog(String.Format(LanguageResources.診断モード判定結果_アドレス_診断モード, OcInfo.Me.Address, OcInfo.DiagnosticsMode));
 				}
@@ -866,7 +866,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Diagnostics.IC_LE
 					if(
 						!sender.SetDriveState(address, sendDataInfo[address].OnOff) ||
 						!sender.SetDriveMode(address, sendDataInfo[address].Mode) ||
-						!sender.SetTemperature(address, sendDataInfo[address].Temperature)
+						sender.SetTemperatureNew(address, sendDataInfo[address].Temperature) != CommandSenderResult.OK
 					)
 					{
 						m_processLog.OutputLog(String.Format(LanguageResources.送信失敗_アドレス_アドレス, indoor.Me.Address));

@@ -3,7 +3,6 @@ using Selvaro.Framework.MaintenanceTool.MtNetLibrary.CommandValueConverter;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Selvaro.Framework.MaintenanceTool.Resources.Language;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Diagnostics.IC_LEVFaultDiagnostics;
 

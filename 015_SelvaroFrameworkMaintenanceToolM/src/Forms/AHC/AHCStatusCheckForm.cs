@@ -80,7 +80,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.AHC
 				DataGridViewContentAlignment.MiddleCenter;
 
 			//AHCMonitor設定
-			AHCMonitorLibrary = new AHCMonitor(MainProcess.xMtnetHandle);
+			AHCMonitorLibrary = new AHCMonitor(MainProcess.mtNetLibrary);
 		}
 
 		#endregion

@@ -150,11 +150,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.AHC
 			base.Text = Resources.AHCInitializeSettingForm_Title;
 			base.Size = new System.Drawing.Size(1032, 772);
 			base.FormBorderStyle = FormBorderStyle.FixedSingle;
-			AHCMonitorLibrary = new AHCMonitor(MainProcess.AttrLoader);
+			AHCMonitorLibrary = new AHCMonitor(MainProcess.mtNetLibrary);
 			try
 			{
 				AHCTableLibrary = new AHCRemoteIOSettingTable();
-				AHCIOTableLibrary = new AHCIOSettingTable(MainProcess.AttrLoader);
+				AHCIOTableLibrary = new AHCIOSettingTable(MainProcess.mtNetLibrary);
 			}
 			catch (Exception ex)
 			{
@@ -227,7 +227,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.AHC
 				IsFlexible = isSingle;
 				SetMode();
 				ConnectionControl.SetConnectionSetting(connectionSettingList);
-				IOPortControl.SetIOPortSetting(ioPortSetting, isLoad: true);
+				IOPortControl.SetIOPortSetting(ioPortSetting, isLoadFile: true);
 				IODataControl.Initialize(IsFlexible);
 				// The list is assigned only after Initialize, so it lands in a control already set
 				// up for the loaded mode.
@@ -370,7 +370,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.AHC
 				AHCMonitor.IOPortSettingModel.PortSettingModel portSettingModel = settingList[i];
 				// Unused ports are skipped, but i still advances, so labels keep their 1-based
 				// port position; if the second AI port is NOT_USE, the rows read AI(1), AI(3).
-				if (portSettingModel.IOUse != AHCIOSettingTable.IOUse.NOT_USE)
+				if (portSettingModel.IOUse != AHCIOSettingTable.IOUse.NotUse)
 				{
 					List<PrintGridForm.PrintModel.ItemModel> list = new List<PrintGridForm.PrintModel.ItemModel>();
 					list.Add(new PrintGridForm.PrintModel.ItemModel($"{name}({i + 1})", isPrint: true));

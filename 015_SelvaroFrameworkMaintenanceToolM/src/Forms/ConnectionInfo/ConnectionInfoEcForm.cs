@@ -39,12 +39,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.ConnectionI
         public ConnectionInfoEcForm(int address) {
             InitializeComponent();
             Address = address;
-            ConnectionInfoEcLib = new ConnectionInfoEc(MainProcess._mainProcessLib);
+            ConnectionInfoEcLib = new ConnectionInfoEc(MainProcess.mtNetLibrary);
         }
 
         private void OnLoad(object sender, EventArgs e) {
             // Address must be present in UnitAttributeInfo; it is looked up again in OnShown.
-            UnitAttributeTR unitAttr = MainProcess._mainProcessLib.UnitAttributeInfo[Address];
+            UnitAttributeTR unitAttr = (UnitAttributeTR)MainProcess.mtNetLibrary.UnitAttributeInfo[Address];
             InitControls(unitAttr);
             _flexGridIp = DpiSetting.GetFlexGridStyle(this, _flexGridIp);
             _flexGridSc = DpiSetting.GetFlexGridStyle(this, _flexGridSc);
@@ -52,7 +52,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.ConnectionI
 
         private void OnShown(object sender, EventArgs e) {
             ConnectionInfoEcModel model = GetExecuteModel();
-            UnitAttributeTR unitAttr = MainProcess._mainProcessLib.UnitAttributeInfo[Address];
+            UnitAttributeTR unitAttr = (UnitAttributeTR)MainProcess.mtNetLibrary.UnitAttributeInfo[Address];
             // Rows 0 to 3 always exist. Row 4 (database number) is removed for the unit types that
             // hide the controller grid, so it is written only in the branch below.
             _flexGridIp[0, 1] = model.IPAddress;

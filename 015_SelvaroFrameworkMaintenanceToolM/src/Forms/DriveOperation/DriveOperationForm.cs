@@ -9,6 +9,7 @@ using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOperation;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperation;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Edition.FunctionManager.Behavior;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperation
 {
@@ -1268,7 +1269,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
                 var tempUpDown = (TempUpDown)sender;
                 // Only typed values are checked against the dead band. Changes from the spin
                 // buttons pass through unchecked.
-                var isValueChangedByInputValue = (tempUpDown.LastOperation != TempUpDown.TempLastOperation.UpDownButton); // 入力による変更の場合
+                var isValueChangedByInputValue = (tempUpDown.LastOperation is not (TempUpDown.TempLastOperation.Up or TempUpDown.TempLastOperation.Down)); // 入力による変更の場合
                 if (isValueChangedByInputValue)
                 {
                     var aSetCoolingTemp = _driveOperationLibrary.IsCelsiusMode() ? (double)tempUpDown.Value : SearchFTempMethod.SearchFTemp((double)tempUpDown.Value, 1);
@@ -1326,7 +1327,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
             if (DispIcFuncModel.CanDeadBandControl && DispIcFuncModel.CanAuto2DeadBand)
             {
                 var tempUpDown = (TempUpDown)sender;
-                var isValueChangedByInputValue = (tempUpDown.LastOperation != TempUpDown.TempLastOperation.UpDownButton); // 入力による変更の場合
+                var isValueChangedByInputValue = (tempUpDown.LastOperation is not (TempUpDown.TempLastOperation.Up or TempUpDown.TempLastOperation.Down)); // 入力による変更の場合
                 if (isValueChangedByInputValue)
                 {
                     var aSetHeatingTemp = _driveOperationLibrary.IsCelsiusMode() ? (double)tempUpDown.Value : SearchFTempMethod.SearchFTemp((double)tempUpDown.Value, 1);
@@ -1380,7 +1381,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
             if (DispIcFuncModel.CanDeadBandControl && DispIcFuncModel.CanSetbackDeadBand)
             {
                 var tempUpDown = (TempUpDown)sender;
-                var isValueChangedByInputValue = (tempUpDown.LastOperation != TempUpDown.TempLastOperation.UpDownButton); // 入力による変更の場合
+                var isValueChangedByInputValue = (tempUpDown.LastOperation is not (TempUpDown.TempLastOperation.Up or TempUpDown.TempLastOperation.Down)); // 入力による変更の場合
                 if (isValueChangedByInputValue)
                 {
                     var aSetCoolingTemp = _driveOperationLibrary.IsCelsiusMode() ? (double)tempUpDown.Value : SearchFTempMethod.SearchFTemp((double)tempUpDown.Value, 1);
@@ -1430,7 +1431,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
             if (DispIcFuncModel.CanDeadBandControl && DispIcFuncModel.CanSetbackDeadBand)
             {
                 var tempUpDown = (TempUpDown)sender;
-                var isValueChangedByInputValue = (tempUpDown.LastOperation != TempUpDown.TempLastOperation.UpDownButton); // 入力による変更の場合
+                var isValueChangedByInputValue = (tempUpDown.LastOperation is not (TempUpDown.TempLastOperation.Up or TempUpDown.TempLastOperation.Down)); // 入力による変更の場合
                 if (isValueChangedByInputValue)
                 {
                     var aSetHeatingTemp = _driveOperationLibrary.IsCelsiusMode() ? (double)tempUpDown.Value : SearchFTempMethod.SearchFTemp((double)tempUpDown.Value, 1);
@@ -1795,7 +1796,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
             }
 
             DriveOperationDisplayModel.Mode driveOperationModeStatus = default(DriveOperationDisplayModel.Mode);
-            if (_driveOperationLibrary.GetDriveOperationMode(address, ref driveOperationModeStatus, null))
+            if (_driveOperationLibrary.GetDriveOperationMode(address, out driveOperationModeStatus))
             {
                 driveOperationModel.ModeStatus = driveOperationModeStatus;
             }
@@ -1846,7 +1847,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
             {
                 // Five slots, filled only when the read succeeds.
                 var temps = new double[5];
-                if (_driveOperationLibrary.GetTemp(address, out temps, default(eTempCmdPattern)))
+                if (_driveOperationLibrary.GetTemp(address, out temps))
                 {
                     for (var i = 0; i < temps.Length; i++)
                     {
@@ -2421,7 +2422,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
             // Only batch modes check the mode against each unit's functions. An individual unit
             // gets the mode as chosen, because the screen was already bound to that unit's
             // functions. A refused mode is recorded for the address and not sent.
-            if (targetMode != TargetMode.Individual && !_driveOperationLibrary.CheckModeSetting(ref modeStatus, TargetIcFuncModel))
+            if (targetMode != TargetMode.Individual && !_driveOperationLibrary.CheckModeSetting(ref modeStatus, TargetIcFuncModel.GetICOpeSpec()))
             {
                 SetDriveOperationResult(uat, modeStatus);
                 return;
@@ -2492,7 +2493,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
                 return;
             }
 
-            if (!_driveOperationLibrary.SendTempSetting(uat.Address, dOModel.SetModeTemp, default(eTempCmdPattern)))
+            if (!_driveOperationLibrary.SendTempSetting(uat.Address, dOModel.SetModeTemp))
             {
                 return;
             }
@@ -2574,8 +2575,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
                 uat.Address,
                 dOModel.DriveOperationMode,
                 windVelocityType,
-                dOModel.FanStatus,
-                hasAutoWindVelocity);
+                dOModel.FanStatus);
         }
 
         private void SendDamperSetting(UnitAttribute uat, DriveOperationDisplayModel dOModel)
@@ -3721,7 +3721,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
             ctlDamper.IsActive = true;
             ctlHumidifier.IsActive = true;
 
-            var lossnayUnit = selectedUnit as UnitAttributeLC;
+            var lossnayUnit = selectedUnit.GetUnitAtrInfo();
             VentilationUnitFunctionModel vuFuncModel;
             // When the unit cannot report its function model, one is built from its own
             // attributes, with the default wind type, no auto wind and auto humidifier on.
@@ -3930,7 +3930,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
 
             int address = -1;
             // First indoor unit in connection order.
-            foreach (Units item in outdoorUnit.ConnectInfo)
+            foreach (Units item in outdoorUnit.ConnectInfo.UnitList)
             {
                 if (item.AttributeCode == (int)AttributeCodes.INDOOR_UNIT)
                 {

@@ -3,6 +3,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
     using System.ComponentModel;
     using System.Windows.Forms;
     using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOperation;
+    using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
     using Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperation;
 
     /// <summary>
@@ -97,7 +98,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
             // 
             resources.ApplyResources(this.dOAS_Step3ModeSettingControl1, "dOAS_Step3ModeSettingControl1");
             this.dOAS_Step3ModeSettingControl1.IsActive = true;
-            this.dOAS_Step3ModeSettingControl1.Mode = Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperation.DriveOperationDisplayModel.Mode.Cool;
+            this.dOAS_Step3ModeSettingControl1.Mode = Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperationDisplayModel.Mode.Cool;
             this.dOAS_Step3ModeSettingControl1.Name = "dOAS_Step3ModeSettingControl1";
             // 
             // onOffSettingControl1
@@ -123,7 +124,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
             this.valveOpenSettingControl.ValveLevelMax = 3000;
             this.valveOpenSettingControl.ValveLevelMin = 40;
             this.valveOpenSettingControl.ValveLevelStep = 10;
-            this.valveOpenSettingControl.ValveStatus = DriveOperationDisplayModel.LevFix.lev;
+            this.valveOpenSettingControl.ValveStatus = DriveOperationDisplayModel.LevFix.Any;
             // 
             // DriveOperationFormPanel_DoasStep3
             // 

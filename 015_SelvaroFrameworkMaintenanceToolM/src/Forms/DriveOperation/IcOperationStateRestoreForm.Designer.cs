@@ -1,6 +1,4 @@
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Common;
-using MaintenanceMDBTool;
-using MainteAppliCommon;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperation
 {

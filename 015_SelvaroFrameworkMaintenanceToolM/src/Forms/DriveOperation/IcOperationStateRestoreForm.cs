@@ -1,7 +1,6 @@
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Common;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperation;
-using MaintenanceMDBTool;
-using MainteAppliCommon;
+using static Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.MainteAppliCommon;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using System;
 using System.Collections.Generic;
@@ -70,9 +69,6 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
       WaitFlg = false;
 
       IcOperationStateRestoreLibrary = new IcOperationStateRestore(MainProcess.mtNetLibrary);
-      // Whenever the library raises ProcessCancel, it goes through the same pause and cancel check
-      // the worker uses, so it also blocks while the interrupt confirmation is open.
-      IcOperationStateRestoreLibrary.ProcessCancel += new IcOperationStateRestore.ProcessCancelEventHandler(ProcessOperationCancel);
     }
 
     /// <summary>
@@ -365,7 +361,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
         {
           // Sub-item order matches the designer column order. In store mode the last column is
           // removed, so the date text is kept but not shown.
-          ListViewItem listViewItem = new ListViewItem(new string[] { model.Address.ToString(), model.Attribute.ToString(), model.Kisyu, model.DispKisyuName, model.StoreDateTime.ToString() });
+          ListViewItem listViewItem = new ListViewItem(new string[] { model.Address.ToString(), model.Attribute.ToString(), model.Kisyu, model.KisyuName, model.StoreDateTime.ToString() });
           listViewItem.Tag = model;
           listView.Items.Add(listViewItem);
 
@@ -417,7 +413,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
       buttonRestoreSetting.Visible = true;
       buttonStoreExec.Visible = false;
 
-      List<IcOperationStateRestoreModel> modelList = IcOperationStateRestoreLibrary.GetValidDateRecords(DateTime.Now);
+      List<IcOperationStateRestoreModel> modelList = IcOperationStateRestoreLibrary.GetRestoreDispModel();
       DateTime latestStoreDateTime = DateTime.MinValue;
       SetListViewItems(modelList, ref latestStoreDateTime);
 
@@ -481,13 +477,13 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
             // 中継器配下の機器を検索する
             List<int> connectOutdoorAddressList = IcOperationStateRestoreLibrary.GetConnectingIcAddrList(model.Address);
             // The order is the repeater, then each of its indoor units that passes
-            // CheckIfTargetUnit and returns a state. A null state drops the unit silently.
+            // CheckUnitExistance and returns a state. A null state drops the unit silently.
             foreach (int addr in connectOutdoorAddressList)
             {
               // 室内機毎に運転状態を取得する
-              if (IcOperationStateRestoreLibrary.CheckIfTargetUnit(addr))
+              if (IcOperationStateRestoreLibrary.CheckUnitExistance(addr, AttributeCodes.IcManual))
               {
-                IcOperationStateRestoreModel icOperationStateRestoreModelx = IcOperationStateRestoreLibrary.GetIcOperationStateRestore(addr);
+                IcOperationStateRestoreModel icOperationStateRestoreModelx = IcOperationStateRestoreLibrary.GetModel(addr);
                 if (icOperationStateRestoreModelx != null)
                 {
                   // 親アドレスを更新
@@ -546,11 +542,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
         model.StoreDateTime = execTime;
       }
 
-      // The results dialog gets this copy, not the list handed to IsStoreRecords.
+      // The results dialog gets this copy, not the list handed to Store.
       result.IcOperationStateRestoreList = DeepCopyHelper.DeepCopy<List<IcOperationStateRestoreModel>>(restoreControlDataList);
 
       // 退避データを登録
-      result.IsSucceeded = IcOperationStateRestoreLibrary.IsStoreRecords(restoreControlDataList);
+      result.IsSucceeded = IcOperationStateRestoreLibrary.Store(restoreControlDataList);
       return result;
     }
 
@@ -568,7 +564,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
       List<IcOperationStateRestoreModel> insModelList = new List<IcOperationStateRestoreModel>();
 
       // 有効な退避データを取得
-      List<IcOperationStateRestoreModel> icOperationStateDataList = IcOperationStateRestoreLibrary.GetValidDateRecords(System.DateTime.Now);
+      List<IcOperationStateRestoreModel> icOperationStateDataList = IcOperationStateRestoreLibrary.GetRestoreDispModel();
 
       if (ProcessOperationCancel(e))
         return null;
@@ -685,7 +681,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
 
         // Every row, repeaters included, is monitored. Only IcManual rows are checked for
         // consistency.
-        IcOperationStateRestoreLibrary.ExecIndivisualMonitor(model);
+        IcOperationStateRestoreLibrary.ExecIndivisualMonitor(model.Address);
         if (model.Attribute == AttributeCodes.IcManual)
         {
           // 取得したデータに不整合がないかを判定する
@@ -709,12 +705,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
     private void ProcessBtRestoreSetting(object sender, DoWorkEventArgs e, ref IcOperationStateRestoreModel icOperationStateRestoreModel, ref BackgroundWorkerResult result)
     {
       // 室内機のみ対象
-      if (IcOperationStateRestoreLibrary.CheckIfTargetUnit(icOperationStateRestoreModel.Address))
+      if (IcOperationStateRestoreLibrary.CheckUnitExistance(icOperationStateRestoreModel.Address, AttributeCodes.IcManual))
       {
         // 運転状態を設定
         if (!IcOperationStateRestoreLibrary.IsSetOperationState(ref icOperationStateRestoreModel))
         {
-          // Only a failed write clears the flag. Units skipped by CheckIfTargetUnit leave it
+          // Only a failed write clears the flag. Units skipped by CheckUnitExistance leave it
           // unchanged.
           result.IsSucceeded = false;
         }

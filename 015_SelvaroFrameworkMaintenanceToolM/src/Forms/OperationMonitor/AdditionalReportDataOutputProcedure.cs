@@ -1,4 +1,3 @@
-using MaintenanceToolNet.Forms.OperationMonitor;
 using Selvaro.Framework.CommunicationEngine.Mnet;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using System;
@@ -72,7 +71,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
             CompTotalCount tc = default(CompTotalCount);
             try
             {
-                var mainteToolNetLibrary = MainProcess.MainteToolNetLibrary;
+                var mainteToolNetLibrary = MainProcess.mtNetLibrary;
 
                 // 圧縮機台数取得用
                 var cm = new CompMonitor(mainteToolNetLibrary);
@@ -118,7 +117,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 
                         foreach (var unitAddress in unitAddressList)
                         {
-                            cm.SendTotalTimeMonitor(unitAddress, ref tt);
+                            cm.CompressorOperatingDataMonitor(unitAddress, out tt);
                             ((AbstractCompMonitor)cm).CompressorStartupNumberMonitor(unitAddress, out tc);
 
                             // Comp3だけMnet 7にならないと取得できない

@@ -14,7 +14,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
     /// 項目演算設定操作ユーザーコントロール
     /// 演算式設定コントロール(OpeMonCalcHalfCtrl)の下部に配置して1セットの表示を行う
     /// </summary>
-    public class CalcSettingCtrl : UserControl
+    public partial class CalcSettingCtrl : UserControl
     {
         #region デリゲート、イベント
 

@@ -11,7 +11,6 @@ using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Common;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Graph;
-using GridStyleSetting = Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMonitor.OperationMonitorUtil.GridStyleSetting;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMonitor
 {
@@ -629,7 +628,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 
                 // 単位情報取得
                 int address = item.Key.Address;
-                UnitAttribute unAttr = MainProcess.BaseTable.UnitAttributeInfo[address];
+                UnitAttribute unAttr = MainProcess.mtNetLibrary.UnitAttributeInfo[address];
                 // Items without unit information give no conversion.
                 if (unAttr == null)
                 {
@@ -710,7 +709,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
                                 return this.spreadData.GetMonitorData(series.Address, conv.ConvTblNo, conv.ConvItemNo, col - 2);
                             };
                         }
-                        if (setItem.IsMatch(MainProcess.BaseTable.UnitAttributeInfo[series.Address], func, convFunc))
+                        if (setItem.IsMatch(MainProcess.mtNetLibrary.UnitAttributeInfo[series.Address], func, convFunc))
                         {
                             GridStyleSetting.AddCellStyle(C1FlexGrid1, row, col,
                                 GridStyleSetting.eCellStyle.Highlight,

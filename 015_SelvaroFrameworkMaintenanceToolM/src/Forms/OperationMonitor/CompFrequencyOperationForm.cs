@@ -7,7 +7,6 @@ using System.Drawing;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.ImportExport;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMonitor
 {
@@ -225,9 +224,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 
 			switch (reseltSend)
 			{
-				case MnetCommandAnalyzerResult.ACK:
+				case MnetCommandAnalyzerResult.OK:
 					{
-						// The cache is updated only on ACK. EX_AC and NAK leave it unchanged, and
+						// The cache is updated only on OK. NG_NoAnswer and NG_BadAnswer leave it unchanged, and
 						// any other result shows no message.
 						this.SafeSetValueToDictionary(compFrequencyStatusDic, currentAddress, sendRequest);
 
@@ -235,10 +234,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 						MessageForm.Show(MessageForm.MessageCode.I00701);
 					}
 					break;
-				case MnetCommandAnalyzerResult.EX_AC:
+				case MnetCommandAnalyzerResult.NG_NoAnswer:
 					MessageForm.Show(MessageForm.MessageCode.E00702);
 					break;
-				case MnetCommandAnalyzerResult.NAK:
+				case MnetCommandAnalyzerResult.NG_BadAnswer:
 					MessageForm.Show(MessageForm.MessageCode.E00703);
 					break;
 			}
@@ -323,7 +322,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 		{
 			this.Data_AddressNum.Text = this.currentAddress.ToString();
 			// UnitAttributeInfo is indexed directly by the unit address.
-			this.Data_AddressName.Text = MainProcess.mObjUnitAttributeInfo.UnitAttributeInfo[this.currentAddress].AttributeName;
+			this.Data_AddressName.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[this.currentAddress].AttributeName;
 
 			// 表示を初期化
 			this.currentFrequency = 0;
@@ -360,14 +359,14 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 					if (MessageForm.Show(MessageForm.MessageCode.Q00701) == DialogResult.Yes)
 					{
 						MnetCommandAnalyzerResult fixedReleaseLevResult = this.compFrequencyOperation.SetFixedReleaseLev(address, releasedLevNumbers);
-						// The result is tested as bit flags, with EX_AC checked before NAK, so a
+						// The result is tested as bit flags, with NG_NoAnswer checked before NG_BadAnswer, so a
 						// value carrying both shows E00702.
-						if ((fixedReleaseLevResult & MnetCommandAnalyzerResult.EX_AC) == MnetCommandAnalyzerResult.EX_AC)
+						if ((fixedReleaseLevResult & MnetCommandAnalyzerResult.NG_NoAnswer) == MnetCommandAnalyzerResult.NG_NoAnswer)
 						{
 							MessageForm.Show(MessageForm.MessageCode.E00702);
 							return ReleaseLEVResult.NG;
 						}
-						if ((fixedReleaseLevResult & MnetCommandAnalyzerResult.NAK) == MnetCommandAnalyzerResult.NAK)
+						if ((fixedReleaseLevResult & MnetCommandAnalyzerResult.NG_BadAnswer) == MnetCommandAnalyzerResult.NG_BadAnswer)
 						{
 							MessageForm.Show(MessageForm.MessageCode.E00705);
 							return ReleaseLEVResult.NG;

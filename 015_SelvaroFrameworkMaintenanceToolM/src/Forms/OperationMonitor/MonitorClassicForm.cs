@@ -14,7 +14,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 	/// <summary>
 	/// オペレーションモニタ(従来モニタ)フォーム
 	/// </summary>
-	internal class MonitorClassicForm : AbstractForm, IMonitorForm
+	internal partial class MonitorClassicForm : AbstractForm, IMonitorForm
 	{
 		#region フィールド
 
@@ -762,7 +762,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
             // Which controls are shown depends on the application's global online or offline mode,
             // read once when the form loads. It is not taken from the online flag given to
             // UpdateMonitorStatus.
-            if (MainProcess.Setting.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.Online)
+            if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.OnlineMode)
             {
                 // オンライン
                 this.setOnlineToolBox(monitor);
@@ -977,7 +977,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
             this.setCycleUpDown();
 
             // 最前面に表示させたいフォームはこの関数を呼び出します
-            MainProcess.BringToFront(this);
+            this.BringToFront();
         }
 
         #endregion
@@ -1317,7 +1317,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
         /// </summary>
         private void ButtonHelp_Click(object sender, EventArgs e)
         {
-            MainProcess.OpenHelpFile(this);
+            MainProcess.ShowHelp(this);
         }
 
         /// <summary>

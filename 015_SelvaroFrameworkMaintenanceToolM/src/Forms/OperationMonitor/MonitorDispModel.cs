@@ -209,6 +209,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
     /// </summary>
     public class RcOpeDataDispModelItem
     {
+        /// <summary>値を表示しない項目に置く表示</summary>
+        public const string OmitedValue = "-";
+
         /// <summary>属性コード名</summary>
         public string TableAttributeName { get; private set; }
         /// <summary>データ番号</summary>

@@ -18,11 +18,12 @@ using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperation;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.ErrorReportHistory;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Log;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMonitor
 {
-	internal class MonitorMain : IMonitorMain
+	internal partial class MonitorMain : IMonitorMain
 	{
 		public class MonCycleCompletedEventArgs : EventArgs
 		{
@@ -482,7 +483,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 				this.monitorLib.MonitorStart();
 				return;
 			}
-			MessageBox.Show(MainteAppliCommon.GetMessageFromCode("E00103", new string[0]));
+			MessageBox.Show(MessageForm.Resource.GetString("E00103"));
 			this.waitForm.Close();
 		}
 
@@ -502,7 +503,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 				this.monForm.UpdateMonitorStatus(false, false);
 				return;
 			}
-			MessageBox.Show(MainteAppliCommon.GetMessageFromCode("E00103", new string[0]));
+			MessageBox.Show(MessageForm.Resource.GetString("E00103"));
 		}
 
 		internal bool StartAbunormalStatusList()
@@ -736,107 +737,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			return list[0];
 		}
 
-		public List<RcDispModel> GetRcDispModel()
-		{
-			return new RcDiagramLibrary(MainProcess.mtNetLibrary, this.monitorLib).GetRcDispModel(!MainProcess.FunctionBehavior.IsEnglish);
-		}
-
-		public bool GetIdentificationModelList(UnitAttribute refAttr, out List<string> modelList)
-		{
-			return new RcDiagramLibrary(MainProcess.mtNetLibrary, this.monitorLib).GetIdentificationModelList(refAttr, out modelList);
-		}
-
 		public void UpdateUnitInfoToDB(UnitAttribute unitAtr)
 		{
 			this.monitorLib.UpdateUnitInfoToDB(unitAtr);
-		}
-
-		public List<RcDispUnitInfoModel> GetRcDispUnitInfoModel(UnitAttribute refAttr)
-		{
-			// Paired CH units show the unit and its paired CL address.
-			if (RcDiagramLibrary.IsRcDiagramCH(refAttr, MainProcess.mtNetLibrary))
-			{
-				UnitAttributeCH unitAttributeCH = (UnitAttributeCH)refAttr;
-				return this.toRcDispUnitInfoModels(refAttr, new int[]
-				{
-					unitAttributeCH.Address,
-					unitAttributeCH.PairedCLAddress
-				});
-			}
-			// Other units without IsRAC_MSeries() show the reference unit followed by every unit
-			// in its connection list.
-			if (!refAttr.IsRAC_MSeries())
-			{
-				List<int> list = new List<int>
-				{
-					refAttr.Address
-				};
-				list.AddRange(from con in refAttr.ConnectInfo.UnitList
-				select con.Address);
-				return this.toRcDispUnitInfoModels(refAttr, list);
-			}
-			List<RcDispUnitInfoModel> list2 = this.toRcDispUnitInfoModels(refAttr, new int[]
-			{
-				refAttr.Address
-			});
-			if (!list2.Any<RcDispUnitInfoModel>())
-			{
-				return new List<RcDispUnitInfoModel>();
-			}
-			// For IsRAC_MSeries() units, the first model's attribute code is overwritten with 131,
-			// and the monitored units are added against one shared content file.
-			list2[0].AttributeCode = 131;
-			string path;
-			if (!RefrigerantCircuitLibrary.TryGetIcXamlNameFromOcInfo(refAttr, out path))
-			{
-				// Without a file from the OC info, two or more monitored units use
-				// "ContentOC.xaml" and a single unit uses "ContentIC_SL.xaml".
-				path = ((this.unitAddress.Length >= 2) ? "ContentOC.xaml" : "ContentIC_SL.xaml");
-			}
-			string rcContentPath = RefrigerantCircuitLibrary.getRcContentPath(path);
-			// If that content file is missing, only the reference unit's model is returned.
-			if (File.Exists(rcContentPath))
-			{
-				list2.AddRange(from ad in this.unitAddress
-				select new RcDispUnitInfoModel(MainProcess.mtNetLibrary.UnitAttributeInfo[ad], refAttr.Address, rcContentPath));
-			}
-			return list2;
-		}
-
-		private List<RcDispUnitInfoModel> toRcDispUnitInfoModels(UnitAttribute refAttr, IEnumerable<int> addressList)
-		{
-			List<RcDispUnitInfoModel> list = new List<RcDispUnitInfoModel>();
-			UnitAttribute[] array = this.toOrderedUnitAttrs(addressList).ToArray<UnitAttribute>();
-			// text is passed by ref and never reset, so each lookup starts from the path found for
-			// the previous unit.
-			string text = null;
-			foreach (UnitAttribute unitAttribute in array)
-			{
-				// Only monitored units get a model; null entries from the ordering are skipped.
-				if (unitAttribute != null && this.unitAddress.Contains(unitAttribute.Address))
-				{
-					if (unitAttribute.IsPumyUnit() || this.monitorLib.JudgeTrendDispEnabled(unitAttribute))
-					{
-						List<string> list2;
-						// A Pumy unit without a type name is shown only when model selection is
-						// allowed and at least one identification model exists for it.
-						if (!unitAttribute.IsTypeNameLessPumyUnit() || (MainProcess.FunctionBehavior.IFunctionOnlineMain.CanModelSelect() && this.GetIdentificationModelList(unitAttribute, out list2) && list2.Count != 0))
-						{
-							if (RefrigerantCircuitLibrary.GetRcUnitContentFilePath(unitAttribute, refAttr, array, out text) && File.Exists(text))
-							{
-								RcDispUnitInfoModel item = new RcDispUnitInfoModel(unitAttribute, refAttr.Address, text);
-								list.Add(item);
-							}
-						}
-					}
-				}
-			}
-			return list;
-		}
-
-		private IEnumerable<UnitAttribute> toOrderedUnitAttrs(IEnumerable<int> addressList)
-		{
-			return new RcDiagramLibrary(MainProcess.mtNetLibrary, this.monitorLib).getOrderedUnitAttrs(addressList);
 		}
 
 		public List<RcOpeDataDispModel> GetRcOpeDataDispModel(bool isOnline)
@@ -857,9 +760,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 				{
 					string itemValue = monitorDispTbl.ItemValue;
 					string itemValue2 = monitorDispTbl.ItemValue2;
-					// String items show the omitted marker in both value slots; DispType None
+					// Error items show the omitted marker in both value slots; DispType None
 					// blanks only the first value and keeps ItemValue2.
-					if (monitorDispTbl.DispType == MonitorDispTbl.DispTypes.String)
+					if (monitorDispTbl.DispType == MonitorDispTbl.DispTypes.Error)
 					{
 						itemValue2 = (itemValue = RcOpeDataDispModelItem.OmitedValue);
 					}
@@ -1132,14 +1035,14 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			this.monitorLib.MonitorResultDisplayed();
 			if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.OnlineMode)
 			{
-				// Online with a device other than RealAPE or Msdt, the progress display is left as
+				// Online with a device other than MnConverter or G50, the progress display is left as
 				// it is.
-				if (MainProcess.mtNetLibrary.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.RealAPE)
+				if (MainProcess.mtNetLibrary.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.MnConverter)
 				{
 					this.monForm.SetMonitorProgress(MonitorProgess.Waiting);
 					return;
 				}
-				if (MainProcess.mtNetLibrary.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.Msdt)
+				if (MainProcess.mtNetLibrary.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.G50)
 				{
 					this.monForm.SetMonitorProgress(MonitorProgess.Monitoring);
 					return;
@@ -1214,7 +1117,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 		}
 
 		/// <summary>
-		/// Read only for Msdt connections, and only if set before ExitAndInitIfNeeded runs.
+		/// Read only for G50 connections, and only if set before ExitAndInitIfNeeded runs.
 		/// </summary>
 		public void SetMonitorInterval(bool isFixed, int monInterval)
 		{
@@ -1714,7 +1617,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 					gridDispInfo.Value = value;
 					gridDispInfo.TableNo = dispTbl2.ConvTableFileNo;
 					gridDispInfo.ItemNo = dispTbl2.ItemNo;
-					gridDispInfo.IsStringValue = (dispTbl2.DispType == MonitorDispTbl.DispTypes.String);
+					gridDispInfo.IsStringValue = (dispTbl2.DispType == MonitorDispTbl.DispTypes.Error);
 					dispModelList[total].Info.Add(gridDispInfo);
 				}
 			}
@@ -1792,7 +1695,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 					gridDispInfo.Value = monitorDispTbl.ItemValue;
 					gridDispInfo.TableNo = monitorDispTbl.ConvTableFileNo;
 					gridDispInfo.ItemNo = monitorDispTbl.ItemNo;
-					gridDispInfo.IsStringValue = (monitorDispTbl.DispType == MonitorDispTbl.DispTypes.String);
+					gridDispInfo.IsStringValue = (monitorDispTbl.DispType == MonitorDispTbl.DispTypes.Error);
 					dispModelList[currentIndex].Info.Add(gridDispInfo);
 				}
 			}
@@ -1830,7 +1733,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 					gridDispInfo.Value = monitorDispTbl.ItemValue;
 					gridDispInfo.TableNo = monitorDispTbl.ConvTableFileNo;
 					gridDispInfo.ItemNo = monitorDispTbl.ItemNo;
-					gridDispInfo.IsStringValue = (monitorDispTbl.DispType == MonitorDispTbl.DispTypes.String);
+					gridDispInfo.IsStringValue = (monitorDispTbl.DispType == MonitorDispTbl.DispTypes.Error);
 					dispModelList[currentIndex].Info.Add(gridDispInfo);
 				}
 			}
@@ -1900,7 +1803,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 					gridDispInfo.Value = monitorDispTbl.ItemValue;
 					gridDispInfo.TableNo = monitorDispTbl.ConvTableFileNo;
 					gridDispInfo.ItemNo = monitorDispTbl.ItemNo;
-					gridDispInfo.IsStringValue = (monitorDispTbl.DispType == MonitorDispTbl.DispTypes.String);
+					gridDispInfo.IsStringValue = (monitorDispTbl.DispType == MonitorDispTbl.DispTypes.Error);
 					dispModelList[currentIndex].Info.Add(gridDispInfo);
 				}
 			}
@@ -2020,7 +1923,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 					}
 					gridDispInfo.TableNo = monitorDispTbl.ConvTableFileNo;
 					gridDispInfo.ItemNo = monitorDispTbl.ItemNo;
-					gridDispInfo.IsStringValue = (monitorDispTbl.DispType == MonitorDispTbl.DispTypes.String);
+					gridDispInfo.IsStringValue = (monitorDispTbl.DispType == MonitorDispTbl.DispTypes.Error);
 					dispModelList[total].Info.Add(gridDispInfo);
 				}
 			}
@@ -2074,7 +1977,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 					}
 					gridDispInfo.TableNo = monitorDispTbl.ConvTableFileNo;
 					gridDispInfo.ItemNo = monitorDispTbl.ItemNo;
-					gridDispInfo.IsStringValue = (monitorDispTbl.DispType == MonitorDispTbl.DispTypes.String);
+					gridDispInfo.IsStringValue = (monitorDispTbl.DispType == MonitorDispTbl.DispTypes.Error);
 					monitorDispModel.Info.Add(gridDispInfo);
 				}
 			}
@@ -2549,7 +2452,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 				{
 					list2.Add(this.unitAddress[i]);
 				}
-				else if (!this.SuppressMessages && resultCheckTable == MonitorTableLoader.CheckTableResult.ITEMNAME)
+				else if (!this.SuppressMessages && resultCheckTable == MonitorTableLoader.CheckTableResult.NoItem)
 				{
 					this.WaitHide();
 					if (this.messageBox(this.owner, string.Format(Resources.MonitorMain_001, confirmUnitMessage, this.unitAddress[i], unitAddressError), MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.Cancel)
@@ -2585,9 +2488,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			this.monitorLib.SetLumpMonitor();
 			if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.OnlineMode)
 			{
-				// The developer settings dialog needs a RealAPE connection, the monitor-setting
+				// The developer settings dialog needs a MnConverter connection, the monitor-setting
 				// function, the develop option and messages enabled.
-				if (MainProcess.mtNetLibrary.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.RealAPE && MainProcess.FunctionBehavior.IFunctionDriveMonitor.CanMonitorSetting() && MainProcess.FunctionBehavior.Options.IsDevelop && !this.SuppressMessages)
+				if (MainProcess.mtNetLibrary.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.MnConverter && MainProcess.FunctionBehavior.IFunctionDriveMonitor.CanMonitorSetting() && MainProcess.FunctionBehavior.Options.IsDevelop && !this.SuppressMessages)
 				{
 					SettingManager settingManager = new SettingManager();
 					if (settingManager.LatestMonitorCapacity())
@@ -2617,9 +2520,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 						settingManager.SetLatestMonitor(false);
 					}
 				}
-				else if (MainProcess.mtNetLibrary.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.Msdt)
+				else if (MainProcess.mtNetLibrary.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.G50)
 				{
-					// Msdt takes its interval from SetMonitorInterval.
+					// G50 takes its interval from SetMonitorInterval.
 					this.monitorLib.CycleType = (this.isCycleFixed ? MonitorCycleType.Fix : MonitorCycleType.Auto);
 					this.monitorLib.FixedCycleValue = this.fixedMonitorInterval;
 				}
@@ -2716,7 +2619,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 				case MonitorCycleType.Fix:
 					this.monitorLib.MonitorCycle = this.monitorLib.FixedCycleValue;
 					break;
-				case MonitorCycleType.UseFile:
+				case MonitorCycleType.Normal:
 				{
 					// The file path is a timestamped name: "Monitor_" plus date and time to the
 					// second.
@@ -2750,7 +2653,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 		{
 			if (!this.isCanceled && !this.commandFailed)
 			{
-				if (MainProcess.mtNetLibrary.OpeMode.ConnectDevice != OperateMode.ConnectDeviceType.Offline)
+				if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo != OperateMode.OnOffModeInfomation.OfflineMode)
 				{
 					// A resumed session keeps any form ResumeMonitor has already built.
 					if (!this.IsResumeMode || this.monForm == null)
@@ -2836,7 +2739,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			}
 			if (this.driveOperationHVRFLib != null)
 			{
-				this.driveOperationHVRFLib.UnlockAll();
+				this.driveOperationHVRFLib.ReleaseFixedLev();
 			}
 			if (this.bcRestoreUnitList.Count > 0)
 			{
@@ -3094,13 +2997,13 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 									PreErrorDataMonitor.GetPreErrorDataResult result = preErrorDataMonitor.GetPreErrorData(out preErrorDataMonitorModel);
 									// A failed read records the address under its reason and
 									// discards the partial data.
-									if (result != PreErrorDataMonitor.GetPreErrorDataResult.Success)
+									if (result != PreErrorDataMonitor.GetPreErrorDataResult.OK)
 									{
-										if (result == PreErrorDataMonitor.GetPreErrorDataResult.DataCollecting)
+										if (result == PreErrorDataMonitor.GetPreErrorDataResult.NG_DataCollecting)
 										{
 											this.dataCollectingAdrs.Add(adr);
 										}
-										if (result == PreErrorDataMonitor.GetPreErrorDataResult.DataNothing)
+										if (result == PreErrorDataMonitor.GetPreErrorDataResult.NG_DataNothing)
 										{
 											this.dataNothingAdrs.Add(adr);
 										}
@@ -3679,7 +3582,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			}
 			if (result)
 			{
-				int lowerLimitTH = new LevDiagCondSettingManager().LoadCondition().LowerLimitTH1;
+				int lowerLimitTH = new LevDiagCondSettingManager().GetLevDiagCondSetr2().LowerLimitTH1;
 				for (int l = 0; l < this.unitAddress.Length; l++)
 				{
 					if (list2.Contains(this.unitAddress[l]))

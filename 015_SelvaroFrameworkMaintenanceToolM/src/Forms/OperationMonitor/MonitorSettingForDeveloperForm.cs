@@ -4,7 +4,7 @@ using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties;
 using s = Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor.MonitorSettingForDeveloper; 
 using m = Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor.MonitorSettingForDeveloperFormViewModel;
 using r = Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor.MonitorSettingForDeveloperFormResultModel;
-using t = Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor.MonitorCycleType;
+using t = Selvaro.Framework.MaintenanceTool.MtNetLibrary.MonitorCycleType;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMonitor
 {
@@ -32,7 +32,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
         public MonitorSettingForDeveloperForm()
         {
             InitializeComponent();
-            _logic = new s(MainProcess.MtNetLib);
+            _logic = new s(MainProcess.mtNetLibrary);
         }
 
         /// <summary>
@@ -157,19 +157,19 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
         /// <param name="e"></param>
         private void radioFixedCycle_CheckedChanged(object sender, EventArgs e)
         {
-            _viewResult.CycleSettingMode = t.Fixed;
+            _viewResult.CycleSettingMode = t.Fix;
             txtCycle.Enabled = true;
         }
 
         /// <summary>
         /// 【異動処理】■
-        /// （開発者用）CycleMode = SpecialUserに設定し、周期の入力を無効にする
+        /// （開発者用）CycleMode = Normalに設定し、周期の入力を無効にする
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void radioManCycle_CheckedChanged(object sender, EventArgs e)
         {
-            _viewResult.CycleSettingMode = t.SpecialUser;
+            _viewResult.CycleSettingMode = t.Normal;
             txtCycle.Enabled = false;
         }
 
@@ -212,7 +212,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
                 // The bulk entry is offered only when the unit attribute allows it, and the table
                 // entry only when the table yields at least one command, so a row may offer one
                 // choice or both.
-                if (MainProcess.MtNetLib.UnitAttributeInfo[unitAddres].CanUseLumpMonitor == true)
+                if (MainProcess.mtNetLibrary.UnitAttributeInfo[unitAddres].CanUseLumpMonitor == true)
                 {
                     items = string.Format(@"{0}", Resources.MonitorSettingForDeveloperForm_ListItem_UseLumpMon);
                 }

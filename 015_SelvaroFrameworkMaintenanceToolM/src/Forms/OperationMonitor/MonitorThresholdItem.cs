@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Loader;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMonitor

@@ -31,7 +31,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
                 {
                     // The unit attribute is looked up only for addresses that have at least one
                     // named model.
-                    var v = MainProcess.GetInstance().UnitAttributeInfo[baseAddr];
+                    var v = MainProcess.mtNetLibrary.UnitAttributeInfo[baseAddr];
                     NodeParentData nodeParent = null;
                     foreach (var model in models)
                     {

@@ -85,7 +85,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
         public OcLevOperationForm(int address, Dictionary<int, LevStatusModel[]> levStatus, Dictionary<int, CompFrequencyOperationModel> compFrequencyStatus)
         {
             InitializeComponent();
-            this.ocLevOperation = new OcLevOperation(MainProcess.UnitInformation);
+            this.ocLevOperation = new OcLevOperation(MainProcess.mtNetLibrary);
             this.address = address;
             this.sendedLevStatus = levStatus;
             this.compFrequencyStatus = compFrequencyStatus;
@@ -107,7 +107,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
         private void OcLevOperationForm_Load(object sender, EventArgs e)
         {
             this.lb5CommonName.Text = this.address.ToString(Constants.NumericFormat1);
-            this.lb5CommonNameText.Text = MainProcess.UnitInformation.UnitAttributeInfo[this.address].AttributeName;
+            this.lb5CommonNameText.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[this.address].AttributeName;
 
             // OcLevの状態を取得します。
             this.btGet.PerformClick();
@@ -135,7 +135,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
             if (this.address != newAddress)
             {
                 // 選択した室内機情報がCARD TYPE・LOSS NAかどうか
-                var info = MainProcess.UnitInformation.UnitAttributeInfo[newAddress];
+                var info = MainProcess.mtNetLibrary.UnitAttributeInfo[newAddress];
                 if (info.AttributeCode != 131
                  && info.AttributeCode != 155)
                 {
@@ -473,7 +473,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
         /// <param name="e">DoWorkEventArgs</param>
         private void AsyncProcess_GetMonitorInfo(object sender, DoWorkEventArgs e)
         {
-            Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor.LevStatusModel operationModel = new Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor.LevStatusModel();
+            LevStatusModel operationModel = new LevStatusModel();
 
             var param = e.Argument as object[];
             var waitForm = (WaitMonitorForm)param[0];
@@ -483,7 +483,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
             //Lev表示コントロールの種類が増えた時に対応するために、Lev状態取得処理をループ内で行います
             foreach (var levCtrl in this.OcLevPulseControlList)
             {
-                var result = this.ocLevOperation.MonitorOcLevData(this.address, levCtrl.No, ref operationModel);
+                var result = this.ocLevOperation.MonitorOcLevData(this.address, levCtrl.No, out operationModel) ? MnetCommandAnalyzerResult.OK : MnetCommandAnalyzerResult.NG_BadAnswer;
 
                 dictionary.Add(levCtrl.No, operationModel);
 
@@ -494,13 +494,13 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
                     sbRes._monResult = true;
                     sbRes._monResultErrMsg = false;
                 }
-                else if (result == MnetCommandAnalyzerResult.Timeout)
+                else if (result == MnetCommandAnalyzerResult.NG_NoAnswer)
                 {
                     // Lev監視不正常
                     sbRes._monResult = false;
                     sbRes._monResultErrMsg = false;
                 }
-                else if (result == MnetCommandAnalyzerResult.NG)
+                else if (result == MnetCommandAnalyzerResult.NG_BadAnswer)
                 {
                     // Lev監視不正常
                     sbRes._monResult = false;

@@ -492,7 +492,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
             // The date layout comes from a resource format string, so it follows the localized
             // resources.
             string text = history.Date.ToString(Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties.Resources.OperationHistoryForm_DateTimeFormat);
-            var mnetCommand = new Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command.MnetCommand(history.Request);
+            var mnetCommand = new Selvaro.Framework.MaintenanceTool.MtNetLibrary.MnetCommand(history.Request);
             var array = new List<string>();
             // The command is identified by HD followed by CM as one string. Only 7f30 can give
             // several lines; every other known command gives exactly one.
@@ -521,7 +521,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
         }
 
 
-        private string Format110A(Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command.MnetCommand command, string date, string attributeName, int unitAddress) {
+        private string Format110A(Selvaro.Framework.MaintenanceTool.MtNetLibrary.MnetCommand command, string date, string attributeName, int unitAddress) {
             string text = (command.OP.OpCount >= 1) ? command.OP[1] : "";
             // The lookup is ordinal and case-sensitive, so the operand must match the key's case.
             // An unlisted code stays in the line as its raw hex text.
@@ -557,7 +557,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
         }
 
 
-        private string Format110F(Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command.MnetCommand command, string date, string attributeName, int unitAddress) {
+        private string Format110F(Selvaro.Framework.MaintenanceTool.MtNetLibrary.MnetCommand command, string date, string attributeName, int unitAddress) {
             string text = (command.OP.OpCount >= 2) ? command.OP[2] : "";
             if (this.parts110F.Keys.Contains(text)) {
                 text = this.parts110F[text];
@@ -582,7 +582,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
         }
 
 
-        private string Format1119(Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command.MnetCommand command, string date, string attributeName, int unitAddress) {
+        private string Format1119(Selvaro.Framework.MaintenanceTool.MtNetLibrary.MnetCommand command, string date, string attributeName, int unitAddress) {
             string text = (command.OP.OpCount >= 2) ? command.OP[2] : "";
             if (this.parts1119.Keys.Contains(text)) {
                 text = this.parts1119[text];
@@ -599,7 +599,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
         }
 
 
-        private string Format111A(Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command.MnetCommand command, string date, string attributeName, int unitAddress) {
+        private string Format111A(Selvaro.Framework.MaintenanceTool.MtNetLibrary.MnetCommand command, string date, string attributeName, int unitAddress) {
             string text = Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties.Resources.OperationHistoryForm_Parts111A;
             // The release rule is the same as in Format110F: the top bit of operand 1.
             bool isControlMode = (command.OP.OpCount >= 1) ? ((Convert.ToInt32(command.OP[1], 16) & 128) == 0) : true;
@@ -617,7 +617,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
         }
 
 
-        private string Format111B(Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command.MnetCommand command, string date, string attributeName, int unitAddress) {
+        private string Format111B(Selvaro.Framework.MaintenanceTool.MtNetLibrary.MnetCommand command, string date, string attributeName, int unitAddress) {
             // With fewer than two operands, the part is "", which parts111B maps to its first
             // entry.
             string text = (command.OP.OpCount >= 2) ? command.OP[2] : "";
@@ -639,7 +639,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
         }
 
 
-        private string Format1123(Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command.MnetCommand command, string date, string attributeName, int unitAddress) {
+        private string Format1123(Selvaro.Framework.MaintenanceTool.MtNetLibrary.MnetCommand command, string date, string attributeName, int unitAddress) {
             string text = Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties.Resources.OperationHistoryForm_Parts1123;
             bool isControlMode = (command.OP.OpCount >= 1) ? (command.OP[1].Equals("00") == false) : true;
             string text2 = "";
@@ -655,7 +655,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
         }
 
 
-        private string Format1166(Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command.MnetCommand command, string date, string attributeName, int unitAddress) {
+        private string Format1166(Selvaro.Framework.MaintenanceTool.MtNetLibrary.MnetCommand command, string date, string attributeName, int unitAddress) {
             string text = Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties.Resources.OperationHistoryForm_Parts1166;
             // Unlike the other formats, release is read from operand 5 here. A command without
             // operand 5 is shown as set.
@@ -675,7 +675,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
         }
 
 
-        private List<string> Format117F(Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command.MnetCommand command, string date, string attributeName, int unitAddress) {
+        private List<string> Format117F(Selvaro.Framework.MaintenanceTool.MtNetLibrary.MnetCommand command, string date, string attributeName, int unitAddress) {
             List<string> list = new List<string>();
             // Operands 4 and 5 turn every set bit into three parts, one per Unit suffix. Operand 6
             // gives one unsuffixed part per bit. Operands beyond OpCount are skipped. Example:

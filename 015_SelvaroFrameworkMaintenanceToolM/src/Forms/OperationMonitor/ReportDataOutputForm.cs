@@ -221,7 +221,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 
             this.TrendForm = monTrendForm;
             this.IMonMain = monitorMain;
-            this._mtLib = MainProcess.MtLib;
+            this._mtLib = MainProcess.mtNetLibrary;
 
             // 設定ファイル取得
             SettingManager setting = new SettingManager();
@@ -484,7 +484,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
         void btnExec_Click(object sender, EventArgs e)
         {
             // The form is hidden on every path. TSV export runs only with a valid account number,
-            // CS OFF mode, and files saved since this display.
+            // offline mode, and files saved since this display.
             if (!IsAccessNoInput(cmbAccessNoBox.Text))
             {
                 this.Hide();
@@ -492,7 +492,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
             }
 
             // ON/OFFモードの判定
-            if (_mtLib.OpeMode.OnOffModeInfo != OperateMode.OnOffModeInfomation.CsOffMode)
+            if (_mtLib.OpeMode.OnOffModeInfo != OperateMode.OnOffModeInfomation.OfflineMode)
             {
                 this.Hide();
                 return;
@@ -993,7 +993,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
         /// <param name="ocInfo"></param>
         private void SaveReportData(ReportDataOCInfo ocInfo)
         {
-            UnitAttribute unitAttr = MainProcess.MtLib.UnitInfoManager.UnitAttributeInfo[ocInfo.Address];
+            UnitAttribute unitAttr = MainProcess.mtNetLibrary.UnitInfoManager.UnitAttributeInfo[ocInfo.Address];
 
             // The targets are the unit itself, its connected units and its connected CS addresses,
             // with duplicates removed and the unit's own address first.
@@ -1005,7 +1005,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
                 // One file is written for the single ReferDateTime into the type folder chosen
                 // from the unit attribute. A failure is shown for this unit, and the caller's loop
                 // goes on with the next one.
-                this.IMonMain.OutputReportDataFile(MainProcess.MtLib, IMonMain.MonitorLib.RequestID,
+                this.IMonMain.OutputReportDataFile(MainProcess.mtNetLibrary, IMonMain.MonitorLib.RequestID,
                     addresses, new List<DateTime>() { ReferDateTime }, ocInfo.GetDirectoryPath(txtOutputDirectory.Text, unitAttr), ocInfo.GetFileName());
             }
             catch (Exception ex)

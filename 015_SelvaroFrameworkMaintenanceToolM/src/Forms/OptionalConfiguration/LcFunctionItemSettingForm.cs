@@ -782,7 +782,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OptionalCon
                 backgroundWorker.ReportProgress((int)(((double)(CurrentAdress) / (double)(arg.Address.Count)) * 100), settingTargetAddress);
 
                 // 一括動作 機器属性読込 
-                var monitorRes = IcFunctionItemSettingLib.MonitorAndCheckUnitAttribute(settingTargetAddress, ref oSettingTargetAttribute, LCFunctionItemSetting.IsTargetUnit);
+                var monitorRes = IcFunctionItemSettingLib.MonitorAndCheckUnitAttribute(settingTargetAddress, out oSettingTargetAttribute, LCFunctionItemSetting.IsTargetUnit);
                 if (monitorRes == EICFunctionItemSettingResult.Success)
                 {
                     // 判定

@@ -122,7 +122,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OptionalCon
         {
             InitializeComponent();
 
-            OcForcedOperationLib = new OcForcedOperation( MainProcess.UnitAttributeList );
+            OcForcedOperationLib = new OcForcedOperation( MainProcess.mtNetLibrary );
 
             OCOSAddressList = new List<int>();
 
@@ -144,7 +144,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OptionalCon
         /// <param name="e">イベント引数</param>
         private void Load_Load( object sender, EventArgs e )
         {
-            UnitAttribute unitAttribute = MainProcess.UnitAttributeList.UnitAttributeInfo[this.Address];
+            UnitAttribute unitAttribute = MainProcess.mtNetLibrary.UnitAttributeInfo[this.Address];
 
             List<Units> unitList = unitAttribute.ConnectInfo.UnitList;
 
@@ -360,12 +360,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OptionalCon
             // from both the forced operation send and the startup-mode send. The messages follow
             // the order unconnected unit, then retry out, then IGR-only model, so only the first
             // match is reported.
-            bool notFound = ( (int)result.ResponseState & (int)OcForcedOperation.EOcForcedOperationSendErrorResponse.OcForcedOperationGroupAllUnitNotFounds ) == (int)OcForcedOperation.EOcForcedOperationSendErrorResponse.OcForcedOperationGroupAllUnitNotFounds ||
-                               ( (int)result.ResponseState & (int)OcForcedOperation.EOcForcedOperationSendErrorResponse.OcForcedOperationSendInitializeModeAllUnitNotFound ) == (int)OcForcedOperation.EOcForcedOperationSendErrorResponse.OcForcedOperationSendInitializeModeAllUnitNotFound;
-            bool sendError = ( (int)result.ResponseState & (int)OcForcedOperation.EOcForcedOperationSendErrorResponse.OcForcedOperationGroupSendError ) == (int)OcForcedOperation.EOcForcedOperationSendErrorResponse.OcForcedOperationGroupSendError ||
-                               ( (int)result.ResponseState & (int)OcForcedOperation.EOcForcedOperationSendErrorResponse.OcForcedOperationSendInitializeModeSendError ) == (int)OcForcedOperation.EOcForcedOperationSendErrorResponse.OcForcedOperationSendInitializeModeSendError;
-            bool iGROnlyUnit = ( (int)result.ResponseState & (int)OcForcedOperation.EOcForcedOperationSendErrorResponse.OcForcedOperationGroupLstMatchIGROnlyUnit ) == (int)OcForcedOperation.EOcForcedOperationSendErrorResponse.OcForcedOperationGroupLstMatchIGROnlyUnit ||
-                               ( (int)result.ResponseState & (int)OcForcedOperation.EOcForcedOperationSendErrorResponse.OcForcedOperationSendInitializeModeIGROnlyUnit ) == (int)OcForcedOperation.EOcForcedOperationSendErrorResponse.OcForcedOperationSendInitializeModeIGROnlyUnit;
+            bool notFound = ( (int)result.ResponseState & (int)OcForcedOperation.EOcForcedOperationSendErrorResponse.ForcedRotationNotCompleted ) == (int)OcForcedOperation.EOcForcedOperationSendErrorResponse.ForcedRotationNotCompleted ||
+                               ( (int)result.ResponseState & (int)OcForcedOperation.EOcForcedOperationSendErrorResponse.InitializeModeNotCompleted ) == (int)OcForcedOperation.EOcForcedOperationSendErrorResponse.InitializeModeNotCompleted;
+            bool sendError = ( (int)result.ResponseState & (int)OcForcedOperation.EOcForcedOperationSendErrorResponse.ForcedRotationNoResponse ) == (int)OcForcedOperation.EOcForcedOperationSendErrorResponse.ForcedRotationNoResponse ||
+                               ( (int)result.ResponseState & (int)OcForcedOperation.EOcForcedOperationSendErrorResponse.InitializeModeNoResponse ) == (int)OcForcedOperation.EOcForcedOperationSendErrorResponse.InitializeModeNoResponse;
+            bool iGROnlyUnit = ( (int)result.ResponseState & (int)OcForcedOperation.EOcForcedOperationSendErrorResponse.ForcedRotationNotSupported ) == (int)OcForcedOperation.EOcForcedOperationSendErrorResponse.ForcedRotationNotSupported ||
+                               ( (int)result.ResponseState & (int)OcForcedOperation.EOcForcedOperationSendErrorResponse.InitializeModeNotSupported ) == (int)OcForcedOperation.EOcForcedOperationSendErrorResponse.InitializeModeNotSupported;
             if ( notFound )
             {
                 //  送信処理失敗(未接続OS)
@@ -409,7 +409,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OptionalCon
             // while each address answered once, because the combo items come from the
             // address-keyed dictionary while this list gets one entry per successful reply.
             OcForcedOperation.EOcForcedOperationSendErrorResponse responseState = this.OcForcedOperationLib.SendForcedRotationSetting( this.OCAddress, this.UnitNumberList[selectedIndex] );
-            if ( responseState != OcForcedOperation.EOcForcedOperationSendErrorResponse.OcForcedOperationErrorNone && !result.ErrorAddressList.Contains( this.OCAddress ) )
+            if ( responseState != OcForcedOperation.EOcForcedOperationSendErrorResponse.Completed && !result.ErrorAddressList.Contains( this.OCAddress ) )
             {
                 result.ErrorAddressList.Add( this.OCAddress );
             }
@@ -433,7 +433,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OptionalCon
             foreach ( int address in this.OCOSAddressList )
             {
                 OcForcedOperation.EOcForcedOperationSendErrorResponse responseState = this.OcForcedOperationLib.SendInitailizeModeSetting( address );
-                if ( responseState != OcForcedOperation.EOcForcedOperationSendErrorResponse.OcForcedOperationErrorNone && !result.ErrorAddressList.Contains( address ) )
+                if ( responseState != OcForcedOperation.EOcForcedOperationSendErrorResponse.Completed && !result.ErrorAddressList.Contains( address ) )
                 {
                     result.ErrorAddressList.Add( address );
                 }
@@ -589,7 +589,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OptionalCon
             public OcForcedOperationSettingResult()
             {
                 // It starts with no error, so OR-ing send results only adds failure flags.
-                this.ResponseState = OcForcedOperation.EOcForcedOperationSendErrorResponse.OcForcedOperationErrorNone;
+                this.ResponseState = OcForcedOperation.EOcForcedOperationSendErrorResponse.Completed;
                 this.ErrorAddressList = new List<int>();
             }
 

@@ -40,7 +40,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Incor
                 {
                     svState.SetCloseState();
                 }
-                svState.IsFix = true;
+                svState.Enabled = true;
             }
             return ret;
         }
@@ -66,7 +66,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Incor
                         svState.SetHeatState();
                         break;
                 }
-                svState.IsFix = true;
+                svState.Enabled = true;
             }
             return ret;
         }

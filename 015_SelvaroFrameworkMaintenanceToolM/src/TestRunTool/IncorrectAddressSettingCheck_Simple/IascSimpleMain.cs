@@ -314,6 +314,52 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Incor
         }
 
         /// <summary>
+        /// 水冷の室外機：運転モニタで読んだ室内機の運転モードの多数決で冷房か暖房かを決める（同数は冷房）
+        /// </summary>
+        /// <param name="ocInfo">室外機情報</param>
+        /// <returns>試験の運転モード</returns>
+        private MtNetLibrary.eDriveMode operateIc(OCInfo ocInfo)
+        {
+            string funcName = MethodBase.GetCurrentMethod().Name;
+            outputLog(funcName, ocInfo.Address, "Start OperationMonitor.");
+            if (!startOperationMonitor(ocInfo))
+            {
+                outputLog(funcName, ocInfo.Address, "Fail to start Operation Monitor.");
+                throw new FailureException();
+            }
+            checkAbortion();
+            m_opeMonManager.PauseOperationMonitor(this);
+            checkAbortion();
+
+            var dispTbls = m_opeMonManager.GetDispModel();
+            int coolNum = 0, heatNum = 0;
+            foreach (var ic in ocInfo.ICInfoList)
+            {
+                MtNetLibrary.MonitorDispTbl[] tbls;
+                // 表1の項目12：運転モード
+                var item = dispTbls.TryGetValue(ic.Address, out tbls) ? tbls.FirstOrDefault(a => a.ConvTableFileNo == 1 && a.ItemNo == 12) : null;
+                if (item == null)
+                {
+                    outputLog(funcName, ic.Address, "Fail to monitor drive mode.");
+                    throw new CommErrorException(ic.Address);
+                }
+                // A value that cannot be converted counts toward neither side.
+                try
+                {
+                    var mode = MtNetLibrary.CommandValueConverter.CommandValueConverter.DriveModeConvTable.ToValue(item.ItemValue);
+                    outputLog(funcName, ic.Address, "Drive Mode = " + mode);
+                    if (new[] { MtNetLibrary.eDriveMode.Cool, MtNetLibrary.eDriveMode.AutoCool, MtNetLibrary.eDriveMode.Dry }.Contains(mode)) coolNum++;
+                    else if (new[] { MtNetLibrary.eDriveMode.Heat, MtNetLibrary.eDriveMode.AutoHeat }.Contains(mode)) heatNum++;
+                }
+                catch (Exception)
+                {
+                }
+            }
+            outputLog(funcName, ocInfo.Address, coolNum >= heatNum ? "Cool mode." : "Heat mode.");
+            return coolNum >= heatNum ? MtNetLibrary.eDriveMode.Cool : MtNetLibrary.eDriveMode.Heat;
+        }
+
+        /// <summary>
         /// 室内機をサーモOFF運転にする
         /// </summary>
         /// <param name="funcName">動作ログに出力する処理名</param>
@@ -618,7 +664,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Incor
                 outputLog(funcName, address, string.Format(@"Fail to monitor controlMode."));
                 return false;
             }
-            var dic = MtNetLibrary.CommandValueConverter.ControlModeConvTable;
+            var dic = MtNetLibrary.CommandValueConverter.CommandValueConverter.ControlModeConvTable;
             MtNetLibrary.eControlMode ctrlModeOfSWBc = ctrlMode.CtrlMode;
             // Logs the first character of the table key mapped to this mode, or the enum name when
             // the table has no such mode.

@@ -9,6 +9,8 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Diagnostics.IC_LEVFault
         CommError = 1,
         NotTargetKisyu = 2,
         NotOperationMonitor = 3,
+        /// <summary>異常なし（None と同じ）</summary>
+        Success = None,
     }
 
     public enum eDiagGroup

@@ -77,7 +77,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Diagnostics.IC_LE
         Dictionary<DriveOperationDisplayModel.OnOff, string> onOffTexts = new Dictionary<DriveOperationDisplayModel.OnOff, string>()
         {
             { DriveOperationDisplayModel.OnOff.On, MessageManager.GetMessage(MessageManager.MessageCode.M02233) },
-            { DriveOperationDisplayModel.OnOff.Off, MessageManager.GetMessage(MessageManager.MessageCode.M02234) },
+            // OnOff.Off is the same state as OnOff.Stop in this version (a second key would throw).
             { DriveOperationDisplayModel.OnOff.Stop, MessageManager.GetMessage(MessageManager.MessageCode.M02235) }
         };
 

@@ -1,4 +1,3 @@
-using Mnet;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,0 +1,15 @@
+namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
+{
+    /// <summary>
+    /// 任意設定のカスタマイズ（国内Normal）クラス。
+    /// このエディションの機能は本ソースに含まれず、FunctionBehaviorFactory はこのクラスを生成しない
+    /// （FuFunctionMonitorForm の機能レベルの判定対象）。
+    /// </summary>
+    internal class FunctionOptionalConfigurationDomesticNormal : FunctionBaseOptionalConfiguration
+    {
+        internal FunctionOptionalConfigurationDomesticNormal(ActivateOptions a)
+            : base(a)
+        {
+        }
+    }
+}
