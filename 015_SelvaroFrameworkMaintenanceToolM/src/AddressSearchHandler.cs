@@ -70,6 +70,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     unit = _queue.Dequeue();
                 }
                 address = unit.Key;
+                // An address with no unit yet is asked for one first, as AddressSearchForm does.
+                if (!MainProcess.mtNetLibrary.UnitAttributeInfo[address].ExistsUnit)
+                {
+                    MainProcess.mtNetLibrary.UnitInfoManager.CreateUnit(address);
+                }
                 MainProcess.mtNetLibrary.UnitAttributeInfo[address].IndividualMonitor(unit.Value);
                 UnitSearchCompleted?.Invoke(this, new AddressSearchNotifyEventArgs(address));
             }

@@ -244,7 +244,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     }
                     // The worker thread cannot touch the form, so the close runs on the UI thread;
                     // closing the wait form is what lets ShowDialog below return.
-                    Invoke(new MethodInvoker(
+                    BeginInvoke(new MethodInvoker(
                         delegate ()
                         {
                             waitForm.Close();

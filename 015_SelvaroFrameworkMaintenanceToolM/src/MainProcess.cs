@@ -1459,7 +1459,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 System.Threading.Thread.Sleep(10);
                 System.Windows.Forms.Application.DoEvents();
             }
-            TitleBack.Close();
+            // Disposed rather than closed: the main window's modal loop disables the title screen,
+            // and Mono ignores Close on a disabled form.
+            TitleBack.Dispose();
         }
 
         #endregion

@@ -468,6 +468,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 		{
 			var monConvTblSource = new List<string[]>();
 			bool afterCycleRead = false;
+			// A missing file gives an empty table, as ToDataTable does for the other tables.
+			if (!File.Exists(MntToolNetCommon.PathCombine(GetTablePath(), TABLENAME_MONCONV)))
+				return monConvTblSource.ToArray();
 			using (FCReader file = new FCReader(MntToolNetCommon.PathCombine(GetTablePath(), TABLENAME_MONCONV)))
 			{
 				while (!file.EndOfStream)
