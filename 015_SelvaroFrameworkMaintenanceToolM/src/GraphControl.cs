@@ -126,15 +126,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 this.series.Add(item);
             }
 
-            if (this.GraphSetting.MaxThreshord != null)
-            {
-                this.threshordMax = InitThreshordSeries();
-            }
+            // A threshold the new setting lacks is dropped, so UpdateGraph does not read a stale series.
+            this.threshordMax = (this.GraphSetting.MaxThreshord != null) ? InitThreshordSeries() : null;
 
-            if (this.GraphSetting.MinThreshord != null)
-            {
-                this.threshordMin = InitThreshordSeries();
-            }
+            this.threshordMin = (this.GraphSetting.MinThreshord != null) ? InitThreshordSeries() : null;
         }
 
         private C1.Win.C1Chart.ChartDataSeries InitThreshordSeries()

@@ -33,6 +33,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // culture for formatting and resource lookup.
             System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(Selvaro.Framework.MaintenanceTool.MaintenanceToolNetLibrary.MConst.LANGUAGE.English);
           
+            // Mono posts every Windows Forms completion to the thread that first makes this context: the main thread
+            // makes it here, before the title screen's thread does (on .NET the first window on this thread does the same).
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+
             // Main process
             MainProcess.MainteToolMain();
 

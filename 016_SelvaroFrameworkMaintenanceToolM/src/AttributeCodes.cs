@@ -83,16 +83,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         /// 999 is above every real code, all of which fall within 0 to 255.
         /// </summary>
         NONE_UNIT = 999,
-        // 運転操作画面・運転状態回復での呼び名（中継器＝室外機、手動登録＝室内機）。コードの無い種類は負の値
-        OUTDOOR_UNIT = OC,
-        INDOOR_UNIT = IC,
-        LOSSNAY = LC,
-        INDOOR_AH_UNIT = AH,
-        WATER_HEATER = WH,
-        BOOSTER_UNIT = BU,
-        Repeater = OC,
-        IcManual = IC,
-        Undefined = NONE_UNIT,
+        // 運転操作画面の機種のうちコードの無い種類は負の値
         AH_FLVC = -20,
         VAV = -21,
         MDS = -22,

@@ -39,7 +39,7 @@ namespace MaintenanceTool.Tests.G2b
             var manager = new ReplyManager();
             foreach (string reply in new[] { "000001", "000007", "00000250", "000001", "000002", "00000250" }) manager.Replies.Enqueue(reply);
             var lib = Library(manager);
-            var model = new IcOperationStateRestoreModel { Address = 5, Attribute = AttributeCodes.IcManual };
+            var model = new IcOperationStateRestoreModel { Address = 5, Attribute = AttributeCodes.IC };
 
             Assert.True(lib.IsMonitorOperationState(model));
             Assert.Equal("運転/加湿", lib.GetOperationStateName(model.OperationState) + "/" + lib.GetOperationModeName(model.OperationMode));

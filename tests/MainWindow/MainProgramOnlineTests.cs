@@ -17,6 +17,10 @@ namespace MaintenanceTool.Tests.MainWindow
 {
     public class MainProgramOnlineTests : IDisposable
     {
+        /// <summary>Mono posts every Windows Forms completion to the thread that first makes this context, as Program.Main makes it on
+        /// the main thread: here the test thread, which outlives the UI threads this class starts.</summary>
+        public MainProgramOnlineTests() => SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+
         /// <summary>The start leaves the process-wide wait cursor on, which stops Mono from running later tests' posted completions.</summary>
         public void Dispose() => Application.UseWaitCursor = false;
 

@@ -1,4 +1,5 @@
 using System;
+using System.Windows.Forms;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -13,6 +14,10 @@ namespace MaintenanceTool.Tests.Screens
 {
     public class GridScreenTests
     {
+        /// <summary>Mono posts every Windows Forms completion to the thread that first makes this context, as Program.Main makes it on
+        /// the main thread: here the test thread, which outlives the UI threads this class starts.</summary>
+        public GridScreenTests() => SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+
         /// <summary>
         /// The DC I/O monitor as the main window opens it for a DC (attribute 138, model 244), connected through the library's
         /// own simulator: it reads DO, DI and hour meters of the six channels and fills one row per channel.

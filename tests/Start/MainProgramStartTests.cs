@@ -16,6 +16,10 @@ namespace MaintenanceTool.Tests.Start
 {
     public class MainProgramStartTests : IDisposable
     {
+        /// <summary>Mono posts every Windows Forms completion to the thread that first makes this context, as Program.Main makes it on
+        /// the main thread: here the test thread, which outlives the UI threads this class starts.</summary>
+        public MainProgramStartTests() => SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+
         /// <summary>The start leaves the process-wide wait cursor on, which stops Mono from running later tests' posted completions.</summary>
         public void Dispose() => Application.UseWaitCursor = false;
 

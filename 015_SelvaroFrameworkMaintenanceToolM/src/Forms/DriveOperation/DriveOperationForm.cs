@@ -468,12 +468,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
 
             if (unit != null)
             {
-                if (unit.AttributeCode == (int)AttributeCodes.OUTDOOR_UNIT)
+                if (unit.AttributeCode == (int)AttributeCodes.OC)
                 {
                     SetTargetMode(TargetMode.Series);
 
                     _selectedLinkUnit = unit;
-                    this.AddressList.AddRange(unit.ConnectInfo.UnitList.FindAll(p => p.AttributeCode == (int)AttributeCodes.INDOOR_UNIT).ConvertAll(p => p.Address));
+                    this.AddressList.AddRange(unit.ConnectInfo.UnitList.FindAll(p => p.AttributeCode == (int)AttributeCodes.IC).ConvertAll(p => p.Address));
                 }
                 else
                 {
@@ -618,7 +618,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
                 // Indexed directly because GetChangedAdr only returns an address inside
                 // UnitAttributeInfo that SearchSelectedUnit accepted.
                 UnitAttribute unit = MainProcess.mtNetLibrary.UnitAttributeInfo[retVal_selectedUnit];
-                if (unit.AttributeCode == (int)AttributeCodes.OUTDOOR_UNIT)
+                if (unit.AttributeCode == (int)AttributeCodes.OC)
                 {
                     SetTargetMode(TargetMode.Series);
 
@@ -626,7 +626,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
                     // The outdoor unit's indoor addresses become the address list. Its first
                     // operable indoor unit becomes _selectedUnit, so that unit's functions can be
                     // bound.
-                    this.AddressList.AddRange(unit.ConnectInfo.UnitList.FindAll(p => p.AttributeCode == (int)AttributeCodes.INDOOR_UNIT).ConvertAll(p => p.Address));
+                    this.AddressList.AddRange(unit.ConnectInfo.UnitList.FindAll(p => p.AttributeCode == (int)AttributeCodes.IC).ConvertAll(p => p.Address));
 
                     UnitAttribute indoorUnit = GetChangedIndoorUnit(unit);
                     _selectedUnit = indoorUnit; // 室内機情報
@@ -724,7 +724,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
 
                 // Series is hidden in English, so outdoor units, which would switch the screen to
                 // Series, are refused there.
-                if (MainProcess.FunctionBehavior.IsEnglish && unit.AttributeCode == (int)AttributeCodes.OUTDOOR_UNIT)
+                if (MainProcess.FunctionBehavior.IsEnglish && unit.AttributeCode == (int)AttributeCodes.OC)
                 {
                     MessageForm.Show(MessageForm.MessageCode.E01103);
                     continue;
@@ -967,14 +967,14 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
             // directly.
             var driveOperationCodeList = new List<AttributeCodes>
                                        {
-                                           AttributeCodes.OUTDOOR_UNIT,
-                                           AttributeCodes.INDOOR_UNIT,
-                                           AttributeCodes.INDOOR_AH_UNIT,
+                                           AttributeCodes.OC,
+                                           AttributeCodes.IC,
+                                           AttributeCodes.AH,
                                            AttributeCodes.AH_FLVC,
                                            AttributeCodes.VAV,
                                            AttributeCodes.MDS,
                                            AttributeCodes.FU,
-                                           AttributeCodes.LOSSNAY,
+                                           AttributeCodes.LC,
                                            AttributeCodes.ATE
                                        };
             var unitList = new List<UnitAttribute>();
@@ -1741,7 +1741,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
                     // sent back with VAV settings.
                     _driveOperationLibrary.GetVavWind(selectedUnit.Address, out _vavWind);
                     break;
-                case AttributeCodes.INDOOR_AH_UNIT:
+                case AttributeCodes.AH:
                 case AttributeCodes.AH_FLVC:
                     _driveOperationLibrary.GetDriveOperationForAhFlVd(selectedUnit.Address, out driveOperationModel);
                     break;
@@ -2313,7 +2313,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
                     _driveOperationLibrary.SendVavControlSetting(selectedUnit.Address, this._vavWind, targetDriveOperationMod.ModeStatus);
                     return;
 
-                case AttributeCodes.INDOOR_AH_UNIT:
+                case AttributeCodes.AH:
                 case AttributeCodes.AH_FLVC:
                     _driveOperationLibrary.SendAcOparationfSettingForAhFlVd(selectedUnit.Address, targetDriveOperationMod, null);
                     return;
@@ -2379,7 +2379,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
             }
 
             // Lossnay units take their own on/off command and ignore the timer setting.
-            if (uat.AttributeCode == (int)AttributeCodes.LOSSNAY)
+            if (uat.AttributeCode == (int)AttributeCodes.LC)
             {
                 _driveOperationLibrary.SendOnOffLCSetting(uat.Address, dOModel.OnOffStatus);
                 return;
@@ -3197,7 +3197,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
 
             this.rbTargetMulti.Enabled = false;
             // Multi mode is offered only when the selected unit is an indoor unit.
-            if (_selectedUnit != null && _selectedUnit.AttributeCode == (int)AttributeCodes.INDOOR_UNIT)
+            if (_selectedUnit != null && _selectedUnit.AttributeCode == (int)AttributeCodes.IC)
             {
                 this.rbTargetMulti.Enabled = true;
             }
@@ -3458,16 +3458,16 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
             // Attribute codes not listed here leave every control inactive.
             switch ((AttributeCodes)selectedUnit.AttributeCode)
             {
-                case AttributeCodes.INDOOR_UNIT:
+                case AttributeCodes.IC:
                     BindIndoorUnit(selectedUnit);
                     break;
                 case AttributeCodes.VAV:
-                case AttributeCodes.INDOOR_AH_UNIT:
+                case AttributeCodes.AH:
                 case AttributeCodes.AH_FLVC:
                     BindAhFlVc();
                     break;
-                case AttributeCodes.BOOSTER_UNIT:
-                case AttributeCodes.WATER_HEATER:
+                case AttributeCodes.BU:
+                case AttributeCodes.WH:
                     BindBuWh(selectedUnit);
                     break;
                 case AttributeCodes.MDS:
@@ -3476,7 +3476,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
                 case AttributeCodes.FU:
                     BindTempOnly();
                     break;
-                case AttributeCodes.LOSSNAY:
+                case AttributeCodes.LC:
                     BindLossnay(selectedUnit);
                     break;
             }
@@ -3682,7 +3682,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
             pnlTemp.Active = true;
             pnlLev.Visible = true;
             pnlLev.Active = true;
-            if (selectedUnit.AttributeCode == (int)AttributeCodes.WATER_HEATER)
+            if (selectedUnit.AttributeCode == (int)AttributeCodes.WH)
             {
                 pnlLev2.Visible = true;
                 pnlLev2.Active = true;
@@ -3932,7 +3932,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
             // First indoor unit in connection order.
             foreach (Units item in outdoorUnit.ConnectInfo.UnitList)
             {
-                if (item.AttributeCode == (int)AttributeCodes.INDOOR_UNIT)
+                if (item.AttributeCode == (int)AttributeCodes.IC)
                 {
                     address = item.Address;
                     break;
@@ -3956,7 +3956,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
             // First outdoor unit in connection order.
             foreach (Units item in unit.ConnectInfo.UnitList)
             {
-                if (item.AttributeCode == (int)AttributeCodes.OUTDOOR_UNIT)
+                if (item.AttributeCode == (int)AttributeCodes.OC)
                 {
                     result = SearchSelectedUnit(item.Address);
                     break;
@@ -4311,16 +4311,16 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
             // Attribute codes this screen can operate. Any other code counts as no unit.
             List<AttributeCodes> targetList = new List<AttributeCodes>
                                                   {
-                                                      AttributeCodes.OUTDOOR_UNIT,
-                                                      AttributeCodes.INDOOR_UNIT,
-                                                      AttributeCodes.LOSSNAY,
+                                                      AttributeCodes.OC,
+                                                      AttributeCodes.IC,
+                                                      AttributeCodes.LC,
                                                       AttributeCodes.VAV,
                                                       AttributeCodes.FU,
-                                                      AttributeCodes.INDOOR_AH_UNIT,
+                                                      AttributeCodes.AH,
                                                       AttributeCodes.AH_FLVC,
                                                       AttributeCodes.MDS,
-                                                      AttributeCodes.WATER_HEATER,
-                                                      AttributeCodes.BOOSTER_UNIT
+                                                      AttributeCodes.WH,
+                                                      AttributeCodes.BU
                                                   };
 
             UnitAttribute getUnitResult = _driveOperationLibrary.GetUnitInfoWithKobetsuSearch(address);
@@ -4376,7 +4376,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
             {
                 UnitAttribute unit = MainProcess.mtNetLibrary.UnitAttributeInfo[i];
 
-                if (unit.AttributeCode == (int)AttributeCodes.INDOOR_UNIT)
+                if (unit.AttributeCode == (int)AttributeCodes.IC)
                 {
                     if (GetUnitOperationMode(unit) == currentUnitMode)
                     {
@@ -4387,7 +4387,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
                         this.AddressStatusDictionary.Add(i, MultiSelectAddressControl.EAddressStatus.Invalid);
                     }
                 }
-                else if (unit.AttributeCode != (int)AttributeCodes.Undefined)
+                else if (unit.AttributeCode != (int)AttributeCodes.NONE_UNIT)
                 {
                     // Defined units that are not indoor units cannot be selected.
                     this.AddressStatusDictionary.Add(i, MultiSelectAddressControl.EAddressStatus.Invalid);

@@ -357,7 +357,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
       foreach (IcOperationStateRestoreModel model in modelList)
       {
         // 中継器、または中継器に属さない個別室内機のみ表示する
-        if (model.Attribute == AttributeCodes.Repeater || model.Attribute == AttributeCodes.IcManual && model.ParentAddress == 0)
+        if (model.Attribute == AttributeCodes.OC || model.Attribute == AttributeCodes.IC && model.ParentAddress == 0)
         {
           // Sub-item order matches the designer column order. In store mode the last column is
           // removed, so the date text is kept but not shown.
@@ -462,7 +462,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
         }
         switch (model.Attribute)
         {
-          case AttributeCodes.IcManual:  // 手動登録（個別室内機 （中継器経由または個別冷媒系））
+          case AttributeCodes.IC:  // 手動登録（個別室内機 （中継器経由または個別冷媒系））
             // A selected individual unit is kept only if it still exists. Repeaters are always
             // kept.
             if (IcOperationStateRestoreLibrary.CheckUnitExistance(model.Address, model.Attribute))
@@ -472,7 +472,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
             }
 
             break;
-          case AttributeCodes.Repeater:  // 手動登録（中継器）
+          case AttributeCodes.OC:  // 手動登録（中継器）
             returnValue.Add(model);
             // 中継器配下の機器を検索する
             List<int> connectOutdoorAddressList = IcOperationStateRestoreLibrary.GetConnectingIcAddrList(model.Address);
@@ -481,7 +481,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
             foreach (int addr in connectOutdoorAddressList)
             {
               // 室内機毎に運転状態を取得する
-              if (IcOperationStateRestoreLibrary.CheckUnitExistance(addr, AttributeCodes.IcManual))
+              if (IcOperationStateRestoreLibrary.CheckUnitExistance(addr, AttributeCodes.IC))
               {
                 IcOperationStateRestoreModel icOperationStateRestoreModelx = IcOperationStateRestoreLibrary.GetModel(addr);
                 if (icOperationStateRestoreModelx != null)
@@ -616,9 +616,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
           return null;
         }
 
-        // Only IcManual rows are written. Repeater rows pass through to the results with their
+        // Only indoor-unit (IC) rows are written. Repeater rows pass through to the results with their
         // initialized result.
-        if (icOperationStateRestoreModel.Attribute == AttributeCodes.IcManual)
+        if (icOperationStateRestoreModel.Attribute == AttributeCodes.IC)
         {
           // 個別室内機の運転状態設定を行う
           ProcessBtRestoreSetting(sender, e, ref icOperationStateRestoreModel, ref result);
@@ -679,10 +679,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
         // 進捗を表示する
         ((BackgroundWorker)sender).ReportProgress(0, MessageManager.GetMessage(MessageManager.MessageCode.M00208, model.Address));
 
-        // Every row, repeaters included, is monitored. Only IcManual rows are checked for
+        // Every row, repeaters included, is monitored. Only indoor-unit (IC) rows are checked for
         // consistency.
         IcOperationStateRestoreLibrary.ExecIndivisualMonitor(model.Address);
-        if (model.Attribute == AttributeCodes.IcManual)
+        if (model.Attribute == AttributeCodes.IC)
         {
           // 取得したデータに不整合がないかを判定する
           result.IsSucceeded &= IcOperationStateRestoreLibrary.IsMonitorOperationState(model);
@@ -705,7 +705,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
     private void ProcessBtRestoreSetting(object sender, DoWorkEventArgs e, ref IcOperationStateRestoreModel icOperationStateRestoreModel, ref BackgroundWorkerResult result)
     {
       // 室内機のみ対象
-      if (IcOperationStateRestoreLibrary.CheckUnitExistance(icOperationStateRestoreModel.Address, AttributeCodes.IcManual))
+      if (IcOperationStateRestoreLibrary.CheckUnitExistance(icOperationStateRestoreModel.Address, AttributeCodes.IC))
       {
         // 運転状態を設定
         if (!IcOperationStateRestoreLibrary.IsSetOperationState(ref icOperationStateRestoreModel))
