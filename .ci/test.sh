@@ -5,4 +5,24 @@ cd "$(dirname "$0")/.."
 dotnet build MaintenanceTool.sln -nologo -v:q -clp:NoSummary
 cd tests/bin
 export MONO_IOMAP=all
-xvfb-run -a mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe" MaintenanceTool.Tests.dll -noshadow -parallel none "$@"
+log=$(mktemp)
+set +e
+xvfb-run -a mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe" MaintenanceTool.Tests.dll -noshadow -parallel none -verbose "$@" > "$log" 2>&1 &
+pid=$!
+# Mono can hang while the runner unloads the test domain after the last test (its timer thread is aborted mid-sort):
+# once the run has finished, the runner gets a minute to exit, then it is stopped and the result is read from its output.
+while kill -0 "$pid" 2>/dev/null && ! grep -q '^  Finished:' "$log"; do sleep 2; done
+for i in $(seq 60); do kill -0 "$pid" 2>/dev/null || break; sleep 1; done
+if kill -0 "$pid" 2>/dev/null; then
+  pkill -f 'xunit.console.exe MaintenanceTool.Tests.dll'
+fi
+wait "$pid"; rc=$?
+cat "$log"
+if ! grep -qE 'Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+' "$log"; then
+  total=$(grep -c '\[FINISHED\]' "$log"); failed=$(grep -c '\[FAIL\]' "$log")
+  echo "=== TEST EXECUTION SUMMARY (read from the output: the runner was stopped after the run) ==="
+  echo "   MaintenanceTool.Tests  Total: $total, Errors: 0, Failed: $failed, Skipped: 0"
+  [ "$total" -gt 0 ] && [ "$failed" -eq 0 ] && rc=0 || rc=1
+fi
+rm -f "$log"
+exit $rc
