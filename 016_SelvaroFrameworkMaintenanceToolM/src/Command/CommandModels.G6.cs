@@ -146,10 +146,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                     return Properties.Resources.InterlockOperation_Mode_CapacitySave;
                 case MnetCmdCategory.DCTemp:
                 case MnetCmdCategory.MnetHeatValue:
-                    double celsius = Microsoft.VisualBasic.Conversion.Val(Microsoft.VisualBasic.Strings.Mid(MnetCmd ?? string.Empty, 5, 4)) / 10.0;
-                    return Properties.Resources.InterlockOperation_Mode_Temperature + " "
-                        + EnvMcUtility.ConvertCelToFahUseTable(dispType, celsius).ToString("f1")
-                        + EnvMcUtility.getMeasurementCategoryUnitStr(dispType, EnvMcMeasurementCategory.SetTemp);
+                    return EnvMcUtility.InterlockTemperatureText(MnetCmd, dispType);
                 default:
                     return string.Empty;
             }
@@ -189,10 +186,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                     return Properties.Resources.InterlockOperation_Mode_Lossnay;
                 case MnetCmdCategory.Temp:
                 case MnetCmdCategory.MONITORING_AND_OPERATION_IN_FAHRENHEIT:
-                    double celsius = Microsoft.VisualBasic.Conversion.Val(Microsoft.VisualBasic.Strings.Mid(MnetCmd ?? string.Empty, 5, 4)) / 10.0;
-                    return Properties.Resources.InterlockOperation_Mode_Temperature + " "
-                        + EnvMcUtility.ConvertCelToFahUseTable(dispType, celsius).ToString("f1")
-                        + EnvMcUtility.getMeasurementCategoryUnitStr(dispType, EnvMcMeasurementCategory.SetTemp);
+                    return EnvMcUtility.InterlockTemperatureText(MnetCmd, dispType);
                 default:
                     return string.Empty;
             }
