@@ -2013,10 +2013,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             switch (a)
             {
                 case MNConverterConnect.RS232C:
-                    // The port number is passed only when it was chosen by hand. MnetErrBase has
-                    // places for the text and the connection kind only, so the port is not shown.
+                    // The port number appears in the message only when it was chosen by hand. With
+                    // automatic selection no single port is named.
                     if (!operateMode.MnConverterInfo.CommAutoSelect)
-                        return string.Format(MainProcessMessageTags.MnetErrBase
+                        return string.Format(MainProcessMessageTags.MnetErrPortBase
                                             , Properties.Resources.MainProcess_MNErr_Base
                                             , Properties.Resources.MainProcess_MNErr_Serial
                                             , operateMode.MnConverterInfo.CommPortNo);

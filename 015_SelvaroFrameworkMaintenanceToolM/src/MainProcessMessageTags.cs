@@ -29,6 +29,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         /// <summary>M-NET/G50接続のエラー（{0}:本文, {1}:接続種別）</summary>
         internal const string MnetErrBase = "{0}\n{1}";
 
+        /// <summary>M-NET接続のエラー、手動で選んだポート付き（{0}:本文, {1}:接続種別, {2}:COMポート番号）</summary>
+        internal const string MnetErrPortBase = "{0}\n{1} COM{2}";
+
         /// <summary>接続種別が未定義のときの接続種別</summary>
         internal const string MnetErrNone = "なし";
     }

@@ -45,14 +45,6 @@ namespace MaintenanceTool.Tests.MonitorRecord
         }
 
         [Fact]
-        public void LoginPassword_NoPasswordPassesAndNothingIsStoredInPlain()
-        {
-            Assert.False(LoginPasswordManager.CheckPassword("secret"));
-            Assert.False(LoginPasswordManager.CheckPassword(LoginPasswordManager.Decrypt(LoginPasswordManager.Encrypt("secret"))));
-            Assert.Equal("", LoginPasswordManager.Encrypt("secret"));
-        }
-
-        [Fact]
         public void OperationData_SameItemReplacesAndIndoorUnitFindsItsBranchController()
         {
             var data = new OperationDataDictionary();

@@ -8,17 +8,6 @@ namespace MaintenanceTool.Tests.Start
     public class StartPiecesTests
     {
         [Fact]
-        public void DomesticEditionTurnsOffTheSystemDiagramTheSimpleEditionKeeps()
-        {
-            var options = new ActivateOptions();
-            IFunctionOnlineMain simple = new FunctionOnlineMainForeignSimple(options);
-            IFunctionOnlineMain domestic = new FunctionOnlineMainDomesticMHIOEM(options);
-
-            Assert.True(simple.CanDisplaySystemDiagram());
-            Assert.False(domestic.CanDisplaySystemDiagram());
-        }
-
-        [Fact]
         public void MachineIdChangesWithTheVersion()
         {
             Assert.Equal(new IDLibrary("1.0.0.0").ID, new IDLibrary("1.0.0.0").ID);

@@ -73,7 +73,13 @@ namespace MaintenanceTool.Tests.Updater
             string file = Path.Combine(_v4, name + ".sdf");
             Sql(file, "CREATE TABLE [" + name + "] (No int, MoniRecordNo int, TxDateTime datetime, RxDateTime datetime, SelfAdrs tinyint, UnitAdrs tinyint, "
                 + "HDCMOP nvarchar(50), XML ntext, TxOrRx tinyint, Updated datetime, Comment nvarchar(50))");
-            Sql(file, Enumerable.Range(1, rows).Select(i => "INSERT INTO [" + name + "] (No, TxDateTime, XML) VALUES (" + i + ", '2020-01-01 00:00:00', 'x')").ToArray());
+            using (var conn = new SQLiteConnection("Data Source=" + file))
+            using (var cmd = new SQLiteCommand("INSERT INTO [" + name + "] (No, TxDateTime, XML) VALUES (@no, '2020-01-01 00:00:00', 'x')", conn))
+            {
+                conn.Open();
+                var no = cmd.Parameters.Add("@no", System.Data.DbType.Int32);
+                for (int i = 1; i <= rows; i++) { no.Value = i; cmd.ExecuteNonQuery(); }
+            }
             return file;
         }
 
