@@ -4,10 +4,12 @@ set -eo pipefail
 cd "$(dirname "$0")/.."
 dotnet build MaintenanceTool.sln -nologo -v:q -clp:NoSummary
 cd tests/bin
+# The runner runs from the tests' build folder, so that the program folder (Application.ExecutablePath) is the one the build filled.
+cp -n "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/"* .
 export MONO_IOMAP=all
 log=$(mktemp)
 set +e
-xvfb-run -a mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe" MaintenanceTool.Tests.dll -noshadow -parallel none -verbose "$@" > "$log" 2>&1 &
+xvfb-run -a mono xunit.console.exe MaintenanceTool.Tests.dll -noshadow -parallel none -verbose "$@" > "$log" 2>&1 &
 pid=$!
 # Mono can hang while the runner unloads the test domain after the last test (its timer thread is aborted mid-sort):
 # once the run has finished, the runner gets a minute to exit, then it is stopped and the result is read from its output.

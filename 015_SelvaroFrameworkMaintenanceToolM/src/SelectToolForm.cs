@@ -216,9 +216,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             foreach (ComPortInfo info in ComPorts.GetEnumrator())
             {
                 string val = "";
-                // Non-USB entries are formatted with the auto-select resource as well, with
-                // info.Name as {0} and an empty val as {1}.
-                string showingCOM = Resources.SelectToolForm_AutoSelectPort;
+                // Non-USB entries show the port name alone (info.Name as {0}).
+                string showingCOM = "{0}";
 
                 if (info.IsUsbPort)
                 {

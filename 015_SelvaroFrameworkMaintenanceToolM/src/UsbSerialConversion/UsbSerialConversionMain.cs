@@ -68,7 +68,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.UsbSerialConversi
 
             ProcessStartInfo startInfo = new ProcessStartInfo();
             startInfo.WorkingDirectory = basePath;
-            startInfo.FileName = "hh_terminal_v1_00.exe";
+            // Windows finds a relative name in WorkingDirectory (shell execute), Mono only in the process's folder: the full path serves both.
+            startInfo.FileName = Path.Combine(basePath, "hh_terminal_v1_00.exe");
             startInfo.Arguments = option;
             try
             {
