@@ -274,7 +274,10 @@ namespace Selvaro.Framework.TG_2000.Xml {
       /// ConvertEcType parses member names from attribute text, so renaming a member changes which
       /// texts are accepted. Numbering starts at AG = 0.
       /// </summary>
-      AG = 0, EC1, EC2, EC3, G50
+      AG = 0, EC1, EC2, EC3, G50,
+      // The names the IncidentReport plug-in (012, written for another version of this base) uses: its default kind, whose
+      // lists carry no Ec attribute, and the three kinds whose lists carry one, which ConvertEcType reads back as EC1 to EC3.
+      SC2000 = G50, SC5000 = EC1, SCQuint = EC2, SC5000V6 = EC3
     }
   }
 

@@ -79,7 +79,7 @@ namespace Selvaro.Framework.TG_2000.Xml
         }
 
         internal XmlIncidentSendList(XmlFactory.SCType scType)
-            : this(scType, b => true, (attr, valu) => true)
+            : this(scType, b => true, (Enum attr, ref XmlValue valu) => true)
         {
         }
 

@@ -41,6 +41,11 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 			get { return UnitList.Count; }
 		}
 
+		public Units this[int index]
+		{
+			get { return UnitList[index]; }
+		}
+
 		public void Add(int address, int attributeCode)
 		{
 			UnitList.Add(new Units(address, attributeCode));
