@@ -103,5 +103,22 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         MT_SV_BS211AAADICONN = -41,
         MT_SV_RC221KAA = -42,
         MT_SV_RC221KAARS485 = -43,
+        // 冷媒回路図で使う機種：コードがツリーに無いので負の値
+        CHU = -60,
+        UTL = -62,
+        RA = -63,
+        LossNay = -64,
+        MasterBC = -65,
+        BSIDP = -66,
+        BSIVS = -67,
+        // 動作モニタ（メイン）の冷媒回路図の機種グループ：コードがツリーに無いので負の値
+        COMMUNICATION_INDOOR_GROUP = -70,
+        CONNECTABLE_INDOOR_GROUP = -71,
+        CONNECTABLE_INDOOR_GROUP_ELECTORONIC = -72,
+        CONNECTABLE_INTER_AND_INDOOR_GROUP = -73,
+        CONNECTABLE_INTER_AND_INDOOR_GROUP_ELECTORONIC = -74,
+        COMMUNICATION_OUTDOOR_GROUP = -75,
+        BC_CONTROLLER = -76,
+        SUBCOOL_HEAT_EXCHANGER = -77,
     }
 }

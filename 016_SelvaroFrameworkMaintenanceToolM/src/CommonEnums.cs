@@ -67,6 +67,8 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         Parser = 3,
         /// <summary>The main program's name for Normal.</summary>
         MainteTool = Normal,
+        /// <summary>動作モニタ専用のモード：ツリーに無い値（負の値）</summary>
+        OperationMonitorMode = -1,
     }
 
     public delegate void OnMailCheckProgressChanged(object sender, ProgressChangedEventArgs e);

@@ -1,3 +1,4 @@
+using RefrigerantCircuitDiagramLibrary;
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 {
     internal sealed class IUnitEnablesBC : UnitEnablesBase

@@ -1,3 +1,4 @@
+using RefrigerantCircuitDiagramLibrary;
 using Selvaro.Framework.CommunicationEngine.Mnet;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command;
 using System;

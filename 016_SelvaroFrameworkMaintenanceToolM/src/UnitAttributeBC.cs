@@ -1,3 +1,4 @@
+using RefrigerantCircuitDiagramLibrary;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -23,11 +23,12 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         HNB108iP = -3,
     }
 
-    public enum eConnectionInfoCheckMethods
+    /// <summary>
+    /// 室内機の冷媒系統番号（分岐番号）。NONE は番号の無い室内機で、並べる時は全系統の後
+    /// </summary>
+    public enum eBranchNo
     {
-        Unable = 0,
-        Monitor = 1,
-        Address = 255,
+        NONE = 255,
     }
 
     /// <summary>

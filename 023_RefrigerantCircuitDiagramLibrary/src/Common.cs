@@ -33,7 +33,11 @@ namespace RefrigerantCircuitDiagramLibrary
         /// <summary>
         /// ユニットとコネクタアドレスの確認により検出誤接続を確認
         /// </summary>
-        Address = 0xFF
+        Address = 0xFF,
+        /// <summary>
+        /// 室内機の冷媒系統番号（分岐番号）で接続を確認する：ツリーに無い値（負の値）
+        /// </summary>
+        BranchNo = -1
     }
     
 }

@@ -1,3 +1,4 @@
+using RefrigerantCircuitDiagramLibrary;
 using System;
 using System.Collections.Generic;
 using Selvaro.Framework.CommunicationEngine;

@@ -320,11 +320,11 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor
             // entry the result is empty.
             if (File.Exists(path))
             {
-                var comp = new RcDispUnitInfoModel(refOcCode: (int)AttributeCodes.RU1,
-                                                   icCode: (int)AttributeCodes.UTL,
-                                                   icXamlName: MtNetCommonResourceDictionary.REFRIGERATORUNIT_UTILITY,
-                                                   refOcAddress: refAttr.Address,
-                                                   filepath: path);
+                var comp = new RcDispUnitInfoModel(add: refAttr.Address,
+                                                   attr: (int)AttributeCodes.UTL,
+                                                   tblAttr: MtNetCommonResourceDictionary.REFRIGERATORUNIT_UTILITY,
+                                                   repUnitAddress: refAttr.Address,
+                                                   contentPath: path);
 
                 components.Add(comp);
             }

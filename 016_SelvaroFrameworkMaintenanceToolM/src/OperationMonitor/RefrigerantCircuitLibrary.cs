@@ -1,3 +1,4 @@
+using RefrigerantCircuitDiagramLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Common;
 using Selvaro.MainteToolNetCommon;
 using System;

@@ -23,13 +23,21 @@ using Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMonitor
 {
-	// Refrigerant-circuit diagram members of MonitorMain (nothing calls them). They need the circuit-diagram
-	// WPF core that is not in the tree, so this file stays out of the build (README).
+	// Refrigerant-circuit diagram members of MonitorMain (moved out of MonitorMain.cs; nothing in the tree
+	// opens the circuit view, README).
 	internal partial class MonitorMain
 	{
 		public List<RcDispModel> GetRcDispModel()
 		{
-			return new RcDiagramLibrary(MainProcess.mtNetLibrary, this.monitorLib).GetRcDispModel(!MainProcess.FunctionBehavior.IsEnglish);
+			// The library picks the systems it can draw; each becomes the monitor's own model, whose units
+			// GetRcDispUnitInfoModel lists (the view is RefrigerantCircuitChildForm).
+			return new RcDiagramLibrary(MainProcess.mtNetLibrary, this.monitorLib).GetRcDispModel(!MainProcess.FunctionBehavior.IsEnglish)
+				.Select(model => new RcDispModel
+				{
+					Title = model.Title,
+					ContentFilePath = model.ContentFilePath,
+					UnitInfo = this.GetRcDispUnitInfoModel(MainProcess.mtNetLibrary.UnitAttributeInfo[model.RepresentativeAdrs])
+				}).ToList();
 		}
 
 		public bool GetIdentificationModelList(UnitAttribute refAttr, out List<string> modelList)
