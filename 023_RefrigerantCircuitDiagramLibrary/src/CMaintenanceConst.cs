@@ -1,26 +1,27 @@
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 {
     /// <summary>
-    /// 冷媒回路図のコンバージョンテーブルが使う接続アプリ名（テーブル属性）とファイル名の書式。
+    /// 冷媒回路図のコンバージョンテーブルが使うテーブル属性名とファイル名の書式。
+    /// 属性名は動作モニタのテーブル属性名（MonitorTableLoader.GetTableAttributeName: 動作データの項目IDの属性）。
     /// MtNetLibrary が本ライブラリを参照するため、循環参照とならないよう本ライブラリに置く。
     /// </summary>
     public static class CMaintenanceConst
     {
         /// <summary>BC/BS</summary>
-        public const string CONNECT_APP_NAME_BCA = "BCA";
+        public const string CONNECT_APP_NAME_BCA = "BC_";
         /// <summary>HB/HS</summary>
-        public const string CONNECT_APP_NAME_HBH = "HBH";
-        /// <summary>室内機</summary>
-        public const string CONNECT_APP_NAME_ICS = "ICS";
+        public const string CONNECT_APP_NAME_HBH = "HB_";
+        /// <summary>室内機（パッケージエアコン）</summary>
+        public const string CONNECT_APP_NAME_ICS = "PE_";
         /// <summary>室内機（HVRF）</summary>
-        public const string CONNECT_APP_NAME_FSH = "FSH";
-        /// <summary>室外機</summary>
-        public const string CONNECT_APP_NAME_OCSH = "OCSH";
+        public const string CONNECT_APP_NAME_FSH = "TABLE_NAME_HVRFIC_MONITOR";
+        /// <summary>室外機（OC/OS）</summary>
+        public const string CONNECT_APP_NAME_OCSH = "OCOSC_";
 
         /// <summary>
-        /// 動作データ（室内機・室外機）のコンバージョンテーブルのファイル名: &lt;属性&gt;_OP&lt;テーブル番号&gt;.csv
+        /// コンバージョンテーブルのファイル名: &lt;テーブル属性名&gt;OP&lt;テーブル番号&gt;.csv（例 BC_OP1.csv）
         /// グループ1が属性、グループ2がテーブル番号
         /// </summary>
-        public const string INNER_OP_OUTER_OP_PATTERN = @"^([A-Za-z0-9\-]+)_OP(\d+)\.csv$";
+        public const string INNER_OP_OUTER_OP_PATTERN = @"^(.*_)OP(\d+)\.csv$";
     }
 }

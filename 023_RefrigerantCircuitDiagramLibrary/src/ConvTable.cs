@@ -42,7 +42,7 @@ namespace RefrigerantCircuitDiagramLibrary
 
     /// <summary>
     /// コンバージョンテーブル。
-    /// ファイルは &lt;属性&gt;_OP&lt;テーブル番号&gt;.csv（CMaintenanceConst.INNER_OP_OUTER_OP_PATTERN）、
+    /// ファイルは &lt;テーブル属性名&gt;OP&lt;テーブル番号&gt;.csv（CMaintenanceConst.INNER_OP_OUTER_OP_PATTERN）、
     /// 各行「項目番号,項目名,表示パターン[,特殊条件]」（' 以降はコメント、Shift-JIS）
     /// </summary>
     public class ConvTable
