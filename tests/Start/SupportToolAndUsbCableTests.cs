@@ -177,7 +177,12 @@ namespace MaintenanceTool.Tests.Start
         private static Form WaitFor(string typeName)
         {
             Form form = null;
-            SpinWait.SpinUntil(() => (form = Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(f => f.GetType().Name == typeName && f.Visible)) != null, Wait);
+            // Another thread may open or close a form while the list is read: that read is tried again.
+            SpinWait.SpinUntil(() =>
+            {
+                try { return (form = Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(f => f.GetType().Name == typeName && f.Visible)) != null; }
+                catch (InvalidOperationException) { return false; }
+            }, Wait);
             Assert.True(form != null, typeName + " did not open");
             return form;
         }
