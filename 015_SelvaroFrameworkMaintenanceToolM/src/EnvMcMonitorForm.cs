@@ -436,7 +436,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             mcSettingBuffer = null;
             EnvMcSettingModel buffer = new EnvMcSettingModel();
             // Each request follows the same pattern. A worker thread sends it, then closes the
-            // wait form through Invoke on the UI thread. ShowDialog blocks until that close, so
+            // wait form through BeginInvoke on the UI thread. ShowDialog blocks until that close, so
             // result and buffer are read only after the worker has finished.
             WaitMonitorForm waitForm = new WaitMonitorForm(false);
             waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
@@ -445,7 +445,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             worker.DoWork += (_, __) => 
             { 
                 result = monitor.SendSettingMonitor(this.address, ref buffer);
-                this.Invoke((MethodInvoker)delegate { waitForm.Close();waitForm.Dispose(); });
+                this.BeginInvoke((MethodInvoker)delegate { waitForm.Close();waitForm.Dispose(); });
             };
 
             worker.RunWorkerAsync();
@@ -487,7 +487,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             worker.DoWork += (_, __) =>
             {
                 result = monitor.SendMeasuredValueMonitor(this.address, this.settingInfo, ref buffer);
-                this.Invoke((MethodInvoker)delegate { waitForm.Close(); waitForm.Dispose(); });
+                this.BeginInvoke((MethodInvoker)delegate { waitForm.Close(); waitForm.Dispose(); });
             };
 
             worker.RunWorkerAsync();
@@ -520,7 +520,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             worker.DoWork += (_, __) =>
             {
                 result = monitor.SendTimeMonitor(this.address, ref buffer);
-                this.Invoke((MethodInvoker)delegate { waitForm.Close(); waitForm.Dispose(); });                
+                this.BeginInvoke((MethodInvoker)delegate { waitForm.Close(); waitForm.Dispose(); });                
             };
 
             worker.RunWorkerAsync();

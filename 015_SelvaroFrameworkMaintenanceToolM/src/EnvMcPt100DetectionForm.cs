@@ -207,7 +207,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 monResult = this.detection.SendPt100DetectionMonitor(address, ref envMcPt100DetectedTemperature);
                 // Closing the wait form has to be marshalled to the UI thread. Closing it is what
                 // ends the modal ShowDialog call and lets the caller continue.
-                this.Invoke(new MethodInvoker(delegate () { waitForm.Close(); waitForm.Dispose(); }));
+                this.BeginInvoke(new MethodInvoker(delegate () { waitForm.Close(); waitForm.Dispose(); }));
             };
             worker.RunWorkerAsync();
 

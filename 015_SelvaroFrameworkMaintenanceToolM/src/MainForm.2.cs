@@ -245,13 +245,14 @@ internal partial class MainForm : Form
 	{
 		// IsInitializeEnd stays true from here, so every later unit click is unchecked and ignored until it is
 		// cleared elsewhere. manageMode and _addressBeingSearched keep the requested mode and address. The search is always
-		// queued as a Simple (connection-info) monitor, whatever mode was asked for.
+		// queued as a Normal monitor, whatever mode was asked for: the mode handlers take a unit as searched once a Normal or
+		// Detail monitor has completed it (IsSearchCompeleted).
 		IsInitializeEnd = true;
 		checkBox.Checked = true;
 		SetMSOK();
 		manageMode = mode;
 		_addressBeingSearched = (int)checkBox.Tag;
-		_monitorAddressQueue.Enqueue(_addressBeingSearched, IndividualMonitorMode.Simple);
+		_monitorAddressQueue.Enqueue(_addressBeingSearched, IndividualMonitorMode.Normal);
 	}
 
 	private void ShowConnectionInfo(NotSelectableCheckBox checkBox)

@@ -207,9 +207,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 					}
 				}
 
-				// The worker thread cannot touch the form directly, so closing goes through Invoke
+				// The worker thread cannot touch the form directly, so closing goes through BeginInvoke
 				// on the UI thread.
-				this.Invoke(new MethodInvoker(delegate { waitForm.Close(); waitForm.Dispose(); }));
+				this.BeginInvoke(new MethodInvoker(delegate { waitForm.Close(); waitForm.Dispose(); }));
 			};
 
 			pending.RunWorkerAsync();

@@ -99,7 +99,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 {
                     // Runs in finally so the modal wait dialog closes even when a send throws; the
                     // close is marshalled to the UI thread because DoWork runs on a pool thread.
-                    this.Invoke(new MethodInvoker(delegate() { waitForm.Close(); waitForm.Dispose(); }));
+                    this.BeginInvoke(new MethodInvoker(delegate() { waitForm.Close(); waitForm.Dispose(); }));
                 }
             };
 

@@ -185,7 +185,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     }
                     // DoWork runs on a pool thread, so closing the wait form is marshalled to the
                     // UI thread. Closing it is what lets ShowDialog below return.
-                    Invoke(new MethodInvoker(delegate { waitForm.Close(); waitForm.Dispose(); }));
+                    BeginInvoke(new MethodInvoker(delegate { waitForm.Close(); waitForm.Dispose(); }));
                 };
                 woker.RunWorkerAsync();
                 // Blocks until the worker closes the dialog, so sendResult is final when it is
@@ -383,7 +383,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                         monitorResult = settingFunctionIC.SendMonitorEx(monAddr, ref monitorData);
                     }
 
-                    Invoke(new MethodInvoker(delegate { waitForm.Close(); waitForm.Dispose(); }));
+                    BeginInvoke(new MethodInvoker(delegate { waitForm.Close(); waitForm.Dispose(); }));
                 };
                 woker.RunWorkerAsync();
                 waitForm.ShowDialog(this);

@@ -3,7 +3,6 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     /// <summary>
     /// 機種属性クラス（室内機：個別応答型）
     /// </summary>
-    /// <remarks>Not created by UnitAttributeFactory yet: its individual monitor (IndividualMonitorAIC) is of another version.</remarks>
     public partial class UnitAttributeAIC : UnitAttributeIC
     {
         public UnitAttributeAIC(int adr, MainteToolNetLibrary mtNetPackage)

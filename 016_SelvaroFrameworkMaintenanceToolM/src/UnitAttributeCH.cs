@@ -3,7 +3,6 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     /// <summary>
     /// 機種属性クラス（チラー熱源機）
     /// </summary>
-    /// <remarks>Not created by UnitAttributeFactory yet: its chiller functions are not in the tree.</remarks>
     public class UnitAttributeCH : UnitAttribute
     {
         /// <summary>属性名（表示文字：ツリーにないので空）</summary>

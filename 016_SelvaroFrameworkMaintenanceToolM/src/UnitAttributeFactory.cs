@@ -24,7 +24,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 			{ AttributeCodes.AR, Entry((a, l) => new UnitAttributeAR(a, l), u => new IndividualMonitorUNKNOWN(u), u => new IUnitEnablesAR(u)) },
 			{ AttributeCodes.VC, Entry((a, l) => new UnitAttributeVC(a, l), u => new IndividualMonitorVC(u), u => new IUnitEnablesVC(u)) },
 			{ AttributeCodes.BC, Entry((a, l) => new UnitAttributeBC(a, l), u => new IndividualMonitorBC(u), u => new IUnitEnablesBC(u)) },
-			{ AttributeCodes.CC, Entry((a, l) => new UnitAttributeCC(a, l), u => new IndividualMonitorUNKNOWN(u), u => new IUnitEnablesAllDisabled(u)) },
+			{ AttributeCodes.CC, Entry((a, l) => new UnitAttributeCC(a, l), u => new IndividualMonitorCC(u), u => new IUnitEnablesAllDisabled(u)) },
 			{ AttributeCodes.DC, Entry((a, l) => new UnitAttributeDC(a, l), u => new IndividualMonitorDC(u), u => new IUnitEnablesDC(u)) },
 			{ AttributeCodes.CA, Entry((a, l) => new UnitAttributeCA(a, l), u => new IndividualMonitorCA(u), u => new IUnitEnablesCA(u)) },
 			{ AttributeCodes.VD, Entry((a, l) => new UnitAttributeVD(a, l), u => new IndividualMonitorVD(u), u => new IUnitEnablesVD(u)) },
@@ -38,10 +38,21 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 			{ AttributeCodes.WH, Entry((a, l) => new UnitAttributeWH(a, l), u => new IndividualMonitorUNKNOWN(u), u => new IUnitEnablesWH(u)) },
 			{ AttributeCodes.BU, Entry((a, l) => new UnitAttributeBU(a, l), u => new IndividualMonitorBU(u), u => new IUnitEnablesBU(u)) },
 			{ AttributeCodes.DIF, Entry((a, l) => new UnitAttributeDIF(a, l), u => new IndividualMonitorDIF(u), u => new IUnitEnablesDIF(u)) },
-			// OC, OS and RC have no individual monitor or capability class of their own in the tree.
+			// OC, OS and RC have no capability class of their own in the tree (the base decides the OC functions from the
+			// attribute), and OC no individual monitor of its own.
 			{ AttributeCodes.OC, Entry((a, l) => new UnitAttributeOC(a, l), u => new IndividualMonitorUNKNOWN(u), u => new IUnitEnablesAllDisabled(u)) },
-			{ AttributeCodes.OS, Entry((a, l) => new UnitAttributeOS(a, l), u => new IndividualMonitorUNKNOWN(u), u => new IUnitEnablesAllDisabled(u)) },
-			{ AttributeCodes.RC, Entry((a, l) => new UnitAttributeRC(a, l), u => new IndividualMonitorUNKNOWN(u), u => new IUnitEnablesAllDisabled(u)) },
+			{ AttributeCodes.OS, Entry((a, l) => new UnitAttributeOS(a, l), u => new IndividualMonitorOS(u), u => new IUnitEnablesAllDisabled(u)) },
+			{ AttributeCodes.RC, Entry((a, l) => new UnitAttributeRC(a, l), u => new IndividualMonitorRC(u), u => new IUnitEnablesAllDisabled(u)) },
+			{ AttributeCodes.CH, Entry((a, l) => new UnitAttributeCH(a, l), u => new IndividualMonitorCH(u), u => new IUnitEnablesCH(u)) },
+			// Indoor units: the AC indoor unit's classes; CE and FU, which the drive operation and monitor tables treat with
+			// IC, have none of their own and take the indoor unit's.
+			{ AttributeCodes.IC, Entry((a, l) => new UnitAttributeAIC(a, l), u => new IndividualMonitorAIC(u), u => new IUnitEnablesAIC(u)) },
+			{ AttributeCodes.CE, Entry((a, l) => new UnitAttributeIC(a, l), u => new IndividualMonitorAIC(u), u => new IUnitEnablesAIC(u)) },
+			{ AttributeCodes.FU, Entry((a, l) => new UnitAttributeIC(a, l), u => new IndividualMonitorAIC(u), u => new IUnitEnablesAIC(u)) },
+			// The measurement (MC) and old centralized (CD) controllers have no classes of their own: they take those of the
+			// DC controller, whose settings and interlock screens they share.
+			{ AttributeCodes.MC, Entry((a, l) => new UnitAttributeDC(a, l), u => new IndividualMonitorDC(u), u => new IUnitEnablesDC(u)) },
+			{ AttributeCodes.CD, Entry((a, l) => new UnitAttributeDC(a, l), u => new IndividualMonitorDC(u), u => new IUnitEnablesDC(u)) },
 		};
 
 		private static Tuple<UnitCreator, Func<UnitAttribute, IIndividualMonitor>, Func<UnitAttribute, IUnitEnables>> Entry(

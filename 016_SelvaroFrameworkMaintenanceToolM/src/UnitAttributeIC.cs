@@ -3,7 +3,6 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     /// <summary>
     /// 機種属性クラス（室内機）
     /// </summary>
-    /// <remarks>Not created by UnitAttributeFactory yet: the indoor individual monitor of this version is not in the tree.</remarks>
     public partial class UnitAttributeIC : UnitAttribute
     {
         /// <summary>属性名（表示文字：ツリーにないので空）</summary>

@@ -34,6 +34,33 @@ namespace MaintenanceTool.Tests.CommunicationEngine
             }
         }
 
+        /// <summary>
+        /// A command the driver can't encode (a constant that holds its own name) fails its request on the monitor manager's send
+        /// thread, which goes on to send the next request.
+        /// </summary>
+        [Fact]
+        public void ACommandThatIsNotHexFailsItsRequestAndTheNextIsSent()
+        {
+            using (StandIn system = new StandIn("MnetSystem", "--units 51"))
+            {
+                Environment.SetEnvironmentVariable("MNET_COM9", system.Address);
+                IMnet mnet = CreateDriver(9);
+                mnet.Connect();
+                var manager = new Selvaro.Framework.CommunicationEngine.Mnet.MonitorManager(mnet, null, Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperateMode.ConnectDeviceType.MnConverter, null);
+                manager.Start();
+                try
+                {
+                    Assert.Null(manager.Polling("SETTING_STEP15_MON", 51));
+                    Assert.Equal("01A3AB", manager.Polling("0123AB", 51));
+                }
+                finally
+                {
+                    manager.Close();
+                    mnet.Disconnect();
+                }
+            }
+        }
+
         [Fact]
         public void MissingPortFailsToConnect()
         {

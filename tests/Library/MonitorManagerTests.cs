@@ -91,8 +91,32 @@ namespace MaintenanceTool.Tests.Library
                 CommandSet result = manager.MultiPolling(new CommandSet(new[] { new SessionInfo(6, "0123", false), new SessionInfo(5, "0124", false) }));
                 Assert.False(result[0].HasResponse());
                 Assert.Equal(new[] { "01A4" }, result[1].ResponseCommands);
-                Assert.Equal("", manager.Polling("0123", 6));
+                Assert.Null(manager.Polling("0123", 6));
                 Assert.False(manager.Polling(new SessionInfo(6, "0123", false)));
+            }
+            finally
+            {
+                manager.Close();
+            }
+        }
+
+        /// <summary>
+        /// An unanswered poll reads as no reply (null), which the analyzers take as no answer: the DC's status read and its clock
+        /// read and setting report no reply instead of the values an empty reply would give (stopped, 1999-11-30, success).
+        /// </summary>
+        [Fact]
+        public void UnansweredDcStatusReadAndTimeSettingReportNoReply()
+        {
+            var manager = StartManager(new FakeMnet());
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "mtdc" + System.IO.Path.GetRandomFileName());
+            var lib = new MainteToolNetLibrary("MT" + DateTime.Now.ToString("yyyyMMddHH"), dir, dir, false, false, false, false, MtNetModeKind.MainteTool);
+            typeof(MainteToolNetLibrary).GetField("MonManager", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(lib, manager);
+            try
+            {
+                Assert.False(new DcInputOutputStatusMonitor(lib).SendDcInputOperationMonitor(5, out _));
+                DateTime clock = DateTime.Now;
+                Assert.False(new DcTimeSetting(lib).SendTimeMonitor(5, ref clock));
+                Assert.False(new DcTimeSetting(lib).SendTimeSetting(5, DateTime.Now));
             }
             finally
             {

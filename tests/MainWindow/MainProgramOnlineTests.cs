@@ -84,6 +84,24 @@ namespace MaintenanceTool.Tests.MainWindow
                     Assert.False((bool)main.Invoke(new Func<bool>(() => unit.Enabled)));
                     Assert.True(SpinWait.SpinUntil(() => (bool)main.Invoke(new Func<bool>(() => unit.Enabled)), Wait), "the address search did not end");
 
+                    // A mode click on a unit not yet searched searches it, and the end of the search opens the mode's screen: the
+                    // environment-measurement monitor of an MC (149, model 243) made as the address search makes it. Its reads have
+                    // no command code in the tree, so they fail and the monitor reports it before it shows.
+                    MainProcess.mtNetLibrary.UnitInfoManager.CreateUnit(1, 149, 243, 3);
+                    var mc = (Control)((System.Collections.IList)Field(main, "lstControlAddress"))[1];
+                    main.Invoke(new Action(() =>
+                    {
+                        FieldInfo manageMode = main.GetType().GetField("manageMode", Instance);
+                        manageMode.SetValue(main, Enum.Parse(manageMode.FieldType, "MCSetting"));
+                        Handler(main, "UnitCheckBox_Click", mc);
+                    }));
+                    Form failed = WaitFor("MessageBoxForm");
+                    failed.BeginInvoke(new Action(failed.Close));
+                    Form monitor = WaitFor("EnvMcMonitorForm");
+                    Assert.True(MainProcess.mtNetLibrary.UnitAttributeInfo[1].IsSearchCompeleted);
+                    monitor.BeginInvoke(new Action(monitor.Close));
+                    Assert.True(SpinWait.SpinUntil(() => monitor.IsDisposed || !monitor.Visible, Wait), "the monitor stayed open");
+
                     main.BeginInvoke(new Action(() => Handler(main, "BatchAcquistion_Clicked", main)));
                     var batch = (BatchAcquisitionMainForm)WaitFor(nameof(BatchAcquisitionMainForm));
                     batch.Invoke(new Action(() =>

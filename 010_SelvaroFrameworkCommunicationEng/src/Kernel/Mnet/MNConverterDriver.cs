@@ -167,10 +167,14 @@ namespace Selvaro.Framework.CommunicationEngine.Kernel.Mnet {
 			frame[0] = (byte)selfAddress;
 			frame[1] = (byte)txAddress;
 			frame[2] = (byte)(frame.Length - 3);
-			for (int i = 3; i < frame.Length; i++) {
-				frame[i] = Convert.ToByte(txCommand.Substring((i - 3) * 2, 2), 16);
-			}
 			MnetUnitCommState state = commState[txAddress];
+			for (int i = 3; i < frame.Length; i++) {
+				// A command that is not hex text (a constant whose code is not in the tree) can't be sent: the request fails.
+				if (!byte.TryParse(txCommand.Substring((i - 3) * 2, 2), System.Globalization.NumberStyles.AllowHexSpecifier, System.Globalization.CultureInfo.InvariantCulture, out frame[i])) {
+					state.AckState = (int)AckState.Ack_Err;
+					return state.AckState;
+				}
+			}
 			state.AckState = (int)AckState.Ack_Waiting;
 			state.AnsState = -1;
 			txRequestID[txAddress] = requestID ?? DefaultRequestID;

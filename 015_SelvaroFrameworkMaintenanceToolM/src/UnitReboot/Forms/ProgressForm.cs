@@ -240,7 +240,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.UnitReboot.Forms
             }
 
             // プロセス完了
-            this.Invoke(new MethodInvoker(this.ExCancelEnable));
+            this.BeginInvoke(new MethodInvoker(this.ExCancelEnable));
         }
 
         /// <summary>
@@ -338,10 +338,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.UnitReboot.Forms
         /// <param name="percentProgress"></param>
         private void primarySendProgress(int percentProgress)
         {
-            this.Invoke(new MethodInvoker(() =>
+            this.BeginInvoke(new MethodInvoker(() =>
             {
-                // Invoke blocks the worker until the bar is updated. The value is clamped to the
-                // bar's range, so 110 shows as Maximum.
+                // The value is clamped to the bar's range, so 110 shows as Maximum.
                 var adjustValuePercentProgress = Math.Max(percentProgress, progressBar.Minimum);
                 adjustValuePercentProgress = Math.Min(adjustValuePercentProgress, progressBar.Maximum);
                 progressBar.Value = adjustValuePercentProgress;

@@ -154,11 +154,11 @@ namespace Selvaro.Framework.CommunicationEngine.Mnet
         /// <summary>
         /// コマンドを送信して応答を受信します。
         /// </summary>
-        /// <returns>最初の応答。応答が無ければ空文字</returns>
+        /// <returns>最初の応答。応答が無ければnull（解析側は null を応答なしとして扱う）</returns>
         public virtual string Polling(string cmd, int address, string requestID, bool isVirtualCommand)
         {
             CommandSet cmds = new CommandSet(new SessionInfo(address, cmd, false, isVirtualCommand)) { RequestID = requestID };
-            return MultiPolling(cmds)[0].ResponseCommands.FirstOrDefault() ?? "";
+            return MultiPolling(cmds)[0].ResponseCommands.FirstOrDefault();
         }
 
         /// <summary>

@@ -1224,11 +1224,19 @@ namespace Selvaro.Framework.CommunicationEngine.Mnet
          return ((Encoding)dle).GetString((byte[])dld, 84378, 28);
       }
          /// <summary>
-      /// The text table of this class. It holds no text: the accessors below read an empty span
-      /// of it, so they return empty text.
+      /// The text table of this class. It holds no text, and its encoding object gives empty text
+      /// for any span, so every accessor, whatever offset it reads, returns empty text.
       /// </summary>
       private static object dld = new byte[0];
-      private static object dle = Encoding.UTF8;
+      private static object dle = new EmptyTextEncoding();
+
+      private sealed class EmptyTextEncoding : UTF8Encoding
+      {
+         public override string GetString(byte[] bytes, int index, int count)
+         {
+            return "";
+         }
+      }
       internal static string dqt()
       {
          return ((Encoding)dle).GetString((byte[])dld, 0, 0);

@@ -1,0 +1,106 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Selvaro.Framework.CommunicationEngine.Mnet;
+using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet;
+using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunSupport;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
+using Xunit;
+
+namespace MaintenanceTool.Tests.UnitModel
+{
+    public class UnitModelTests
+    {
+        /// <summary>Mono posts every Windows Forms completion to the thread that first makes this context (as Program.Main does).</summary>
+        public UnitModelTests() => SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+
+        static MainteToolNetLibrary Build()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "mtunit" + Path.GetRandomFileName());
+            return new MainteToolNetLibrary("MT" + DateTime.Now.ToString("yyyyMMddHH"), dir, dir, false, false, false, false, MtNetModeKind.MainteTool);
+        }
+
+        /// <summary>
+        /// Units made as the address search makes them get the unit, individual-monitor and capability classes of their kind
+        /// (or the nearest the tree holds), not the unknown unit's, so an indoor unit's drive operation is not refused.
+        /// </summary>
+        [Fact]
+        public void EachUnitKindIsBuiltWithItsOwnClasses()
+        {
+            UnitInfoManager units = Build().UnitInfoManager;
+            var kinds = new[]
+            {
+                (AttributeCodes.IC, typeof(UnitAttributeAIC), "IndividualMonitorAIC", "IUnitEnablesAIC"),
+                (AttributeCodes.CE, typeof(UnitAttributeIC), "IndividualMonitorAIC", "IUnitEnablesAIC"),
+                (AttributeCodes.HU, typeof(UnitAttributeHB), "IndividualMonitorHU", "IUnitEnablesBC"),
+                (AttributeCodes.BC, typeof(UnitAttributeBC), "IndividualMonitorBC", "IUnitEnablesBC"),
+                (AttributeCodes.HB, typeof(UnitAttributeHB), "IndividualMonitorHB", "IUnitEnablesBC"),
+                (AttributeCodes.OC, typeof(UnitAttributeOC), "IndividualMonitorUNKNOWN", "IUnitEnablesAllDisabled"),
+                (AttributeCodes.MC, typeof(UnitAttributeDC), "IndividualMonitorDC", "IUnitEnablesDC"),
+                (AttributeCodes.CD, typeof(UnitAttributeDC), "IndividualMonitorDC", "IUnitEnablesDC"),
+            };
+            FieldInfo monitor = typeof(UnitAttribute).GetField("_iIndividualMonitor", BindingFlags.Instance | BindingFlags.NonPublic);
+            for (int i = 0; i < kinds.Length; i++)
+            {
+                int address = i + 1;
+                units.CreateUnit(address, (int)kinds[i].Item1, 1, 3);
+                UnitAttribute unit = units.UnitAttributeInfo[address];
+                Assert.Equal(kinds[i].Item2, unit.GetType());
+                Assert.Equal((int)kinds[i].Item1, unit.AttributeCode);
+                Assert.Equal(kinds[i].Item3, monitor.GetValue(unit).GetType().Name);
+                Assert.Equal(kinds[i].Item4, unit.IUnitEnables.GetType().Name);
+            }
+            Assert.True(units.UnitAttributeInfo[1].IUnitEnables.CanOperate());
+        }
+
+        /// <summary>
+        /// Test-run support reads its parameters through the first commit's hidden-text accessors (which read spans of a table
+        /// that holds no text): it starts, searches the outdoor addresses and opens its settings screen, whose cancel ends it.
+        /// </summary>
+        [Fact]
+        public void TestRunSupportStartsAndOpensItsSettingsScreen()
+        {
+            MainteToolNetLibrary lib = Build();
+            var mode = new OperateMode { Simulator = new MonitorManagerSimulator() };
+            lib.SetOperateMode(mode);
+            Assert.Equal(0, lib.CreateMnetParam(mode, "", out _));
+            lib.Connect();
+            MainteToolNetLibrary startedLibrary = MainProcess.mtNetLibrary;
+            MainProcess.mtNetLibrary = lib;
+            bool completed = false;
+            Form settings = null;
+            // The run's screens are modal: a helper cancels the settings screen once it shows, and the run goes on this thread,
+            // which made the Windows Forms context (the progress screen's completion is posted to it).
+            var user = new Thread(() =>
+            {
+                if (SpinWait.SpinUntil(() => (settings = Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(f => f is TestRunSettingForm && f.Visible)) != null, TimeSpan.FromSeconds(60)))
+                {
+                    settings.BeginInvoke(new Action(() => ((Button)settings.CancelButton).PerformClick()));
+                }
+                else
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToArray()) form.BeginInvoke(new Action(form.Close));
+                }
+            }) { IsBackground = true };
+            user.Start();
+            try
+            {
+                Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Language.LanguageManager.Load();
+                var process = new TestRunSupportMain(lib, null);
+                process.OnTestRunCompleted += (sender, e) => completed = true;
+                process.Run();
+                Assert.True(user.Join(TimeSpan.FromSeconds(60)));
+                Assert.NotNull(settings);
+                Assert.True(completed);
+            }
+            finally
+            {
+                MainProcess.mtNetLibrary = startedLibrary;
+                lib.Disconnect();
+            }
+        }
+    }
+}
