@@ -140,12 +140,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             List<int> monitorResult = new List<int>();
 
             BackgroundWorker bgw = new BackgroundWorker();
-            // The download runs off the UI thread. Invoke closes the wait form on the UI thread,
+            // The download runs off the UI thread. BeginInvoke closes the wait form on the UI thread,
             // which ends the ShowDialog call below.
             bgw.DoWork += new DoWorkEventHandler((obj, e) =>
             {
                 bgwAnalyzeResult = this.FuFunctionMonitor.MoniterFuFunctionSetting(address, ref monitorResult);
-                this.Invoke(new MethodInvoker(() =>
+                this.BeginInvoke(new MethodInvoker(() =>
                 {
                     waitForm.Close();
                 }));

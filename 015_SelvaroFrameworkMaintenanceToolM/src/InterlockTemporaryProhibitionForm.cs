@@ -214,18 +214,18 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             //定期受信開始
             BackgroundWorker worker = new BackgroundWorker();
             // This runs off the UI thread. The wait window belongs to the UI thread, so it is
-            // closed through Invoke; Invoke needs this form's handle, which exists by Load.
+            // closed through BeginInvoke; BeginInvoke needs this form's handle, which exists by Load.
             worker.DoWork += delegate (object sender, DoWorkEventArgs e)
             {
                 //定期受信
                 monResult = this.interlockTemporaryProhibition.SendProhibitionSettingStatusMonitor(this.addr, ref chProhibitionStatus);
                 //待機画面を閉じる
-                this.Invoke((MethodInvoker)delegate () {
+                this.BeginInvoke((MethodInvoker)delegate () {
                     waitForm.Close();
                     waitForm.Dispose();
                 });
             };
-            // The worker starts before ShowDialog. The Invoke'd close can only run once ShowDialog
+            // The worker starts before ShowDialog. The posted close can only run once ShowDialog
             // is pumping messages, and ShowDialog returns only after that close, so monResult and
             // the array are final below.
             worker.RunWorkerAsync();

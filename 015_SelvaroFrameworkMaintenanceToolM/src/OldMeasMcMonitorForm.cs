@@ -181,7 +181,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
                 }
 
                 // モニタウィンドウを閉じる
-                Invoke(new MethodInvoker(() => {
+                BeginInvoke(new MethodInvoker(() => {
                     waitForm.Close();
                     waitForm.Dispose();
                 }));

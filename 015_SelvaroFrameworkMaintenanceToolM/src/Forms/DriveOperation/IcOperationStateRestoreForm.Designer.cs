@@ -27,6 +27,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
     /// </summary>
     private void InitializeComponent()
     {
+      System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(IcOperationStateRestoreForm));
       this.menuStrip = new System.Windows.Forms.MenuStrip();
       this.editToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
       this.selectAllToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -58,18 +59,21 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
       //
       // editToolStripMenuItem
       //
+      resources.ApplyResources(this.editToolStripMenuItem, "editToolStripMenuItem");
       this.editToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.selectAllToolStripMenuItem});
       this.editToolStripMenuItem.Size = new System.Drawing.Size(44, 22);
       //
       // selectAllToolStripMenuItem
       //
+      resources.ApplyResources(this.selectAllToolStripMenuItem, "selectAllToolStripMenuItem");
       this.selectAllToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.A)));
       this.selectAllToolStripMenuItem.Size = new System.Drawing.Size(171, 22);
       this.selectAllToolStripMenuItem.Click += new System.EventHandler(this.buttonAllSelect_Click);
       //
       // buttonStoreExec
       //
+      resources.ApplyResources(this.buttonStoreExec, "buttonStoreExec");
       this.buttonStoreExec.Location = new System.Drawing.Point(220, 373);
       this.buttonStoreExec.Margin = new System.Windows.Forms.Padding(4);
       this.buttonStoreExec.Size = new System.Drawing.Size(120, 30);
@@ -79,6 +83,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
       //
       // buttonCancel
       //
+      resources.ApplyResources(this.buttonCancel, "buttonCancel");
       this.buttonCancel.Enabled = false;
       this.buttonCancel.Location = new System.Drawing.Point(348, 373);
       this.buttonCancel.Margin = new System.Windows.Forms.Padding(4);
@@ -89,6 +94,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
       //
       // buttonClose
       //
+      resources.ApplyResources(this.buttonClose, "buttonClose");
       this.buttonClose.Location = new System.Drawing.Point(476, 373);
       this.buttonClose.Margin = new System.Windows.Forms.Padding(4);
       this.buttonClose.Size = new System.Drawing.Size(120, 30);
@@ -123,26 +129,32 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
       //
       // columnHeaderAddress
       //
+      resources.ApplyResources(this.columnHeaderAddress, "columnHeaderAddress");
       this.columnHeaderAddress.Width = 70;
       //
       // columnHeaderAttribute
       //
+      resources.ApplyResources(this.columnHeaderAttribute, "columnHeaderAttribute");
       this.columnHeaderAttribute.Width = 70;
       //
       // columnHeaderKisyu
       //
+      resources.ApplyResources(this.columnHeaderKisyu, "columnHeaderKisyu");
       this.columnHeaderKisyu.Width = 70;
       //
       // columnHeaderKisyuName
       //
+      resources.ApplyResources(this.columnHeaderKisyuName, "columnHeaderKisyuName");
       this.columnHeaderKisyuName.Width = 180;
       //
       // columnHeaderStoreDateTime
       //
+      resources.ApplyResources(this.columnHeaderStoreDateTime, "columnHeaderStoreDateTime");
       this.columnHeaderStoreDateTime.Width = 176;
       //
       // buttonRestoreSetting
       //
+      resources.ApplyResources(this.buttonRestoreSetting, "buttonRestoreSetting");
       this.buttonRestoreSetting.Location = new System.Drawing.Point(220, 373);
       this.buttonRestoreSetting.Margin = new System.Windows.Forms.Padding(4);
       this.buttonRestoreSetting.Size = new System.Drawing.Size(120, 30);
