@@ -72,17 +72,17 @@ namespace MaintenanceTool.Tests.UnitModel
             MainProcess.mtNetLibrary = lib;
             bool completed = false;
             Form settings = null;
+            bool ended = false;
             // The run's screens are modal: a helper cancels the settings screen once it shows, and the run goes on this thread,
             // which made the Windows Forms context (the progress screen's completion is posted to it).
             var user = new Thread(() =>
             {
-                if (SpinWait.SpinUntil(() => (settings = Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(f => f is TestRunSettingForm && f.Visible)) != null, TimeSpan.FromSeconds(60)))
+                SpinWait.SpinUntil(() => ended || (settings = Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(f => f is TestRunSettingForm && f.Visible)) != null, TimeSpan.FromSeconds(60));
+                settings?.BeginInvoke(new Action(() => ((Button)settings.CancelButton).PerformClick()));
+                // Bounded wait: a run stuck in its progress screen is released (and the test fails on the missing settings screen).
+                foreach (Form stuck in Application.OpenForms.Cast<Form>().ToArray().Where(f => !ended && settings == null && f.GetType().Name == "TestRunProgressForm"))
                 {
-                    settings.BeginInvoke(new Action(() => ((Button)settings.CancelButton).PerformClick()));
-                }
-                else
-                {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().ToArray()) form.BeginInvoke(new Action(form.Close));
+                    stuck.BeginInvoke(new Action(stuck.Close));
                 }
             }) { IsBackground = true };
             user.Start();
@@ -98,6 +98,8 @@ namespace MaintenanceTool.Tests.UnitModel
             }
             finally
             {
+                ended = true;
+                user.Join(TimeSpan.FromSeconds(60));
                 MainProcess.mtNetLibrary = startedLibrary;
                 lib.Disconnect();
             }
