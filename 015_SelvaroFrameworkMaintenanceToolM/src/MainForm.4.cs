@@ -75,19 +75,84 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         }
 
         /// <summary>
-        /// This item has no function in this version, so it forwards to the no-action handler.
+        /// Forwards to the shared menu handler with the original sender, so that handler can tell
+        /// which item was clicked.
         /// </summary>
         private void ToolStripMenuItem2_Clicked(object sender, EventArgs e)
         {
-            this.MenuItem_NoAction(sender, e);
+            this.MenuAction_Click(sender, e);
         }
 
         /// <summary>
-        /// This item has no function in this version, so it forwards to the no-action handler.
+        /// Forwards to the shared button handler with the original sender unchanged.
         /// </summary>
         private void ToolStripMenuItem3_Clicked(object sender, EventArgs e)
         {
-            this.MenuItem_NoAction(sender, e);
+            this.ButtonAction_Click(sender, e);
+        }
+
+        /// <summary>
+        /// 共通メニュー処理：押された項目で処理を分ける（運転監視の再開）
+        /// </summary>
+        private void MenuAction_Click(object sender, EventArgs e)
+        {
+            switch (((ToolStripItem)sender).Name)
+            {
+                case "toolStripMenuItem2":
+                    // 運転監視の再開
+                    this.ResumeOperationMonitor();
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// 共通ボタン処理：押された機能ボタン（またはそれと同じ働きのメニュー項目）で処理を分ける
+        /// </summary>
+        private void ButtonAction_Click(object sender, EventArgs e)
+        {
+            string name = (sender as Control)?.Name ?? ((ToolStripItem)sender).Name;
+            switch (name)
+            {
+                case "btnAddressSearch":
+                    // アドレスサーチ：閉じるまでユニットの操作を止める（閉じたら OnAddressSearchClosed で戻す）
+                    this.SetMSOK();
+                    this.IsInitializeEnd = true;
+                    using (var form = new AddressSearchForm(this, AddressSearchMode.Select))
+                    {
+                        form.FormClosed += this.OnAddressSearchClosed;
+                        form.ShowDialog(this);
+                    }
+                    break;
+                case "btnStop":
+                    // 運転監視の停止
+                    this.StopOperationMonitorMenuItem_Click(sender, e);
+                    break;
+                case "hla":
+                case "toolStripMenuItem3":
+                    // 圧縮機モニタ（室外機）
+                    this.ShowCompMonitorComment(false);
+                    break;
+                case "hlp":
+                    // 圧縮機モニタ（チラー）
+                    this.ShowCompMonitorComment(true);
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// 機能ボタン > CSVチェックボックス 押下時の動作（ほかの機能ボタンとの排他）
+        /// </summary>
+        private void chkCsvOption_CheckedChanged(object sender, EventArgs e)
+        {
+            this.UpdateOptionCheckBoxes((CheckBox)sender);
+        }
+
+        /// <summary>
+        /// オプション設定完了後の動作（モニター開始／運転操作）の選択を登録する
+        /// </summary>
+        private void rdbMonitor_CheckedChanged(object sender, EventArgs e)
+        {
+            new SettingManager().SaveMonitorStartAfterOption(this.rdbMonitor.Checked);
         }
 
         /// <summary>

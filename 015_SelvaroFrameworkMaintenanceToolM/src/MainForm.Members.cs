@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
+using Selvaro.Framework.CommunicationEngine.G50Xml;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
@@ -85,17 +88,28 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
         /// <summary>
         /// インターロック情報読込み：インターロック設定の対象ユニット（ShowInterlockSetting と同じ環境計測コントローラ 149/243 と
-        /// DC 138/244）を個別監視で読み直す。G-50機器情報取得機能の使用はライブラリが接続（G-50 の HTTPS 接続）から決めるため、
-        /// 読み方は両メニューで同じ。
+        /// DC 138/244）を個別監視で読み直す。G-50機器情報取得機能を使うときは、G-50 の機器情報に載っている対象だけを読む
+        /// （G-50 接続でなければ機器情報は無く、読む対象も無い）。
         /// </summary>
         private void ReadingInterlockInfo(bool useG50DeviceInfo)
         {
+            List<int> targets = new List<int>();
             foreach (UnitAttribute unit in MainProcess.mtNetLibrary.UnitAttributeInfo)
             {
                 if ((unit.AttributeCode == 149 && unit.KisyuCode == 243) || (unit.AttributeCode == 138 && unit.KisyuCode == 244))
                 {
-                    this._monitorAddressQueue.Enqueue(unit.Address, IndividualMonitorMode.Normal);
+                    targets.Add(unit.Address);
                 }
+            }
+            if (useG50DeviceInfo)
+            {
+                IXmlManager xmlManager = MainProcess.mtNetLibrary.GetXmlManager();
+                G50DeviceInfoModel deviceInfo = (xmlManager != null && targets.Count != 0) ? xmlManager.GetG50DeviceInfo(targets) : null;
+                targets = targets.Where(address => deviceInfo != null && deviceInfo.GetDeviceInfo(address, out MnetDeviceInfoRecordModel record)).ToList();
+            }
+            foreach (int address in targets)
+            {
+                this._monitorAddressQueue.Enqueue(address, IndividualMonitorMode.Normal);
             }
         }
     }

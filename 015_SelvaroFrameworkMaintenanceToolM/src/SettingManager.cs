@@ -1578,6 +1578,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             return this.ini.GetNumber(Values.USEROPTION_OPTION_SECTION, Values.USEROPTION_MONITORSTARTAFTEROPTION_KEY, 0) != 0;
         }
 
+        /// <summary> オプション設定完了後にモニターを開始するか（true:モニター開始, false:運転操作）の登録 </summary>
+        internal void SaveMonitorStartAfterOption(bool isMonitor)
+        {
+            this.ini.SetNumber(Values.USEROPTION_OPTION_SECTION, Values.USEROPTION_MONITORSTARTAFTEROPTION_KEY, isMonitor ? 1 : 0);
+        }
+
         /// <summary> インポートファイルのフォルダ取得 </summary>
         internal string h()
         {

@@ -338,6 +338,16 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         }
 
         /// <summary>
+        /// デマンド機能IF監視（需要制御レベル設定モニタ）要求のセッション情報を生成します。
+        /// </summary>
+        /// <param name="adr">宛先アドレス</param>
+        /// <returns>デマンド機能IF監視要求のセッション情報</returns>
+        public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo DemandIFSettingMonReq(int adr)
+        {
+            return new Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo(adr, MnetSendCommands.DemandIFSettingMon, false);
+        }
+
+        /// <summary>
         /// IC用空調スケジュールモニタ要求のセッション情報を生成します。
         /// </summary>
         /// <param name="adr">宛先アドレス</param>
