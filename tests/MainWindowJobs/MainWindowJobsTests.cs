@@ -1,0 +1,351 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.IO.Ports;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Selvaro.Framework.CommunicationEngine.Kernel.Mnet;
+using Selvaro.Framework.CommunicationEngine.Mnet;
+using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
+using Xunit;
+using MainFormType = Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.MainForm;
+
+namespace MaintenanceTool.Tests.MainWindowJobs
+{
+    /// <summary>The main window's menu and function-button jobs, driven through their handlers on a main window over a library whose
+    /// M-NET records each request (and gives no reply) and whose MN converter error-report interface is a recording converter.</summary>
+    public class MainWindowJobsTests : IDisposable
+    {
+        private const BindingFlags Instance = BindingFlags.Instance | BindingFlags.NonPublic;
+
+        class RecordingManager : MonitorManager
+        {
+            public readonly List<string> Sent = new List<string>();
+            public RecordingManager() : base(null, null, OperateMode.ConnectDeviceType.MnConverter, null) { }
+            public override string Polling(string cmd, int address)
+            {
+                lock (Sent) Sent.Add(address + ":" + cmd);
+                return null;
+            }
+        }
+
+        /// <summary>An MN converter's error-report functions: reads give the values set here, settings are recorded.</summary>
+        class RecordingConverter : IErrorReport
+        {
+            public readonly List<string> Calls = new List<string>();
+            public MNModeType Mode = MNModeType.Maintenance;
+            public ErrorReportHistoryRecord[] Log = new ErrorReportHistoryRecord[0];
+            bool Call(string call) { Calls.Add(call); return true; }
+            public bool MonVersion(out string version) { version = "2.00"; return true; }
+            public bool MonMode(out MNModeType mnMode, out MNModel mnModel) { mnMode = Mode; mnModel = MNModel.UnKnown; return true; }
+            public bool SetMode(MNModeType mnMode) { Mode = mnMode; return Call("SetMode " + mnMode); }
+            public bool MonMnetAddress(out int address) { address = 0; return false; }
+            public bool SetMnetAddress(int address) { return false; }
+            public bool MonModem(out int callingTime, out int redialInterval, out bool enableRetry, out int redialCount, out int responseTimeoutTime, out ServerOrTool serverOrToolSelection, out int dataResendCount)
+            {
+                callingTime = 3; redialInterval = 10; enableRetry = true; redialCount = 2; responseTimeoutTime = 30; serverOrToolSelection = ServerOrTool.Server; dataResendCount = 1;
+                return true;
+            }
+            public bool SetModem(int callingTime, int redialInterval, bool enableRetry, int redialCount, int responseTimeoutTime, int dataResendCount)
+            { return Call(string.Join(" ", "SetModem", callingTime, redialInterval, enableRetry, redialCount, responseTimeoutTime, dataResendCount)); }
+            public bool MonTelNo(out MNConverterModemTone tone, out bool enableInactivityTimeout, out int sRegisterNo, out int timeoutTime, out string phoneNo)
+            { tone = MNConverterModemTone.PB; enableInactivityTimeout = false; sRegisterNo = 0; timeoutTime = 1; phoneNo = ""; return true; }
+            public bool SetTelNo(MNConverterModemTone tone, bool enableInactivityTimeout, int sRegisterNo, int timeoutTime, string phoneNo) { return Call("SetTelNo " + phoneNo); }
+            public bool MonText(out string text) { text = "site"; return true; }
+            public bool SetText(string text) { return Call("SetText " + text); }
+            public bool MonErrorCode(out ErrorReportTarget target, out string[] errorCodeList) { target = ErrorReportTarget.All; errorCodeList = new string[16]; return true; }
+            public bool SetErrorCode(ErrorReportTarget target, string[] errorCodeList) { return Call("SetErrorCode " + target + " " + string.Join(",", errorCodeList.Where(c => c.Length != 0))); }
+            public bool MonMaskCode(out string[] maskCodeList) { maskCodeList = null; return false; }
+            public bool SetMaskCode(string[] maskCodeList) { return false; }
+            public bool MonUnit(out bool[] unitList) { unitList = null; return false; }
+            public bool SetUnit(bool[] unitList) { return false; }
+            public bool ClearUnit() { return Call("ClearUnit"); }
+            public bool MonReportTime(out int minReportTime) { minReportTime = 15; return true; }
+            public bool SetReportTime(int minimumReportTime) { return Call("SetReportTime " + minimumReportTime); }
+            public bool DisableErrorReport() { return Call("DisableErrorReport"); }
+            public bool ReqErrorReport() { return Call("ReqErrorReport"); }
+            public bool MonErrorReport(out ErrorReportResult retReportResult, int timeout) { retReportResult = ErrorReportResult.ErrorPhone; return true; }
+            public bool MonErrorLog(out ErrorReportHistoryRecord[] reportHistory) { reportHistory = Log; return true; }
+            public bool ClearErrorLog() { Log = new ErrorReportHistoryRecord[0]; return Call("ClearErrorLog"); }
+            public bool ReqMncReset() { return false; }
+            public bool SetSerialProtocol(SerialDataBaudRate baudRate, Parity parity, SerialDataLength dataBits, StopBits stopBits, int timeout) { return false; }
+        }
+
+        private readonly RecordingManager manager = new RecordingManager();
+        private readonly RecordingConverter converter = new RecordingConverter();
+        private readonly MainteToolNetLibrary library;
+        private readonly MainFormType main;
+
+        public MainWindowJobsTests()
+        {
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            string dir = Path.Combine(Path.GetTempPath(), "mtjobs" + Path.GetRandomFileName());
+            library = new MainteToolNetLibrary("MT" + DateTime.Now.ToString("yyyyMMddHH"), dir, dir, false, false, false, false, MtNetModeKind.MainteTool);
+            typeof(MainteToolNetLibrary).GetField("MonManager", Instance).SetValue(library, manager);
+            typeof(MainteToolNetLibrary).GetField("ErrorReportIF", Instance).SetValue(library, converter);
+            library.SetOperateMode(new OperateMode { OnOffModeInfo = OperateMode.OnOffModeInfomation.OnlineMode, ConnectDevice = OperateMode.ConnectDeviceType.MnConverter });
+            MainProcess.mtNetLibrary = library;
+            typeof(MainProcess).GetField("functionBehavior", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, new FunctionBehaviorFactory().dfk());
+            main = new MainFormType(true, false);
+            main.Show();
+        }
+
+        public void Dispose()
+        {
+            main.Dispose();
+        }
+
+        private void Handler(string name, object sender = null) =>
+            main.GetType().GetMethod(name, Instance).Invoke(main, new[] { sender ?? main, EventArgs.Empty });
+
+        private T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, Instance).GetValue(owner);
+
+        private static Form Open(string typeName) =>
+            Application.OpenForms.Cast<Form>().ToArray().LastOrDefault(f => f.GetType().Name == typeName && f.Visible);
+
+        private static void Click(Form form, string button) =>
+            form.BeginInvoke(new Action(() => ((Button)form.Controls.Find(button, true).Single()).PerformClick()));
+
+        /// <summary>The text of an open message box (Mono's MessageBoxForm), then answers it.</summary>
+        private static string Answer(DialogResult answer)
+        {
+            Form box = Open("MessageBoxForm");
+            if (box == null)
+            {
+                return null;
+            }
+            string text = box.GetType().GetFields(Instance).Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)).FirstOrDefault(t => t != null && t.Contains("_"));
+            box.BeginInvoke(new Action(() => box.DialogResult = answer));
+            return text;
+        }
+
+        /// <summary>Runs a handler that opens modal screens; each step runs on a timer tick inside the modal loop and returns true when done.</summary>
+        private static void WhileOpen(Action handler, params Func<bool>[] steps)
+        {
+            int step = 0;
+            Exception error = null;
+            var watch = Stopwatch.StartNew();
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                bool busy = false;
+                timer.Tick += (sender, e) =>
+                {
+                    if (busy)
+                    {
+                        return;
+                    }
+                    busy = true;
+                    try
+                    {
+                        if (step < steps.Length && watch.Elapsed < TimeSpan.FromSeconds(30) && steps[step]())
+                        {
+                            step++;
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        error = error ?? ex;
+                        step = steps.Length;
+                    }
+                    if (step == steps.Length || watch.Elapsed >= TimeSpan.FromSeconds(30))
+                    {
+                        // close whatever the handler left open so that it returns
+                        foreach (Form form in Application.OpenForms.Cast<Form>().ToArray().Where(f => f.Modal))
+                        {
+                            form.BeginInvoke(new Action(form.Close));
+                        }
+                    }
+                    busy = false;
+                };
+                timer.Start();
+                handler();
+                timer.Stop();
+            }
+            if (error != null)
+            {
+                throw new Exception("step " + step, error);
+            }
+            Assert.True(step == steps.Length, "stopped at step " + step);
+        }
+
+        [Fact]
+        public void ErrorReportModeSettingShowsTheModeChecksTheCodesAndSendsTheSettingToTheConverter()
+        {
+            string message = null;
+            Form form = null;
+            WhileOpen(() => Handler("ErrorReportModeSettingMenuItem_Click"),
+                () => (form = Open("ErrorReportModeSettingForm")) != null && form.Controls.Find("lblStatus", true)[0].Text.Length != 0,
+                () =>
+                {
+                    Assert.Equal("ErrorReportModeSettingForm_StatusBar_MNCver2_MaintMode", form.Controls.Find("lblStatus", true)[0].Text);
+                    Assert.Equal("site", form.Controls.Find("txtSiteName", true)[0].Text);
+                    ((RadioButton)form.Controls.Find("rdoTargetErrorCode", true)[0]).Checked = true;
+                    form.Controls.Find("txtErrorCode1", true)[0].Text = "1302";
+                    form.Controls.Find("txtErrorCode2", true)[0].Text = "1302";
+                    Click(form, "btnSendSetting");
+                    return true;
+                },
+                () => (message = Answer(DialogResult.OK)) != null,
+                () =>
+                {
+                    // the same code twice is refused before anything is sent
+                    Assert.Equal("ErrorReportModeSettingForm_MsgInputCheckErr_ErrCodeConflict1", message);
+                    Assert.Empty(converter.Calls);
+                    form.Controls.Find("txtErrorCode2", true)[0].Text = "4115";
+                    Click(form, "btnSendSetting");
+                    return true;
+                },
+                () => Answer(DialogResult.Yes) != null,
+                () => (message = Answer(DialogResult.OK)) != null);
+            Assert.Equal("ErrorReportModeSettingForm_MsgSendSettingCompleted1", message);
+            Assert.Equal(new[] { "SetErrorCode ErrorCode 1302,4115", "SetText site", "SetMode ErrorReport" }, converter.Calls);
+        }
+
+        [Fact]
+        public void ErrorReportBulletinHistoryListsThePastReportsAndClearsThem()
+        {
+            converter.Log = new[] { new ErrorReportHistoryRecord { SerialNo = 1, Address = 51, ErrorCode = "1302", Result = ErrorReportResult.Success } };
+            string message = null;
+            Form form = null;
+            WhileOpen(() => Handler("ErrorReportBulletinHistoryRegistrationMenuItem_Clcik"),
+                () => (form = Open("ErrorReportBulletinHistoryForm")) != null && ((DataGridView)form.Controls.Find("dgvHistory", true)[0]).Rows.Count == 1,
+                () =>
+                {
+                    Assert.Equal("1302", ((DataGridView)form.Controls.Find("dgvHistory", true)[0]).Rows[0].Cells[2].Value);
+                    Click(form, "btnLogClear");
+                    return true;
+                },
+                () => Answer(DialogResult.Yes) != null,
+                () => (message = Answer(DialogResult.OK)) != null,
+                () => ((DataGridView)form.Controls.Find("dgvHistory", true)[0]).Rows.Count == 0);
+            Assert.Equal("ErrorReportBulletinHistoryForm_LogClearCompleted", message);
+            Assert.Equal(new[] { "ClearErrorLog" }, converter.Calls);
+        }
+
+        [Fact]
+        public void ErrorReportOptionSettingReadsTheModemOptionsAndSendsThemBack()
+        {
+            string message = null;
+            Form form = null;
+            WhileOpen(() => Handler("ErrorReportOptionSettingMenuItem_Click"),
+                () => (form = Open("ErrorReportOptionSettingForm")) != null && ((NumericUpDown)form.Controls.Find("nudMinimumReportTime", true)[0]).Value == 15,
+                () =>
+                {
+                    ((NumericUpDown)form.Controls.Find("nudRedialCount", true)[0]).Value = 4;
+                    Click(form, "btnSend");
+                    return true;
+                },
+                () => Answer(DialogResult.Yes) != null,
+                () => (message = Answer(DialogResult.OK)) != null);
+            Assert.Equal("ErrorReportOptionSettingForm_TransmissionCompleted", message);
+            Assert.Equal(new[] { "SetModem 3 10 True 4 30 1", "SetReportTime 15" }, converter.Calls);
+        }
+
+        [Fact]
+        public void AHCStateMonitorReadsThePortsOfTheChosenUnit()
+        {
+            library.UnitInfoManager.CreateUnit(60, 179, 1, 1);
+            Form form = null;
+            WhileOpen(() => Handler("AHCStateMonitorMenuItem_Click"),
+                () =>
+                {
+                    Form address = Open("ChangeAdrForm");
+                    if (address == null) return false;
+                    address.BeginInvoke(new Action(() => address.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick()));
+                    return true;
+                },
+                () => (form = Open("AHCStatusMonitorForm")) != null && manager.Sent.Count >= 3,
+                () =>
+                {
+                    Assert.Equal("60", form.Controls.Find("txtAddress", true)[0].Text);
+                    Assert.Equal(20, ((DataGridView)form.Controls.Find("dgvPortStatus", true)[0]).Rows.Count);
+                    return true;
+                });
+            // input ports, output ports and analog outputs of address 60; their send codes are hidden texts (empty)
+            Assert.Equal(new[] { "60:", "60:", "60:" }, manager.Sent);
+        }
+
+        [Fact]
+        public void DemandIFLevelMonitorReadsTheLevelsOfTheUnitAndShowsNothingWithoutAReply()
+        {
+            var form = new DemandIFLevelMonitorForm();
+            WhileOpen(() => form.ShowDemandIFLevelMonitorForm(main, 70),
+                () => manager.Sent.Count == 1 && Open("DemandIFLevelMonitorForm") != null,
+                () =>
+                {
+                    Assert.Equal("70", form.Controls.Find("txtAddress", true)[0].Text);
+                    Assert.Equal("", form.Controls.Find("txtIFLevel", true)[0].Text);
+                    return true;
+                });
+            form.Dispose();
+            Assert.Equal(new[] { "70:" }, manager.Sent);
+        }
+
+        [Fact]
+        public void ToolMenuItemsResumeTheMonitorAndStartTheCompressorMonitor()
+        {
+            WhileOpen(() => Handler("ToolStripMenuItem2_Clicked", new ToolStripMenuItem { Name = "toolStripMenuItem2" }),
+                () =>
+                {
+                    Form list = Open("OperationDataListForm");
+                    if (list == null) return false;
+                    Click(list, "_cancelButton");
+                    return true;
+                });
+            WhileOpen(() => Handler("ToolStripMenuItem3_Clicked", new ToolStripMenuItem { Name = "toolStripMenuItem3" }),
+                () => Open("CompMonitorCommentForm") != null);
+        }
+
+        [Fact]
+        public void FunctionButtonsSearchAddressesAndStopTheMonitor()
+        {
+            Button search = Field<Button>(main, "btnAddressSearch");
+            WhileOpen(() => search.PerformClick(),
+                () =>
+                {
+                    if (Open("AddressSearchForm") == null) return false;
+                    // the board is locked while the search screen is open
+                    Assert.False(search.Enabled);
+                    Assert.True(Field<bool>(main, "IsInitializeEnd"));
+                    return true;
+                });
+            Assert.True(search.Enabled);
+            Assert.False(Field<bool>(main, "IsInitializeEnd"));
+
+            string message = null;
+            WhileOpen(() => Field<Button>(main, "_btnStop").PerformClick(),
+                () => (message = Answer(DialogResult.No)) != null);
+            Assert.Equal("MainForm_StopOpeMon_001", message);
+        }
+
+        [Fact]
+        public void InterlockReadingReadsTheTargetsAndByDeviceInfoOnlyThoseTheControllerReports()
+        {
+            library.UnitInfoManager.CreateUnit(5, 149, 243, 1);
+            library.UnitInfoManager.CreateUnit(6, 131, 1, 1);
+            // the queue is held as busy, so what the readings queue for the individual monitor stays in it
+            AddressSearchHandler queue = Field<AddressSearchHandler>(main, "_monitorAddressQueue");
+            FieldInfo running = typeof(AddressSearchHandler).GetField("_isRunning", Instance);
+            var waiting = Field<Queue<KeyValuePair<int, IndividualMonitorMode>>>(queue, "_queue");
+            running.SetValue(queue, true);
+            try
+            {
+                // over the MN converter there is no controller device information, so no target is read
+                Handler("InterlockReadingByG50DeviceInfoMenuItem_Click");
+                Assert.Empty(waiting);
+
+                Handler("InterlockReadingMenuItem_Click");
+                Assert.Equal(new[] { 5 }, waiting.Select(unit => unit.Key));
+            }
+            finally
+            {
+                waiting.Clear();
+                running.SetValue(queue, false);
+            }
+        }
+    }
+}
