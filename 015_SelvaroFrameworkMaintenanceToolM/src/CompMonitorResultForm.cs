@@ -381,13 +381,13 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             var res = MessageManager.GetMessage(msgCode, (index + 1).ToString())
                 + CompMonitorToolResources.Colon;
             // The status array is indexed by 0-based compressor, while the label shows index + 1,
-            // so index 0 is labelled 1. Any status other than NoError or Data1Null gets the
+            // so index 0 is labelled 1. Any status other than Success or Failed gets the
             // general message M01306.
-            if (record[index] == CompMonitorRecord.RcvStatus.NoError)
+            if (record[index] == CompMonitorRecord.RcvStatus.Success)
             {
                 res += MessageManager.GetMessage(MessageManager.MessageCode.M01304);
             }
-            else if (record[index] == CompMonitorRecord.RcvStatus.Data1Null)
+            else if (record[index] == CompMonitorRecord.RcvStatus.Failed)
             {
                 res += MessageManager.GetMessage(MessageManager.MessageCode.M01305);
             }

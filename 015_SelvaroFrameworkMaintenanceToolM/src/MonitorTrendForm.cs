@@ -1234,6 +1234,13 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 				_tstbtnOperation.Visible = false;
 
 			}
+			// This is checked in both modes, after the visibility settings, so it can only disable
+			// the classic switch and never re-enable it.
+			if (!_ims.CanDispTrendForm)
+			{
+				this._menuItemClassic.Enabled = false;
+				this._toolBtnClassic.Enabled = false;
+			}
 
 			// Help is shown only when the help file can be opened, whatever the connection mode.
 			this._MenuItemDisplayOperationTimeFunctionHelp.Visible = MainProcess.FunctionBehavior.IFunctionHelp.CanOpenHelpFile();

@@ -193,6 +193,100 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         }
 
         /// <summary>
+        /// 依頼IDのモニタ結果をフォルダにCSVで書き出す（冷凍機用の OutputText と同じファイル名）
+        /// </summary>
+        /// <returns>出力できたら true。依頼IDの結果が無い、または書けない場合 false</returns>
+        public bool OutputCsv(string requestID, string folderPath, ref string fullpathFilename)
+        {
+            List<DbCompMonitorModel> outputData = _mtNetPack.DBManager.CompMonitor.Get(requestID);
+            if (outputData.Count == 0)
+            {
+                return false;
+            }
+            string filename = Path.Combine(folderPath, Resources.CompMonitor_OutputText_FilenameHead +
+                outputData[0].Monitordate.ToString(MainteToolNetLibrary.DATE_FILENAME_FORMAT) + Resources.CompMonitor_OutputText_csv);
+            try
+            {
+                Directory.CreateDirectory(folderPath);
+                OutputCsv(filename, requestID);
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+            fullpathFilename = filename;
+            return true;
+        }
+
+        /// <summary>
+        /// DBから依頼IDのモニタ結果（日時、コメント、ユニット毎の積算運転時間）を読む
+        /// </summary>
+        /// <returns>結果があれば true</returns>
+        public bool GetFromDatabase(string requestId, ref CompMonitorModel compMonitorData)
+        {
+            List<DbCompMonitorModel> rows = _mtNetPack.DBManager.CompMonitor.Get(requestId);
+            if (rows.Count == 0)
+            {
+                return false;
+            }
+            compMonitorData.RequestId = rows[0].RequestID;
+            compMonitorData.MonitorDate = rows[0].Monitordate;
+            compMonitorData.Comment = rows[0].Comment;
+            foreach (DbCompMonitorModel row in rows)
+            {
+                CompMonitorRecord record = new CompMonitorRecord();
+                record.Address = row.UnitAdr;
+                record.Attribute = row.UnitAtr.ToString("X");
+                record.Comp1TotalTime = row.No1Comp;
+                record.Comp2TotalTime = row.No2Comp;
+                record.Comp3TotalTime = row.No3Comp;
+                compMonitorData.Records.Add(record);
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// チェックされた圧縮機の積算運転時間・積算起動回数をユニットに設定し、項目毎の結果を RxStatus / RxStatusStartupCount に入れて返す。
+        /// 数値でない値は送らず Failed、応答が成功でなければ Error。
+        /// </summary>
+        public CompMonitorModel SendSetting(CompMonitorModel sendModel)
+        {
+            foreach (CompMonitorRecord record in sendModel.Records)
+            {
+                for (int i = 0; i < CompMonitorRecord.COMP_NUM; i++)
+                {
+                    if (record.IsCompChecked[i])
+                    {
+                        int time;
+                        CompTotalTime cmpTime = new CompTotalTime();
+                        // 設定要求は圧縮機1・2の分だけ
+                        if (i >= 2 || !int.TryParse(record.CompTotalTime[i], out time))
+                        {
+                            record.RxStatus[i] = CompMonitorRecord.RcvStatus.Failed;
+                            continue;
+                        }
+                        if (i == 0) cmpTime.Comp1 = time;
+                        else cmpTime.Comp2 = time;
+                        record.RxStatus[i] = CompressorOperatingDataSetting(record.Address, cmpTime) ? CompMonitorRecord.RcvStatus.Success : CompMonitorRecord.RcvStatus.Error;
+                    }
+                    if (record.IsStartupCountChecked[i])
+                    {
+                        CompTotalCount cmpCount = new CompTotalCount();
+                        if (i == 0) cmpCount.Comp1 = record.StartupCount[i];
+                        else if (i == 1) cmpCount.Comp2 = record.StartupCount[i];
+                        if (!cmpCount.HasComp())
+                        {
+                            record.RxStatusStartupCount[i] = CompMonitorRecord.RcvStatus.Failed;
+                            continue;
+                        }
+                        record.RxStatusStartupCount[i] = CompressorStartupNumberSetting(record.Address, cmpCount) ? CompMonitorRecord.RcvStatus.Success : CompMonitorRecord.RcvStatus.Error;
+                    }
+                }
+            }
+            return sendModel;
+        }
+
+        /// <summary>
         /// 室外機（OC/OS）が対象
         /// </summary>
         public override bool IsTargetUnit(UnitAttribute unitAttr)

@@ -155,7 +155,31 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 this._Operand = new MnetCommand.Operand(operandList);
             }
         }
+
+        /// <summary>
+        /// HD、CMと空のオペランドからコマンドを作ります。
+        /// </summary>
+        /// <param name="hd">HD部</param>
+        /// <param name="cm">CM部</param>
+        /// <param name="opCount">オペランドの数</param>
+        public MnetCommand(string hd, string cm, int opCount)
+        {
+            this._HD = hd;
+            this._CM = cm;
+            List<string> operandList = new List<string>();
+            operandList.Add("");
+            for (int i = 1; i <= opCount; i++)
+            {
+                operandList.Add("");
+            }
+            this._Operand = new MnetCommand.Operand(operandList);
+        }
         #endregion
+
+        /// <summary>
+        /// 送信するコマンド文字列(HD+CM)を取得します。
+        /// </summary>
+        public string SendCommand { get => this._HD + this._CM; }
 
         /// <summary>
         /// オペランドを1始まりの番号で参照するクラスです。

@@ -329,6 +329,17 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 
             public UnitAtrInfo UnitInfo { get; }
 
+            /// <summary>
+            /// 機能監視の応答の先頭(応答のHD+CM)
+            /// </summary>
+            public string MnetCommandUnitVersion
+            {
+                get
+                {
+                    return MnetRecieveCommands.SetICFunctionMonitorRes;
+                }
+            }
+
             public UnitAnalyzeInfo(int address, UnitAtrInfo unitInfo, int typeCode, int supportMonitorType)
             {
                 Address = address;

@@ -49,7 +49,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms
         public frmDbugCommandSend()
         {
             InitializeComponent();
-            sendManualCommand = new SendManualCommand(MainProcess.Instance);
+            sendManualCommand = new SendManualCommand(MainProcess.mtNetLibrary);
         }
 
         void frmDbugCommandSend_Load(object sender, EventArgs e)
@@ -75,7 +75,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms
             // A single send always expects one response; the row's Multi check box is not read
             // here. The address box must hold an integer, or int.Parse throws before anything is
             // sent.
-            var cm = new ManualCommandModel(int.Parse(this.adr.Text), MainProcess.Instance.GetSelfMnetAddress(), d.Request.Text.Trim()) { IsMultipleResponses = false };
+            var cm = new ManualCommandModel(int.Parse(this.adr.Text), MainProcess.mtNetLibrary.GetSelfMnetAddress(), d.Request.Text.Trim()) { IsMultipleResponses = false };
             var st = DateTime.Now;
             var ccc = new List<ManualCommandModel> { sendManualCommand.DebugPoll(cm) };
             WriteLog(st, DateTime.Now, ccc);
@@ -91,7 +91,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms
                 // out. If every row is short, an empty list is still passed on.
                 if (s.Length >= 4)
                 {
-                    var cm = new ManualCommandModel(int.Parse(this.adr.Text), MainProcess.Instance.GetSelfMnetAddress(), s) { IsMultipleResponses = d.Value.IsMulti.Checked };
+                    var cm = new ManualCommandModel(int.Parse(this.adr.Text), MainProcess.mtNetLibrary.GetSelfMnetAddress(), s) { IsMultipleResponses = d.Value.IsMulti.Checked };
                     cms.Add(cm);
                 }
             }

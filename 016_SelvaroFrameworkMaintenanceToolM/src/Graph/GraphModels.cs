@@ -36,6 +36,14 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Graph
         public int Address { get; private set; }
         public string Attribute { get; private set; }
         public string Name { get; private set; }
+        /// <summary>コンバート表の属性名</summary>
+        public string TableAttr { get; set; }
+        /// <summary>コンバート表番号</summary>
+        public int TableNo { get; set; }
+        /// <summary>アイテム番号</summary>
+        public int ItemNo { get; set; }
+        /// <summary>グラフに表示するか</summary>
+        public bool GraphDisp { get; set; } = true;
         /// <summary>周期ごとの値</summary>
         public List<double> DataAsNumber { get; private set; }
         /// <summary>周期ごとの値の表示文字列</summary>

@@ -1150,6 +1150,20 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor
         //
         #region 監視特有の呼び出し処理
 
+        /// <summary>Ｔｒｅｎｄ標準機対応か</summary>
+        public bool CanUseMonitorTrendForm()
+        {
+            foreach (int adr in this._unitAdrs)
+            {
+                if (!(this._mtNetPack.UnitAttributeInfo[adr].CanTrendOperationMonitor))
+                {
+                    return false;
+                }
+            }
+
+            return true;
+        }
+
         /// <summary>クラシック標準機対応か</summary>
         public bool CanUseMonitorClassicForm()
         {

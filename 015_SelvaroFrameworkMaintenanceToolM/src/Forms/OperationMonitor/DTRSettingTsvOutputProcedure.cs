@@ -1,8 +1,6 @@
 using C1.Win.C1List;
-using MaintenanceToolNet.Forms.Monitors.Controls;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Model;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.OptionalConfiguration;
 using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.TextConvert;
 using System;
@@ -174,7 +172,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
         /// <returns></returns>
         private IEnumerable<CHCLPair> GetTargetUnitAddresses()
         {
-            var unitAttrInfo = MainProcess.Library.UnitInfoManager.UnitAttributeInfo;
+            var unitAttrInfo = MainProcess.mtNetLibrary.UnitInfoManager.UnitAttributeInfo;
             var chs = from chAddress in monitorMain.MonitorLib.UnitAddress
                       select unitAttrInfo[chAddress] into ua
                       where ua.AttributeCode == 176
@@ -223,12 +221,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
                 var chClAddressesPairs = pairs as CHCLPair[] ?? pairs.ToArray();
 
                 // モニタ取得用メソッドをモデルからメーカーごとに切り替え
-                var chAdrInfo = MainProcess.Library.UnitInfoManager.UnitAttributeInfo[chClAddressesPairs.First().CHAddress];
+                var chAdrInfo = MainProcess.mtNetLibrary.UnitInfoManager.UnitAttributeInfo[chClAddressesPairs.First().CHAddress];
                 // One monitor library, chosen from the first CH unit's attributes, is used for
                 // every unit.
-                var monLib = CompMonitor.GetMonitorLibrary(MainProcess.Library, chAdrInfo);
-                var initLib = new HWHPInitializeSetting(MainProcess.Library);
-                var dipsLib = new MonitorDipSwitch(MainProcess.Library);
+                var monLib = CompMonitor.GetMonitorLibrary(MainProcess.mtNetLibrary, chAdrInfo);
+                var initLib = new HWHPInitializeSetting(MainProcess.mtNetLibrary);
+                var dipsLib = new MonitorDipSwitch(MainProcess.mtNetLibrary);
                 // HWHP設定、DIPスイッチ設定、圧縮機運転積算情報を取得
                 var settingInfoModel = CreateSettingInfoModels(initLib, dipsLib, monLib, chClAddressesPairs, isSettings, isCompMonitor);
 
@@ -311,7 +309,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
                     unit.KeitoUnits.Add(u);
                 }
             }
-            monitorMain.AppendAdditionalReportData(MainProcess.Library, monitorMain.MonitorLib.RequestID, Path.Combine(folder, unitInfo.TsvInfo.GetFileName()), unit);
+            monitorMain.AppendAdditionalReportData(MainProcess.mtNetLibrary, monitorMain.MonitorLib.RequestID, Path.Combine(folder, unitInfo.TsvInfo.GetFileName()), unit);
         }
 
         /// <summary>
@@ -574,7 +572,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
             Directory.CreateDirectory(folder);
 
             var textConvert = new TextConvert(
-                MonitorMain.CreateMtNetLibraryOffline(MainProcess.Library, requestid),
+                MonitorMain.CreateMtNetLibraryOffline(MainProcess.mtNetLibrary, requestid),
                 MainProcess.FunctionBehavior.IFunctionDriveMonitor.GetOperationalMode(),
                 requestid,
                 MainProcess.FunctionBehavior.IFunctionDriveMonitor.CanEstimateSpurtTemperature(),

@@ -24,6 +24,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
         bool CanUseBsOperation { get; }
         bool CanUseHvrfOperation { get; }
         bool CanUseOcLevOperation { get; }
+        bool CanDispTrendForm { get; }
         List<MonitorDispModel> GetDispModel(MonitorMain.DispMode dispType, bool online);
         SlimDispModel[] GetSlimDispModel(bool online);
         DateTime GetMonitorTime(bool online);

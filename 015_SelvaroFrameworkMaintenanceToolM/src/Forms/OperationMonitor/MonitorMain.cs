@@ -79,6 +79,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 
 		private bool displayClassicForm;
 
+		private bool displayTrendForm;
+
 		private IMonitorForm monForm;
 
 		private WaitMonitorForm waitForm;
@@ -2643,6 +2645,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			// Reaching this point means the start may proceed; the trend form is always the first
 			// view.
 			this.displayClassicForm = this.monitorLib.CanUseMonitorClassicForm();
+			this.displayTrendForm = this.monitorLib.CanUseMonitorTrendForm();
 			this.dispMode = MonitorMain.DispMode.TrendForm;
 		}
 
@@ -3656,6 +3659,14 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			get
 			{
 				return this.displayClassicForm;
+			}
+		}
+
+		public bool CanDispTrendForm
+		{
+			get
+			{
+				return this.displayTrendForm;
 			}
 		}
 
