@@ -651,7 +651,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             }
 
             // エラーチェック(エラーの場合は何もしない)
-            if (this._oc.CheckInputValue(inputValue, itemCode) != HWHPInitializeSettingCheckInputResult.Ok)
+            if (this._oc.CheckInputValue(inputValue, itemCode) != HWHPInitializeSettingCheckInputResult.OK)
             {
                 return;
             }
@@ -712,18 +712,18 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             // エラーチェック
             HWHPInitializeSettingCheckInputResult errorNo = this._oc.CheckInputValue(e.FormattedValue.ToString(), itemCode);
-            if (errorNo != HWHPInitializeSettingCheckInputResult.Ok)
+            if (errorNo != HWHPInitializeSettingCheckInputResult.OK)
             {
                 string error = "";
                 switch (errorNo)
                 {
-                    case HWHPInitializeSettingCheckInputResult.InputZError:
+                    case HWHPInitializeSettingCheckInputResult.NG_Range:
                         error = MessageManager.GetMessage(MessageManager.MessageCode.M01404);
                         break;
-                    case HWHPInitializeSettingCheckInputResult.InputWError:
+                    case HWHPInitializeSettingCheckInputResult.NG_Step:
                         error = MessageManager.GetMessage(MessageManager.MessageCode.M01405);
                         break;
-                    case HWHPInitializeSettingCheckInputResult.InputTimeError:
+                    case HWHPInitializeSettingCheckInputResult.NG_Format:
                         error = MessageManager.GetMessage(MessageManager.MessageCode.M01406);
                         break;
                     default:

@@ -11,6 +11,14 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         DriveOperationSetting = 2,
         [EnumString("Service Setting")]
         ServiceSetting = 3,
+        [EnumString("Slave Unit Setting")]
+        SlaveUnitSetting = 4,
+        [EnumString("Indoor Unit Setting")]
+        IndoorUnitSetting = 5,
+        [EnumString("Outdoor Unit Setting")]
+        OutdoorUnitSetting = 6,
+        [EnumString("Hot Water Unit Setting")]
+        HotWaterUnitSetting = 7,
     }
 
     public enum HWHPInitializeSettingCheckInputResult

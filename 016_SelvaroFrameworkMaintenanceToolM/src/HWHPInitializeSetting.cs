@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Globalization;
 using System.Text;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Common;
 
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
@@ -15,7 +17,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     /// the setting table has the columns of HWHPInitializeSettingTableColumn, the command-number
     /// table those of HWHPItemCodeTableColumn. No table ships, so they load empty.
     /// </remarks>
-    public abstract class HWHPInitializeSetting
+    public class HWHPInitializeSetting
     {
         /// <summary>設定項目テーブルの拡張子</summary>
         public const string EXTENSION_HWHPINIT_ITEMTABLE = ".HWHPINIT_ITEMTABLE";
@@ -34,10 +36,13 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         /// <summary>グループ → 項目コード（テーブル順）</summary>
         private readonly Dictionary<HWHPInitialSettingGroups, List<string>> _groupItemCodes = new Dictionary<HWHPInitialSettingGroups, List<string>>();
 
+        /// <summary>項目コード → 設定項目テーブルの行（テーブル順）</summary>
+        private readonly Dictionary<string, string[]> _itemRows = new Dictionary<string, string[]>();
+
         /// <summary>設定値の桁数（値の変換が使う。既定は桁数の指定なし）</summary>
         protected virtual int VALUE_LENGTH { get { return 0; } }
 
-        protected HWHPInitializeSetting(MainteToolNetLibrary mtNetPack)
+        public HWHPInitializeSetting(MainteToolNetLibrary mtNetPack)
         {
             _mtNetPack = mtNetPack;
         }
@@ -66,6 +71,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         public bool LoadHWHPInitializeSettingTableFile(int address)
         {
             _groupItemCodes.Clear();
+            _itemRows.Clear();
             _monItemCode2CmdNo.Clear();
             _setItemCode2CmdNo.Clear();
             string basePath = Path.Combine(MntFile.TableDirectory ?? "", makeFileName(address));
@@ -85,6 +91,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                         _groupItemCodes[group] = new List<string>();
                     }
                     _groupItemCodes[group].Add(row[(int)HWHPInitializeSettingTableColumn.ItemCode]);
+                    _itemRows[row[(int)HWHPInitializeSettingTableColumn.ItemCode]] = row;
                 }
             }
             foreach (var row in cmdNos)
@@ -94,6 +101,257 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 _monItemCode2CmdNo[code] = int.Parse(row[(int)HWHPItemCodeTableColumn.MonCmdNo]);
             }
             return true;
+        }
+
+        /// <summary>
+        /// 読み込んだテーブルの全項目（テーブル順、値なし）のモデルを作る
+        /// </summary>
+        public void CreateModel(out HWHPInitializeSettingDataModel model)
+        {
+            model = new HWHPInitializeSettingDataModel();
+            foreach (string[] row in _itemRows.Values)
+            {
+                HWHPInitializeSettingDataItemModel item = new HWHPInitializeSettingDataItemModel(row[(int)HWHPInitializeSettingTableColumn.ItemName], row[(int)HWHPInitializeSettingTableColumn.ItemCode],
+                    null, null, (int)Enum.Parse(typeof(HWHPInitialSettingGroups), row[(int)HWHPInitializeSettingTableColumn.Group]), ToInt(row[(int)HWHPInitializeSettingTableColumn.Sign]), ToInt(row[(int)HWHPInitializeSettingTableColumn.Place]));
+                item.MinValue = ToInt(row[(int)HWHPInitializeSettingTableColumn.MinValue]);
+                item.MaxValue = ToInt(row[(int)HWHPInitializeSettingTableColumn.MaxValue]);
+                item.StepValue = ToInt(row[(int)HWHPInitializeSettingTableColumn.StepValue]);
+                model.ItemCodeModels.Add(item);
+            }
+        }
+
+        /// <summary>
+        /// グループのモニタ対象の項目を2項目ずつモニタし、MonValue（16進）に入れる。一部でも失敗したらfalse
+        /// </summary>
+        public bool MonitorHWHPSetting(int address, HWHPInitialSettingGroups group, ref HWHPInitializeSettingDataModel hwhpSetting)
+        {
+            bool result = true;
+            var targets = new Queue<HWHPInitializeSettingDataItemModel>(hwhpSetting.ItemCodeModels.Where(a => a.IsMonitorTarget && a.Group == group && _monItemCode2CmdNo.ContainsKey(a.ItemCode)));
+            while (targets.Any())
+            {
+                var model1 = targets.Dequeue();
+                var model2 = targets.Any() ? targets.Dequeue() : null;
+                int monCmdNo1 = _monItemCode2CmdNo[model1.ItemCode];
+                int? monCmdNo2 = model2 != null ? _monItemCode2CmdNo[model2.ItemCode] : (int?)null;
+                var session = MnetCommandsGenerator.ParameterMonReq(address, monCmdNo1, monCmdNo2);
+                string retVal1, retVal2;
+                bool isOk = MnetCommandsAnalyzer.ParameterSettingMonRes(_mtNetPack.MonManager.Polling(session.RequestCommand, address), monCmdNo1, monCmdNo2, out retVal1, out retVal2) == MnetCommandAnalyzerResult.OK;
+                result &= isOk;
+                if (isOk)
+                {
+                    model1.MonValue = retVal1;
+                    if (model2 != null)
+                    {
+                        model2.MonValue = retVal2;
+                    }
+                }
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// 16進の設定値を表示値（小数点位置・符号を反映した10進）にする。値がないか読めなければnull
+        /// </summary>
+        public string TransMonitorValue(string value, string itemCode)
+        {
+            return TransParameterValue(value, itemCode, true);
+        }
+
+        /// <summary>
+        /// 設定値（isHex:16進、それ以外は10進）を表示値にする。値がないか読めなければnull
+        /// </summary>
+        public string TransParameterValue(string value, string itemCode, bool isHex)
+        {
+            long raw;
+            string[] row;
+            if (value == null || !_itemRows.TryGetValue(itemCode, out row))
+            {
+                return null;
+            }
+            if (isHex)
+            {
+                if (!long.TryParse(value, NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out raw))
+                {
+                    return null;
+                }
+                int bits = (VALUE_LENGTH > 0 ? VALUE_LENGTH : value.Length) * 4;
+                if (ToInt(row[(int)HWHPInitializeSettingTableColumn.Sign]) == (int)HWHPInitializeSettingSign.Signed && bits > 0 && bits < 64 && raw >= (1L << (bits - 1)))
+                {
+                    raw -= 1L << bits;
+                }
+            }
+            else if (!long.TryParse(value, NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out raw))
+            {
+                return null;
+            }
+            int place = ToInt(row[(int)HWHPInitializeSettingTableColumn.Place]);
+            return (raw / (decimal)Math.Pow(10, place)).ToString("F" + place, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// 表示値を16進の設定値（VALUE_LENGTH桁、負は2の補数）にする。読めなければnull
+        /// </summary>
+        public string TransInputValue(string value, string itemCode)
+        {
+            decimal input;
+            string[] row;
+            if (value == null || !_itemRows.TryGetValue(itemCode, out row) || !decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out input))
+            {
+                return null;
+            }
+            long raw = (long)decimal.Round(input * (decimal)Math.Pow(10, ToInt(row[(int)HWHPInitializeSettingTableColumn.Place])));
+            int length = VALUE_LENGTH > 0 ? VALUE_LENGTH : 4;
+            if (raw < 0 && length < 16)
+            {
+                raw += 1L << (length * 4);
+            }
+            return raw.ToString("X" + length, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// 表示値の入力を検査する：数値でない・小数点以下の桁が多い → NG_Format、範囲外 → NG_Range、刻みに合わない → NG_Step
+        /// </summary>
+        public HWHPInitializeSettingCheckInputResult CheckInputValue(string value, string itemCode)
+        {
+            decimal input;
+            string[] row;
+            if (!_itemRows.TryGetValue(itemCode, out row) || !decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out input))
+            {
+                return HWHPInitializeSettingCheckInputResult.NG_Format;
+            }
+            decimal scaled = input * (decimal)Math.Pow(10, ToInt(row[(int)HWHPInitializeSettingTableColumn.Place]));
+            if (scaled != decimal.Truncate(scaled))
+            {
+                return HWHPInitializeSettingCheckInputResult.NG_Format;
+            }
+            int min = ToInt(row[(int)HWHPInitializeSettingTableColumn.MinValue]);
+            int max = ToInt(row[(int)HWHPInitializeSettingTableColumn.MaxValue]);
+            int step = ToInt(row[(int)HWHPInitializeSettingTableColumn.StepValue]);
+            if (scaled < min || scaled > max)
+            {
+                return HWHPInitializeSettingCheckInputResult.NG_Range;
+            }
+            if (step > 0 && (scaled - min) % step != 0)
+            {
+                return HWHPInitializeSettingCheckInputResult.NG_Step;
+            }
+            return HWHPInitializeSettingCheckInputResult.OK;
+        }
+
+        /// <summary>
+        /// 入力できる1文字の正規表現（数字、小数点位置があれば小数点、符号付きなら負号、Backspace）
+        /// </summary>
+        public string GetInputFilterString(string itemCode)
+        {
+            string[] row;
+            if (!_itemRows.TryGetValue(itemCode, out row))
+            {
+                return @"[0-9\b]";
+            }
+            return "[0-9" + (ToInt(row[(int)HWHPInitializeSettingTableColumn.Place]) > 0 ? "." : "")
+                + (ToInt(row[(int)HWHPInitializeSettingTableColumn.Sign]) == (int)HWHPInitializeSettingSign.Signed ? "\\-" : "") + "\\b]";
+        }
+
+        /// <summary>
+        /// 項目の単位（テーブルの単位列の名前）
+        /// </summary>
+        public string GetUnitString(string itemCode)
+        {
+            string[] row;
+            int unit;
+            if (!_itemRows.TryGetValue(itemCode, out row) || !int.TryParse(row[(int)HWHPInitializeSettingTableColumn.Unit], out unit) || !Enum.IsDefined(typeof(HWHPInitializeSettingUnit), unit))
+            {
+                return "";
+            }
+            return ((HWHPInitializeSettingUnit)unit).ToString();
+        }
+
+        /// <summary>
+        /// 設定できる項目か（設定コマンド番号がある）
+        /// </summary>
+        public bool CheckCanEditingItem(string itemCode)
+        {
+            return _setItemCode2CmdNo.ContainsKey(itemCode);
+        }
+
+        /// <summary>
+        /// 設定した項目のうち、設定前モデルの設定値と再モニタ後モデルのモニタ値が違う項目
+        /// </summary>
+        public List<HWHPInitializeSettingDataItemModel> GetDifferenceItemList(HWHPInitializeSettingDataModel before, HWHPInitializeSettingDataModel after)
+        {
+            return before.ItemCodeModels.Where(item => item.IsSettingTarget && (after[item.ItemCode] == null || after[item.ItemCode].MonValue != item.SetValue)).ToList();
+        }
+
+        /// <summary>
+        /// 設定値をファイル（1行に項目コードと16進の設定値）に書き出す
+        /// </summary>
+        public bool SaveHWHPInitializeSettingFile(string fileName, HWHPInitializeSettingDataModel model)
+        {
+            try
+            {
+                File.WriteAllLines(fileName, model.ItemCodeModels.Where(item => item.SetValue != null).Select(item => item.ItemCode + "," + item.SetValue), Encoding.UTF8);
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// 一覧（グループ、項目名、項目コード、設定値、モニタ値、単位）をCSVに書き出す
+        /// </summary>
+        public bool SaveHWHPInitializeSettingCSVFile(string fileName, HWHPInitializeSettingDataModel model)
+        {
+            try
+            {
+                File.WriteAllLines(fileName, model.ItemCodeModels.Select(item => string.Join(",", item.Group, item.ItemName, item.ItemCode,
+                    TransMonitorValue(item.SetValue, item.ItemCode), TransMonitorValue(item.MonValue, item.ItemCode), GetUnitString(item.ItemCode))), Encoding.UTF8);
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// ファイルの設定値を model に読み込む（モニタ値は current のもの）。
+        /// 列の足りない行、テーブルにない項目、16進でない値があれば false
+        /// </summary>
+        public bool LoadHWHPInitializeSettingFile(string fileName, HWHPInitializeSettingDataModel current, ref HWHPInitializeSettingDataModel model)
+        {
+            string[] lines;
+            try
+            {
+                lines = File.ReadAllLines(fileName, Encoding.UTF8);
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+            foreach (HWHPInitializeSettingDataItemModel item in model.ItemCodeModels)
+            {
+                item.MonValue = current[item.ItemCode]?.MonValue;
+            }
+            foreach (string line in lines.Where(l => l.Trim().Length > 0))
+            {
+                string[] fields = line.Split(',');
+                long value;
+                if (fields.Length < (int)HWHPInitializeSettingExportFileColumn.Count || model[fields[(int)HWHPInitializeSettingExportFileColumn.ItemCode]] == null
+                    || !long.TryParse(fields[(int)HWHPInitializeSettingExportFileColumn.SetValue], NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out value))
+                {
+                    return false;
+                }
+                model[fields[(int)HWHPInitializeSettingExportFileColumn.ItemCode]].SetValue = fields[(int)HWHPInitializeSettingExportFileColumn.SetValue];
+            }
+            return true;
+        }
+
+        private static int ToInt(string text)
+        {
+            int value;
+            return int.TryParse(text, NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out value) ? value : 0;
         }
 
         /// <summary>
@@ -123,7 +381,19 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         /// <summary>項目コードの項目</summary>
         public HWHPInitializeSettingDataItemModel this[string itemCode]
         {
-            get { return ItemCodeModels.First(item => item.ItemCode == itemCode); }
+            get { return ItemCodeModels.FirstOrDefault(item => item.ItemCode == itemCode); }
+        }
+
+        /// <summary>条件に合う項目をモニタ対象にする（他は外す）</summary>
+        public void SetMonitorTarget(Func<HWHPInitializeSettingDataItemModel, bool> predicate)
+        {
+            ItemCodeModels.ForEach(item => item.IsMonitorTarget = predicate(item));
+        }
+
+        /// <summary>条件に合う項目を設定対象にする（他は外す）</summary>
+        public void SetSettingTarget(Func<HWHPInitializeSettingDataItemModel, bool> predicate)
+        {
+            ItemCodeModels.ForEach(item => item.IsSettingTarget = predicate(item));
         }
     }
 
@@ -148,6 +418,23 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         /// <summary>設定対象か</summary>
         public bool IsSettingTarget { get; set; }
 
+        /// <summary>画面で選択されているか</summary>
+        public bool Selected { get; set; }
+
+        /// <summary>グループ</summary>
+        public HWHPInitialSettingGroups Group { get; private set; }
+
+        /// <summary>符号</summary>
+        public int Sign { get; private set; }
+
+        /// <summary>小数点位置</summary>
+        public int Place { get; private set; }
+
+        /// <summary>設定値の下限・上限・刻み（小数点位置をかける前の整数）</summary>
+        public int MinValue { get; set; }
+        public int MaxValue { get; set; }
+        public int StepValue { get; set; }
+
         /// <param name="group">グループ（テーブルの列）</param>
         /// <param name="sign">符号（テーブルの列）</param>
         /// <param name="place">小数点位置（テーブルの列）</param>
@@ -157,6 +444,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             ItemCode = itemCode;
             MonValue = monValue;
             SetValue = setValue;
+            Group = (HWHPInitialSettingGroups)group;
+            Sign = sign;
+            Place = place;
         }
     }
 }

@@ -341,6 +341,10 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         EWC50 = 4,
         SV_Vrf = 1,
         SV_Vrf2 = 2,
+        // DTR chiller model codes (ReportDataOutputForm_DTR): their values are not in the tree, so no unit reports them
+        MINICHORE_20HP = -1,
+        MCHORE_20 = -2,
+        WCHORE_20 = -3,
     }
 
     public enum eLevOperation

@@ -5,7 +5,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
         /// <summary>
         /// 演算式の表記（演算式中の項目名を括る一文字の区切り）
         /// </summary>
-        private static class Settings
+        internal static class Settings
         {
             public const string DelimiterStart = "[";
             public const string DelimiterEnd = "]";

@@ -258,7 +258,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
                         if (cRecord.Units.Any(u => u.Items.Any()))
                         {
                             // 変換レコードでファイル出力
-                            OutputFile(destinationFolder, GetTsvFileName(accessNo, serialNo, unit.CHAddress), TxRxDataOutFormat.FIXED, unit, conversionTime, new[] { cRecord });
+                            OutputFile(destinationFolder, GetTsvFileName(accessNo, serialNo, unit.CHAddress), TxRxDataOutFormat.Tsv, unit, conversionTime, new[] { cRecord });
                         }
                     }
 

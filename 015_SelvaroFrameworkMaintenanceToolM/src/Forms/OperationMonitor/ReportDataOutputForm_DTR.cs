@@ -84,7 +84,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			this.m_timeLabel.Text = "";
 
 			// 表示モード
-			if (m_Lib.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.OnLine)
+			if (m_Lib.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.OnlineMode)
 			{
 				this.m_notCollectedContentLabel.Visible = false;
 			}
@@ -528,7 +528,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 		{
 			bool isValidAN = ReportDataOutputForm_DTR.isValidAccessNo(m_accessNoComboBox.Text);
 
-			if (isValidAN && (m_Lib.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.Collect))
+			if (isValidAN && (m_Lib.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.OfflineMode))
 			{
 				DialogResult result = MessageBox.Show(
 					Properties.Resources.QWindowFormPointQuestion_0001 + System.Environment.NewLine +

@@ -82,7 +82,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 
             // The first row gets focus, which matches the row OnLoad marks active.
             this.ActiveControl = m_flowLayoutPanel1.Controls[0];
-            Selvaro.Framework.DpiAdjustment.DpiSetting.ResetFontSize(this);
+            DpiSetting.ResetFontSize(this);
         }
 
         /// <summary>
