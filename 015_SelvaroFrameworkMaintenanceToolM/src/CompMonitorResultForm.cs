@@ -633,6 +633,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             this.gridResult.Rows.Count = 2;
             this.gridResult.Rows.DefaultSize = 22;
             this.gridResult.Rows.Fixed = 2;
+            // The column layout (the grid's ColumnInfo) is not in the tree: one column per GridCols, the check columns hold booleans
+            this.gridResult.Cols.Count = 14;
+            this.gridResult.Cols.Fixed = 0;
+            foreach (GridCols col in this.GetActionColumns()) this.gridResult.Cols[(int)col].DataType = typeof(bool);
             this.gridResult.ScrollBars = ScrollBars.Vertical;
             this.gridResult.StyleInfo = resources.GetString("gridResult.StyleInfo");
             this.gridResult.UseCompatibleTextRendering = true;
