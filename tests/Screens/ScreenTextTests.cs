@@ -72,6 +72,13 @@ namespace MaintenanceTool.Tests.Screens
         /// shows one (buttons, labels, check boxes, group boxes, tab pages, menu items), unless the resources hide it, and a
         /// place for each control it places.
         /// </summary>
+        /// <summary>A type whose fields name WPF types (the refrigerant-circuit view's models) does not load under Mono: it is no screen.</summary>
+        private static bool IsControl(Type type)
+        {
+            try { return typeof(Control).IsAssignableFrom(type); }
+            catch (TypeLoadException) { return false; }
+        }
+
         [Fact]
         public void EveryBuiltScreenHasATextAndAPlaceForEachControlItsDesignerReads()
         {
@@ -90,7 +97,7 @@ namespace MaintenanceTool.Tests.Screens
                 // The WPF parts (refrigerant-circuit view) don't load under Mono; every screen does.
                 types = e.Types.Where(t => t != null).ToArray();
             }
-            foreach (Type type in types.Where(t => typeof(Control).IsAssignableFrom(t) && !excluded.Contains(t.Name)))
+            foreach (Type type in types.Where(t => IsControl(t) && !excluded.Contains(t.Name)))
             {
                 MethodInfo initialize = type.GetMethod("InitializeComponent", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
                 if (initialize == null || program.GetManifestResourceInfo(type.FullName + ".resources") == null)

@@ -53,9 +53,11 @@ namespace MaintenanceTool.Tests.ComModule
             Environment.SetEnvironmentVariable("FT_PROG_SIM_DIR", adapters);
             using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"Software\FTDI\FT_Prog")) key.SetValue("", toolFolder);
             string shown = null;
+            // Forms that other tests left open (on their own threads) are not the dialog.
+            var before = new ArrayList(Application.OpenForms);
             using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
             {
-                timer.Tick += (s, e) => { foreach (Form form in Application.OpenForms) { shown = form.GetType().Name; form.Close(); return; } };
+                timer.Tick += (s, e) => { foreach (Form form in Application.OpenForms) { if (before.Contains(form)) continue; shown = form.GetType().Name; form.Close(); return; } };
                 timer.Start();
                 try { return ((bool)Call("execFT_Prog", invertTxd), shown); }
                 finally { Registry.LocalMachine.DeleteSubKeyTree(@"Software\FTDI", false); }
