@@ -1,12 +1,14 @@
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 {
     using System;
+    using System.Collections.Generic;
     using System.Drawing;
     using System.IO;
     using System.Resources;
     using System.Threading;
     using System.Windows.Forms;
     using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
+    using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Import;
     using System.ComponentModel;
     using gt = a.a;
 
@@ -70,7 +72,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         /// <summary>
         /// インポート用
         /// </summary>
-        private Import import;
+        private ImportLibrary import;
 
         /// <summary>
         /// ファイル名配列
@@ -187,8 +189,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         public ImportForm()
         {
             InitializeComponent();
-            import = new Import(MainProcess.mtNetLibrary);
-            import.ProgressChanged += new Import.Progress(this.Import_ProgressChanged);
+            import = new ImportLibrary(MainProcess.mtNetLibrary, MainProcess.appInfo.AppVersion, MainProcess.FunctionBehavior.IFunctionDriveMonitor.GetOperationalMode());
+            import.ProgressUpdate += (value, progressChange) => this.Import_ProgressChanged(value);
         }
 
         /// <summary>
@@ -320,7 +322,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             {
                 // Each file's request ID is written straight into its own slot of requestIds,
                 // which has one slot per file.
-                this.importResult = this.import.ImportStart(this.importFiles[i], out this.requestIds[i]);
+                List<string> errAddressList = new List<string>();
+                bool isIdError;
+                ImportLibrary.ImportErrorInfo errorInfo;
+                string outputFileDir;
+                this.importResult = this.import.ImportStart(this.importFiles[i], string.Empty, ref this.requestIds[i], ref errAddressList, out isIdError, out errorInfo, out outputFileDir);
 
                 // The loop stops at the first failed file. Later slots in requestIds stay null and
                 // importResult stays false.

@@ -9,7 +9,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
     /// <summary>
     /// 環境設定情報読み書きクラス
     /// </summary>
-    internal class SettingManager : MtNetLibrary.SettingManager
+    internal partial class SettingManager : MtNetLibrary.SettingManager
     {
         //ファイルパス格納用
         private readonly string SETTINGPATH;

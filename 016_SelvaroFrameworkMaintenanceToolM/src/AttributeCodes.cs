@@ -103,5 +103,12 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         MT_SV_BS211AAADICONN = -41,
         MT_SV_RC221KAA = -42,
         MT_SV_RC221KAARS485 = -43,
+        /// <summary>Unit kinds of the drive-recorder file's tables (import extraction conditions): not in the tree (negative values).</summary>
+        INV = -60,
+        FIC = -61,
+        OPBOX = -62,
+        CONF = -63,
+        CENTRAL_ADP = -64,
+        CENTRAL_EXT = -65,
     }
 }

@@ -816,7 +816,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
         {
             var parameters = new
             {
-                moniOpe = FXDisplayFormatTable.Model.MoniOpeEnum.WriteInP1,
+                moniOpe = FXDisplayFormatTable.Model.MoniOpeEnum.Operation,
                 anaDigi = FXDisplayFormatTable.Model.AnaDigiEnum.Digital,
                 digits = 0,
                 code = 0
@@ -849,8 +849,8 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
             parameters = new
             {
                 moniOpe = (bit0 == 0x01) ?
-                    FXDisplayFormatTable.Model.MoniOpeEnum.WriteInP1 :
-                    FXDisplayFormatTable.Model.MoniOpeEnum.MonitoringOnly,
+                    FXDisplayFormatTable.Model.MoniOpeEnum.Operation :
+                    FXDisplayFormatTable.Model.MoniOpeEnum.Monitor,
                 anaDigi = parameters.anaDigi,
                 digits = parameters.digits,
                 code = parameters.code
@@ -955,7 +955,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
                 modbus = Convert.ToInt32(rcvMnetCommand.OP[3] + rcvMnetCommand.OP[4], 16)
             };
             var judge = (FXIODataTable.Model.MoniOpeEnum)((Convert.ToInt32(rcvMnetCommand.OP[5], 16) & 0x01) == 0x01 ?
-                FXIODataTable.Model.MoniOpeEnum.WriteInP1 : FXIODataTable.Model.MoniOpeEnum.MonitoringOnly);
+                FXIODataTable.Model.MoniOpeEnum.Operation : FXIODataTable.Model.MoniOpeEnum.Monitor);
 
 
             int fxPortTargetNumber = Convert.ToInt32(rcvMnetCommand.OP[8], 16);

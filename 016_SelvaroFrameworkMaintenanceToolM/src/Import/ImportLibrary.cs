@@ -438,7 +438,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Import
             // Cleared so the import fills the ID and a failed import leaves it empty.
             requestID = string.Empty;
 
-            bool isSuccess = this.MtNetPack.DBManager.MonitorInfo.Import(path, ref requestID);
+            bool isSuccess = this.MtNetPack.DBManager.MonitorInfo.Import(path, out requestID);
 
             return isSuccess;
         }

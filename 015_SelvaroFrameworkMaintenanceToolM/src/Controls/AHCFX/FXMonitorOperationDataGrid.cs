@@ -11,7 +11,7 @@ using System.Windows.Forms;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHCFX
 {
-    public class FXMonitorOperationDataGrid : AbstractFlexGrid
+    public partial class FXMonitorOperationDataGrid : AbstractFlexGrid
     {
         private const int MinRowCount = 100;
         private const int MaxMaxLength = 10;

@@ -305,14 +305,14 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.AHCFX
                 items.Add(new PrintGridForm.PrintModel.ItemModel(displayFormat.IONo.ToString(), !isRedundant));
 
                 // 監視操作
-                bool isChk = displayFormat.MonitorOperation != FXDisplayFormatTable.Model.MoniOpeEnum.NotSet;
+                bool isChk = displayFormat.MonitorOperation != FXDisplayFormatTable.Model.MoniOpeEnum.None;
                 // The text lookup runs even for NotSet rows, so the item table needs an entry for
                 // NotSet.
                 items.Add(new PrintGridForm.PrintModel.ItemModel(this.MonitorOperationDataGrid.MonitorOperationItems[displayFormat.MonitorOperation], (!isRedundant & isChk)));  // 選択不可の場合は印刷しない。
 
 
                 // アナログ/デジタル
-                isChk = displayFormat.AnalogDigital != FXDisplayFormatTable.Model.AnaDigiEnum.NotSet;
+                isChk = displayFormat.AnalogDigital != FXDisplayFormatTable.Model.AnaDigiEnum.None;
                 items.Add(new PrintGridForm.PrintModel.ItemModel(this.MonitorOperationDataGrid.AnalogDigitalItems[displayFormat.AnalogDigital], (!isRedundant & isChk)));  // 選択不可の場合は印刷しない。
 
 
@@ -323,10 +323,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.AHCFX
 
                 // 下限値/上限値
                 bool isAvailable;
-                // Lower and upper limits apply only to an InputValue row that is Digital. Any
-                // other pairing prints two empty cells whose flag depends only on redundancy.
-                if ((displayFormat.MonitorOperation == FXDisplayFormatTable.Model.MoniOpeEnum.InputValue) &&
-                    (displayFormat.AnalogDigital == FXDisplayFormatTable.Model.AnaDigiEnum.Digital))
+                // Lower and upper limits apply only to an Operation row that is Analog (as on the
+                // grid). Any other pairing prints two empty cells whose flag depends only on redundancy.
+                if ((displayFormat.MonitorOperation == FXDisplayFormatTable.Model.MoniOpeEnum.Operation) &&
+                    (displayFormat.AnalogDigital == FXDisplayFormatTable.Model.AnaDigiEnum.Analog))
                 {
                     // Because && short-circuits, IsAvailableLower and IsAvailableUpper are never
                     // called for redundant rows.
@@ -445,7 +445,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.AHCFX
             FXFileManager.ReadDisplayFormatErrorResult formatResult = default(FXFileManager.ReadDisplayFormatErrorResult);
             FXFileManager.ReadIODataFileErrorResult ioResult = default(FXFileManager.ReadIODataFileErrorResult);
 
-            if (!fxFileManager.LoadSettingFile(settingFilePath, ref displayFormatList, ref formatResult, ref ioDataList, ref ioResult))
+            if (!fxFileManager.LoadSettingFile(settingFilePath, out displayFormatList, out formatResult, out ioDataList, out ioResult))
             {
                 MessageForm.MessageCode messageCode = MessageForm.MessageCode.E02813;
                 // Only a SpecVerError from the IO part gets its own message. Every other failure,

@@ -12,7 +12,7 @@ using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOperati
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Common;
 using MessageManager = Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Common.MessageManager;
-using OperationProhibitionStatusModel = Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperation.OperationProhibitionStatusModel;
+using OperationProhibitionStatusModel = Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationProhibitionStatusModel;
 using RCInHandOperationProhibition = Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperation.RCInHandOperationProhibition;
 using RCInHandOperationProhibitionResultModel = Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperation.RCInHandOperationProhibitionResultModel;
 

@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Import;
-using Condition = Selvaro.Framework.MaintenanceTool.MtNetLibrary.Import.DriveRecorderFileAnalysis.Condition;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.Import
 {
@@ -229,11 +228,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.Import
 		/// <summary>
 		/// 選択条件演算子番号
 		/// </summary>
-		public Nullable<Condition.eOperators> SelectedOperator
+		public Nullable<DriveRecorderFileAnalysis.Condition.eOperators> SelectedOperator
 		{
 			get
 			{
-				return (Nullable<Condition.eOperators>)cbxCondOpe.SelectedValue;
+				return (Nullable<DriveRecorderFileAnalysis.Condition.eOperators>)cbxCondOpe.SelectedValue;
 			}
 		}
 
@@ -258,14 +257,14 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.Import
 		/// <summary>
 		/// 選択対象データ
 		/// </summary>
-		public Nullable<Condition.eTargets> SelectedTarget
+		public Nullable<DriveRecorderFileAnalysis.Condition.eTargets> SelectedTarget
 		{
 			get
 			{
 				// When the target combo is hidden, INV implies Second and every other attribute
 				// implies None.
-				return cbxTarget.Visible ? (Nullable<Condition.eTargets>)cbxTarget.SelectedValue
-														: (Nullable<Condition.eTargets>)( ( (Nullable<AttributeCodes>)cbxTableAttrName.SelectedValue == AttributeCodes.INV ) ? Condition.eTargets.Second : Condition.eTargets.None );
+				return cbxTarget.Visible ? (Nullable<DriveRecorderFileAnalysis.Condition.eTargets>)cbxTarget.SelectedValue
+														: (Nullable<DriveRecorderFileAnalysis.Condition.eTargets>)( ( (Nullable<AttributeCodes>)cbxTableAttrName.SelectedValue == AttributeCodes.INV ) ? DriveRecorderFileAnalysis.Condition.eTargets.Second : DriveRecorderFileAnalysis.Condition.eTargets.None );
 			}
 		}
 
@@ -297,8 +296,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.Import
 		/// </summary>
 		private void InitTargetCbx()
 		{
-			IEnumerable<cbxItem> cbxItems = new Dictionary<Nullable<Condition.eTargets>, string>() {
-				{ Condition.eTargets.Second, "Second" }, { Condition.eTargets.Latest, "Latest" } }.Select( kvp => new cbxItem( kvp.Key, kvp.Value ) );
+			IEnumerable<cbxItem> cbxItems = new Dictionary<Nullable<DriveRecorderFileAnalysis.Condition.eTargets>, string>() {
+				{ DriveRecorderFileAnalysis.Condition.eTargets.Second, "Second" }, { DriveRecorderFileAnalysis.Condition.eTargets.Latest, "Latest" } }.Select( kvp => new cbxItem( kvp.Key, kvp.Value ) );
 			InitCombobox( cbxTarget, cbxItems );
 		}
 
@@ -428,8 +427,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.Import
 		/// </summary>
 		private void InitConditionOperator()
 		{
-			IEnumerable<cbxItem> cbxItems = new Dictionary<Nullable<Condition.eOperators>, string>() {
-				{ Condition.eOperators.MoreThen, ConstStrings.LARGER_THAN }, { Condition.eOperators.MoreThenEqual, ConstStrings.LARGER_OR_MATCH }, { Condition.eOperators.LessThen, ConstStrings.SMALLER_THAN }, { Condition.eOperators.LessThenEqual, ConstStrings.SMALLER_OR_MATCH }, { Condition.eOperators.Equal,  ConstStrings.MATCH}, { Condition.eOperators.NotEqual, ConstStrings.MISMATCH } }.Select( kvp => new cbxItem( kvp.Key, kvp.Value ) );
+			IEnumerable<cbxItem> cbxItems = new Dictionary<Nullable<DriveRecorderFileAnalysis.Condition.eOperators>, string>() {
+				{ DriveRecorderFileAnalysis.Condition.eOperators.MoreThen, ConstStrings.LARGER_THAN }, { DriveRecorderFileAnalysis.Condition.eOperators.MoreThenEqual, ConstStrings.LARGER_OR_MATCH }, { DriveRecorderFileAnalysis.Condition.eOperators.LessThen, ConstStrings.SMALLER_THAN }, { DriveRecorderFileAnalysis.Condition.eOperators.LessThenEqual, ConstStrings.SMALLER_OR_MATCH }, { DriveRecorderFileAnalysis.Condition.eOperators.Equal,  ConstStrings.MATCH}, { DriveRecorderFileAnalysis.Condition.eOperators.NotEqual, ConstStrings.MISMATCH } }.Select( kvp => new cbxItem( kvp.Key, kvp.Value ) );
 			InitCombobox( cbxCondOpe, cbxItems );
 		}
 
@@ -439,8 +438,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.Import
 		/// </summary>
 		private void InitConditionOperator_Others()
 		{
-			IEnumerable<cbxItem> cbxItems = new Dictionary<Nullable<Condition.eOperators>, string>() {
-				{ Condition.eOperators.Equal, ConstStrings.MATCH }, { Condition.eOperators.NotEqual, ConstStrings.MISMATCH } }.Select( kvp => new cbxItem( kvp.Key, kvp.Value ) );
+			IEnumerable<cbxItem> cbxItems = new Dictionary<Nullable<DriveRecorderFileAnalysis.Condition.eOperators>, string>() {
+				{ DriveRecorderFileAnalysis.Condition.eOperators.Equal, ConstStrings.MATCH }, { DriveRecorderFileAnalysis.Condition.eOperators.NotEqual, ConstStrings.MISMATCH } }.Select( kvp => new cbxItem( kvp.Key, kvp.Value ) );
 			InitCombobox( cbxCondOpe, cbxItems );
 		}
 
@@ -530,9 +529,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.Import
 				var opData = cbxOpeData.Items.OfType<cbxItem>().FirstOrDefault( a => a.Value is MonitorDispTbl && ( (MonitorDispTbl)a.Value ).ConvTableFileNo == obj.ConvTableNo && ( (MonitorDispTbl)a.Value ).ItemNo == obj.ConvItemNo );
 				cbxOpeData.SelectedValue = opData.Value;
 			}
-			if ( obj.Operator != Condition.eOperators.None )
+			if ( obj.Operator != DriveRecorderFileAnalysis.Condition.eOperators.None )
 			{
-				var op = cbxCondOpe.Items.OfType<cbxItem>().FirstOrDefault( a => (Nullable<Condition.eOperators>)a.Value == obj.Operator );
+				var op = cbxCondOpe.Items.OfType<cbxItem>().FirstOrDefault( a => (Nullable<DriveRecorderFileAnalysis.Condition.eOperators>)a.Value == obj.Operator );
 				cbxCondOpe.SelectedValue = op.Value;
 			}
 			if ( obj.Parameter != null )
@@ -555,8 +554,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.Import
 			}
 			// The target is applied last because CurrentOpeData_Changed resets cbxTarget to the
 			// blank item.
-			if ( obj.Target != Condition.eTargets.None && cbxTarget.Visible ) {
-				var tg = cbxTarget.Items.OfType<cbxItem>().FirstOrDefault(a => (Nullable<Condition.eTargets>)a.Value == obj.Target);
+			if ( obj.Target != DriveRecorderFileAnalysis.Condition.eTargets.None && cbxTarget.Visible ) {
+				var tg = cbxTarget.Items.OfType<cbxItem>().FirstOrDefault(a => (Nullable<DriveRecorderFileAnalysis.Condition.eTargets>)a.Value == obj.Target);
 				cbxTarget.SelectedValue = tg.Value;
 			}
 		}
@@ -572,9 +571,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.Import
 				ConvAttr = this.SelectedTableAttrName,
 				ConvTableNo = dat?.ConvTableFileNo,
 				ConvItemNo = dat?.ItemNo,
-				Operator = this.SelectedOperator ?? Condition.eOperators.None,
+				Operator = this.SelectedOperator ?? DriveRecorderFileAnalysis.Condition.eOperators.None,
 				Parameter = this.SelectedParameterValue,
-				Target = this.SelectedTarget ?? Condition.eTargets.None,
+				Target = this.SelectedTarget ?? DriveRecorderFileAnalysis.Condition.eTargets.None,
 			};
 			return cond;
 		}

@@ -333,7 +333,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.Import
             // Rows are cleared only after a condition was built. When the expression fails to
             // parse, the previous list stays on screen.
             m_cycleView.Rows.Clear();
-            if (error != ImportLibrary.ImportErrorInfo.None)
+            if (error != ImportLibrary.ImportErrorInfo.OK)
             {
                 MessageBox.Show(Resources.ImportTargetExtractionForm_NoMatchCycle);
                 return;
@@ -619,7 +619,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.Import
                     throw new Exception();
                 }
                 MonitorDispTbl item = cond.SelectedOpeData;
-                return new Condition(cond.SelectedTableAttrName, item.ConvTableFileNo, item.ItemNo, cond.SelectedOperator.Value, cond.SelectedParameterValue, cond.SelectedTarget.Value);
+                return new DriveRecorderFileAnalysis.Condition(cond.SelectedTableAttrName, item.ConvTableFileNo, item.ItemNo, cond.SelectedOperator.Value, cond.SelectedParameterValue, cond.SelectedTarget.Value);
             }
             // An unknown condition number gives null, which ToCondition turns into an error.
             return null;

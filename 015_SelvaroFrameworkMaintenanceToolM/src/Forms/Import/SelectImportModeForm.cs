@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.IO;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.Import;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Import;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Import.DriveRecorderFileAnalysis;
+using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.Import.DriveRecorderFileAnalysis;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.Import
 {
