@@ -71,7 +71,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperation
         public void StartMonitor()
         {
             Kind = RunKind.Monitor;
-            TargetUnitList = (MtNetPack.UnitAttributeInfo ?? new UnitAttribute[0]).Where(u => u != null && 1 <= u.Address && u.Address <= 50).Select(u => u.Address).ToList();
+            TargetUnitList = (MtNetPack.UnitAttributeInfo ?? new UnitAttribute[0]).Where(u => u != null && u.ExistsUnit && 1 <= u.Address && u.Address <= 50).Select(u => u.Address).ToList();
         }
 
         /// <summary>中断する(処理中のユニットの後で止まる)</summary>

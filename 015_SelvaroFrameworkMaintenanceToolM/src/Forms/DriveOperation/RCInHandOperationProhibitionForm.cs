@@ -408,17 +408,22 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
                 _WaitForm.Dispose();
             }
             // Runs only when no early return above was taken. The wait form is already disposed by
-            // then on every path, and a failed, cancelled or NG run shows no message.
-            var resultDialog = OutputMessage();
-            // Only the OK answer to the check's confirmation dialog starts the setting step.
-            // Setting and monitor runs end here.
-            if(_WorkerStatus == WorkerStateEnum.Check && resultDialog == DialogResult.OK)
+            // then on every path, and a failed, cancelled or NG run shows no message. It runs once the
+            // wait form's ShowDialog has returned: under Mono a dialog opened while the closed wait
+            // form's loop still runs returns at once and leaves that loop waiting.
+            BeginInvoke(new Action(() =>
             {
-                // This is safe to restart from here because the worker is no longer busy when
-                // RunWorkerCompleted is raised. The setting step replaces _WaitForm, so the old
-                // one must be disposed first, as the finally block does.
-                BackgroundWorkerSetting(_Library.CheckOKAddressList);
-            }
+                var resultDialog = OutputMessage();
+                // Only the OK answer to the check's confirmation dialog starts the setting step.
+                // Setting and monitor runs end here.
+                if(_WorkerStatus == WorkerStateEnum.Check && resultDialog == DialogResult.OK)
+                {
+                    // This is safe to restart from here because the worker is no longer busy when
+                    // RunWorkerCompleted is raised. The setting step replaces _WaitForm, so the old
+                    // one must be disposed first, as the finally block does.
+                    BackgroundWorkerSetting(_Library.CheckOKAddressList);
+                }
+            }));
         }
         #endregion
 
