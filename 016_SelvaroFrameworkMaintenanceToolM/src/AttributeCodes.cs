@@ -103,6 +103,13 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         MT_SV_BS211AAADICONN = -41,
         MT_SV_RC221KAA = -42,
         MT_SV_RC221KAARS485 = -43,
+        /// <summary>Unit kinds of the drive-recorder file's tables (import extraction conditions): not in the tree (negative values).</summary>
+        INV = -80,
+        FIC = -81,
+        OPBOX = -82,
+        CONF = -83,
+        CENTRAL_ADP = -84,
+        CENTRAL_EXT = -85,
         // 冷媒回路図で使う機種：コードがツリーに無いので負の値
         CHU = -60,
         UTL = -62,
