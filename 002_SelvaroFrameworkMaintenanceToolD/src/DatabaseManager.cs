@@ -40,14 +40,18 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                     SqlResourceManager.GetString("CreateMonitorInfo"),
                     SqlResourceManager.GetString("CreateUnitInfo"),
                     SqlResourceManager.GetString("CreateMonTxRxFrame"),
-                    SqlResourceManager.GetString("CreateCompMonitor"),
-                    AbsDatabase<IndirectUnitInfoModel>.CreateTableSql(AbsDatabase<IndirectUnitInfoModel>.TableName),
-                    AbsDatabase<MonDspMasterModel>.CreateTableSql(AbsDatabase<MonDspMasterModel>.TableName),
-                    AbsDatabase<ErrTxFrameModel>.CreateTableSql(AbsDatabase<ErrTxFrameModel>.TableName),
-                    AbsDatabase<ErrDspMasterModel>.CreateTableSql(AbsDatabase<ErrDspMasterModel>.TableName),
-                    AbsDatabase<DrivingTotalDataModel>.CreateTableSql(AbsDatabase<DrivingTotalDataModel>.TableName)
+                    SqlResourceManager.GetString("CreateCompMonitor")
                 });
             }
+            // The tables only the library writes: a main database made by the updater lacks them.
+            SQLiteFile.Create(MainDbPath, new[]
+            {
+                AbsDatabase<IndirectUnitInfoModel>.CreateTableSql(AbsDatabase<IndirectUnitInfoModel>.TableName),
+                AbsDatabase<MonDspMasterModel>.CreateTableSql(AbsDatabase<MonDspMasterModel>.TableName),
+                AbsDatabase<ErrTxFrameModel>.CreateTableSql(AbsDatabase<ErrTxFrameModel>.TableName),
+                AbsDatabase<ErrDspMasterModel>.CreateTableSql(AbsDatabase<ErrDspMasterModel>.TableName),
+                AbsDatabase<DrivingTotalDataModel>.CreateTableSql(AbsDatabase<DrivingTotalDataModel>.TableName)
+            });
             MonitorInfo = new MonitorInfo(_mainManager);
             UnitInfo = new UnitInfo(_mainManager);
             IndirectUnitInfo = new IndirectUnitInfo(_mainManager);

@@ -133,6 +133,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         }
 
         internal static MainteToolNetLibrary mtNetLibrary;                  //ネットライブラリクラス
+        /// <summary>保存済み監視データを管理するライブラリ(監視データの概要編集が使う)</summary>
+        internal static MainteToolNetLibrary FolderManager => mtNetLibrary;
         internal static ApplicationInfo appInfo;                            //アプリケーション情報格納クラス
         internal static PowerSaving powerSaving;                            //スリープ抑制クラス
         internal static ILogOutput logOutput;                               //ログ出力

@@ -674,6 +674,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary {
             sesriesName,                            // シリーズ名
             systemName,                             // システム名
             moniType,                               // モニタ種類
+            COMBO_AREA,                             // 地区名(編集コンボボックス)
+            COMBO_CUSTOMER,                         // 客先名(編集コンボボックス)
+            COMBO_SYSTEM,                           // システム名(編集コンボボックス)
         }
     };
 

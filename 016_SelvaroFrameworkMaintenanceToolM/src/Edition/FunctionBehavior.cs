@@ -86,8 +86,12 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Edition.FunctionManager
     /// <summary>オフラインメイン画面の機能</summary>
     public interface IFunctionOfflineMain
     {
+        bool CanCheckMail();
+        bool CanGraph();
+        bool CanIMDS();
         bool CanPasswordMode();
         bool CanPreErrorDataMonitor();
+        bool CanTextConvert();
         int GetTextConvertMode();
     }
 

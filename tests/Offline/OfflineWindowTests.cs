@@ -1,0 +1,410 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Selvaro.Framework.MaintenanceTool.Database;
+using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet;
+using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms;
+using Selvaro.Framework.MaintenanceTool.MaintenanceToolNetLibrary;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
+using Xunit;
+using Res = Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties.Resources;
+
+namespace MaintenanceTool.Tests.Offline
+{
+    /// <summary>The offline window's jobs on a stored monitoring, from the mode selection's Offline page behind the edition's
+    /// authentication. The list query stays empty (its type and sort texts are hidden), so each test puts the row into the grid
+    /// as LoadList does.</summary>
+    public class OfflineWindowTests : IDisposable
+    {
+        private static readonly TimeSpan Wait = TimeSpan.FromSeconds(60);
+        private static bool started;
+        private readonly List<string> messages = new List<string>();
+
+        public OfflineWindowTests()
+        {
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            if (!started)
+            {
+                StartToOfflineMode();
+                started = true;
+            }
+        }
+
+        public void Dispose() => Application.UseWaitCursor = false;
+
+        [Fact]
+        public void ToolbarAndMenuHoldTheControlsTheEditionAllows()
+        {
+            string[] buttons = null, items = null;
+            RunOffline(null, form =>
+            {
+                buttons = ToolStrip(form).Items.Cast<ToolStripItem>().Select(item => item.Name).ToArray();
+                items = form.Grid.ContextMenuStrip.Items.Cast<ToolStripItem>().Select(item => item.Name).ToArray();
+            });
+
+            // This edition (Simple) answers false to graph; text conversion and, for an administrator (root here), mail are on.
+            Assert.False(MainProcess.FunctionBehavior.IFunctionOfflineMain.CanGraph());
+            Assert.Equal(new[] { "Monitor", "Edit", "Delete", "TextConvert", "Mail", "Exit" }, buttons.Select(name => name.Substring("toolStripButton".Length)));
+            Assert.Equal(buttons.Select(name => name.Substring("toolStripButton".Length)), items.Select(name => name.Substring("menuItem".Length)));
+        }
+
+        [Fact]
+        public void OpenGoesThroughTheOfflineEntryAndReportsTheMissingMonitorTable()
+        {
+            string id = StoreMonitoring("open");
+
+            RunOffline(id, form => Press(form, "Monitor"));
+
+            // The unit's monitor table is not in the tree: the offline entry asks about the unit, then finds no unit to show.
+            Assert.Equal(Res.MonitorMain_002, messages.Last());
+            Assert.False(MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.OnlineMode);
+        }
+
+        [Fact]
+        public void DeleteRemovesTheMonitoringWithItsUnitsAndRecords()
+        {
+            string id = StoreMonitoring("delete");
+            int rows = -1;
+
+            RunOffline(id, form => { Press(form, "Delete"); rows = form.Grid.Rows.Count; });
+
+            Assert.Equal(0, rows);
+            Assert.Null(Db().MonitorInfo.Get(id));
+            Assert.Empty(Db().UnitInfo.Get(id));
+            Assert.False(Db().TxRxData.Exists(id));
+        }
+
+        [Fact]
+        public void EditStoresNameAndCommentAndRefusesANameAnotherMonitoringHas()
+        {
+            // The main database outlives the run: the names are this run's own.
+            string taken = "taken" + Guid.NewGuid().ToString("N"), renamed = "renamed" + Guid.NewGuid().ToString("N");
+            string id = StoreMonitoring("edit");
+            StoreMonitoring(taken);
+            object shownName = null;
+
+            RunOffline(id, form =>
+            {
+                Answer<EditMonitorDataInformationForm>(dialog =>
+                {
+                    // The refused name keeps the dialog open.
+                    SetText(dialog, "_txtName", taken);
+                    Button(dialog, "_btnSetting").PerformClick();
+                    SetText(dialog, "_txtName", renamed);
+                    SetText(dialog, "_txtComment", "checked");
+                    Button(dialog, "_btnSetting").PerformClick();
+                    if (dialog.Visible) dialog.Close();
+                });
+                Press(form, "Edit");
+                shownName = form.Grid.Rows[0].Cells[0].Value;
+            });
+
+            Assert.Equal(new[] { Res.EditMonitorDataInfomationForm_002 }, messages);
+            Assert.Equal((renamed, "checked"), (Db().MonitorInfo.Get(id).MonitorName, Db().MonitorInfo.Get(id).Comment));
+            Assert.Equal(renamed, shownName);
+        }
+
+        [Fact]
+        public void TextConversionAsksTheFolderAndConvertsTheSelectedMonitoring()
+        {
+            string id = StoreMonitoring("convert");
+            string folder = Path.Combine(Path.GetTempPath(), "offline-convert" + Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            bool asked = false;
+
+            RunOffline(id, form =>
+            {
+                Answer<Form>(dialog =>
+                {
+                    var browser = (FolderBrowserDialog)dialog.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+                    browser.SelectedPath = folder;
+                    asked = true;
+                    dialog.DialogResult = DialogResult.OK;
+                }, "DialogForm");
+                Press(form, "TextConvert");
+            });
+
+            // No unit of the stored monitoring has a monitor table here, so nothing is written and the conversion completes.
+            Assert.True(asked);
+            Assert.Equal(new[] { Res.OfflineMainForm_Message_Output_Complete }, messages);
+            Assert.Empty(Directory.GetFiles(folder));
+        }
+
+        [Fact]
+        public void MailCheckReceivesTheMailsOfThePopServerAndReportsAWrongPassword()
+        {
+            using (var pop = new PopServer("tool", "secret", 2))
+            {
+                G50Infomation info = MainProcess.mtNetLibrary.OpeMode.G50Info;
+                info.PopServer = "127.0.0.1";
+                info.PopUser = "tool";
+                info.PopPassword = "secret";
+                RunOffline(null, form => Press(form, "Mail"));
+                info.PopPassword = "wrong";
+                RunOffline(null, form => Press(form, "Mail"));
+
+                Assert.Equal(Res.OfflineMainForm_Message_RecvMailComplete, messages[0]);
+                Assert.StartsWith(Res.OfflineMainForm_Message_RecvMailError + Environment.NewLine, messages[1]);
+                Assert.Equal(2, messages.Count);
+                Assert.Contains("retr=2/", pop.Log("retr="));
+            }
+        }
+
+        // ---- a stored monitoring, as the monitor stores it
+
+        private static DatabaseManager Db() =>
+            (DatabaseManager)typeof(MainteToolNetLibrary).GetField("DBManager", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(MainProcess.mtNetLibrary);
+
+        private static string StoreMonitoring(string name)
+        {
+            string id = "T" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            DateTime start = new DateTime(2025, 6, 1, 10, 0, 0);
+            Db().MonitorInfo.Set(new MonitorInfoModel
+            {
+                RequestID = id, MonitorName = name, MoniType = "M", Comment = "", CustomerName = "", AreaName = "", AcSystemName = "",
+                StartDateTime = start, CurTxDateTime = start.AddMinutes(1), Updated = start.AddMinutes(1), CurMoniRecordNo = 2, SendInterval = 60,
+            });
+            Db().UnitInfo.Create(new List<UnitInfoModel> { new UnitInfoModel { RequestID = id, UnitNo = 1, UnitAdrs = 51, UnitAttrCode = 131, UnitKisyuCode = 18, LocationCode = 3 } });
+            TxRxDataModel Record(int cycle, int minutes) => new TxRxDataModel
+            {
+                MoniRecordNo = cycle, TxDateTime = start.AddMinutes(minutes), RxDateTime = start.AddMinutes(minutes), SelfAdrs = 0xFC, UnitAdrs = 51, HDCMOP = "0102", TxOrRx = 1, Updated = start
+            };
+            Db().TxRxData.Create(id, new List<TxRxDataModel> { Record(1, 0), Record(2, 1) });
+            return id;
+        }
+
+        // ---- the window and its dialogs
+
+        /// <summary>Opens the offline window, puts the stored monitoring into its grid as LoadList does, acts, and leaves it through its
+        /// exit dialog. Every message box on the way is answered OK and its text kept.</summary>
+        private void RunOffline(string requestID, Action<OfflineMainForm> act)
+        {
+            RunOnSta(() =>
+            {
+                Exception error = null;
+                var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").ToArray())
+                    {
+                        messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+                        box.DialogResult = DialogResult.OK;
+                    }
+                };
+                timer.Start();
+                using (var form = new OfflineMainForm(false))
+                {
+                    Answer<OfflineMainForm>(window =>
+                    {
+                        try
+                        {
+                            if (requestID != null)
+                            {
+                                OfflineMainModel data = ToModel(requestID);
+                                int index = window.Grid.Rows.Add(data.MonitorName, data.MoniType, data.MonitorTime, data.UpdateTime, data.RecordNo, data.SystemName, data.Comment);
+                                window.Grid.Rows[index].Tag = data;
+                                window.Grid.Rows[index].Selected = true;
+                            }
+                            act(window);
+                        }
+                        catch (Exception e) { error = e; }
+                        Answer<ExitDialogForm>(dialog => Click(dialog, "exitButton"));
+                        window.Close();
+                    });
+                    form.ShowDialog();
+                }
+                timer.Dispose();
+                if (error != null) throw new Exception("in the offline window", error);
+            });
+        }
+
+        private static OfflineMainModel ToModel(string requestID)
+        {
+            MonitorInfoModel info = Db().MonitorInfo.Get(requestID);
+            return new OfflineMainModel
+            {
+                MonitorID = info.RequestID, MonitorName = info.MonitorName, RecordNo = info.CurMoniRecordNo, Comment = info.Comment, UpdateTime = info.Updated,
+                MoniType = OfflineMain.MonitorType.StatusMonitor, AreaName = info.AreaName, CustomerName = info.CustomerName, SystemName = info.AcSystemName,
+            };
+        }
+
+        private static ToolStrip ToolStrip(OfflineMainForm form) => form.Controls.OfType<ToolStrip>().First(strip => !(strip is StatusStrip));
+
+        private static void Press(OfflineMainForm form, string name) => ToolStrip(form).Items["toolStripButton" + name].PerformClick();
+
+        private static void SetText(Form form, string field, string text) =>
+            ((Control)form.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).Text = text;
+
+        private static Button Button(Form form, string button) =>
+            (Button)(form.GetType().GetField(button, BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form) ?? form.Controls.Find(button, true)[0]);
+
+        private static void Click(Form form, string button) => form.BeginInvoke(new Action(() => Button(form, button).PerformClick()));
+
+        /// <summary>Acts on the first visible form of the type (and type name) opened from now on, at most Wait later.</summary>
+        private static void Answer<T>(Action<T> action, string typeName = null) where T : Form
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            DateTime end = DateTime.Now + Wait;
+            T[] before = Application.OpenForms.OfType<T>().ToArray();
+            timer.Tick += (sender, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().Except(before).FirstOrDefault(f => f.Visible && (typeName == null || f.GetType().Name == typeName));
+                if (form != null || DateTime.Now > end)
+                {
+                    timer.Dispose();
+                    if (form != null) action(form);
+                }
+            };
+            timer.Start();
+        }
+
+        // ---- the start, as tests/Start drives it
+
+        /// <summary>Runs MainteToolMain as Program.Main does up to the authentication, cancels it, then runs the start's later steps
+        /// with the mode selection's Offline page.</summary>
+        private static void StartToOfflineMode()
+        {
+            string appData = Path.Combine(Path.GetTempPath(), "OfflineWindowTests");
+            Directory.CreateDirectory(Path.Combine(appData, "Microsoft", "Windows", "Start Menu", "Programs", "初期導入用ツール"));
+            string oldAppData = Environment.GetEnvironmentVariable("APPDATA");
+            Environment.SetEnvironmentVariable("APPDATA", appData);
+            try
+            {
+                Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+                Thread thread = StartSta(() =>
+                {
+                    Thread.CurrentThread.CurrentCulture = new CultureInfo(MConst.LANGUAGE.English);
+                    Thread.CurrentThread.CurrentUICulture = new CultureInfo(MConst.LANGUAGE.English);
+                    MainProcess.MainteToolMain();
+                });
+                DateTime end = DateTime.Now + Wait;
+                Form auth = null;
+                while (auth == null && DateTime.Now < end && thread.IsAlive)
+                {
+                    Thread.Sleep(100);
+                    auth = Application.OpenForms.Cast<Form>().Except(before).FirstOrDefault(form => form.GetType().Name == "AuthenticationForm" && form.Visible);
+                }
+                Assert.NotNull(auth);
+                Click(auth, "cancelButton");
+                Join(thread, "MainteToolMain did not return");
+                Join((Thread)typeof(MainProcess).GetField("modalThread", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null), "the title screen stayed open");
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("APPDATA", oldAppData);
+            }
+            RunOnSta(() =>
+            {
+                MainProcess.mtNetLibrary.CreateMonitorDataFileLoader();
+                Assert.True((bool)CallMainProcess("ShowLoginForm"));
+                Answer<SelectDisplaySettingForm>(form => Click(form, "buttonClose"));
+                new SelectDisplaySettingForm().ShowDialogIfNeeded();
+                Answer<SelectDisplayTypeForm>(form => Click(form, "buttonOK"));
+                CallMainProcess("SetValueDisplayType");
+                MainProcess.mtNetLibrary.InitializeUnitInfoManager();
+                var select = new SelectMonitorModeForm(MainProcess.FunctionBehavior.IFunctionModeSelect);
+                Answer<SelectMonitorModeForm>(form =>
+                {
+                    ((C1.Win.C1Command.C1TopicBar)form.GetType().GetField("tbSettings", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).Pages[4].Expand();
+                    Click(form, "btRestoreSetting");
+                });
+                Assert.Equal(DialogResult.OK, select.ShowDialog(out OperateMode mode));
+                select.Dispose();
+                Assert.Equal(OperateMode.OnOffModeInfomation.OfflineMode, mode.OnOffModeInfo);
+                typeof(MainProcess).GetField("operateMode", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, mode);
+                MainProcess.GetOverrideOperateModes(mode).Single().Copy(mode);
+                MainProcess.mtNetLibrary.SetValueDispTypeModel(MainProcess.valueDisplayType);
+                MainProcess.mtNetLibrary.SetOperateMode(mode);
+            });
+        }
+
+        private static object CallMainProcess(string name) =>
+            typeof(MainProcess).GetMethod(name, BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+
+        private static void RunOnSta(Action action)
+        {
+            Exception error = null;
+            Join(StartSta(() => { try { action(); } catch (Exception e) { error = e; } }), "the steps did not end");
+            if (error != null) throw new Exception("on the STA thread", error);
+        }
+
+        private static Thread StartSta(ThreadStart start)
+        {
+            var thread = new Thread(start) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            return thread;
+        }
+
+        private static void Join(Thread thread, string failure)
+        {
+            if (thread.Join(Wait)) return;
+            thread.Abort();
+            Assert.Fail(failure);
+        }
+
+        /// <summary>Debian's Dovecot (dovecot-pop3d) serving POP3 on 127.0.0.1:110, the port the mail check uses, with one mailbox of
+        /// plain mails in a temporary folder; stopped by its process id.</summary>
+        private sealed class PopServer : IDisposable
+        {
+            private readonly string dir = Path.Combine(Path.GetTempPath(), "offline-pop" + Path.GetRandomFileName());
+            private readonly Process process;
+
+            internal PopServer(string user, string password, int mails)
+            {
+                string maildir = Path.Combine(dir, "mail", user, "Maildir");
+                foreach (string sub in new[] { "cur", "new", "tmp" }) Directory.CreateDirectory(Path.Combine(maildir, sub));
+                for (int i = 1; i <= mails; i++)
+                {
+                    File.WriteAllText(Path.Combine(maildir, "new", $"100000000{i}.M{i}P1.offline"),
+                        $"From: g50@example.invalid\r\nTo: {user}@example.invalid\r\nSubject: mail {i}\r\n\r\nbody {i}\r\n");
+                }
+                File.WriteAllText(Path.Combine(dir, "passwd"), $"{user}:{{PLAIN}}{password}\n");
+                File.WriteAllText(Path.Combine(dir, "dovecot.conf"), string.Join("\n",
+                    "protocols = pop3", "listen = 127.0.0.1", $"base_dir = {dir}/run", $"state_dir = {dir}/state", $"log_path = {dir}/dovecot.log",
+                    "ssl = no", "disable_plaintext_auth = no", "first_valid_uid = 1", $"mail_location = maildir:{dir}/mail/%u/Maildir",
+                    "passdb {", "  driver = passwd-file", $"  args = {dir}/passwd", "}",
+                    "userdb {", "  driver = static", $"  args = uid=nobody gid=nogroup home={dir}/mail/%u", "}", ""));
+                // The mail processes run as nobody and the login and auth processes as Dovecot's own users.
+                Process.Start("chmod", $"-R a+rwX {dir}").WaitForExit();
+                process = Process.Start(new ProcessStartInfo("/usr/sbin/dovecot", $"-F -c {dir}/dovecot.conf") { UseShellExecute = false });
+                DateTime end = DateTime.Now + TimeSpan.FromSeconds(20);
+                while (!Listening())
+                {
+                    Assert.True(DateTime.Now < end, "Dovecot does not listen on 127.0.0.1:110");
+                    Thread.Sleep(100);
+                }
+            }
+
+            private static bool Listening()
+            {
+                try { using (new TcpClient("127.0.0.1", 110)) return true; }
+                catch (SocketException) { return false; }
+            }
+
+            /// <summary>Dovecot's log once it holds the text (it writes a session's end after the client has gone), at most 10 s later.</summary>
+            internal string Log(string text)
+            {
+                string path = Path.Combine(dir, "dovecot.log");
+                DateTime end = DateTime.Now + TimeSpan.FromSeconds(10);
+                while (!File.ReadAllText(path).Contains(text) && DateTime.Now < end) Thread.Sleep(100);
+                return File.ReadAllText(path);
+            }
+
+            /// <summary>Stops the master (its processes end with it) and waits for it.</summary>
+            public void Dispose()
+            {
+                Process.Start("kill", "-TERM " + process.Id).WaitForExit();
+                if (!process.WaitForExit(10000)) process.Kill();
+                process.Dispose();
+            }
+        }
+    }
+}
