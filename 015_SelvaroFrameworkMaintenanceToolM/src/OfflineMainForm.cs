@@ -266,7 +266,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                         {
                             TxtConvMode = (TextConvert.ConvertMode)MainProcess.FunctionBehavior.IFunctionOfflineMain.GetTextConvertMode(),
                             StabilizationWaitTime = settingManager.GetDewTempCheckWaitTime(),
-                            ProgressCallback = progress => progressForm.UpdateOneFileProgress(name, progress),
+                            // 変換はこのスレッドで進むので、進捗ごとに画面(中止ボタン)を処理する
+                            ProgressCallback = progress => { progressForm.UpdateOneFileProgress(name, progress); Application.DoEvents(); },
                             CancelCheckCallback = () => canceled,
                         };
                         textConvert.Run(Path.Combine(outputDirectory, name + ".csv"), param, out int dataCount);
@@ -277,6 +278,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                         succeeded = false;
                     }
                     progressForm.UpdateAllFileProgress(i + 1);
+                    Application.DoEvents();
                 }
                 progressForm.Close();
             }
@@ -294,6 +296,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         {
             G50Infomation info = MainProcess.mtNetLibrary.OpeMode.G50Info;
             this.statusLabel.Text = Resources.OfflineMainForm_Message_ReceivingMail;
+            this.statusStrip.Update();
             this.Cursor = Cursors.WaitCursor;
             try
             {

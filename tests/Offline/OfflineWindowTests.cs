@@ -183,7 +183,7 @@ namespace MaintenanceTool.Tests.Offline
         // ---- the window and its dialogs
 
         /// <summary>Opens the offline window, puts the stored monitoring into its grid as LoadList does, acts, and leaves it through its
-        /// exit dialog. Every message box on the way is answered OK and its text kept.</summary>
+        /// Exit button and exit dialog. Every message box on the way is answered OK and its text kept.</summary>
         private void RunOffline(string requestID, Action<OfflineMainForm> act)
         {
             RunOnSta(() =>
@@ -216,7 +216,7 @@ namespace MaintenanceTool.Tests.Offline
                         }
                         catch (Exception e) { error = e; }
                         Answer<ExitDialogForm>(dialog => Click(dialog, "exitButton"));
-                        window.Close();
+                        Press(window, "Exit");
                     });
                     form.ShowDialog();
                 }
