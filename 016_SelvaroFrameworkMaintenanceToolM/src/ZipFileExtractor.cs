@@ -7,7 +7,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     /// <summary>
     /// 同梱アーカイブ（"&lt;展開先&gt;.zip"）を展開先フォルダに展開する
     /// </summary>
-    /// <remarks>No archive ships in the tree: without one, Extract does nothing and returns false.</remarks>
+    /// <remarks>No archive ships in the tree: without one, Extract and the clear and delete steps do nothing (Extract returns false).</remarks>
     public abstract class ZipFileExtractor
     {
         /// <summary>展開先フォルダ</summary>
@@ -38,6 +38,10 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         /// </summary>
         public void ClearDestinationDirectory()
         {
+            if (!File.Exists(ArchivePath))
+            {
+                return;
+            }
             if (Directory.Exists(DestinationDirectory))
             {
                 Directory.Delete(DestinationDirectory, true);
@@ -77,10 +81,10 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     }
 
     /// <summary>
-    /// 冷媒回路図ファイルの展開（実行フォルダのRefCircuit）
+    /// 冷媒回路図ファイルの展開（回路図ライブラリが読むフォルダ）
     /// </summary>
     public class RefCircuitFilesExtractor : ZipFileExtractor
     {
-        protected override string DestinationDirectory { get { return Path.Combine(MntFile.ExecutablePath, "RefCircuit"); } }
+        protected override string DestinationDirectory { get { return OperationMonitor.RefrigerantCircuitLibrary.RcDataDirectory; } }
     }
 }

@@ -112,5 +112,38 @@ namespace MaintenanceTool.Tests.CircuitDiagram
             Assert.False(RefrigerantCircuitLibrary.GetRcUnitContentFilePath(unknown, oc, new[] { oc, unknown }, out path));
             Assert.True(RefrigerantCircuitLibrary.GetRcSystemContentFilePath(oc, out path));
         }
+
+        /// <summary>
+        /// The start's table extraction unpacks the circuit-diagram archive into the folder the library reads; without an archive
+        /// (none ships) the clear step leaves the shipped files there.
+        /// </summary>
+        [Fact]
+        public void CircuitArchiveUnpacksWhereTheLibraryReads_WithoutOneTheShippedFilesStay()
+        {
+            string started = RefrigerantCircuitLibrary.RcDataDirectory;
+            string dir = Path.Combine(Path.GetTempPath(), "rcx" + Path.GetRandomFileName(), "RefrigerantCircuit");
+            RefrigerantCircuitLibrary.RcDataDirectory = dir;
+            try
+            {
+                Directory.CreateDirectory(dir);
+                File.WriteAllText(Path.Combine(dir, "ModelList.csv"), "shipped");
+                MainteToolNetLibrary.ExtractTables();
+                Assert.Equal("shipped", File.ReadAllText(Path.Combine(dir, "ModelList.csv")));
+
+                using (var zip = new Ionic.Zip.ZipFile())
+                {
+                    zip.AddEntry("RcData/OC.xml", "extracted");
+                    zip.Save(dir + ".zip");
+                }
+                MainteToolNetLibrary.ExtractTables();
+                Assert.False(File.Exists(Path.Combine(dir, "ModelList.csv")));
+                Assert.Equal("extracted", File.ReadAllText(Path.Combine(dir, "RcData", "OC.xml")));
+            }
+            finally
+            {
+                RefrigerantCircuitLibrary.RcDataDirectory = started;
+                Directory.Delete(Path.GetDirectoryName(dir), true);
+            }
+        }
     }
 }

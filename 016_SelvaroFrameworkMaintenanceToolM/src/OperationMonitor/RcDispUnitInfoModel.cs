@@ -148,9 +148,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor
                 case AttributeCodes.OC:
                     #region OC系ユニット
 
-                    // OC units with table name OC, OC-RH or OC-BH all go to the OU area. Any other
-                    // OC name is kept as is.
-                    if (this.TableAttributeName == "OC")    // HBCは外器扱い
+                    // OC units with table name OCOSC_ (the monitor's OC/OS tables), OC-RH or OC-BH all
+                    // go to the OU area. Any other OC name is kept as is.
+                    if (this.TableAttributeName == "OCOSC_")    // HBCは外器扱い
                     {
                         areaName = "OU";
                     }

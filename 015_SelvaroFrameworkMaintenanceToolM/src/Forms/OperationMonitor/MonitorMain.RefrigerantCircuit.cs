@@ -29,14 +29,19 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 	{
 		public List<RcDispModel> GetRcDispModel()
 		{
-			// The library picks the systems it can draw; each becomes the monitor's own model, whose units
-			// GetRcDispUnitInfoModel lists (the view is RefrigerantCircuitChildForm).
+			// The library picks the systems it can draw and their units; each becomes the monitor's own model
+			// (the view is RefrigerantCircuitChildForm). A unit carries the library's area name, whose panel
+			// (area name + "Pnl") DrawContents looks for.
 			return new RcDiagramLibrary(MainProcess.mtNetLibrary, this.monitorLib).GetRcDispModel(!MainProcess.FunctionBehavior.IsEnglish)
 				.Select(model => new RcDispModel
 				{
 					Title = model.Title,
 					ContentFilePath = model.ContentFilePath,
-					UnitInfo = this.GetRcDispUnitInfoModel(MainProcess.mtNetLibrary.UnitAttributeInfo[model.RepresentativeAdrs])
+					UnitInfo = model.UnitInfo.Select(unit => new RcDispUnitInfoModel(MainProcess.mtNetLibrary.UnitAttributeInfo[unit.Address], unit.RepresentativeAdrs, unit.ContentFilePath)
+					{
+						AttributeCode = unit.AttributeCode,
+						TableAttributeName = unit.GetAreaName()
+					}).ToList()
 				}).ToList();
 		}
 
