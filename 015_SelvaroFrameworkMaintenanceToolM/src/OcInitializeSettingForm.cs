@@ -823,7 +823,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         {
 
             // Monitor列のチェックボックス以外の場合は何もしない
-            if (e.RowIndex < 0 || e.ColumnIndex < 0)
+            // (Mono raises this while Rows.Add fills a row, before its Tag holds the model: nothing to mirror yet)
+            if (e.RowIndex < 0 || e.ColumnIndex < 0 || this.HWHPInitializeSettingGrid.Rows[e.RowIndex].Tag == null)
             {
                 return;
             }
@@ -1440,7 +1441,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // 
             // SelChNameGridSelCol
             // 
-            this.SelChNameGridSelCol.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            // Mono's check-box cell refuses Popup (flat until the pointer is over it): there it is Flat.
+            this.SelChNameGridSelCol.FlatStyle = Type.GetType("Mono.Runtime") == null ? System.Windows.Forms.FlatStyle.Popup : System.Windows.Forms.FlatStyle.Flat;
             this.SelChNameGridSelCol.Frozen = true;
             resources.ApplyResources(this.SelChNameGridSelCol, "SelChNameGridSelCol");
             this.SelChNameGridSelCol.Name = "SelChNameGridSelCol";

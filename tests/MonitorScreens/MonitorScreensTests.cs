@@ -111,6 +111,63 @@ namespace MaintenanceTool.Tests.MonitorScreens
             }
         }
 
+        /// <summary>
+        /// The OC initial-setting screen opens through its own entry on an outdoor unit whose table loads (under Mono too: its check
+        /// column's Popup style is Flat there): one tab per group with items, the first group's items listed with value and range.
+        /// </summary>
+        [Fact]
+        public void OcInitialSettingScreenOpensOnTheUnitsTable()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "ocform" + Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            File.WriteAllLines(Path.Combine(dir, "OCInitSetting" + HWHPInitializeSetting.EXTENSION_HWHPINIT_ITEMTABLE),
+                new[] { "OutdoorUnitSetting,Target temperature,101,-200,300,5,1,1,4,0", "IndoorUnitSetting,Fan step,102,0,3,1,0,0,0,0" });
+            File.WriteAllLines(Path.Combine(dir, "OCInitSetting" + HWHPInitializeSetting.EXTENSION_HWHPINIT_CMDNOTABLE), new[] { "101,11,12", "102,21,22" });
+            string tableDirectory = MntFile.TableDirectory;
+            MntFile.TableDirectory = dir;
+            var lib = NewLibrary(dir);
+            lib.UnitInfoManager.CreateUnit(51, 131, 18, 3);
+            MainteToolNetLibrary startedLibrary = MainProcess.mtNetLibrary;
+            MainProcess.mtNetLibrary = lib;
+            FieldInfo behavior = typeof(MainProcess).GetField("functionBehavior", BindingFlags.Static | BindingFlags.NonPublic);
+            object startedBehavior = behavior.GetValue(null);
+            behavior.SetValue(null, startedBehavior ?? new FunctionBehaviorFactory().dfk());
+            string[] tabs = null, row = null;
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            DateTime end = DateTime.Now.AddSeconds(30);
+            timer.Tick += (sender, e) =>
+            {
+                var form = Application.OpenForms.OfType<OcInitializeSettingForm>().FirstOrDefault(f => f.Visible);
+                if (form == null && DateTime.Now < end) return;
+                timer.Dispose();
+                if (form == null) return;
+                tabs = Find<TabControl>(form).Single().TabPages.Cast<TabPage>().Select(t => t.Name).ToArray();
+                var grid = Find<DataGridView>(form).Single();
+                row = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => c.Value as string).ToArray()).Single();
+                form.Close();
+            };
+            try
+            {
+                using (var form = new OcInitializeSettingForm())
+                {
+                    timer.Start();
+                    form.ShowSettingForm(null, 51);
+                }
+            }
+            finally
+            {
+                timer.Dispose();
+                MainProcess.mtNetLibrary = startedLibrary;
+                behavior.SetValue(null, startedBehavior);
+                MntFile.TableDirectory = tableDirectory;
+            }
+
+            Assert.Equal(new[] { "TabIndoor", "TabOutdoor" }, tabs);
+            // Item name (unit), code, set and monitored values (none read yet), minimum, maximum, step.
+            Assert.StartsWith("Fan step (", row[1]);
+            Assert.Equal(new[] { "102", null, null, "0", "3", "1" }, row.Skip(2));
+        }
+
         /// <summary>A threshold row filled in (item, "&gt;", 10) is confirmed with OK into a highlight condition that matches 12 and not 8.</summary>
         [Fact]
         public void ThresholdSettingConfirmsAFilledRow()
