@@ -64,6 +64,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             this.AddCommand("Delete", Resources.OfflineMain_Delete, "Delete", true, this.DeleteSelectedData);
             this.AddCommand("TextConvert", Resources.OfflineMain_TextConvert, "Text Convert", function.CanTextConvert(), this.TextConvertSelectedData);
             this.AddCommand("Mail", Resources.OfflineMain_Mail, "Mail", function.CanCheckMail(), this.CheckMail);
+            this.AddCommand("ChillerCompMonitor", null, "Chiller Comp Operation Status Monitor", function.CanChillerCompOperationStatusMonitor(), this.ShowChillerCompMonitorList);
             this.AddCommand("Exit", Resources.OfflineMain_Exit, "Exit", true, this.Close);
             this.statusStrip.Items.Add(this.statusLabel);
 
@@ -137,6 +138,17 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             }
             this.toolStrip.Items.Add(new ToolStripButton(text, image, (sender, e) => action(), "toolStripButton" + name) { TextImageRelation = TextImageRelation.ImageAboveText });
             this.Grid.ContextMenuStrip.Items.Add(new ToolStripMenuItem(text, image, (sender, e) => action(), "menuItem" + name));
+        }
+
+        /// <summary>
+        /// 冷凍機の圧縮機状態監視で格納した結果を一覧する(非通信モード)
+        /// </summary>
+        private void ShowChillerCompMonitorList()
+        {
+            using (CompMonitorListForm listForm = new CompMonitorListForm(new ChillerCompMonitor(MainProcess.mtNetLibrary), true))
+            {
+                listForm.ShowDialog();
+            }
         }
 
         /// <summary>

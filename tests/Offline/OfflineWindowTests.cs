@@ -13,7 +13,10 @@ using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Edition.FunctionManager.Behavior;
 using Xunit;
+using ChillerCompMonitor = Selvaro.Framework.MaintenanceTool.MtNetLibrary.ChillerCompMonitor;
+using ChillerCompMonitorModel = Selvaro.Framework.MaintenanceTool.MtNetLibrary.ChillerCompMonitorModel;
 using Res = Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties.Resources;
 
 namespace MaintenanceTool.Tests.Offline
@@ -155,6 +158,44 @@ namespace MaintenanceTool.Tests.Offline
                 Assert.Equal(2, messages.Count);
                 Assert.Contains("retr=2/", pop.Log("retr="));
             }
+        }
+
+        /// <summary>
+        /// The Normal edition's offline window offers the chiller compressor status monitor (its answer is yes there; Simple answers
+        /// no): the button lists the chiller compressor runs stored in the main database, each with its request ID and comment.
+        /// </summary>
+        [Fact]
+        public void NormalEditionListsTheStoredChillerCompressorRuns()
+        {
+            string id = "CH" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            var run = new ChillerCompMonitorModel(0) { RequestId = id, MonitorDate = new DateTime(2026, 5, 1, 10, 0, 0), Comment = "chiller run" };
+            run.Records.Add(new ChillerCompMonitorRecord { Address = 51, Attribute = "83", Comp1TotalTime = "1200" });
+            new ChillerCompMonitor(MainProcess.mtNetLibrary).StoreDataBase(run);
+            FunctionBehavior behavior = MainProcess.FunctionBehavior;
+            IFunctionOfflineMain edition = behavior.IFunctionOfflineMain;
+            behavior.IFunctionOfflineMain = new FunctionOfflineMainForeignNormal(behavior.Options);
+            string[][] rows = null;
+            try
+            {
+                RunOffline(null, form =>
+                {
+                    Answer<CompMonitorListForm>(list =>
+                    {
+                        // Each row shows date and comment and keeps its request ID (the date's format is a hidden text).
+                        rows = list.Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>()
+                            .Select(row => new[] { (string)row.Tag, (string)row.Cells[1].Value }).ToArray();
+                        Button(list, "ExitButton").PerformClick();
+                    });
+                    Press(form, "ChillerCompMonitor");
+                });
+            }
+            finally
+            {
+                behavior.IFunctionOfflineMain = edition;
+            }
+
+            Assert.NotNull(rows);
+            Assert.Contains(new[] { id, "chiller run" }, rows);
         }
 
         // ---- a stored monitoring, as the monitor stores it

@@ -87,6 +87,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Edition.FunctionManager
     public interface IFunctionOfflineMain
     {
         bool CanCheckMail();
+        bool CanChillerCompOperationStatusMonitor();
         bool CanGraph();
         bool CanIMDS();
         bool CanPasswordMode();
