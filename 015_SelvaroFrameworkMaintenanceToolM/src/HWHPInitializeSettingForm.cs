@@ -5,7 +5,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 {
 	/// <summary>
 	/// HWHP初期設定画面：ユニットの設定項目テーブルをグループ毎に一覧する。
-	/// 通信処理の引数と出力ファイル名は派生画面（OcInitializeSettingForm）と共通
+	/// 通信処理の引数（OcInitializeSettingForm の引数の基底）と出力ファイル名は OcInitializeSettingForm と共通
 	/// </summary>
 	public class HWHPInitializeSettingForm : Forms.AbstractForm
 	{
