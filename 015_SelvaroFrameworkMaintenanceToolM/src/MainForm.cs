@@ -703,7 +703,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 return;
             }
 
-            _waitMonitorForm.Close();
+            _waitMonitorForm?.Close();
 
             var monLibrary = new OperationMonitorLibrary(MainProcess.mtNetLibrary);
 

@@ -234,7 +234,13 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             using (var bitmap = new System.Drawing.Bitmap(a.Width, a.Height))
             using (var dialog = new SaveFileDialog { Filter = "Bitmap (*.bmp)|*.bmp", FileName = DateTime.Now.ToString("yyyyMMddHHmmss") + ".bmp" })
             {
-                a.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, a.Width, a.Height));
+                // The window as it is on screen (its part on the screen), taken before the dialog covers it: Mono's DrawToBitmap
+                // draws no controls.
+                var onScreen = System.Drawing.Rectangle.Intersect(a.Bounds, Screen.FromControl(a).Bounds);
+                using (var graphics = System.Drawing.Graphics.FromImage(bitmap))
+                {
+                    graphics.CopyFromScreen(onScreen.Location, new System.Drawing.Point(onScreen.X - a.Left, onScreen.Y - a.Top), onScreen.Size);
+                }
                 if (dialog.ShowDialog(a) == DialogResult.OK)
                 {
                     bitmap.Save(dialog.FileName, System.Drawing.Imaging.ImageFormat.Bmp);
@@ -1432,17 +1438,18 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             Application.UseWaitCursor = true;
 
             IsThreadStop = false;
-            TitleBack = new TitleBackForm(a, supportToolInfo);
+            TitleBackForm titleBack = TitleBack = new TitleBackForm(a, supportToolInfo);
 
             // Each call starts a new title thread. A running one ends only through AbortThread.
-            modalThread = new System.Threading.Thread(new System.Threading.ThreadStart(TitleBackThreadProc));
+            // Each thread keeps its own title screen: a later call replaces TitleBack while an earlier thread still runs.
+            modalThread = new System.Threading.Thread(() => TitleBackThreadProc(titleBack));
             modalThread.Start();
         }
 
         /// <summary>
         /// モーダルThread実行関数(実際のモーダル表示処理)
         /// </summary>
-        private static void TitleBackThreadProc()
+        private static void TitleBackThreadProc(TitleBackForm titleBack)
         {
             // The worker thread is given the main thread's captured culture, so the title screen
             // uses the same language.
@@ -1450,7 +1457,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             System.Threading.Thread.CurrentThread.CurrentUICulture = Culture;
 
             //モーダル表示
-            TitleBack.Show();
+            titleBack.Show();
 
             // The worker pumps its own messages every 10 ms until AbortThread sets the flag, and
             // then closes the title screen on the same thread.
@@ -1461,7 +1468,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             }
             // Disposed rather than closed: the main window's modal loop disables the title screen,
             // and Mono ignores Close on a disabled form.
-            TitleBack.Dispose();
+            titleBack.Dispose();
         }
 
         #endregion

@@ -34,6 +34,25 @@ namespace MaintenanceTool.Tests.CommunicationEngine
             }
         }
 
+        /// <summary>The converter's model is the one the converter reports when the driver initializes it, not the chosen type's.</summary>
+        [Fact]
+        public void InitializeDeviceTakesTheModelTheConverterReports()
+        {
+            using (StandIn system = new StandIn("MnetSystem", "--units 51 --model CMS_MNG_E"))
+            {
+                Environment.SetEnvironmentVariable("MNET_COM8", system.Address);
+                var param = new MNConverterParam { CommPortNo = 8, Model = MNConverterModel.QE13 };
+                MnetTypeParam typeParam = param;
+                IMnet mnet = CommunicationEngineKernel.CreateMnet(ref typeParam, "MnDriverTest");
+                mnet.Connect();
+
+                mnet.InitializeDevice();
+
+                Assert.Equal(MNModel.CMS_MNG_E, param.MNConverterModel);
+                mnet.Disconnect();
+            }
+        }
+
         [Fact]
         public void MissingPortFailsToConnect()
         {

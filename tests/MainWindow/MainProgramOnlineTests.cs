@@ -1,14 +1,17 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using C1.Win.C1Command;
 using MaintenanceTool.Tests.CommunicationEngine;
 using Selvaro.Framework.CommunicationEngine.Kernel.Mnet;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.BatchAcquisition;
+using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using Xunit;
@@ -28,53 +31,29 @@ namespace MaintenanceTool.Tests.MainWindow
         private const BindingFlags Static = BindingFlags.Static | BindingFlags.NonPublic;
         private const BindingFlags Instance = BindingFlags.Instance | BindingFlags.NonPublic;
 
-        /// <summary>Behind the authentication, the MN converter mode connects to the M-NET system, opens the main window and polls its
-        /// units; the batch acquisition screen opens from the main window laid out, and the exit dialog's answer ends the main window.</summary>
+        /// <summary>Behind the authentication, the MN converter mode with the edition's first type connects to the M-NET system, whose
+        /// converter reports its model, opens the main window (menus and buttons with texts) with the title screens closed and polls its
+        /// units; the batch acquisition screen opens from the main window laid out, the start-monitor button with no unit chosen starts
+        /// the monitor, the saved screen shows the window, and the exit dialog's answer ends the main window.</summary>
         [Fact]
         public void MnConverterModeOpensTheMainWindowPollsTheUnitsAndOpensBatchAcquisition()
         {
             using (var system = new StandIn("MnetSystem", "--units 51,1,2"))
             {
-                Environment.SetEnvironmentVariable("MNET_COM5", system.Address);
-                string appData = Path.Combine(Path.GetTempPath(), "MainProgramOnlineTests");
-                Directory.CreateDirectory(Path.Combine(appData, "Microsoft", "Windows", "Start Menu", "Programs", "初期導入用ツール"));
-                Environment.SetEnvironmentVariable("APPDATA", appData);
-                object exit = null;
-                Exception error = null;
-                var program = new Thread(() =>
-                {
-                    try
-                    {
-                        Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new CultureInfo(MConst.LANGUAGE.English);
-                        MainProcess.MainteToolMain();
-                        ((Thread)typeof(MainProcess).GetField("modalThread", Static).GetValue(null)).Join(Wait);
-                        // The start's steps after the check, in MainteToolMain's order, then the MN converter page's OK result.
-                        typeof(MainProcess).GetMethod("SetValueDisplayType", Static).Invoke(null, null);
-                        MainProcess.mtNetLibrary.InitializeUnitInfoManager();
-                        var mode = new OperateMode { OnOffModeInfo = OperateMode.OnOffModeInfomation.OnlineMode, ConnectDevice = OperateMode.ConnectDeviceType.MnConverter };
-                        mode.MnConverterInfo.ConnectType = MNConverterConnect.RS232C;
-                        mode.MnConverterInfo.CommPortNo = 5;
-                        typeof(MainProcess).GetField("operateMode", Static).SetValue(null, mode);
-                        MainProcess.GetOverrideOperateModes(mode).Single().Copy(mode);
-                        MainProcess.mtNetLibrary.SetValueDispTypeModel(MainProcess.valueDisplayType);
-                        MainProcess.mtNetLibrary.SetOperateMode(mode);
-                        object[] args = { new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.SettingManager(), true, true };
-                        exit = typeof(MainProcess).GetMethod("ConnectAndShowMain", Static).Invoke(null, args);
-                    }
-                    catch (Exception e)
-                    {
-                        error = e;
-                    }
-                }) { IsBackground = true };
-                program.SetApartmentState(ApartmentState.STA);
-                program.Start();
-
-                Click(WaitFor("AuthenticationForm"), "cancelButton");
-                Click(WaitFor("SelectDisplayTypeForm"), "buttonOK");
+                Start start = new Start(system.Address);
                 Form main = WaitFor("MainForm");
                 try
                 {
-                    Assert.True(SpinWait.SpinUntil(() => !Application.OpenForms.Cast<Form>().ToArray().Any(form => form.GetType().Name == "TitleBackForm"), Wait), "the title screen stayed open");
+                    Assert.Equal(MainProcess.FunctionBehavior.IFunctionModeSelect.SupportMnModels().First(), MainProcess.mtNetLibrary.OpeMode.MnConverterInfo.Model);
+                    Assert.Equal(MNModel.CMS_MNF, MainProcess.mtNetLibrary.OpeMode.MnConverterInfo.MNConverterModel);
+                    Assert.True(SpinWait.SpinUntil(() => !TitleScreenOpen(), Wait), "the title screen stayed open");
+                    main.Invoke(new Action(() =>
+                    {
+                        var menus = (MenuStrip)Field(main, "menuStrip");
+                        Assert.All(Descendants(menus.Items), menuItem => Assert.NotEmpty(menuItem.Text));
+                        // the function, view and mode buttons and radios
+                        Assert.All(new[] { "hlz", "hma" }.SelectMany(panel => Controls((Control)Field(main, panel))).OfType<ButtonBase>(), control => Assert.NotEmpty(control.Text));
+                    }));
 
                     // The monitor manager's send thread reaches the units, and a click on an address in the search mode searches it.
                     object monitorManager = typeof(MainProcess).GetField("monitorManager", Static).GetValue(null);
@@ -99,28 +78,218 @@ namespace MaintenanceTool.Tests.MainWindow
                     Click(batch, "btnClose");
                     Assert.True(SpinWait.SpinUntil(() => batch.IsDisposed, Wait), "the batch acquisition screen stayed open");
 
+                    // Drive monitoring with no unit chosen: the start goes to the monitor directly, which reports that no unit is monitored.
+                    Exception startError = null;
+                    main.BeginInvoke(new Action(() =>
+                    {
+                        var driveMonitor = (CheckBox)Field(main, "hoq");
+                        driveMonitor.Checked = true;
+                        Handler(main, "ckbDriveMonitor_SelectedIndexChanged", driveMonitor);
+                        try
+                        {
+                            Handler(main, "StartMonitorButton_Click", main);
+                        }
+                        catch (Exception e)
+                        {
+                            startError = e;
+                        }
+                    }));
+                    Form noUnit = WaitFor("MessageBoxForm");
+                    Assert.Equal(Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties.Resources.MonitorMain_002, Field(noUnit, "msgbox_text"));
+                    noUnit.BeginInvoke(new Action(noUnit.Close));
+                    Assert.True(SpinWait.SpinUntil(() => (bool)main.Invoke(new Func<bool>(() => Field(main, "manageMode").ToString() == "AddressSearch")), Wait), "the monitor start did not end");
+                    Assert.Null(startError);
+
+                    string saved = Path.Combine(Path.GetTempPath(), "MainProgramOnlineTests.bmp");
+                    File.Delete(saved);
+                    main.BeginInvoke(new Action(() => Handler(main, "SaveScreenMenuItem_Click", main)));
+                    Form dialog = WaitFor("DialogForm");
+                    dialog.Invoke(new Action(() =>
+                    {
+                        Controls(dialog).OfType<ComboBox>().Single(box => box.Text.EndsWith(".bmp")).Text = saved;
+                        ((Button)dialog.AcceptButton).PerformClick();
+                    }));
+                    Assert.True(SpinWait.SpinUntil(() => File.Exists(saved) && new FileInfo(saved).Length > 0, Wait), "the screen was not saved");
+                    using (var image = new System.Drawing.Bitmap(saved))
+                    {
+                        int first = image.GetPixel(0, 0).ToArgb();
+                        Assert.Contains(Enumerable.Range(0, image.Width * image.Height / 97).Select(i => i * 97),
+                            i => image.GetPixel(i % image.Width, i / image.Width).ToArgb() != first);
+                    }
+
                     main.BeginInvoke(new Action(() => Handler(main, "ExitMenuItem_Click", main)));
-                    Click(WaitFor("ExitDialogForm"), "selectModeButton");
-                    Assert.True(program.Join(Wait), "ConnectAndShowMain did not return");
-                    Assert.Equal(MainProcess.ExitSelection.SelectMode, exit);
+                    Form exitDialog = WaitFor("ExitDialogForm");
+                    exitDialog.Invoke(new Action(() => Assert.All(Controls(exitDialog).OfType<Button>(), button => Assert.NotEmpty(button.Text))));
+                    Click(exitDialog, "selectModeButton");
+                    Assert.Equal(MainProcess.ExitSelection.SelectMode, start.End());
                     Assert.False(MainProcess.mtNetLibrary.IsConnect());
                 }
                 finally
                 {
-                    if (program.IsAlive)
-                    {
-                        main.BeginInvoke(new Action(main.Dispose));
-                    }
-                    program.Join(Wait);
+                    start.Stop(main);
                 }
-                Assert.Null(error);
             }
         }
+
+        /// <summary>A converter that reports no model stops the connection at the unknown-model check: C00107 on the title screen, back
+        /// to the mode selection, disconnected.</summary>
+        [Fact]
+        public void ConverterReportingNoModelStopsAtC00107()
+        {
+            using (var system = new StandIn("MnetSystem", "--units 51,1,2 --model none"))
+            {
+                Start start = new Start(system.Address);
+                Form message = null;
+                try
+                {
+                    message = WaitFor("MessageBoxForm");
+                    string args = (string)typeof(MainProcess).GetMethod("GetMnetErrorMessage", Static).Invoke(null, new object[] { MNConverterConnect.RS232C });
+                    Assert.Equal(MessageForm.CreateMessageText(MessageForm.MessageCode.C00107, args), Field(message, "msgbox_text"));
+                    Assert.Equal(MNModel.UnKnown, MainProcess.mtNetLibrary.OpeMode.MnConverterInfo.MNConverterModel);
+                    message.BeginInvoke(new Action(message.Close));
+                    Assert.Equal(MainProcess.ExitSelection.SelectMode, start.End());
+                    Assert.False(MainProcess.mtNetLibrary.IsConnect());
+                }
+                finally
+                {
+                    MainProcess.AbortThread();
+                    start.Stop(null);
+                    SpinWait.SpinUntil(() => !TitleScreenOpen(), Wait);
+                }
+            }
+        }
+
+        /// <summary>Ten starts in a row, each on its own M-NET system: each opens the main window with the start's title screens
+        /// closed, and its exit returns.</summary>
+        [Fact]
+        public void TenStartsInARowCloseTheTitleScreens()
+        {
+            for (int i = 0; i < 10; i++)
+            {
+                using (var system = new StandIn("MnetSystem", "--units 51"))
+                {
+                    Start start = new Start(system.Address);
+                    Form main = WaitFor("MainForm");
+                    try
+                    {
+                        Assert.True(SpinWait.SpinUntil(() => !TitleScreenOpen(), Wait), "the title screen stayed open");
+                        main.BeginInvoke(new Action(() => Handler(main, "ExitMenuItem_Click", main)));
+                        Click(WaitFor("ExitDialogForm"), "selectModeButton");
+                        Assert.Equal(MainProcess.ExitSelection.SelectMode, start.End());
+                    }
+                    finally
+                    {
+                        start.Stop(main);
+                    }
+                }
+            }
+        }
+
+        /// <summary>MainteToolMain behind the authentication on its own STA thread, then the start's later steps from the state it has
+        /// built (the title screen shown, as before the check): display type, the mode selection's MN converter page (Local, the port
+        /// mapped to the stand-in, the edition's first type) and ConnectAndShowMain, in MainteToolMain's order.</summary>
+        private sealed class Start
+        {
+            private readonly Thread program;
+            private object exit;
+            private Exception error;
+
+            public Start(string device)
+            {
+                Environment.SetEnvironmentVariable("MNET_COM5", device);
+                string appData = Path.Combine(Path.GetTempPath(), "MainProgramOnlineTests");
+                Directory.CreateDirectory(Path.Combine(appData, "Microsoft", "Windows", "Start Menu", "Programs", "初期導入用ツール"));
+                Environment.SetEnvironmentVariable("APPDATA", appData);
+                program = new Thread(() =>
+                {
+                    try
+                    {
+                        Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new CultureInfo(MConst.LANGUAGE.English);
+                        MainProcess.MainteToolMain();
+                        ((Thread)typeof(MainProcess).GetField("modalThread", Static).GetValue(null)).Join(Wait);
+                        typeof(MainProcess).GetMethod("ShowTitleBack", Static).Invoke(null, new object[] { false });
+                        typeof(MainProcess).GetMethod("SetValueDisplayType", Static).Invoke(null, null);
+                        MainProcess.mtNetLibrary.InitializeUnitInfoManager();
+                        var select = new SelectMonitorModeForm(MainProcess.FunctionBehavior.IFunctionModeSelect);
+                        Assert.Equal(DialogResult.OK, select.ShowDialog(out OperateMode mode));
+                        select.Dispose();
+                        typeof(MainProcess).GetField("operateMode", Static).SetValue(null, mode);
+                        MainProcess.GetOverrideOperateModes(mode).Single().Copy(mode);
+                        MainProcess.mtNetLibrary.SetValueDispTypeModel(MainProcess.valueDisplayType);
+                        MainProcess.mtNetLibrary.SetOperateMode(mode);
+                        object[] args = { new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.SettingManager(), true, true };
+                        exit = typeof(MainProcess).GetMethod("ConnectAndShowMain", Static).Invoke(null, args);
+                    }
+                    catch (Exception e)
+                    {
+                        error = e;
+                    }
+                }) { IsBackground = true };
+                program.SetApartmentState(ApartmentState.STA);
+                program.Start();
+
+                Click(WaitFor("AuthenticationForm"), "cancelButton");
+                Click(WaitFor("SelectDisplayTypeForm"), "buttonOK");
+                Form select = WaitFor(nameof(SelectMonitorModeForm));
+                select.Invoke(new Action(() =>
+                {
+                    var bar = (C1TopicBar)Field(select, "tbSettings");
+                    bar.Pages[0].Expand();
+                    typeof(C1TopicBar).GetMethod("OnLinkClick", Instance).Invoke(bar, new object[] { new C1TopicBarClickEventArgs(bar.Pages[0].Links[0], bar.Pages[0]) });
+                    var ports = (ComboBox)Field(select, "m_comPort");
+                    ports.SelectedItem = ports.Items.Cast<string>().First(port => port.Split(' ')[0] == "COM5");
+                    ((ComboBox)Field(select, "cmbMnType")).SelectedIndex = 0;
+                }));
+                Click(select, "btRestoreSetting");
+            }
+
+            /// <summary>Waits for ConnectAndShowMain's return and gives its exit selection.</summary>
+            public object End()
+            {
+                Assert.True(program.Join(Wait), "ConnectAndShowMain did not return");
+                Assert.Null(error);
+                return exit;
+            }
+
+            /// <summary>Closes a main window left open by a failed test and waits for the program thread.</summary>
+            public void Stop(Form main)
+            {
+                if (program.IsAlive && main != null)
+                {
+                    main.BeginInvoke(new Action(main.Dispose));
+                }
+                program.Join(Wait);
+            }
+        }
+
+        private static IEnumerable<ToolStripItem> Descendants(ToolStripItemCollection items) =>
+            items.Cast<ToolStripItem>().Where(item => !(item is ToolStripSeparator))
+                .SelectMany(item => new[] { item }.Concat(item is ToolStripMenuItem menu ? Descendants(menu.DropDownItems) : Enumerable.Empty<ToolStripItem>()));
+
+        private static IEnumerable<Control> Controls(Control parent) =>
+            parent.Controls.Cast<Control>().SelectMany(control => new[] { control }.Concat(Controls(control)));
+
+        /// <summary>The open forms: the UI threads change the list while it is read, so a read that meets a change is repeated.</summary>
+        private static Form[] OpenForms()
+        {
+            while (true)
+            {
+                try
+                {
+                    return Application.OpenForms.Cast<Form>().ToArray();
+                }
+                catch (InvalidOperationException)
+                {
+                }
+            }
+        }
+
+        private static bool TitleScreenOpen() => OpenForms().Any(form => form.GetType().Name == "TitleBackForm");
 
         private static Form WaitFor(string typeName)
         {
             Form form = null;
-            SpinWait.SpinUntil(() => (form = Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(f => f.GetType().Name == typeName && f.Visible)) != null, Wait);
+            SpinWait.SpinUntil(() => (form = OpenForms().FirstOrDefault(f => f.GetType().Name == typeName && f.Visible)) != null, Wait);
             Assert.True(form != null, typeName + " did not open");
             return form;
         }

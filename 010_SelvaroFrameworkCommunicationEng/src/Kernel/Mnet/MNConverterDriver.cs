@@ -86,11 +86,23 @@ namespace Selvaro.Framework.CommunicationEngine.Kernel.Mnet {
 			new Thread(ReceiveThread) { IsBackground = true }.Start();
 		}
 
+		// コンバータへの機種要求（HD CM）
+		private const string MODEL_REQUEST = "0000";
+
+		/// <summary>
+		/// 中継機（MNコンバータ）を初期化し、コンバータに機種を問い合わせる
+		/// </summary>
+		/// <remarks>
+		/// 機種要求は自局アドレス（コンバータのM-NETアドレス）宛の HD CM（MODEL_REQUEST）、応答は HD (CM + 0x80) と
+		/// 機種（MNModelの値、16進2桁）。応答なし・未定義の値はUnKnown。
+		/// </remarks>
 		public void InitializeDevice()
 		{
 			Refresh();
-			MNModel model;
-			param.MNConverterModel = Enum.TryParse(param.Model.ToString(), out model) ? model : MNModel.UnKnown;
+			string reply = Poll(selfAddress, MODEL_REQUEST, CreateRequestID());
+			int model;
+			param.MNConverterModel = reply.Length >= 6 && int.TryParse(reply.Substring(4, 2), System.Globalization.NumberStyles.HexNumber, null, out model)
+				&& Enum.IsDefined(typeof(MNModel), model) ? (MNModel)model : MNModel.UnKnown;
 		}
 
 		public void Disconnect()
