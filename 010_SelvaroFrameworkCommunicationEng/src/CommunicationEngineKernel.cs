@@ -8,7 +8,7 @@ namespace Selvaro.Framework {
 		/// <summary>
 		/// パラメータの種類に応じたMnetドライバを生成する（Offline・DataStorageはドライバなしでnull）
 		/// </summary>
-		/// <param name="mnetParam">ドライバの種類を指定するパラメータ（MNコンバータではModemIFを設定する）</param>
+		/// <param name="mnetParam">ドライバの種類を指定するパラメータ（MNコンバータではModemIF・ErrorReportIFを設定する）</param>
 		/// <param name="logFileName">通信ログのファイル名</param>
 		public static IMnet CreateMnet(ref MnetTypeParam mnetParam, string logFileName)
 		{
@@ -17,6 +17,7 @@ namespace Selvaro.Framework {
 			if (converterParam != null) {
 				MNConverterDriver driver = new MNConverterDriver(converterParam, logFileName);
 				converterParam.ModemIF = driver;
+				converterParam.ErrorReportIF = driver;
 				mnet = driver;
 			}
 			else if (mnetParam is G50FamilyParam) {

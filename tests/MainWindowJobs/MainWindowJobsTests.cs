@@ -104,14 +104,14 @@ namespace MaintenanceTool.Tests.MainWindowJobs
 
         private T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, Instance).GetValue(owner);
 
-        private static Form Open(string typeName) =>
+        internal static Form Open(string typeName) =>
             Application.OpenForms.Cast<Form>().ToArray().LastOrDefault(f => f.GetType().Name == typeName && f.Visible);
 
-        private static void Click(Form form, string button) =>
+        internal static void Click(Form form, string button) =>
             form.BeginInvoke(new Action(() => ((Button)form.Controls.Find(button, true).Single()).PerformClick()));
 
         /// <summary>The text of an open message box (Mono's MessageBoxForm), then answers it.</summary>
-        private static string Answer(DialogResult answer)
+        internal static string Answer(DialogResult answer)
         {
             Form box = Open("MessageBoxForm");
             if (box == null)
@@ -124,7 +124,7 @@ namespace MaintenanceTool.Tests.MainWindowJobs
         }
 
         /// <summary>Runs a handler that opens modal screens; each step runs on a timer tick inside the modal loop and returns true when done.</summary>
-        private static void WhileOpen(Action handler, params Func<bool>[] steps)
+        internal static void WhileOpen(Action handler, params Func<bool>[] steps)
         {
             int step = 0;
             Exception error = null;

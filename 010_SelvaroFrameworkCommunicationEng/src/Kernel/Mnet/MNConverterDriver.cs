@@ -17,7 +17,7 @@ namespace Selvaro.Framework.CommunicationEngine.Kernel.Mnet {
 	/// MNET_ANS_TIMEOVER / MNET_ACK_TIMEOVER / MNET_ANS_MULTIFRAME_TIMEOVER / MNET_ANS_MULTIFRAME_OPEMON_TIMEOVER（ms）、
 	/// SF_ADDRESS = 自局アドレス（既定 201）。
 	/// </remarks>
-	internal sealed class MNConverterDriver : IMnet, IModem {
+	internal sealed partial class MNConverterDriver : IMnet, IModem {
 		private const int ACK_TIMEOVER = 500;
 		private const int ANS_TIMEOVER = 3000;
 		private const int MODEM_TIMEOVER = 60000;
