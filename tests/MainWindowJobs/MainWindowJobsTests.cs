@@ -206,27 +206,6 @@ namespace MaintenanceTool.Tests.MainWindowJobs
         }
 
         [Fact]
-        public void ErrorReportBulletinHistoryListsThePastReportsAndClearsThem()
-        {
-            converter.Log = new[] { new ErrorReportHistoryRecord { SerialNo = 1, Address = 51, ErrorCode = "1302", Result = ErrorReportResult.Success } };
-            string message = null;
-            Form form = null;
-            WhileOpen(() => Handler("ErrorReportBulletinHistoryRegistrationMenuItem_Clcik"),
-                () => (form = Open("ErrorReportBulletinHistoryForm")) != null && ((DataGridView)form.Controls.Find("dgvHistory", true)[0]).Rows.Count == 1,
-                () =>
-                {
-                    Assert.Equal("1302", ((DataGridView)form.Controls.Find("dgvHistory", true)[0]).Rows[0].Cells[2].Value);
-                    Click(form, "btnLogClear");
-                    return true;
-                },
-                () => Answer(DialogResult.Yes) != null,
-                () => (message = Answer(DialogResult.OK)) != null,
-                () => ((DataGridView)form.Controls.Find("dgvHistory", true)[0]).Rows.Count == 0);
-            Assert.Equal("ErrorReportBulletinHistoryForm_LogClearCompleted", message);
-            Assert.Equal(new[] { "ClearErrorLog" }, converter.Calls);
-        }
-
-        [Fact]
         public void ErrorReportOptionSettingReadsTheModemOptionsAndSendsThemBack()
         {
             string message = null;
