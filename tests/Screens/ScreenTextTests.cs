@@ -83,8 +83,6 @@ namespace MaintenanceTool.Tests.Screens
         public void EveryBuiltScreenHasATextAndAPlaceForEachControlItsDesignerReads()
         {
             Assembly program = typeof(MainProcess).Assembly;
-            // MainForm and ExitDialogForm: their resources are filled by issue 13; remove this exclusion once it has landed.
-            var excluded = new[] { "MainForm", "ExitDialogForm" };
             var missing = new List<string>();
             int screens = 0;
             Type[] types;
@@ -97,7 +95,7 @@ namespace MaintenanceTool.Tests.Screens
                 // The WPF parts (refrigerant-circuit view) don't load under Mono; every screen does.
                 types = e.Types.Where(t => t != null).ToArray();
             }
-            foreach (Type type in types.Where(t => IsControl(t) && !excluded.Contains(t.Name)))
+            foreach (Type type in types.Where(t => IsControl(t)))
             {
                 MethodInfo initialize = type.GetMethod("InitializeComponent", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
                 if (initialize == null || program.GetManifestResourceInfo(type.FullName + ".resources") == null)
