@@ -141,7 +141,8 @@ namespace MaintenanceTool.Tests.Start
                     // The conversion run finds no unit to translate (the attribute request's send code is hidden) and says so.
                     Form box = WaitFor("MessageBoxForm");
                     message = (string)box.GetType().GetField("msgbox_text", Instance).GetValue(box);
-                    Assert.Contains(Terminals(), arguments => arguments.EndsWith("6"));
+                    // The terminal is a process of its own: it shows in /proc under its name once mono has started it.
+                    Assert.True(SpinWait.SpinUntil(() => Terminals().Any(arguments => arguments.EndsWith("6")), Wait), "the terminal program did not start");
                     box.BeginInvoke(new Action(box.Close));
                     Assert.True(program.Join(Wait), "ConnectAndShowMain did not return");
                 }
