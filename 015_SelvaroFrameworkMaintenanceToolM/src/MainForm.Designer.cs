@@ -34,7 +34,6 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         private bool _isMtSettingDone;
         private bool _isSearched;
         private bool _flagBlink;
-        private bool _isMonitorMethodSethodDiaog;
         private bool _doSortAddressList;                    //系統ユニットを監視対象に加える
         private int _addressBeingSearched;
         private int _itemMaxHight;
@@ -215,11 +214,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             this.rdbOperate = (RadioButton)control(new RadioButton { AutoSize = true }, "rdbOperate", null);
             this.rdbMonitor.CheckedChanged += this.rdbMonitor_CheckedChanged;
             this.rdbOperate.CheckedChanged += this.rdbMonitor_CheckedChanged;
-            this.btnDriveInfo = (Button)control(new Button { AutoSize = true, Visible = false }, "btnDriveInfo", null);
+            this.btnDriveInfo = this.hjg;                       //駆動情報(運転監視)の開始ボタン(MainForm.4 での名前)
             this.specialOrderSettingButton = (Button)control(new Button { AutoSize = true }, "specialOrderSettingButton", null);
             FlowLayoutPanel functions = new FlowLayoutPanel { Name = "functions", Dock = DockStyle.Fill, AutoSize = true };
             functions.Controls.AddRange(new Control[] { this.hor, this.hoq, this.hop, this.hoo, this.chkCsvOption, this.btnAddressSearch, this._btnStop,
-                this.hjg, this.hjh, this.hla, this.hlp, this.btnMonCooperationSet, this.rdbMonitor, this.rdbOperate, this.btnDriveInfo, this.specialOrderSettingButton });
+                this.hjg, this.hjh, this.hla, this.hlp, this.btnMonCooperationSet, this.rdbMonitor, this.rdbOperate, this.specialOrderSettingButton });
             this.hlz.Controls.Add(functions);
 
             this.rdoCatalogView = (RadioButton)control(new RadioButton { AutoSize = true }, "rdoCatalogView", this.CatalogViewTab_Click);

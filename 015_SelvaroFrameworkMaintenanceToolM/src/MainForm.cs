@@ -888,7 +888,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             _panelAddress.Enabled = false;
             _btnStop.Enabled = false;
             btnAddressSearch.Enabled = false;
-            _isMonitorMethodSethodDiaog = false;
+            _isMtSettingDone = false;
             DisableListViewDataGridView();
         }
 
@@ -897,7 +897,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             _panelAddress.Enabled = true;
             _btnStop.Enabled = true;
             btnAddressSearch.Enabled = true;
-            _isMonitorMethodSethodDiaog = true;
+            _isMtSettingDone = true;
             EnableListViewDataGridViev();
             CheckActiveUnitAttr();
         }

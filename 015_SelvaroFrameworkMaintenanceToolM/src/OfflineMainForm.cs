@@ -64,6 +64,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             this.AddCommand("Delete", Resources.OfflineMain_Delete, "Delete", true, this.DeleteSelectedData);
             this.AddCommand("TextConvert", Resources.OfflineMain_TextConvert, "Text Convert", function.CanTextConvert(), this.TextConvertSelectedData);
             this.AddCommand("Mail", Resources.OfflineMain_Mail, "Mail", function.CanCheckMail(), this.CheckMail);
+            // AHC初期値設定、FX初期値設定のオフライン画面(ユニットとは送受信せず、設定ファイルを編集する)
+            this.AddCommand("AHCInitializeSetting", null, Resources.AHCInitializeSettingForm_Title, function.CanAHCInitializeSetting(), () => this.ShowSetting(new Forms.AHC.AHCInitializeSettingOfflineForm()));
+            this.AddCommand("FXInitializeSetting", null, Common.MessageManager.GetMessage(Common.MessageManager.MessageCode.M01535), function.CanFXInitializeSetting(), () => this.ShowSetting(new Forms.AHCFX.FXSettingOfflineForm()));
             this.AddCommand("Exit", Resources.OfflineMain_Exit, "Exit", true, this.Close);
             this.statusStrip.Items.Add(this.statusLabel);
 
@@ -147,6 +150,17 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             foreach (string requestID in this.GetSelectedRequestID().Take(1))
             {
                 new Forms.OperationMonitor.MonitorMain(requestID, this).OpenOfflineForm();
+            }
+        }
+
+        /// <summary>
+        /// 初期値設定画面を開く
+        /// </summary>
+        private void ShowSetting(Form form)
+        {
+            using (form)
+            {
+                form.ShowDialog(this);
             }
         }
 

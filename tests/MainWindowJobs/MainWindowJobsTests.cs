@@ -323,6 +323,42 @@ namespace MaintenanceTool.Tests.MainWindowJobs
         }
 
         [Fact]
+        public void UnitStatusColoursShowOnlyOnceTheAddressSearchHasReleasedTheBoard()
+        {
+            library.UnitInfoManager.CreateUnit(7, 131, 1, 1);
+            library.UnitAttributeInfo[7].SetUnitPowerStatus(Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command.ePowerStatus.IDUMON);
+            CheckBox unit = Field<List<NotSelectableCheckBox>>(main, "lstControlAddress")[7];
+
+            main.Completed(7);
+            Assert.NotEqual(System.Drawing.Color.Magenta, unit.ForeColor);
+
+            // once a search has released the board, a unit's completion shows its state (here: indoor unit under monitor)
+            Button search = Field<Button>(main, "btnAddressSearch");
+            WhileOpen(() => search.PerformClick(), () => Open("AddressSearchForm") != null);
+            main.Completed(7);
+            Assert.Equal(System.Drawing.Color.Magenta, unit.ForeColor);
+        }
+
+        [Fact]
+        public void LeavingDriveMonitoringHidesTheStartButtonOfTheChosenUnits()
+        {
+            library.UnitInfoManager.CreateUnit(8, (int)AttributeCodes.BC, 1, 1);
+            CheckBox driveMonitor = Field<CheckBox>(main, "hoq");
+            Button start = Field<Button>(main, "hjg");
+            NotSelectableCheckBox unit = Field<List<NotSelectableCheckBox>>(main, "lstControlAddress")[8];
+
+            driveMonitor.Checked = true;
+            Handler("ckbDriveMonitor_SelectedIndexChanged", driveMonitor);
+            unit.Checked = true;
+            Handler("UnitCheckBox_Click", unit);
+            Assert.True(start.Visible);
+
+            driveMonitor.Checked = false;
+            Handler("ckbDriveMonitor_SelectedIndexChanged", driveMonitor);
+            Assert.False(start.Visible);
+        }
+
+        [Fact]
         public void InterlockReadingReadsTheTargetsAndByDeviceInfoOnlyThoseTheControllerReports()
         {
             library.UnitInfoManager.CreateUnit(5, 149, 243, 1);

@@ -49,9 +49,11 @@ namespace MaintenanceTool.Tests.Offline
                 items = form.Grid.ContextMenuStrip.Items.Cast<ToolStripItem>().Select(item => item.Name).ToArray();
             });
 
-            // This edition (Simple) answers false to graph; text conversion and, for an administrator (root here), mail are on.
+            // This edition (Simple) answers false to graph and FX initial setting; text conversion, mail (for an administrator, root
+            // here) and AHC initial setting are on.
             Assert.False(MainProcess.FunctionBehavior.IFunctionOfflineMain.CanGraph());
-            Assert.Equal(new[] { "Monitor", "Edit", "Delete", "TextConvert", "Mail", "Exit" }, buttons.Select(name => name.Substring("toolStripButton".Length)));
+            Assert.False(MainProcess.FunctionBehavior.IFunctionOfflineMain.CanFXInitializeSetting());
+            Assert.Equal(new[] { "Monitor", "Edit", "Delete", "TextConvert", "Mail", "AHCInitializeSetting", "Exit" }, buttons.Select(name => name.Substring("toolStripButton".Length)));
             Assert.Equal(buttons.Select(name => name.Substring("toolStripButton".Length)), items.Select(name => name.Substring("menuItem".Length)));
         }
 
@@ -135,6 +137,27 @@ namespace MaintenanceTool.Tests.Offline
             Assert.True(asked);
             Assert.Equal(new[] { Res.OfflineMainForm_Message_Output_Complete }, messages);
             Assert.Empty(Directory.GetFiles(folder));
+        }
+
+        [Fact]
+        public void AHCInitialSettingOpensTheOfflineSettingScreenWithEmptyConnectionSlots()
+        {
+            string[] tabs = null, choices = null;
+            RunOffline(null, form =>
+            {
+                Answer<Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.AHC.AHCInitializeSettingOfflineForm>(dialog =>
+                {
+                    tabs = dialog.Controls.Find("initialSettingTabControl", true).Cast<TabControl>().Single().TabPages.Cast<TabPage>().Select(page => page.Name).ToArray();
+                    choices = dialog.Controls.Find("attributeComboBox", true).Select(box => ((ComboBox)box).SelectedItem?.ToString()).ToArray();
+                    // as after the close button's question; Mono validates every address box on closing
+                    dialog.BeginInvoke(new Action(dialog.Close));
+                });
+                Press(form, "AHCInitializeSetting");
+            });
+
+            // No unit is read or written: the five connection slots start empty ("choose"), to be filled or loaded from a file.
+            Assert.Equal(new[] { "tabConnectionSetting", "tabIOPortSetting", "tabIODataSetting" }, tabs);
+            Assert.Equal(Enumerable.Repeat(AttributeCodes.Choice.ToString(), 5), choices);
         }
 
         [Fact]

@@ -86,7 +86,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Edition.FunctionManager
     /// <summary>オフラインメイン画面の機能</summary>
     public interface IFunctionOfflineMain
     {
+        bool CanAHCInitializeSetting();
         bool CanCheckMail();
+        bool CanFXInitializeSetting();
         bool CanGraph();
         bool CanIMDS();
         bool CanPasswordMode();
