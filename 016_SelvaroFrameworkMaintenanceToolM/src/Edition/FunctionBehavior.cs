@@ -86,8 +86,10 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Edition.FunctionManager
     /// <summary>オフラインメイン画面の機能</summary>
     public interface IFunctionOfflineMain
     {
+        bool CanAHCInitializeSetting();
         bool CanCheckMail();
         bool CanChillerCompOperationStatusMonitor();
+        bool CanFXInitializeSetting();
         bool CanGraph();
         bool CanIMDS();
         bool CanPasswordMode();
