@@ -74,12 +74,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             {
                 this.cmbUnitSeriese.Items.Add(mnConverterModel.ToModelName());
 
-                // The modem route list leaves out MN_CONVERTER_2000 and MN_CONVERTER_3500. The
-                // direct list takes every supported model.
+                // The modem route list leaves out the local-only PAC_IF013B_USB and PAC_YG66DCA.
+                // The direct list takes every supported model.
                 switch (mnConverterModel)
                 {
-                    case MNConverterModel.MN_CONVERTER_2000:
-                    case MNConverterModel.MN_CONVERTER_3500:
+                    case MNConverterModel.PAC_IF013B_USB:
+                    case MNConverterModel.PAC_YG66DCA:
                         break;
 
                     default:
@@ -178,10 +178,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                             case MNConverterConnect.RS232C:
                                 this.radioMnUnitConnection.Checked = true;
 
-                                // The enum name, minus its "MN_CONVERTER_" prefix, is compared
-                                // with the combo text. If it is not in the list, the first entry
+                                // The model name is compared with the combo text. If it is not in the list, the first entry
                                 // stays selected.
-                                string mnSeriesName = opeMode.MnConverterInfo.Model.ToString().Replace("MN_CONVERTER_", "");
+                                string mnSeriesName = opeMode.MnConverterInfo.Model.ToModelName();
 
                                 // 保存されたシリーズ名を選択状態にする
                                 if (this.cmbUnitSeriese.Items.Contains(mnSeriesName))
@@ -192,7 +191,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
                             case MNConverterConnect.modem:
                                 this.radioMnModemG2020.Checked = true;
-                                string mnModemSeriesName = opeMode.MnConverterInfo.Model.ToString().Replace("MN_CONVERTER_", "");
+                                string mnModemSeriesName = opeMode.MnConverterInfo.Model.ToModelName();
 
                                 // 保存されたシリーズ名を選択状態にする
                                 if (this.cmbUnitSerieses.Items.Contains(mnModemSeriesName))
@@ -415,7 +414,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             OperateMode opeModel = new OperateMode();
 
-            opeModel.OnOffModeInfo = OperateMode.OnOffModeInfomation.ON_OFF_INPUT_AVAILABLE;
+            opeModel.OnOffModeInfo = OperateMode.OnOffModeInfomation.OnlineMode;
 
             // MNコンバータ接続
             if (this.radioMnUnitConnection.Checked == true)
@@ -425,14 +424,14 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 if (MainProcess.FunctionBehavior.IsEnglish == true)
                 {
                     // Only the English edition stores the chosen series. Other editions always
-                    // store MN_CONVERTER_2000. Enum.Parse needs the combo text, with '-' turned
+                    // store PAC_IF013B_USB. Enum.Parse needs the combo text, with '-' turned
                     // into '_', to be a MNConverterModel member name or number; otherwise it
                     // throws ArgumentException.
                     opeModel.MnConverterInfo.Model = (MNConverterModel)System.Enum.Parse(typeof(MNConverterModel), ((string)this.cmbUnitSeriese.SelectedItem).Replace('-', '_'));
                 }
                 else
                 {
-                    opeModel.MnConverterInfo.Model = MNConverterModel.MN_CONVERTER_2000;
+                    opeModel.MnConverterInfo.Model = MNConverterModel.PAC_IF013B_USB;
                 }
             }
             // G50LAN接続
@@ -538,10 +537,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 opeModel.UsbSerialConversionInformation = info;
             }
 
-            putDataModel.CustomerName = this.textBoxCustomerNamePopup.Text;
-            putDataModel.SystemName = this.textBoxSystemName.Text;
-            putDataModel.Comment = this.textBoxComment.Text;
-            putDataModel.machineControl = opeModel;
+            putDataModel.firstValue = this.textBoxCustomerNamePopup.Text;
+            putDataModel.secondValue = this.textBoxSystemName.Text;
+            putDataModel.thirdValue = this.textBoxComment.Text;
+            putDataModel.operateMode = opeModel;
 
             return putDataModel;
         }

@@ -18,7 +18,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
 	/// <summary>
 	/// 遠隔接続の顧客設定ファイル（1顧客1ファイル：顧客名、電話番号、ダイアル方式の3行）を顧客フォルダで扱う。
-	/// ファイル名は番号（3桁）で、空き番号がなくなると作れない。読み出しは顧客フォルダがなければ DirectoryNotFoundException
+	/// ファイル名は番号（3桁）で、空き番号がなくなると作れない
 	/// </summary>
 	internal class RemoteConnectCustomerFileLibrary
 	{
@@ -52,7 +52,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 		/// </summary>
 		public string GetSettingFileNameFromCustomer(string customerName)
 		{
-			return GetSettingFileDataModel().SettingFileDataList.Where(data => data[1] == customerName).Select(data => data[0]).FirstOrDefault();
+			return (GetSettingFileDataModel() ?? throw new DirectoryNotFoundException(CustomerDirectory)).SettingFileDataList.Where(data => data[1] == customerName).Select(data => data[0]).FirstOrDefault();
 		}
 
 		public void CreateSettingFile(string fileName, string customerName, string phoneNumber, MNConverterModemTone tone)
@@ -66,17 +66,21 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 		/// </summary>
 		public void DeleteSettingFile(string customerName)
 		{
-			foreach (string[] data in GetSettingFileDataModel().SettingFileDataList.Where(data => data[1] == customerName))
+			foreach (string[] data in (GetSettingFileDataModel() ?? throw new DirectoryNotFoundException(CustomerDirectory)).SettingFileDataList.Where(data => data[1] == customerName))
 			{
 				File.Delete(data[0]);
 			}
 		}
 
 		/// <summary>
-		/// 顧客フォルダの設定ファイルをファイル名順に読む（3行に満たないファイルは除く）
+		/// 顧客フォルダの設定ファイルをファイル名順に読む（3行に満たないファイルは除く）。顧客フォルダがなければnull
 		/// </summary>
 		public CustomerFileDataModel GetSettingFileDataModel()
 		{
+			if (!Directory.Exists(CustomerDirectory))
+			{
+				return null;
+			}
 			CustomerFileDataModel model = new CustomerFileDataModel();
 			foreach (string path in Directory.GetFiles(CustomerDirectory, "*.txt").OrderBy(path => path))
 			{
@@ -87,6 +91,26 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 				}
 			}
 			return model;
+		}
+
+		/// <summary>
+		/// 表示文字のダイアル方式（ダイアル方式の表示文字の逆。知らない文字はT3）
+		/// </summary>
+		public static MNConverterModemTone GetTone(string toneText)
+		{
+			if (toneText == Resources.ToneType_Pulse)
+			{
+				return MNConverterModemTone.DP;
+			}
+			if (toneText == Resources.ToneType_Type1)
+			{
+				return MNConverterModemTone.MakeT1;
+			}
+			if (toneText == Resources.ToneType_Type2)
+			{
+				return MNConverterModemTone.MakeT2;
+			}
+			return MNConverterModemTone.MakeT3;
 		}
 
 		/// <summary>

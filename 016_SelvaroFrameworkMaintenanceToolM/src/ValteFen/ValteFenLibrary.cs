@@ -1,12 +1,16 @@
-// Stands in for the client of the ValteFen web service (sign-in, property and equipment lists,
-// operation data upload). The service's API is not in the tree and its server can't be reached
-// here, so every request is refused with CommunicationErrorException. The members that read the
-// recorded operation data work on the local database.
+// The client of the ValteFen web service (sign-in, property and equipment lists, operation data upload). The service's
+// API is not in the tree: the requests are JSON over HTTP at Protocol://Host (ValteFen.SettingManager's connection setting), in
+// the form stubs/ValteFenService (the service's stand-in) answers: POST /login, GET /properties, GET /equipments,
+// POST /maintenanceData. The members that read the recorded operation data work on the local database.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Text;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.ValteFen.API;
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary.ValteFen.API.Json;
 
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.ValteFen
 {
@@ -37,27 +41,74 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.ValteFen
 
         public ValteFenAPIResponse<LoginRes> Login(string loginId, string password)
         {
-            return Request<LoginRes>();
+            return Request<LoginRes>("POST", "login", JsonSerializer.Serialize(new LoginReq { loginId = loginId, password = password }));
         }
 
         public ValteFenAPIResponse<PropertyInfo> GetProperties(string userId)
         {
-            return Request<PropertyInfo>();
+            return Request<PropertyInfo>("GET", "properties?userId=" + Uri.EscapeDataString(userId ?? ""), null);
         }
 
         public ValteFenAPIResponse<EquipmentInfo> GetEquipmentInfo(string userId, string propertyId)
         {
-            return Request<EquipmentInfo>();
+            return Request<EquipmentInfo>("GET", "equipments?userId=" + Uri.EscapeDataString(userId ?? "") + "&propertyId=" + Uri.EscapeDataString(propertyId ?? ""), null);
         }
 
         public ValteFenAPIResponse<MaintenanceDataRes> PostMaintenanceData(MaintenanceData data)
         {
-            return Request<MaintenanceDataRes>();
+            return Request<MaintenanceDataRes>("POST", "maintenanceData", JsonSerializer.Serialize(data));
         }
 
-        private ValteFenAPIResponse<T> Request<T>()
+        /// <summary>
+        /// 要求を送り、応答のHTTPステータスと（200なら）応答データを返す。届かなければCommunicationErrorException。
+        /// 401（ログインしていない）は再ログインを求め、ログインできれば同じ要求を送り直す（キャンセルはLoginCancelException）
+        /// </summary>
+        private ValteFenAPIResponse<T> Request<T>(string method, string path, string body) where T : new()
         {
-            throw new CommunicationErrorException(string.Format("{0}://{1}: the ValteFen service can't be reached.", Protocol, Host));
+            var request = (HttpWebRequest)WebRequest.Create(string.Format("{0}://{1}/{2}", Protocol, Host, path));
+            request.Method = method;
+            HttpWebResponse response;
+            try
+            {
+                if (body != null)
+                {
+                    byte[] content = Encoding.UTF8.GetBytes(body);
+                    request.ContentType = "application/json; charset=utf-8";
+                    using (Stream stream = request.GetRequestStream())
+                    {
+                        stream.Write(content, 0, content.Length);
+                    }
+                }
+                response = (HttpWebResponse)request.GetResponse();
+            }
+            catch (WebException ex) when (ex.Response is HttpWebResponse)
+            {
+                response = (HttpWebResponse)ex.Response;
+            }
+            catch (Exception ex) when (ex is WebException || ex is UriFormatException || ex is NotSupportedException)
+            {
+                throw new CommunicationErrorException(ex.Message);
+            }
+            using (response)
+            {
+                var result = new ValteFenAPIResponse<T> { HttpStatus = response.StatusCode };
+                if (response.StatusCode == HttpStatusCode.Unauthorized)
+                {
+                    if (OnLoginRequired == null || !OnLoginRequired())
+                    {
+                        throw new LoginCancelException();
+                    }
+                    return Request<T>(method, path, body);
+                }
+                if (response.StatusCode == HttpStatusCode.OK)
+                {
+                    using (var reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
+                    {
+                        result.ResponseData = JsonSerializer.Deserialize<T>(reader.ReadToEnd());
+                    }
+                }
+                return result;
+            }
         }
 
         /// <summary>記録されたユニットのアドレス</summary>

@@ -26,6 +26,13 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.ValteFen.API
         public T ResponseData { get; set; }
     }
 
+    /// <summary>ログイン要求</summary>
+    public class LoginReq
+    {
+        public string loginId;
+        public string password;
+    }
+
     /// <summary>ログイン応答</summary>
     public class LoginRes
     {
