@@ -130,8 +130,8 @@ namespace MaintenanceTool.Tests.Customer
             string shownIp = null;
             RunOnSta(() =>
             {
-                var form = new CustomerSettingForm();
-                WhenOpen<CustomerSettingForm>(customers =>
+                var customers = new CustomerSettingForm();
+                customers.Shown += (sender, e) =>
                 {
                     WhenOpen<CustomerSettingEditForm>(edit =>
                     {
@@ -155,16 +155,17 @@ namespace MaintenanceTool.Tests.Customer
                             customers.BeginInvoke(new Action(customers.Close));
                         });
                         ListView list = customers.Controls.OfType<ListView>().Single();
-                        When(() => list.Items.Count == 1, () =>
+                        Func<ListViewItem> school = () => list.Items.Cast<ListViewItem>().FirstOrDefault(item => item.SubItems[1].Text == "School");
+                        When(() => school() != null, () =>
                         {
-                            list.Items[0].Selected = true;
+                            school().Selected = true;
                             Click(customers, "editButton");
                         });
                     });
                     Click(customers, "addButton");
-                });
-                form.ShowDialog();
-                form.Dispose();
+                };
+                customers.ShowDialog();
+                customers.Dispose();
             });
 
             CustomerSystemModel stored = new CustomerSetting(lib).GetAll().Single();
