@@ -1452,7 +1452,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             System.Threading.Thread.CurrentThread.CurrentUICulture = Culture;
 
             //モーダル表示
-            TitleBack.Show();
+            // The thread keeps its own title screen: a later ShowTitleBack replaces TitleBack while this one may still run.
+            TitleBackForm titleBack = TitleBack;
+            titleBack.Show();
 
             // The worker pumps its own messages every 10 ms until AbortThread sets the flag, and
             // then closes the title screen on the same thread.
@@ -1463,7 +1465,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             }
             // Disposed rather than closed: the main window's modal loop disables the title screen,
             // and Mono ignores Close on a disabled form.
-            TitleBack.Dispose();
+            titleBack.Dispose();
         }
 
         #endregion

@@ -74,14 +74,14 @@ namespace MaintenanceTool.Tests.MainWindow
                 Form main = WaitFor("MainForm");
                 try
                 {
-                    Assert.True(SpinWait.SpinUntil(() => !Application.OpenForms.Cast<Form>().ToArray().Any(form => form.GetType().Name == "TitleBackForm"), Wait), "the title screen stayed open");
+                    Assert.True(SpinWait.SpinUntil(() => !OpenForms().Any(form => form.GetType().Name == "TitleBackForm"), Wait), "the title screen stayed open");
 
                     // The monitor manager's send thread reaches the units, and a click on an address in the search mode searches it.
                     object monitorManager = typeof(MainProcess).GetField("monitorManager", Static).GetValue(null);
                     Assert.Equal("01A3AB", monitorManager.GetType().GetMethod("Polling", new[] { typeof(string), typeof(int) }).Invoke(monitorManager, new object[] { "0123AB", 51 }));
                     var unit = (Control)((System.Collections.IList)Field(main, "lstControlAddress"))[51];
-                    main.Invoke(new Action(() => Handler(main, "UnitCheckBox_Click", unit)));
-                    Assert.False((bool)main.Invoke(new Func<bool>(() => unit.Enabled)));
+                    // Read in the same call as the click: the search's end, posted to the window, must not come between.
+                    Assert.False((bool)main.Invoke(new Func<bool>(() => { Handler(main, "UnitCheckBox_Click", unit); return unit.Enabled; })));
                     Assert.True(SpinWait.SpinUntil(() => (bool)main.Invoke(new Func<bool>(() => unit.Enabled)), Wait), "the address search did not end");
 
                     // A mode click on a unit not yet searched searches it, and the end of the search opens the mode's screen: the
@@ -138,9 +138,19 @@ namespace MaintenanceTool.Tests.MainWindow
         private static Form WaitFor(string typeName)
         {
             Form form = null;
-            SpinWait.SpinUntil(() => (form = Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(f => f.GetType().Name == typeName && f.Visible)) != null, Wait);
+            SpinWait.SpinUntil(() => (form = OpenForms().FirstOrDefault(f => f.GetType().Name == typeName && f.Visible)) != null, Wait);
             Assert.True(form != null, typeName + " did not open");
             return form;
+        }
+
+        /// <summary>The open forms; the program's threads open and close forms while the list is read, and such a read is tried again.</summary>
+        private static Form[] OpenForms()
+        {
+            while (true)
+            {
+                try { return Application.OpenForms.Cast<Form>().ToArray(); }
+                catch (InvalidOperationException) { }
+            }
         }
 
         private static object Field(object owner, string name) => owner.GetType().GetField(name, Instance).GetValue(owner);

@@ -37,6 +37,10 @@ namespace MaintenanceTool.Tests.Start
         /// <summary>The support tool's state stays static: the main program's tests after these run as the maintenance tool again.</summary>
         public void Dispose()
         {
+            // The title screen a start leaves open (the support tool's stays behind its valve screen) is ended here: a title thread left
+            // running would dispose the next start's title screen (MainProcess.TitleBack) from its own thread when that one is stopped.
+            Call("AbortThread");
+            ((Thread)typeof(MainProcess).GetField("modalThread", Static).GetValue(null))?.Join(Wait);
             typeof(MainProcess).GetField("supportToolInfo", Static).SetValue(null, null);
             typeof(MainProcess).GetField("validityUpperLimit", Static).SetValue(null, oldUpperLimit);
             Environment.SetEnvironmentVariable("APPDATA", oldAppData);
@@ -63,6 +67,7 @@ namespace MaintenanceTool.Tests.Start
                     object[] setting = { new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.SettingManager() };
                     Assert.False((bool)typeof(MainProcess).GetMethod("InitializeSetting", Static).Invoke(null, setting));
                     Call("AbortThread");
+                    ((Thread)typeof(MainProcess).GetField("modalThread", Static).GetValue(null)).Join(Wait);
                     Application.UseWaitCursor = false;
                     Call("SetValueDisplayType");
                     MainProcess.mtNetLibrary.InitializeUnitInfoManager();
