@@ -59,8 +59,8 @@ namespace MaintenanceTool.Tests.MainWindow
                     object monitorManager = typeof(MainProcess).GetField("monitorManager", Static).GetValue(null);
                     Assert.Equal("01A3AB", monitorManager.GetType().GetMethod("Polling", new[] { typeof(string), typeof(int) }).Invoke(monitorManager, new object[] { "0123AB", 51 }));
                     var unit = (Control)((System.Collections.IList)Field(main, "lstControlAddress"))[51];
-                    main.Invoke(new Action(() => Handler(main, "UnitCheckBox_Click", unit)));
-                    Assert.False((bool)main.Invoke(new Func<bool>(() => unit.Enabled)));
+                    // Read in the same call as the click: the search's end, posted to the window, must not come between.
+                    Assert.False((bool)main.Invoke(new Func<bool>(() => { Handler(main, "UnitCheckBox_Click", unit); return unit.Enabled; })));
                     Assert.True(SpinWait.SpinUntil(() => (bool)main.Invoke(new Func<bool>(() => unit.Enabled)), Wait), "the address search did not end");
 
                     // A mode click on a unit not yet searched searches it, and the end of the search opens the mode's screen: the
