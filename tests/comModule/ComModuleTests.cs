@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Threading;
@@ -53,14 +54,31 @@ namespace MaintenanceTool.Tests.ComModule
             Environment.SetEnvironmentVariable("FT_PROG_SIM_DIR", adapters);
             using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"Software\FTDI\FT_Prog")) key.SetValue("", toolFolder);
             string shown = null;
-            // Forms that other tests left open (on their own threads) are not the dialog.
+            // Forms that other tests left open (on their own threads) are not the dialog. A thread of the test's own closes the dialog
+            // through the dialog's thread, so that no timer of the test thread's message queue is needed.
             var before = new ArrayList(Application.OpenForms);
-            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            bool done = false;
+            var closer = new Thread(() =>
             {
-                timer.Tick += (s, e) => { foreach (Form form in Application.OpenForms) { if (before.Contains(form)) continue; shown = form.GetType().Name; form.Close(); return; } };
-                timer.Start();
-                try { return ((bool)Call("execFT_Prog", invertTxd), shown); }
-                finally { Registry.LocalMachine.DeleteSubKeyTree(@"Software\FTDI", false); }
+                while (!Volatile.Read(ref done))
+                {
+                    Thread.Sleep(100);
+                    Form dialog = null;
+                    try { dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => !before.Contains(form) && form.Visible && form.IsHandleCreated); }
+                    catch (InvalidOperationException) { continue; }
+                    if (dialog == null) continue;
+                    shown = dialog.GetType().Name;
+                    try { dialog.BeginInvoke(new Action(dialog.Close)); }
+                    catch (InvalidOperationException) { }
+                }
+            }) { IsBackground = true };
+            closer.Start();
+            try { return ((bool)Call("execFT_Prog", invertTxd), shown); }
+            finally
+            {
+                Volatile.Write(ref done, true);
+                closer.Join();
+                Registry.LocalMachine.DeleteSubKeyTree(@"Software\FTDI", false);
             }
         }
 
