@@ -8,7 +8,7 @@ using Xunit;
 
 namespace MaintenanceTool.Tests.RemoteConnect
 {
-    /// <summary>The remote connection (MN converter over a modem): RemoteConnectionSetting.Dial, which the connect setting screen's
+    /// <summary>The remote connection (MN converter over a modem): RemoteConnectionSetting.Dial, then a poll over the call; Dial is what the connect setting screen's
     /// dial status window and the customer mode's connection call, over the M-NET stand-in's dial-up line.</summary>
     public class RemoteConnectDialTests : IDisposable
     {
@@ -32,6 +32,8 @@ namespace MaintenanceTool.Tests.RemoteConnect
                 {
                     Assert.False(new RemoteConnectionSetting(lib).Dial("0399999999", MNConverterModemTone.PB, 30000));
                     Assert.True(new RemoteConnectionSetting(lib).Dial("0312345678", MNConverterModemTone.PB, 30000));
+                    IMnet mnet = (IMnet)lib.GetMonitorManager().GetMnetConnector();
+                    Assert.Equal("01A3AB", mnet.Poll(51, "0123AB", mnet.CreateRequestID()));
                     Assert.True(((IModem)lib.GetMonitorManager().GetMnetConnector()).ModemHangUp());
                 }
                 finally
