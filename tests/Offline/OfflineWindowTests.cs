@@ -17,6 +17,7 @@ using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Edition.FunctionManager.Beh
 using Xunit;
 using ChillerCompMonitor = Selvaro.Framework.MaintenanceTool.MtNetLibrary.ChillerCompMonitor;
 using ChillerCompMonitorModel = Selvaro.Framework.MaintenanceTool.MtNetLibrary.ChillerCompMonitorModel;
+using ValteFenForms = Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.ValteFen.Forms;
 using Res = Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties.Resources;
 
 namespace MaintenanceTool.Tests.Offline
@@ -219,6 +220,108 @@ namespace MaintenanceTool.Tests.Offline
 
             Assert.NotNull(rows);
             Assert.Contains(new[] { id, "chiller run" }, rows);
+        }
+
+        /// <summary>The ValteFen uploader as MainProcess.RunValteFenUploader starts it, against its service's stand-in at the setting's
+        /// protocol://host: a wrong password is refused, the right one signs in, the service's properties are listed and a system chosen,
+        /// and the stored monitoring chosen in the list goes to the upload. The upload's own check refuses it before anything is posted:
+        /// its unit has no monitor tables (_MDF/_LDE) in this tree, so no trend data can be made. Cancelling the screens then ends the
+        /// uploader at its sign-in.</summary>
+        [Fact]
+        public void ValteFenUploaderSignsInListsThePropertiesAndTheUploadChecksTheStoredMonitoring()
+        {
+            string id = StoreMonitoring("upload");
+            string store = Path.Combine(Path.GetTempPath(), "valtefen" + Path.GetRandomFileName());
+            string ini = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "ValteFen.ini");
+            string[] pages = null;
+            using (var service = new MaintenanceTool.Tests.CommunicationEngine.StandIn("ValteFenService", "--user tech secret U1 --property P1 Tower --equipment P1 E51 SysA 51 --store \"" + store + "\""))
+            {
+                File.WriteAllText(ini, "[ValteFen]\r\nConnectionSetting=" + service.Address + "\r\n");
+                try
+                {
+                    RunOnSta(() =>
+                    {
+                        var boxes = new System.Windows.Forms.Timer { Interval = 100 };
+                        boxes.Tick += (sender, e) =>
+                        {
+                            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").ToArray())
+                            {
+                                messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+                                box.DialogResult = DialogResult.OK;
+                            }
+                        };
+                        boxes.Start();
+                        Answer<ValteFenForms.AuthenticationForm>(auth =>
+                        {
+                            SetText(auth, "loginIDTextBox", "tech");
+                            SetText(auth, "passwordTextBox", "wrong");
+                            Button(auth, "okButton").PerformClick();
+                            SetText(auth, "passwordTextBox", "secret");
+                            Answer<ValteFenForms.SelectPropertyAndSystemForm>(select => Until(() => TopicBar(select).Pages.Cast<object>().Any(), () =>
+                            {
+                                pages = TopicBar(select).Pages.Cast<C1.Win.C1Command.C1TopicPage>().Select(page => page.Text).ToArray();
+                                TopicBar(select).Pages[0].Expand();
+                                Answer<ValteFenForms.OperationDataListForm>(UploadAndLeave);
+                                Click(select, "okButton");
+                            }));
+                            Click(auth, "okButton");
+                        });
+                        var uploader = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.ValteFen.Uploader(MainProcess.mtNetLibrary);
+                        uploader.Run();
+                        boxes.Dispose();
+                        Assert.Equal(MainProcess.ExitSelection.SelectMode, uploader.GetExitCode());
+                    });
+                }
+                finally
+                {
+                    File.Delete(ini);
+                }
+            }
+
+            void UploadAndLeave(ValteFenForms.OperationDataListForm list)
+            {
+                var offline = (OfflineMainForm)list.GetType().GetField("offlineMainForm", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(list);
+                OfflineMainModel data = ToModel(id);
+                offline.Grid.Rows.Clear();
+                int index = offline.Grid.Rows.Add(data.MonitorName, data.MoniType, data.MonitorTime, data.UpdateTime, data.RecordNo, data.SystemName, data.Comment);
+                offline.Grid.Rows[index].Tag = data;
+                offline.Grid.Rows[index].Selected = true;
+                // back in the list after the upload's answer: its cancel, the property selection's cancel, then the sign-in's cancel end the uploader
+                Until(() => messages.Count == 2, () =>
+                {
+                    Answer<ValteFenForms.SelectPropertyAndSystemForm>(select =>
+                    {
+                        Answer<ValteFenForms.AuthenticationForm>(auth => Click(auth, "cancelButton"));
+                        Click(select, "cancelButton");
+                    });
+                    Click(list, "CancelButton");
+                });
+                Click(list, "UploadRaagButton");
+            }
+
+            Assert.Equal(new[] { "ログインIDまたはパスワードが正しくありません。", "アップロードできないユニットを含む運転データです。" + Environment.NewLine + "upload" }, messages);
+            Assert.Equal(new[] { "Tower" }, pages);
+            Assert.False(Directory.Exists(store) && Directory.GetFiles(store).Any());
+        }
+
+        private static C1.Win.C1Command.C1TopicBar TopicBar(Form form) =>
+            (C1.Win.C1Command.C1TopicBar)form.GetType().GetField("topicBar1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+
+        /// <summary>Acts once the condition holds, at most Wait later.</summary>
+        private static void Until(Func<bool> condition, Action action)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            DateTime end = DateTime.Now + Wait;
+            timer.Tick += (sender, e) =>
+            {
+                bool holds = condition();
+                if (holds || DateTime.Now > end)
+                {
+                    timer.Dispose();
+                    if (holds) action();
+                }
+            };
+            timer.Start();
         }
 
         // ---- a stored monitoring, as the monitor stores it
