@@ -10,6 +10,7 @@ using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using Xunit;
+using static MaintenanceTool.Tests.FormDriver;
 
 namespace MaintenanceTool.Tests.Customer
 {
@@ -188,10 +189,6 @@ namespace MaintenanceTool.Tests.Customer
         }
 
         private static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, Instance).GetValue(owner);
-
-        private static void Click(Form form, string button) =>
-            form.BeginInvoke(new Action(() => ((Button)(form.GetType().GetField(button, Instance)?.GetValue(form)
-                ?? form.Controls.Find(button, true)[0])).PerformClick()));
 
         /// <summary>Acts on the first visible form of the type opened from now on (on this thread through a timer), at most Wait later.</summary>
         private static void WhenOpen<T>(Action<T> action) where T : Form

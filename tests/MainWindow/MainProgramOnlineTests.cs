@@ -15,6 +15,7 @@ using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using Xunit;
+using static MaintenanceTool.Tests.FormDriver;
 
 namespace MaintenanceTool.Tests.MainWindow
 {
@@ -287,36 +288,9 @@ namespace MaintenanceTool.Tests.MainWindow
         private static IEnumerable<Control> Controls(Control parent) =>
             parent.Controls.Cast<Control>().SelectMany(control => new[] { control }.Concat(Controls(control)));
 
-        /// <summary>The open forms: the UI threads change the list while it is read, so a read that meets a change is repeated.</summary>
-        private static Form[] OpenForms()
-        {
-            while (true)
-            {
-                try
-                {
-                    return Application.OpenForms.Cast<Form>().ToArray();
-                }
-                catch (InvalidOperationException)
-                {
-                }
-            }
-        }
-
         private static bool TitleScreenOpen() => OpenForms().Any(form => form.GetType().Name == "TitleBackForm");
-
-        private static Form WaitFor(string typeName)
-        {
-            Form form = null;
-            SpinWait.SpinUntil(() => (form = OpenForms().FirstOrDefault(f => f.GetType().Name == typeName && f.Visible)) != null, Wait);
-            Assert.True(form != null, typeName + " did not open");
-            return form;
-        }
-
-        private static object Field(object owner, string name) => owner.GetType().GetField(name, Instance).GetValue(owner);
 
         private static void Handler(Form form, string name, object sender) => form.GetType().GetMethod(name, Instance).Invoke(form, new[] { sender, EventArgs.Empty });
 
-        private static void Click(Form form, string button) =>
-            form.BeginInvoke(new Action(() => ((Button)(form.GetType().GetField(button, Instance)?.GetValue(form) ?? form.Controls.Find(button, true)[0])).PerformClick()));
     }
 }

@@ -90,6 +90,9 @@ namespace MaintenanceTool.Tests.MainWindowJobs
             library.SetOperateMode(new OperateMode { OnOffModeInfo = OperateMode.OnOffModeInfomation.OnlineMode, ConnectDevice = OperateMode.ConnectDeviceType.MnConverter });
             MainProcess.mtNetLibrary = library;
             typeof(MainProcess).GetField("functionBehavior", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, new FunctionBehaviorFactory().dfk());
+            // the display units the start sets (SetValueDisplayType), when no start has run before
+            MainProcess.valueDisplayType = MainProcess.valueDisplayType ?? new ValueDisplayTypeModel(ValueDisplayTypeModel.TempDisplayType.Celcius,
+                ValueDisplayTypeModel.PressureDisplayType.OfSystem, ValueDisplayTypeModel.CapacityDisplayType.OfSystem, ValueDisplayTypeModel.ProductBrandDisplayType.MELVIRIXELECTRIC);
             main = new MainFormType(true, false);
             main.Show();
         }

@@ -15,6 +15,7 @@ using Selvaro.Framework.MaintenanceTool.MaintenanceToolNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Edition.FunctionManager.Behavior;
 using Xunit;
+using static MaintenanceTool.Tests.FormDriver;
 using ChillerCompMonitor = Selvaro.Framework.MaintenanceTool.MtNetLibrary.ChillerCompMonitor;
 using ChillerCompMonitorModel = Selvaro.Framework.MaintenanceTool.MtNetLibrary.ChillerCompMonitorModel;
 using ValteFenForms = Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.ValteFen.Forms;
@@ -490,31 +491,6 @@ namespace MaintenanceTool.Tests.Offline
                 MainProcess.mtNetLibrary.SetValueDispTypeModel(MainProcess.valueDisplayType);
                 MainProcess.mtNetLibrary.SetOperateMode(mode);
             });
-        }
-
-        private static object CallMainProcess(string name) =>
-            typeof(MainProcess).GetMethod(name, BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
-
-        private static void RunOnSta(Action action)
-        {
-            Exception error = null;
-            Join(StartSta(() => { try { action(); } catch (Exception e) { error = e; } }), "the steps did not end");
-            if (error != null) throw new Exception("on the STA thread", error);
-        }
-
-        private static Thread StartSta(ThreadStart start)
-        {
-            var thread = new Thread(start) { IsBackground = true };
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            return thread;
-        }
-
-        private static void Join(Thread thread, string failure)
-        {
-            if (thread.Join(Wait)) return;
-            thread.Abort();
-            Assert.Fail(failure);
         }
 
         /// <summary>Debian's Dovecot (dovecot-pop3d) serving POP3 on 127.0.0.1:110, the port the mail check uses, with one mailbox of

@@ -11,6 +11,7 @@ using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using Xunit;
+using static MaintenanceTool.Tests.FormDriver;
 
 namespace MaintenanceTool.Tests.Start
 {
@@ -121,57 +122,6 @@ namespace MaintenanceTool.Tests.Start
                 Environment.SetEnvironmentVariable("APPDATA", oldAppData);
             }
             return seen;
-        }
-
-        private static object CallMainProcess(string name) =>
-            typeof(MainProcess).GetMethod(name, BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
-
-        private static object Field(object owner, string name) =>
-            owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-
-        private static void Click(Form form, string button) =>
-            form.BeginInvoke(new Action(() => ((Button)(form.GetType().GetField(button, BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form)
-                ?? form.Controls.Find(button, true)[0])).PerformClick()));
-
-        /// <summary>Acts on the first visible form of the type opened from now on (on this thread through a timer), at most Wait later.</summary>
-        private static void WhenOpen<T>(Action<T> action) where T : Form
-        {
-            var timer = new System.Windows.Forms.Timer { Interval = 200 };
-            DateTime end = DateTime.Now + Wait;
-            T[] before = Application.OpenForms.OfType<T>().ToArray();
-            timer.Tick += (sender, e) =>
-            {
-                T form = Application.OpenForms.OfType<T>().Except(before).FirstOrDefault(f => f.Visible);
-                if (form != null || DateTime.Now > end)
-                {
-                    timer.Dispose();
-                    if (form != null) action(form);
-                }
-            };
-            timer.Start();
-        }
-
-        private static void RunOnSta(Action action)
-        {
-            Exception error = null;
-            Join(StartSta(() => { try { action(); } catch (Exception e) { error = e; } }), "the start's steps did not end");
-            if (error != null) throw new Exception("on the STA thread", error);
-        }
-
-        private static Thread StartSta(ThreadStart start)
-        {
-            var thread = new Thread(start) { IsBackground = true };
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            return thread;
-        }
-
-        /// <summary>Waits for the thread at most Wait; a thread still running then is stopped and the test fails.</summary>
-        private static void Join(Thread thread, string failure)
-        {
-            if (thread.Join(Wait)) return;
-            thread.Abort();
-            Assert.Fail(failure);
         }
     }
 }

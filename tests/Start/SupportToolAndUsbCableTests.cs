@@ -12,6 +12,7 @@ using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using Xunit;
+using static MaintenanceTool.Tests.FormDriver;
 
 namespace MaintenanceTool.Tests.Start
 {
@@ -179,24 +180,6 @@ namespace MaintenanceTool.Tests.Start
 
         private static void Call(string name, params object[] args) =>
             typeof(MainProcess).GetMethods(Static).First(method => method.Name == name && method.GetParameters().Length == args.Length).Invoke(null, args);
-
-        private static Form WaitFor(string typeName)
-        {
-            Form form = null;
-            // Another thread may open or close a form while the list is read: that read is tried again.
-            SpinWait.SpinUntil(() =>
-            {
-                try { return (form = Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(f => f.GetType().Name == typeName && f.Visible)) != null; }
-                catch (InvalidOperationException) { return false; }
-            }, Wait);
-            Assert.True(form != null, typeName + " did not open");
-            return form;
-        }
-
-        private static object Field(object owner, string name) => owner.GetType().GetField(name, Instance).GetValue(owner);
-
-        private static void Click(Form form, string button) =>
-            form.BeginInvoke(new Action(() => ((Button)(form.GetType().GetField(button, Instance)?.GetValue(form) ?? form.Controls.Find(button, true)[0])).PerformClick()));
 
         private Thread StartSta(ThreadStart start)
         {
