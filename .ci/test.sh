@@ -13,7 +13,9 @@ xvfb-run -a mono xunit.console.exe MaintenanceTool.Tests.dll -noshadow -parallel
 pid=$!
 # Mono can hang while the runner unloads the test domain after the last test (its timer thread is aborted mid-sort):
 # once the run has finished, the runner gets a minute to exit, then it is stopped and the result is read from its output.
-while kill -0 "$pid" 2>/dev/null && ! grep -q '^  Finished:' "$log"; do sleep 2; done
+# A native crash of the runtime (its crash report can hang the runner) ends the run at once, as a failure.
+while kill -0 "$pid" 2>/dev/null && ! grep -q '^  Finished:' "$log" && ! grep -q 'Native Crash Reporting' "$log"; do sleep 2; done
+grep -q 'Native Crash Reporting' "$log" && sleep 10 && pkill -9 -f 'xunit.console.exe MaintenanceTool.Tests.dll'
 for i in $(seq 60); do kill -0 "$pid" 2>/dev/null || break; sleep 1; done
 if kill -0 "$pid" 2>/dev/null; then
   pkill -f 'xunit.console.exe MaintenanceTool.Tests.dll'
@@ -26,5 +28,6 @@ if ! grep -qE 'Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+' "
   echo "   MaintenanceTool.Tests  Total: $total, Errors: 0, Failed: $failed, Skipped: 0"
   [ "$total" -gt 0 ] && [ "$failed" -eq 0 ] && rc=0 || rc=1
 fi
+grep -q 'Native Crash Reporting' "$log" && { echo "=== the test runner crashed in native code ==="; rc=1; }
 rm -f "$log"
 exit $rc

@@ -31,13 +31,17 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms
             };
             for (int i = 0; i < lines.Length; i++)
             {
-                this.Controls.Add(new Label
+                var label = new Label
                 {
                     Text = lines[i],
                     TextAlign = ContentAlignment.MiddleCenter,
                     Bounds = new Rectangle(10, 15 + i * 45, 460, 40),
                     Font = new Font(this.Font.FontFamily, i == 0 ? 16f : 10f),
-                });
+                };
+                // The font goes with its label on the title thread, not later on the finalizer thread: libgdiplus frees fonts
+                // unsafely while another thread uses them.
+                label.Disposed += (sender, e) => ((Label)sender).Font.Dispose();
+                this.Controls.Add(label);
             }
         }
 
