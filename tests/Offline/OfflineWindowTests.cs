@@ -439,35 +439,7 @@ namespace MaintenanceTool.Tests.Offline
         /// with the mode selection's Offline page.</summary>
         private static void StartToOfflineMode()
         {
-            string appData = Path.Combine(Path.GetTempPath(), "OfflineWindowTests");
-            Directory.CreateDirectory(Path.Combine(appData, "Microsoft", "Windows", "Start Menu", "Programs", "初期導入用ツール"));
-            string oldAppData = Environment.GetEnvironmentVariable("APPDATA");
-            Environment.SetEnvironmentVariable("APPDATA", appData);
-            try
-            {
-                Form[] before = Application.OpenForms.Cast<Form>().ToArray();
-                Thread thread = StartSta(() =>
-                {
-                    Thread.CurrentThread.CurrentCulture = new CultureInfo(MConst.LANGUAGE.English);
-                    Thread.CurrentThread.CurrentUICulture = new CultureInfo(MConst.LANGUAGE.English);
-                    MainProcess.MainteToolMain();
-                });
-                DateTime end = DateTime.Now + Wait;
-                Form auth = null;
-                while (auth == null && DateTime.Now < end && thread.IsAlive)
-                {
-                    Thread.Sleep(100);
-                    auth = Application.OpenForms.Cast<Form>().Except(before).FirstOrDefault(form => form.GetType().Name == "AuthenticationForm" && form.Visible);
-                }
-                Assert.NotNull(auth);
-                Click(auth, "cancelButton");
-                Join(thread, "MainteToolMain did not return");
-                Join((Thread)typeof(MainProcess).GetField("modalThread", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null), "the title screen stayed open");
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("APPDATA", oldAppData);
-            }
+            MaintenanceTool.Tests.Start.MainProgramStartTests.StartAndCancelAuthentication();
             RunOnSta(() =>
             {
                 MainProcess.mtNetLibrary.CreateMonitorDataFileLoader();

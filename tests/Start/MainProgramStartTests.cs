@@ -87,7 +87,7 @@ namespace MaintenanceTool.Tests.Start
         }
 
         /// <summary>Runs MainteToolMain as Program.Main does, cancels the authentication dialog and returns the forms seen.</summary>
-        private static List<string> StartAndCancelAuthentication()
+        internal static List<string> StartAndCancelAuthentication()
         {
             string appData = Path.Combine(Path.GetTempPath(), "MainProgramStartTests");
             Directory.CreateDirectory(Path.Combine(appData, "Microsoft", "Windows", "Start Menu", "Programs", "初期導入用ツール"));
