@@ -42,7 +42,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             unitAddress = addr;
             // The unit address is stored before loading because Load and Shown both look up unit
             // attributes with it.
-            connectionInfoEc = new ConnectionInfoEc(MainProcess.mtNetLibrary);
+            connectionInfoEc = new ConnectionInfoEc(MainProcess.fhf);
         }
 
         #endregion
@@ -60,7 +60,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             DpiSetting.ResetFontSize(this);
 
             // ユニット情報
-            UnitAttributeTR UnitInfo = (UnitAttributeTR)(MainProcess.mtNetLibrary.UnitAttributeInfo[unitAddress]);
+            UnitAttributeTR UnitInfo = (UnitAttributeTR)(MainProcess.fhf.UnitAttributeInfo[unitAddress]);
 
             // タイトル文字列
             if (UnitInfo.KisyuCode != 2)
@@ -179,7 +179,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             // 待機メッセージ開始
             WaitMonitorForm waitForm = new WaitMonitorForm(false);
-            waitForm.SetProgressBarStyle(System.Windows.Forms.ProgressBarStyle.Marquee);
+            waitForm.CommunicationProgressBarStyle(System.Windows.Forms.ProgressBarStyle.Marquee);
 
             BackgroundWorker worker = new BackgroundWorker();
 
@@ -212,7 +212,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             DialogResult result = waitForm.ShowDialog(this);
 
             // ユニット情報
-            UnitAttributeTR UnitInfo = (UnitAttributeTR)(MainProcess.mtNetLibrary.UnitAttributeInfo[unitAddress]);
+            UnitAttributeTR UnitInfo = (UnitAttributeTR)(MainProcess.fhf.UnitAttributeInfo[unitAddress]);
 
             //----------------
             // ＩＰ接続状態

@@ -1,5 +1,3 @@
-using gt = a.a;
-
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 {
     partial class DriveOperationBcForm

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
-using gt = a.a;
 
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
@@ -67,9 +66,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
 
-            driveOp = new DriveOperationBc(MainProcess.mtNetLibrary);
+            driveOp = new DriveOperationBc(MainProcess.ief);
 
-            attrib = MainProcess.mtNetLibrary.UnitAttributeInfo[adr];
+            attrib = MainProcess.ief.UnitAttributeInfo[adr];
 
             //ブランチの固定値
             FixedSvA = new ToggleButton[]{ToggleButton_Pos1_SV_A_00,ToggleButton_Pos1_SV_A_01,
@@ -811,9 +810,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
                 if (newAdr == attrib.Address) break;
 
-                if (0 <= newAdr && newAdr < MainProcess.mtNetLibrary.UnitAttributeInfo.Length)
+                if (0 <= newAdr && newAdr < MainProcess.ief.UnitAttributeInfo.Length)
                 {
-                    UnitAttribute attribNew = MainProcess.mtNetLibrary.UnitAttributeInfo[newAdr];
+                    UnitAttribute attribNew = MainProcess.ief.UnitAttributeInfo[newAdr];
                     //対象ユニットの属性の場合のみ
                     if (attribNew.AttributeCode == 132 || attribNew.AttributeCode == 166)
                     {
@@ -855,7 +854,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 restoreUnitList.Add(aBc);
 
                 //情報更新処理
-                attrib = MainProcess.mtNetLibrary.UnitAttributeInfo[newAdr];
+                attrib = MainProcess.ief.UnitAttributeInfo[newAdr];
 
                 Label_Pos1_Address.Text = attrib.Address.ToString((string)gt.kde());
                 Label_Pos1_Title_Name.Text = attrib.AttributeName;

@@ -6,7 +6,6 @@ using System.Threading;
 using System.Windows.Forms;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Edition.FunctionManager.Behavior;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 {
@@ -33,7 +32,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         private UnitAttribute _unitAttr = null;
         private UnitAttribute _unitAttrSeries = null;
 
-        private MtNetLibrary.DriveOperation.DriveOperationLibrary _driveOperation = null;
+        private DriveOperation _driveOperation = null;
         /// <summary>運転操作監視画面から呼ばれたか</summary>
         private bool _isOpendFromDriveOperation = false;
         private DriveOperationForm.TargetMode _targetMode;
@@ -79,7 +78,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
 
-            _driveOperation = new MtNetLibrary.DriveOperation.DriveOperationLibrary(MainProcess.mtNetLibrary);
+            _driveOperation = new DriveOperation(MainProcess.ief);
 
             _captionLow = Resources.DriveOperationForm_Fan_Caption_Low;
             _captionMid = Resources.DriveOperationForm_Fan_Caption_Mid;
@@ -112,7 +111,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     bool acRet = _driveOperation.GetDriveOperationForAhFlVd(a.Address, out model);
                     if (a.AttributeCode == (int)AttributeCodes.AHU)
                     {
-                        acRet = _driveOperation.GetVavWind(a.Address, out _vavWind);
+                        acRet = _driveOperation.GetVavWind(a.Address, ref _vavWind);
                     }
                     break;
                 default:
@@ -151,7 +150,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             {
                 DriveOperationDisplayModel.OnOff onoff = default(DriveOperationDisplayModel.OnOff);
                 //IC在室センサ選択値保持
-                bool retSens = _driveOperation.GetDriveOnOff(adr, out _settingOccSensValue, out onoff);
+                bool retSens = _driveOperation.GetDriveOnOff(adr, ref _settingOccSensValue, ref onoff);
                 if (retSens)
                 {
                     result.OnOffStatus = onoff;
@@ -161,7 +160,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             if (groupBoxOperationMode.Active)
             {
                 DriveOperationDisplayModel.Mode onoff = default(DriveOperationDisplayModel.Mode);
-                bool ret = _driveOperation.GetDriveOperationMode(adr, out onoff);
+                bool ret = _driveOperation.GetDriveOperationMode(adr, ref onoff);
                 if (ret)
                 {
                     result.ModeStatus = onoff;
@@ -171,7 +170,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             if (groupBoxOperationModeForBuWh.Active)
             {
                 DriveOperationDisplayModel.ModeBuWh onoff = default(DriveOperationDisplayModel.ModeBuWh);
-                bool ret = _driveOperation.GetDriveOperationModeForBuWh(adr, out onoff);
+                bool ret = _driveOperation.GetDriveOperationModeForBuWh(adr, ref onoff);
                 if (ret)
                 {
                     result.ModeStatusForBuWh = onoff;
@@ -199,7 +198,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 if (isReadFan)
                 {
                     DriveOperationDisplayModel.Fan fanstatus = default(DriveOperationDisplayModel.Fan);
-                    bool ret = _driveOperation.GetFan(adr, this._icfunction.WindVelocityType, out fanstatus);
+                    bool ret = _driveOperation.GetFan(adr, this._icfunction.WindVelocityType, ref fanstatus);
                     if (ret)
                     {
                         result.FanStatus = fanstatus;
@@ -215,7 +214,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 if (_icfunction.CanModeTempSetting)
                 {
                     tempModeArray = new double[5];
-                    bool ret = _driveOperation.GetTemp(adr, out tempModeArray);
+                    bool ret = _driveOperation.GetTemp(adr, ref tempModeArray);
                     if (ret)
                     {
                         for (int i = 0; i < tempModeArray.Length; i++)
@@ -229,7 +228,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 }
                 else
                 {
-                    bool ret = _driveOperation.GetTemp(adr, out tempArray);
+                    bool ret = _driveOperation.GetTemp(adr, ref tempArray);
                     if (ret)
                     {
                         result.SetTemp = double.Parse(tempArray.ToString("N1"));
@@ -240,7 +239,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             if (groupBoxDamperStatus.Active)
             {
                 DriveOperationDisplayModel.Damper damperstatus = default(DriveOperationDisplayModel.Damper);
-                bool ret = _driveOperation.GetDamper(adr, out damperstatus);
+                bool ret = _driveOperation.GetDamper(adr, ref damperstatus);
                 if (ret)
                 {
                     result.DamperStatus = damperstatus;
@@ -251,7 +250,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             if (groupBoxHumidifierStatus.Active)
             {
                 DriveOperationDisplayModel.Humidifier humidstatus = default(DriveOperationDisplayModel.Humidifier);
-                bool ret = _driveOperation.GetHumidifier(adr, out humidstatus);
+                bool ret = _driveOperation.GetHumidifier(adr, ref humidstatus);
                 if (ret)
                 {
                     result.HumidifierStatus = humidstatus;
@@ -262,7 +261,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             {
                 int num = 0;
                 DriveOperationDisplayModel.LevFix levstatus = default(DriveOperationDisplayModel.LevFix);
-                bool ret = _driveOperation.GetLev(adr, 1, out num, out levstatus);
+                bool ret = _driveOperation.GetLev(adr, 1, ref num, ref levstatus);
                 if (ret)
                 {
                     result.LevOpenNum = num;
@@ -279,7 +278,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             {
                 int num = 0;
                 DriveOperationDisplayModel.LevFix levstatus = default(DriveOperationDisplayModel.LevFix);
-                bool ret = _driveOperation.GetLev(adr, 2, out num, out levstatus);
+                bool ret = _driveOperation.GetLev(adr, 2, ref num, ref levstatus);
                 if (ret)
                 {
                     result.Lev2OpenNum = num;
@@ -506,7 +505,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 case AttributeCodes.AHU:
                 case AttributeCodes.AHFLVD:
                 case AttributeCodes.PACHINKO:
-                    _driveOperation.SendAcOparationfSettingForAhFlVd(a.Address, model, null);
+                    _driveOperation.SendAcOparationfSettingForAhFlVd(a.Address, model);
                     if (a.AttributeCode == (int)AttributeCodes.AHU)
                     {
                         _driveOperation.SendVavControlSetting(a.Address, _vavWind, model.ModeStatus);
@@ -591,7 +590,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 case AttributeCodes.AHU:
                 case AttributeCodes.AHFLVD:
                 case AttributeCodes.PACHINKO:
-                    _driveOperation.SendAcOparationfSettingForAhFlVd(a.Address, model, null);
+                    _driveOperation.SendAcOparationfSettingForAhFlVd(a.Address, model);
                     if (a.AttributeCode == (int)AttributeCodes.AHU)
                     {
                         _driveOperation.SendVavControlSetting(a.Address, _vavWind, model.ModeStatus);
@@ -606,7 +605,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     // skipped completely, with no flag recorded.
                     if (a.Address != this._unitAttr.Address)
                     {
-                        bool ret = _driveOperation.GetIcFunction(a.Address, out icFunction);
+                        bool ret = _driveOperation.GetIcFunction(a.Address, ref icFunction);
                         if (!ret)
                         {
                             return;
@@ -1244,7 +1243,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     int selectIC = -1;
                     // Only the first IC in the connection list is used. The result is null when
                     // there is no IC or when GetUnitInfoCoded rejects it.
-                    foreach (Units u in connectInfo.UnitList)
+                    foreach (Units u in connectInfo)
                     {
                         if (u.AttributeCode == (int)AttributeCodes.IC)
                         {
@@ -1416,7 +1415,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                         // Capabilities are read only for IC units other than machine codes 30 and
                         // 27. Only that path sets the fan captions from the unit and configures
                         // the temperature boxes.
-                        bool ret = _driveOperation.GetIcFunction(ua.Address, out this._icfunction);
+                        bool ret = _driveOperation.GetIcFunction(ua.Address, ref this._icfunction);
                         if (ret)
                         {
                             if (this._icfunction != null)
@@ -2138,7 +2137,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     {
                         break;
                     }
-                    if (newAddr >= 0 && newAddr < MainProcess.mtNetLibrary.UnitAttributeInfo.Length)
+                    if (newAddr >= 0 && newAddr < MainProcess.ief.UnitAttributeInfo.Length)
                     {
                         unitIc = GetUnitInfoCoded(newAddr);
                         if (unitIc == null)
@@ -2283,8 +2282,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 // RunWorkerCompleted closes the wait form.
                 this.m_BackgroundWorkerSetting.RunWorkerAsync(arg);
                 this._waitForm = new WaitMonitorForm();
-                this._waitForm.SetMessage(Resources.DriveOperationForm_WaitCaption_Setting);
-                this._waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
+                this._waitForm.SetWaitMessage(Resources.DriveOperationForm_WaitCaption_Setting);
+                this._waitForm.SetProgressStyle(ProgressBarStyle.Marquee);
                 this._waitForm.ShowDialog();
             }
             finally
@@ -2345,7 +2344,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
         private void backgroundWorkerSetting_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
-            this._waitForm.SetSubMessage(string.Format("({0}:{1})", Resources.DriveOperationForm_WaitCaption_Address, (int)e.UserState));
+            this._waitForm.SetAdditionalMessage(string.Format("({0}:{1})", Resources.DriveOperationForm_WaitCaption_Address, (int)e.UserState));
         }
 
         private void backgroundWorkerSetting_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -2434,8 +2433,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     SearchDoWorkArgment arg = new SearchDoWorkArgment(validUnits, validUnitList);
                     this.m_BackgroundWorkerSearch.RunWorkerAsync(arg);
                     this._waitForm = new WaitMonitorForm();
-                    this._waitForm.SetMessage(Resources.DriveOperationForm_WaitCaption_Search);
-                    this._waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
+                    this._waitForm.SetWaitMessage(Resources.DriveOperationForm_WaitCaption_Search);
+                    this._waitForm.SetProgressStyle(ProgressBarStyle.Marquee);
                     this._waitForm.ShowDialog();
                     break;
                 case TargetMode.Individual:
@@ -2492,7 +2491,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
         private void backgroundWorkerSearch_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
-            this._waitForm.SetSubMessage(string.Format("({0}:{1})", Resources.DriveOperationForm_WaitCaption_Address, (int)e.UserState));
+            this._waitForm.SetAdditionalMessage(string.Format("({0}:{1})", Resources.DriveOperationForm_WaitCaption_Address, (int)e.UserState));
         }
 
         private void backgroundWorkerSearch_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -2842,7 +2841,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         /// </summary>
         private void helpToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            MainProcess.FitToScreen(this);
+            MainProcess.iew(this);
         }
 
         /// <summary>

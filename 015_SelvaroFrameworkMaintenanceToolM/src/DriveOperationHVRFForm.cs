@@ -12,7 +12,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
         public DriveOperationHVRFForm(int addr) {
             InitializeComponent();
             this.monAddr = addr;
-            inf = new DriveOperationHVRF(MainProcess.mtNetLibrary);
+            inf = new DriveOperationHVRF(MainProcess.ief);
 
             //機能に合わせたコンロト読み込み
             for (int i = 0; i < SvDataModel.SV_NUM; i++) {
@@ -122,7 +122,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
             // ExecuteSendDataAccess has returned, and that happens after the worker has finished
             // the call.
             this.ExecuteSendDataAccess(true, (obj) => {
-                result = inf.SendSettingSv(monAddr, monSvData, out errMsg);
+                result = inf.SendSettingSv(monAddr, monSvData, ref errMsg);
             });
 
             if (!result) {
@@ -179,7 +179,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
 
             this.SetDataSetLevSetting(ref monLevData);
             this.ExecuteSendDataAccess(true, (obj) => {
-                result = inf.SendSettingLev(monAddr, monLevData, out errMsg);
+                result = inf.SendSettingLev(monAddr, monLevData, ref errMsg);
             });
 
             if (!result) {
@@ -266,12 +266,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
         private bool SetFormInfo(int addr) {
             // The bounds check must come before the index into UnitAttributeInfo. Only units with
             // attribute code 167 are accepted.
-            if (addr >= 0 && addr < MainProcess.mtNetLibrary.UnitAttributeInfo.Length && MainProcess.mtNetLibrary.UnitAttributeInfo[addr].AttributeCode == 167) {
+            if (addr >= 0 && addr < MainProcess.ief.UnitAttributeInfo.Length && MainProcess.ief.UnitAttributeInfo[addr].AttributeCode == 167) {
                 // monAddr changes only when the unit is accepted, so after a rejected choice the
                 // screen keeps working on the previous unit.
                 monAddr = addr;
                 lblLev.Text = addr.ToString("000");
-                lblSvName1.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[addr].AttributeName;
+                lblSvName1.Text = MainProcess.ief.UnitAttributeInfo[addr].AttributeName;
                 // The SV and LEV reads are independent. A failure in one still lets the other fill
                 // its part of the screen, and the unit counts as set either way.
                 if (GetSenddFcvSettingSv(addr, ref monSvData)) {
@@ -366,7 +366,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
                 waitForm.SetMessage(Resources.SettingFunctionICForm_MsgWaitForSetting);
             }
 
-            waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
+            waitForm.SetProgress(ProgressBarStyle.Marquee);
             var bgWorker = new BackgroundWorker();
             bgWorker.DoWork += (sender_dowork, e_dowork) => {
                 sendFunc(null);

@@ -196,6 +196,6 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         private int selectedAdrs;
         private int settingNo;
         private int settingValue;
-        private MtNetLibrary.OptionalConfiguration.ICFunctionItemSetting icfuncItemSetting;
+        private MtNetLibrary.ICFunctionItemSetting icfuncItemSetting;
     }
 }

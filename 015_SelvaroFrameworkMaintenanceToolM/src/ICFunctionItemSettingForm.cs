@@ -1,9 +1,7 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties;
-using Selvaro.Framework.MaintenanceTool.MaintenanceToolNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.OptionalConfiguration;
 
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 {
@@ -23,7 +21,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         public ICFunctionItemSettingForm()
         {
             InitializeComponent();
-            icfuncItemSetting = new ICFunctionItemSetting(MainProcess.mtNetLibrary);
+            icfuncItemSetting = new ICFunctionItemSetting(MainProcess.ConnectUnitInfo);
         }
 
         /// <summary>
@@ -78,9 +76,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             // Only units whose attribute code is 128 are read; any other type leaves
             // functionItemResult false and falls through to the not-available message.
-            if (MainProcess.mtNetLibrary.UnitAttributeInfo[address].AttributeCode == IcUnitAttributeCode)
+            if (MainProcess.ConnectUnitInfo.UnitAttributeInfo[address].AttributeCode == IcUnitAttributeCode)
             {
-                functionItemResult = icfuncItemSetting.ICFunctionItemMonitor(address, functionNo, out value);
+                functionItemResult = icfuncItemSetting.ICFunctionItemMonitor(address, functionNo, ref value);
             }
 
             if (!functionItemResult)
@@ -98,7 +96,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             // Filled here as well as in OnFormShown because an address change re-reads while the
             // form is already visible.
-            labelItemNameTitle.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[selectedAdrs].AttributeName;
+            labelItemNameTitle.Text = MainProcess.ConnectUnitInfo.UnitAttributeInfo[selectedAdrs].AttributeName;
             labelItemAdrs.Text = selectedAdrs.ToString("000");
             textBoxNo.Text = settingNo.ToString();
             textBoxValue.Text = settingValue.ToString();
@@ -147,7 +145,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // thread.
             bgWorker.DoWork += delegate
             {
-                monitorResult = icfuncItemSetting.ICFunctionItemMonitor(selectedAdrs, functionNo, out value);
+                monitorResult = icfuncItemSetting.ICFunctionItemMonitor(selectedAdrs, functionNo, ref value);
             };
 
             bgWorker.RunWorkerCompleted += delegate
@@ -231,7 +229,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         /// <param name="e"></param>
         private void OnFormShown(object sender, System.EventArgs e)
         {
-            labelItemNameTitle.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[selectedAdrs].AttributeName;
+            labelItemNameTitle.Text = MainProcess.ConnectUnitInfo.UnitAttributeInfo[selectedAdrs].AttributeName;
             labelItemAdrs.Text = selectedAdrs.ToString("000");
             textBoxNo.Text = settingNo.ToString();
             textBoxValue.Text = settingValue.ToString();

@@ -95,7 +95,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             this.e_Mode = mode;
 
             //IC動作状態蓄積クラス
-            this.IcOperationStateRestoreClass = new IcOperationStateRestore(MainProcess.mtNetLibrary);
+            this.IcOperationStateRestoreClass = new IcOperationStateRestore(MainProcess.ief);
         }
 
         #endregion
@@ -509,7 +509,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                                     // save as its parent and the unit is currently a
                                     // UnitAttributeIC. Attached units from other saves of the same
                                     // parent are skipped.
-                                    if (icModel.StoreDateTime == model.StoreDateTime && MainProcess.mtNetLibrary.UnitInfoManager.UnitAttributeInfo[icModel.Address] is UnitAttributeIC)
+                                    if (icModel.StoreDateTime == model.StoreDateTime && MainProcess.ief.UnitInfoManager.UnitAttributeInfo[icModel.Address] is UnitAttributeIC)
                                     {
                                         //フォームのタイトルに進捗っぽい表示
                                         this.Invoke(new MethodInvoker(

@@ -271,7 +271,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             InitializeComponent();
 
             //室内機機能設定モデルの取得
-            this.functionSetting = new MtNetLib.IndoorUnitFunctionSetting(MainProcess.mtNetLibrary);
+            this.functionSetting = new MtNetLib.IndoorUnitFunctionSetting(MainProcess.ief);
         }
         #endregion
         #region 初期ロード
@@ -288,7 +288,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         private void Form_Load(object sender, EventArgs e)
         {
             //モデルの取得
-            var model = this.functionSetting.GedDispModel(MainProcess.mtNetLibrary);
+            var model = this.functionSetting.GedDispModel(MainProcess.ief);
             //行の追加
             foreach (int adr in model.AddressList)
             {

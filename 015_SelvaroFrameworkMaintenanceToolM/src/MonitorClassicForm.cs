@@ -12,7 +12,6 @@ using C1.Win.C1Chart;
 using C1.Win.C1List;
 
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
-using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Edition.FunctionManager.Behavior;
 
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties;
 
@@ -463,7 +462,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             if (slimFunctionControl != null)
             {
                 SlimDispModel[] sdmArray = monitorMain.GetSlimDispModel(online);
-                slimFunctionControl.SetUnitMonitorInfo(sdmArray);
+                slimFunctionControl.bio(sdmArray);
                 slimFunctionControl.BringToFront();
             }
 
@@ -947,7 +946,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                         // The caption and width of column 1 depend on the capacity display type.
                         // The nominal display gets its own caption and a 5-character width instead
                         // of 4.
-                        if (MainProcess.valueDisplayType.CapacityDispType == ValueDisplayTypeModel.CapacityDisplayType.Nominal)
+                        if (MainProcess.ier.CapacityDispType == ValueDisplayTypeModel.CapacityDisplayType.Nominal)
                         {
                             caption = Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties.Resources.MonitorClassicForm_101_ULM;
                             colWidth = (int)g.MeasureString(new string('a', 5), commentFont).Width;
@@ -1309,7 +1308,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             // In the Off mode branch, btnRetry and btnAdvance are hidden, so UpdateCycleButtons
             // only affects whether they are enabled.
-            if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.OfflineMode)
+            if (MainProcess.ief.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.Off)
             {
                 時刻検索ToolStripMenuItem.Visible = false;
                 トレンド表示ToolStripMenuItem.Visible = funcDriveMon.CanDispGraph();
@@ -1396,7 +1395,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             UpdateCycleButtons();
 
             // 位置を変更するかのチェック
-            MainProcess.FitToScreen(this);
+            MainProcess.iew(this);
         }
 
         #endregion
@@ -1572,7 +1571,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             slimFunctionControl.Parent = pnl1;
             slimFunctionControl.Closed += new SlimFunctionControl.CloseEventHandler(SlimFunctionControl_Closed);
             SlimDispModel[] sdms = monitorMain.GetSlimDispModel(online);
-            slimFunctionControl.SetUnitMonitorInfo(sdms);
+            slimFunctionControl.bio(sdms);
             slimFunctionControl.Visible = true;
             slimFunctionControl.BringToFront();
         }
@@ -1640,7 +1639,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
         private void ヘルプToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            MainProcess.FitToScreen((Control)this);
+            MainProcess.iew((Control)this);
         }
 
         private void クリップボードへコピー_Click(object sender, EventArgs e)

@@ -279,7 +279,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             MonitoringName_textBox.Text = this.MonitorInfoModel.MonitorName;
 
             // 地域・納入先事業所選択コンボボックス内容取得
-            MonitorFinishDialog monDialog = new MonitorFinishDialog(MainProcess.mtNetLibrary);
+            MonitorFinishDialog monDialog = new MonitorFinishDialog(MainProcess.ief);
             // One entry per selectable combination of area, customer and system name for this
             // monitor type. The three combo boxes draw their lists from the table built below.
             this.SelectMonInfoModel = monDialog.GetMonInfo(monitorType);
@@ -306,7 +306,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             }
 
             // 納入先情報取得
-            CustomerSettingInfoModel customerInfo = MainProcess.mtNetLibrary.CustomerSettingInfo;
+            CustomerSettingInfoModel customerInfo = MainProcess.ief.CustomerSettingInfo;
 
             // With no customer settings, only the customer combo stays. It moves up into the area
             // row's slot, and the form shrinks to a fixed height of 230.
@@ -463,7 +463,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 {
                     // Whether the pre-error log checkbox appears depends on the current online or
                     // offline mode, and each mode asks its own function behavior.
-                    if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.OnlineMode)
+                    if (MainProcess.ief.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.Online)
                     {
                         this.LogACCheck_checkBox.Visible = MainProcess.FunctionBehavior.IFunctionOnlineMain.CanPreErrorDataMonitor();
                     }
@@ -531,7 +531,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 outDir = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + gs.COMM.CONST.MonitorFinishDialogForm.MTL2Directory;
             }
 
-            MonitorFinishDialog monDialog = new MonitorFinishDialog(MainProcess.mtNetLibrary);
+            MonitorFinishDialog monDialog = new MonitorFinishDialog(MainProcess.ief);
             // The file is named after the monitor name as it stands after the copy above.
             monDialog.SaveMTLZFile(outDir, this.MonitorInfoModel.MonitorName);
             Cursor.Current = Cursors.Default;

@@ -178,7 +178,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			{
 				foreach (int adr in mMoniUnitAdrs)
 				{
-					if (MainProcess.mtNetLibrary.UnitAttributeInfo[adr].AttributeCode == 131 || MainProcess.mtNetLibrary.UnitAttributeInfo[adr].AttributeCode == 155)
+					if (MainProcess.ief.UnitAttributeInfo[adr].AttributeCode == 131 || MainProcess.ief.UnitAttributeInfo[adr].AttributeCode == 155)
 					{
 						return true;
 					}
@@ -193,7 +193,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			{
 				foreach (int adr in mMoniUnitAdrs)
 				{
-					UnitAttribute unitAttribute = MainProcess.mtNetLibrary.UnitAttributeInfo[adr];
+					UnitAttribute unitAttribute = MainProcess.ief.UnitAttributeInfo[adr];
 					if ((unitAttribute.AttributeCode == 128 || unitAttribute.AttributeCode == 145 || unitAttribute.AttributeCode == 146 || unitAttribute.AttributeCode == 130 || unitAttribute.AttributeCode == 138 || unitAttribute.AttributeCode == 137) && unitAttribute.IUnitEnables.CanOperate())
 					{
 						return true;
@@ -209,7 +209,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			{
 				foreach (int adr in mMoniUnitAdrs)
 				{
-					if (MainProcess.mtNetLibrary.UnitAttributeInfo[adr].AttributeCode == 193 || MainProcess.mtNetLibrary.UnitAttributeInfo[adr].AttributeCode == 192)
+					if (MainProcess.ief.UnitAttributeInfo[adr].AttributeCode == 193 || MainProcess.ief.UnitAttributeInfo[adr].AttributeCode == 192)
 					{
 						return true;
 					}
@@ -224,7 +224,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			{
 				foreach (int adr in mMoniUnitAdrs)
 				{
-					if (MainProcess.mtNetLibrary.UnitAttributeInfo[adr].AttributeCode == 132)
+					if (MainProcess.ief.UnitAttributeInfo[adr].AttributeCode == 132)
 					{
 						return true;
 					}
@@ -239,7 +239,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			{
 				foreach (int adr in mMoniUnitAdrs)
 				{
-					if (MainProcess.mtNetLibrary.UnitAttributeInfo[adr].AttributeCode == 166)
+					if (MainProcess.ief.UnitAttributeInfo[adr].AttributeCode == 166)
 					{
 						return true;
 					}
@@ -254,7 +254,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			{
 				foreach (int adr in mMoniUnitAdrs)
 				{
-					if (MainProcess.mtNetLibrary.UnitAttributeInfo[adr].AttributeCode == 167)
+					if (MainProcess.ief.UnitAttributeInfo[adr].AttributeCode == 167)
 					{
 						return true;
 					}
@@ -278,7 +278,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
 		internal MonitorMain(int[] adrs, IWin32Window ownerWindow)
 		{
-			mMoniInfo = new OperationMonitor(MainProcess.mtNetLibrary, MainProcess.FunctionBehavior.IFunctionDriveMonitor.GetOperationalMode(), null);
+			mMoniInfo = new OperationMonitor(MainProcess.ief, MainProcess.FunctionBehavior.IFunctionDriveMonitor.GetOperationalMode(), null);
 			mMoniInfo.OnMonitorCycleCompleted += mMoniInfo_OnMonitorCycleCompleted;
 			mMoniInfo.OnMonitorCycleStarted += mMoniInfo_OnMonitorCycleStarted;
 			mMoniUnitAdrs = adrs;
@@ -292,7 +292,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
 		internal MonitorMain(int[] adrs, G50MonitorMailSettingModel setting, IWin32Window ownerWindow)
 		{
-			mMoniInfo = new OperationMonitor(MainProcess.mtNetLibrary, MainProcess.FunctionBehavior.IFunctionDriveMonitor.GetOperationalMode(), null);
+			mMoniInfo = new OperationMonitor(MainProcess.ief, MainProcess.FunctionBehavior.IFunctionDriveMonitor.GetOperationalMode(), null);
 			mMoniUnitAdrs = adrs;
 			mMoniOwnerWindow = ownerWindow;
 			mTrendTitleNames = null;
@@ -303,7 +303,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
 		internal MonitorMain(string filePath, IWin32Window ownerWindow)
 		{
-			mMoniInfo = new OperationMonitor(MainProcess.mtNetLibrary, MainProcess.FunctionBehavior.IFunctionDriveMonitor.GetOperationalMode(), filePath);
+			mMoniInfo = new OperationMonitor(MainProcess.ief, MainProcess.FunctionBehavior.IFunctionDriveMonitor.GetOperationalMode(), filePath);
 			mMoniInfo.SetMonitorInfoFromDB();
 			mMoniUnitAdrs = mMoniInfo.UnitAddress;
 			mMoniOwnerWindow = ownerWindow;
@@ -410,9 +410,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 						int num3 = monitorDispTbl2.ClassicDspX - 91;
 						int num4 = monitorDispTbl2.ClassicDspY - 1;
 						// Positions outside the SlimValues matrix are dropped rather than written.
-						if (num3 < slimDispModel.SettingValues.GetLength(0) && num4 < slimDispModel.SettingValues.GetLength(1))
+						if (num3 < slimDispModel.SlimValues.GetLength(0) && num4 < slimDispModel.SlimValues.GetLength(1))
 						{
-							slimDispModel.SettingValues[num3, num4] = monitorDispTbl2.ItemValue;
+							slimDispModel.SlimValues[num3, num4] = monitorDispTbl2.ItemValue;
 						}
 					}
 				}
@@ -429,7 +429,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			List<GraphAndSpreadSheetItemModel[]> list = new List<GraphAndSpreadSheetItemModel[]>();
 			for (int i = 0; i < mMoniUnitAdrs.Length; i++)
 			{
-				UnitAttribute unitAttribute = MainProcess.mtNetLibrary.UnitAttributeInfo[mMoniUnitAdrs[i]];
+				UnitAttribute unitAttribute = MainProcess.ief.UnitAttributeInfo[mMoniUnitAdrs[i]];
 				List<GraphAndSpreadSheetItemModel> list2 = new List<GraphAndSpreadSheetItemModel>();
 				// These outdoor units take their item list from the graph table, with 1-based
 				// ItemNo. Other units use every display item, indexed from zero.
@@ -460,7 +460,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 								{
 									GraphAndSpreadSheetItemModel graphAndSpreadSheetItemModel = new GraphAndSpreadSheetItemModel();
 									graphAndSpreadSheetItemModel.UnitAdrs = mMoniUnitAdrs[i];
-									graphAndSpreadSheetItemModel.UnitName = MainProcess.mtNetLibrary.UnitAttributeInfo[mMoniUnitAdrs[i]].AttributeName;
+									graphAndSpreadSheetItemModel.UnitName = MainProcess.ief.UnitAttributeInfo[mMoniUnitAdrs[i]].AttributeName;
 									graphAndSpreadSheetItemModel.ItemNo = num;
 									graphAndSpreadSheetItemModel.ItemName = itemName;
 									graphAndSpreadSheetItemModel.CanSpread = flag2;
@@ -520,7 +520,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 						{
 							GraphAndSpreadSheetItemModel graphAndSpreadSheetItemModel2 = new GraphAndSpreadSheetItemModel();
 							graphAndSpreadSheetItemModel2.UnitAdrs = mMoniUnitAdrs[i];
-							graphAndSpreadSheetItemModel2.UnitName = MainProcess.mtNetLibrary.UnitAttributeInfo[mMoniUnitAdrs[i]].AttributeName;
+							graphAndSpreadSheetItemModel2.UnitName = MainProcess.ief.UnitAttributeInfo[mMoniUnitAdrs[i]].AttributeName;
 							graphAndSpreadSheetItemModel2.ItemNo = k;
 							graphAndSpreadSheetItemModel2.ItemName = itemName;
 							graphAndSpreadSheetItemModel2.CanSpread = flag3;
@@ -590,13 +590,13 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 		public void MonitorResultDisplayed()
 		{
 			mMoniInfo.MonitorResultDisplayed();
-			if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.OnlineMode)
+			if (MainProcess.ief.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.Online)
 			{
-				if (MainProcess.mtNetLibrary.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.G50)
+				if (MainProcess.ief.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.G50)
 				{
 					mMoniForm.SetMonitorProgress(MonitorProgess.Waiting);
 				}
-				else if (MainProcess.mtNetLibrary.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.ELIS)
+				else if (MainProcess.ief.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.ELIS)
 				{
 					mMoniForm.SetMonitorProgress(MonitorProgess.Monitoring);
 				}
@@ -618,7 +618,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			{
 				mMoniForm = new MonitorClassicForm(this, mMoniOwnerWindow);
 			}
-			if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.OnlineMode)
+			if (MainProcess.ief.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.Online)
 			{
 				mMoniForm.UpdateMonitorStatus(showAutostart: true);
 			}
@@ -630,11 +630,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
 		public bool Exit()
 		{
-			if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.OnlineMode)
+			if (MainProcess.ief.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.Online)
 			{
 				if (MessageBox.Show((IWin32Window)mMoniForm, Resources.MonitorMain_004, "", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
 				{
-					mWaitMonitorForm.SetMessage(Resources.MonitorMain_005);
+					mWaitMonitorForm.SetWaitingMessage(Resources.MonitorMain_005);
 					mWaitMonitorForm.SetOwner((Form)mMoniForm);
 					mBWMonitor = new BackgroundWorker();
 					mBWMonitor.DoWork += _MonitoringEnd;
@@ -670,12 +670,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 				mTrendTitleNames = new string[mMoniUnitAdrs.Length];
 				for (int i = 0; i < mMoniUnitAdrs.Length; i++)
 				{
-					mTrendTitleNames[i] = mMoniInfo.GetTrendTitleName(MainProcess.mtNetLibrary.UnitAttributeInfo[mMoniUnitAdrs[i]]);
+					mTrendTitleNames[i] = mMoniInfo.GetTrendTitleName(MainProcess.ief.UnitAttributeInfo[mMoniUnitAdrs[i]]);
 				}
 			}
 			for (int j = 0; j < mMoniUnitAdrs.Length; j++)
 			{
-				UnitAttribute unitAttribute = MainProcess.mtNetLibrary.UnitAttributeInfo[mMoniUnitAdrs[j]];
+				UnitAttribute unitAttribute = MainProcess.ief.UnitAttributeInfo[mMoniUnitAdrs[j]];
 				// Each outdoor unit (131) starts fresh groups, so indoor units after the next
 				// outdoor unit go into a new grid instead of joining the earlier one.
 				if (unitAttribute.AttributeCode == 131)
@@ -742,9 +742,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 						gridDispInfo.Col = num7;
 						if (unitAttribute.AttributeCode == 128)
 						{
-							if (MainProcess.valueDisplayType.CapacityDispType == ValueDisplayTypeModel.CapacityDisplayType.Capa)
+							if (MainProcess.ier.CapacityDispType == ValueDisplayTypeModel.CapacityDisplayType.Capa)
 							{
-								ValueDisplayType valueDisplayType = new ValueDisplayType(MainProcess.mtNetLibrary);
+								ValueDisplayType valueDisplayType = new ValueDisplayType(MainProcess.ief);
 								gridDispInfo.ItemName = mStr0007;
 								gridDispInfo.ItemValue = ((num4 != 999) ? valueDisplayType.ConvertCapacityValueCapaToULModel(num4).ToString() : "");
 							}
@@ -944,7 +944,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 				mClassicFormTitleNames = new string[mMoniUnitAdrs.Length];
 				for (int i = 0; i < mMoniUnitAdrs.Length; i++)
 				{
-					string groupName = GetGroupName(MainProcess.mtNetLibrary.UnitAttributeInfo[mMoniUnitAdrs[i]]);
+					string groupName = GetGroupName(MainProcess.ief.UnitAttributeInfo[mMoniUnitAdrs[i]]);
 					if (groupName != "")
 					{
 						mClassicFormTitleNames[i] = groupName;
@@ -957,7 +957,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			}
 			for (int j = 0; j < mMoniUnitAdrs.Length; j++)
 			{
-				UnitAttribute unitAttribute = MainProcess.mtNetLibrary.UnitAttributeInfo[mMoniUnitAdrs[j]];
+				UnitAttribute unitAttribute = MainProcess.ief.UnitAttributeInfo[mMoniUnitAdrs[j]];
 				if (unitAttribute.AttributeCode == 131)
 				{
 					dictionary.Clear();
@@ -984,7 +984,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 					int num2 = dictionary[groupName][0];
 					int num3 = dictionary[groupName][1];
 					num4 = 999;
-					if (MainProcess.mtNetLibrary.UnitAttributeInfo[mMoniUnitAdrs[j]] is IOperationStatus)
+					if (MainProcess.ief.UnitAttributeInfo[mMoniUnitAdrs[j]] is IOperationStatus)
 					{
 						num4 = ((IOperationStatus)unitAttribute).Capacity;
 					}
@@ -1019,9 +1019,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 					gridDispInfo2.Col = num5;
 					if (unitAttribute.AttributeCode == 128)
 					{
-						if (MainProcess.valueDisplayType.CapacityDispType == ValueDisplayTypeModel.CapacityDisplayType.Capa)
+						if (MainProcess.ier.CapacityDispType == ValueDisplayTypeModel.CapacityDisplayType.Capa)
 						{
-							ValueDisplayType valueDisplayType = new ValueDisplayType(MainProcess.mtNetLibrary);
+							ValueDisplayType valueDisplayType = new ValueDisplayType(MainProcess.ief);
 							gridDispInfo2.ItemName = mStr0007;
 							// Unlike the trend view, the capacity here has no 999 check, so an
 							// unavailable capacity is shown as the number itself.
@@ -1362,7 +1362,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 				DialogResult dialogResult = MessageBoxForShowDialog(mMoniOwnerWindow, string.Format(Resources.MonitorMain_001, error, mMoniUnitAdrs[i], comment), MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
 				if (dialogResult == DialogResult.Cancel)
 				{
-					if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.OnlineMode)
+					if (MainProcess.ief.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.Online)
 					{
 						this.EndMoitor();
 					}
@@ -1379,7 +1379,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			{
 				HideWaitForm();
 				MessageBoxForShowDialog(mMoniOwnerWindow, Resources.MonitorMain_002, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-				if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.OnlineMode)
+				if (MainProcess.ief.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.Online)
 				{
 					this.EndMoitor();
 				}
@@ -1387,13 +1387,13 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 				return;
 			}
 			mMoniInfo.SetLumpMonitor();
-			if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo != OperateMode.OnOffModeInfomation.OnlineMode)
+			if (MainProcess.ief.OpeMode.OnOffModeInfo != OperateMode.OnOffModeInfomation.Online)
 			{
 				// Offline mode runs the start-up work synchronously on this thread.
 				_WorkMonitorStart(null, null);
 				return;
 			}
-			if (MainProcess.mtNetLibrary.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.G50 && MainProcess.FunctionBehavior.IFunctionDriveMonitor.CanMonitorSetting() && MainProcess.FunctionBehavior.Options.IsDevelop)
+			if (MainProcess.ief.OpeMode.ConnectDevice == OperateMode.ConnectDeviceType.G50 && MainProcess.FunctionBehavior.IFunctionDriveMonitor.CanMonitorSetting() && MainProcess.FunctionBehavior.Options.IsDevelop)
 			{
 				SettingManager settingManager = new SettingManager();
 				if (settingManager.SettingOption())
@@ -1434,8 +1434,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 		{
 			// The worker thread takes the main thread's culture so resources and formatting match
 			// the UI.
-			Thread.CurrentThread.CurrentCulture = MainProcess.mtNetLibrary.MainThreadCulture;
-			Thread.CurrentThread.CurrentUICulture = MainProcess.mtNetLibrary.MainThreadCulture;
+			Thread.CurrentThread.CurrentCulture = MainProcess.ief.MainThreadCulture;
+			Thread.CurrentThread.CurrentUICulture = MainProcess.ief.MainThreadCulture;
 			int num = 0;
 			int num2 = 0;
 			mMonitorCanceled = false;
@@ -1446,7 +1446,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			}
 			else
 			{
-				if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.OnlineMode)
+				if (MainProcess.ief.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.Online)
 				{
 					switch (mMoniInfo.CycleType)
 					{
@@ -1464,7 +1464,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 						bool flag = false;
 						for (int i = 0; i < mMoniInfo.UnitAddress.Length; i++)
 						{
-							UnitAttribute unitAttribute = MainProcess.mtNetLibrary.UnitAttributeInfo[mMoniInfo.UnitAddress[i]];
+							UnitAttribute unitAttribute = MainProcess.ief.UnitAttributeInfo[mMoniInfo.UnitAddress[i]];
 							if (unitAttribute.AttributeCode == 127)
 							{
 								flag = true;
@@ -1533,7 +1533,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 					this.EndMoitor();
 					return;
 				}
-				if (MainProcess.mtNetLibrary.OpeMode.ConnectDevice != OperateMode.ConnectDeviceType.NONE)
+				if (MainProcess.ief.OpeMode.ConnectDevice != OperateMode.ConnectDeviceType.NONE)
 				{
 					if (mCurrentDispMode == DispMode.TrendForm)
 					{
@@ -1564,7 +1564,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 							MonitorFinishDialogForm monitorFinishDialogForm = new MonitorFinishDialogForm(MonitorFinishDialog.MonitorTypeEnum.FormMonitor, ref monitorFinishInfo);
 							monitorFinishDialogForm.CancelEnabled = false;
 							monitorFinishDialogForm.ShowDialog((IWin32Window)mMoniForm);
-							mMoniInfo.SaveMonitorSetting(monitorFinishInfo.MonitorName, monitorFinishInfo.Comment, monitorFinishInfo.AreaName, monitorFinishInfo.CustomerName, monitorFinishInfo.SystemName, string.Format(Resources.MonitorSaveRevision, MainProcess.appInfo.AppVersion, MainProcess.appInfo.AppDispVersion), MainProcess.appInfo.OSVersion, MainProcess.appInfo.AppOperateMode);
+							mMoniInfo.SaveMonitorSetting(monitorFinishInfo.MonitorName, monitorFinishInfo.Comment, monitorFinishInfo.AreaName, monitorFinishInfo.CustomerName, monitorFinishInfo.SystemName, string.Format(Resources.MonitorSaveRevision, MainProcess.iel.AppVersion, MainProcess.iel.AppDispVersion), MainProcess.iel.OSVersion, MainProcess.iel.AppOperateMode);
 						}
 						this.EndMoitor();
 					}
@@ -1575,10 +1575,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 				}
 				else
 				{
-					// With no connected device, monitoring is handed to MainProcess.dataStorageManager and this
+					// With no connected device, monitoring is handed to MainProcess.ies and this
 					// session ends.
 					mWaitMonitorForm.Close();
-					mMoniInfo.MonitorStart(MainProcess.dataStorageManager);
+					mMoniInfo.MonitorStart(MainProcess.ies);
 					this.EndMoitor();
 				}
 			}
@@ -1586,13 +1586,13 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
 		private void _MonitoringEnd(object sender, DoWorkEventArgs e)
 		{
-			Thread.CurrentThread.CurrentCulture = MainProcess.mtNetLibrary.MainThreadCulture;
-			Thread.CurrentThread.CurrentUICulture = MainProcess.mtNetLibrary.MainThreadCulture;
+			Thread.CurrentThread.CurrentCulture = MainProcess.ief.MainThreadCulture;
+			Thread.CurrentThread.CurrentUICulture = MainProcess.ief.MainThreadCulture;
 			// Monitoring must stop before the restore commands below are sent to the units.
 			mMoniInfo.MonitorEnd();
 			if (mMoniBCRestoreLineList.Count > 0)
 			{
-				DriveOperationBc driveOperationBc = new DriveOperationBc(MainProcess.mtNetLibrary);
+				DriveOperationBc driveOperationBc = new DriveOperationBc(MainProcess.ief);
 				List<int> list = new List<int>();
 				// Walk backwards and release each address once, so the latest restore line
 				// recorded for an address is the one used.
@@ -1609,7 +1609,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			{
 				return;
 			}
-			OcLevOperation ocLevOperation = new OcLevOperation(MainProcess.mtNetLibrary);
+			OcLevOperation ocLevOperation = new OcLevOperation(MainProcess.ief);
 			// Changes go to a copy, because the dictionary being enumerated cannot be modified.
 			// The copy still shares the LevStatusModel arrays.
 			Dictionary<int, LevStatusModel[]> dictionary = new Dictionary<int, LevStatusModel[]>(mOcLevFixInfo);
@@ -1647,13 +1647,13 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			// are disposed afterwards.
 			if (monitorFinishInfo.SaveMonitor)
 			{
-				mMoniInfo.SaveMonitorSetting(monitorFinishInfo.MonitorName, monitorFinishInfo.Comment, monitorFinishInfo.AreaName, monitorFinishInfo.CustomerName, monitorFinishInfo.SystemName, string.Format(Resources.MonitorSaveRevision, MainProcess.appInfo.AppVersion, MainProcess.appInfo.AppDispVersion), MainProcess.appInfo.OSVersion, MainProcess.appInfo.AppOperateMode);
+				mMoniInfo.SaveMonitorSetting(monitorFinishInfo.MonitorName, monitorFinishInfo.Comment, monitorFinishInfo.AreaName, monitorFinishInfo.CustomerName, monitorFinishInfo.SystemName, string.Format(Resources.MonitorSaveRevision, MainProcess.iel.AppVersion, MainProcess.iel.AppDispVersion), MainProcess.iel.OSVersion, MainProcess.iel.AppOperateMode);
 				if (monitorFinishInfo.GetPreErrorData || monitorFinishInfo.GetErrorHistory)
 				{
 					int num = -1;
 					foreach (int adr in mMoniUnitAdrs)
 					{
-						if (MainProcess.mtNetLibrary.UnitAttributeInfo[adr].AttributeCode == 131)
+						if (MainProcess.ief.UnitAttributeInfo[adr].AttributeCode == 131)
 						{
 							num = adr;
 							break;
@@ -1693,7 +1693,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			{
 				for (int i = 0; i < mMoniUnitAdrs.Length; i++)
 				{
-					if (MainProcess.mtNetLibrary.UnitAttributeInfo[mMoniUnitAdrs[i]].AttributeCode == 131)
+					if (MainProcess.ief.UnitAttributeInfo[mMoniUnitAdrs[i]].AttributeCode == 131)
 					{
 						num2 = mMoniUnitAdrs[i];
 						break;
@@ -1703,12 +1703,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 				// operable unit other than BC, BS, HVRF or AU/BU is used.
 				if (num2 != -1)
 				{
-					Units[] unitList = MainProcess.mtNetLibrary.UnitAttributeInfo[num2].ConnectInfo.UnitList;
+					Units[] unitList = MainProcess.ief.UnitAttributeInfo[num2].ConnectInfo.UnitList;
 					foreach (Units units in unitList)
 					{
 						if ((units.AttributeCode == 128 || units.AttributeCode == 137 || units.AttributeCode == 145 || units.AttributeCode == 146 || units.AttributeCode == 130 || units.AttributeCode == 138 || units.AttributeCode == 129) && Array.IndexOf(mMoniUnitAdrs, units.Address) > -1)
 						{
-							UnitAttribute unitAttribute = MainProcess.mtNetLibrary.UnitAttributeInfo[units.Address];
+							UnitAttribute unitAttribute = MainProcess.ief.UnitAttributeInfo[units.Address];
 							if (unitAttribute.IUnitEnables.CanOperate())
 							{
 								num = units.Address;
@@ -1721,7 +1721,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 				{
 					for (int j = 0; j < mMoniUnitAdrs.Length; j++)
 					{
-						UnitAttribute unitAttribute2 = MainProcess.mtNetLibrary.UnitAttributeInfo[mMoniUnitAdrs[j]];
+						UnitAttribute unitAttribute2 = MainProcess.ief.UnitAttributeInfo[mMoniUnitAdrs[j]];
 						if (unitAttribute2.IUnitEnables.CanOperate() && unitAttribute2.AttributeCode != 132 && unitAttribute2.AttributeCode != 166 && unitAttribute2.AttributeCode != 167 && unitAttribute2.AttributeCode != 193 && unitAttribute2.AttributeCode != 192)
 						{
 							num = unitAttribute2.Address;
@@ -1741,7 +1741,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			{
 				for (int k = 0; k < mMoniUnitAdrs.Length; k++)
 				{
-					if (MainProcess.mtNetLibrary.UnitAttributeInfo[mMoniUnitAdrs[k]].AttributeCode == 131)
+					if (MainProcess.ief.UnitAttributeInfo[mMoniUnitAdrs[k]].AttributeCode == 131)
 					{
 						num2 = mMoniUnitAdrs[k];
 						break;
@@ -1749,12 +1749,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 				}
 				if (num2 != -1)
 				{
-					Units[] unitList = MainProcess.mtNetLibrary.UnitAttributeInfo[num2].ConnectInfo.UnitList;
+					Units[] unitList = MainProcess.ief.UnitAttributeInfo[num2].ConnectInfo.UnitList;
 					foreach (Units units2 in unitList)
 					{
 						if ((units2.AttributeCode == 193 || units2.AttributeCode == 192) && Array.IndexOf(mMoniUnitAdrs, units2.Address) > -1)
 						{
-							UnitAttribute unitAttribute3 = MainProcess.mtNetLibrary.UnitAttributeInfo[units2.Address];
+							UnitAttribute unitAttribute3 = MainProcess.ief.UnitAttributeInfo[units2.Address];
 							if (unitAttribute3.IUnitEnables.CanOperate())
 							{
 								num = units2.Address;
@@ -1767,7 +1767,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 				{
 					for (int l = 0; l < mMoniUnitAdrs.Length; l++)
 					{
-						UnitAttribute unitAttribute4 = MainProcess.mtNetLibrary.UnitAttributeInfo[mMoniUnitAdrs[l]];
+						UnitAttribute unitAttribute4 = MainProcess.ief.UnitAttributeInfo[mMoniUnitAdrs[l]];
 						if (unitAttribute4.IUnitEnables.CanOperate() && (unitAttribute4.AttributeCode == 193 || unitAttribute4.AttributeCode == 192))
 						{
 							num = unitAttribute4.Address;
@@ -1787,7 +1787,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			{
 				for (int m = 0; m < mMoniUnitAdrs.Length; m++)
 				{
-					if (MainProcess.mtNetLibrary.UnitAttributeInfo[mMoniUnitAdrs[m]].IUnitEnables.CanOperate() && MainProcess.mtNetLibrary.UnitAttributeInfo[mMoniUnitAdrs[m]].AttributeCode == 132)
+					if (MainProcess.ief.UnitAttributeInfo[mMoniUnitAdrs[m]].IUnitEnables.CanOperate() && MainProcess.ief.UnitAttributeInfo[mMoniUnitAdrs[m]].AttributeCode == 132)
 					{
 						num = mMoniUnitAdrs[m];
 						break;
@@ -1806,7 +1806,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			{
 				for (int num3 = 0; num3 < mMoniUnitAdrs.Length; num3++)
 				{
-					if (MainProcess.mtNetLibrary.UnitAttributeInfo[mMoniUnitAdrs[num3]].IUnitEnables.CanOperate() && MainProcess.mtNetLibrary.UnitAttributeInfo[mMoniUnitAdrs[num3]].AttributeCode == 166)
+					if (MainProcess.ief.UnitAttributeInfo[mMoniUnitAdrs[num3]].IUnitEnables.CanOperate() && MainProcess.ief.UnitAttributeInfo[mMoniUnitAdrs[num3]].AttributeCode == 166)
 					{
 						num = mMoniUnitAdrs[num3];
 						break;
@@ -1825,7 +1825,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			{
 				for (int num4 = 0; num4 < mMoniUnitAdrs.Length; num4++)
 				{
-					if (MainProcess.mtNetLibrary.UnitAttributeInfo[mMoniUnitAdrs[num4]].IUnitEnables.CanOperate() && MainProcess.mtNetLibrary.UnitAttributeInfo[mMoniUnitAdrs[num4]].AttributeCode == 167)
+					if (MainProcess.ief.UnitAttributeInfo[mMoniUnitAdrs[num4]].IUnitEnables.CanOperate() && MainProcess.ief.UnitAttributeInfo[mMoniUnitAdrs[num4]].AttributeCode == 167)
 					{
 						num = mMoniUnitAdrs[num4];
 						break;
@@ -1843,7 +1843,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			{
 				for (int num5 = 0; num5 < mMoniUnitAdrs.Length; num5++)
 				{
-					if (MainProcess.mtNetLibrary.UnitAttributeInfo[mMoniUnitAdrs[num5]].AttributeCode == 131)
+					if (MainProcess.ief.UnitAttributeInfo[mMoniUnitAdrs[num5]].AttributeCode == 131)
 					{
 						num2 = mMoniUnitAdrs[num5];
 						break;
@@ -1863,7 +1863,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			{
 				for (int n = 0; n < mMoniUnitAdrs.Length; n++)
 				{
-					if (MainProcess.mtNetLibrary.UnitAttributeInfo[mMoniUnitAdrs[n]].AttributeCode == 131)
+					if (MainProcess.ief.UnitAttributeInfo[mMoniUnitAdrs[n]].AttributeCode == 131)
 					{
 						num2 = mMoniUnitAdrs[n];
 						break;
@@ -1878,7 +1878,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			{
 				for (int num6 = 0; num6 < mMoniUnitAdrs.Length; num6++)
 				{
-					if (MainProcess.mtNetLibrary.UnitAttributeInfo[mMoniUnitAdrs[num6]].AttributeCode == 131)
+					if (MainProcess.ief.UnitAttributeInfo[mMoniUnitAdrs[num6]].AttributeCode == 131)
 					{
 						num2 = mMoniUnitAdrs[num6];
 						break;
@@ -1928,7 +1928,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			int num = 0;
 			for (int i = 0; i < mMoniUnitAdrs.Length; i++)
 			{
-				if (MainProcess.mtNetLibrary.UnitAttributeInfo[mMoniUnitAdrs[i]].AttributeCode == 131)
+				if (MainProcess.ief.UnitAttributeInfo[mMoniUnitAdrs[i]].AttributeCode == 131)
 				{
 					num++;
 				}
@@ -1942,17 +1942,17 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 				List<int> list = new List<int>();
 				for (int j = 0; j < mMoniUnitAdrs.Length; j++)
 				{
-					if (mMoniUnitAdrs[j] != ocAdrs && MainProcess.mtNetLibrary.UnitAttributeInfo[mMoniUnitAdrs[j]].IUnitEnables.CanStatusMonitor())
+					if (mMoniUnitAdrs[j] != ocAdrs && MainProcess.ief.UnitAttributeInfo[mMoniUnitAdrs[j]].IUnitEnables.CanStatusMonitor())
 					{
 						list.Add(mMoniUnitAdrs[j]);
 					}
 				}
 				int num2 = 0;
-				foreach (Units units in MainProcess.mtNetLibrary.UnitAttributeInfo[ocAdrs].ConnectInfo)
+				foreach (Units units in MainProcess.ief.UnitAttributeInfo[ocAdrs].ConnectInfo)
 				{
 					string error = "";
 					string comment = "";
-					if (MainProcess.mtNetLibrary.UnitAttributeInfo[units.Address].IUnitEnables.CanStatusMonitor() && mMoniInfo.CheckTableFile(units.Address, ref error, ref comment))
+					if (MainProcess.ief.UnitAttributeInfo[units.Address].IUnitEnables.CanStatusMonitor() && mMoniInfo.CheckTableFile(units.Address, ref error, ref comment))
 					{
 						if (!list.Contains(units.Address))
 						{
@@ -2009,9 +2009,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			List<int> list2 = new List<int>();
 			if (flag)
 			{
-				foreach (Units item in MainProcess.mtNetLibrary.UnitAttributeInfo[ocAdrs].ConnectInfo)
+				foreach (Units item in MainProcess.ief.UnitAttributeInfo[ocAdrs].ConnectInfo)
 				{
-					if (item.AttributeCode == 128 && MainProcess.mtNetLibrary.UnitAttributeInfo[item.Address].IUnitEnables.CanStatusMonitor())
+					if (item.AttributeCode == 128 && MainProcess.ief.UnitAttributeInfo[item.Address].IUnitEnables.CanStatusMonitor())
 					{
 						list2.Add(item.Address);
 					}

@@ -43,9 +43,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
 
         public MonitorSettingForDeveloperForm() {
             InitializeComponent();
-            // Settings are built from the shared MainProcess.mtNetLibrary instance, so the form reads the
+            // Settings are built from the shared MainProcess.ief instance, so the form reads the
             // current unit attributes.
-            _monitorSettingForDeveloper = new MonitorSettingForDeveloper(MainProcess.mtNetLibrary);
+            _monitorSettingForDeveloper = new MonitorSettingForDeveloper(MainProcess.ief);
         }
 
         /// <summary>
@@ -222,7 +222,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
                 int adrs = _monitorSettingForDeveloperFormViewModel[_c1fgUcm.MouseRow - 1].Address;
 
                 //一括取得ﾕﾆｯﾄかどうか
-                if (MainProcess.mtNetLibrary.UnitAttributeInfo[adrs].CanUseLumpMonitor) {
+                if (MainProcess.ief.UnitAttributeInfo[adrs].CanUseLumpMonitor) {
                     tmp_comblist = string.Format(
                         Resources.MonitorSettingForDeveloperForm_Res_028,
                         Resources.MonitorSettingForDeveloperForm_Res_027);

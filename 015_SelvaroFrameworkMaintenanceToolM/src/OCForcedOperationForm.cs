@@ -21,7 +21,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             InitializeComponent();             //初期化
 
             // OC発光強制動作指令クラスの生成
-            ocForcedOperation = new OcForcedOperation(MainProcess.mtNetLibrary);
+            ocForcedOperation = new OcForcedOperation(MainProcess.fhf);
 
             targetAddress = address;
         }
@@ -77,7 +77,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             DpiSetting.ResetFontSize(this);
 
             // 機器構成情報の取得
-            UnitAttribute ocUnitAttribute = MainProcess.mtNetLibrary.UnitAttributeInfo[targetAddress];
+            UnitAttribute ocUnitAttribute = MainProcess.fhf.UnitAttributeInfo[targetAddress];
             List<Units> units = ocUnitAttribute.ConnectInfo.UnitList;
 
             // 機器構成情報から回転台(MULTIPLE)とOC発光強制動作指令中継装置(RPT)のアドレスを取得する
@@ -109,7 +109,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // "号機アドレス" / "号機番号" 辞書
             Dictionary<int, int> addrUnitNumberSet = new Dictionary<int, int>();
             WaitMonitorForm waitForm = new WaitMonitorForm(false);
-            waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);  // 進捗率を不明とする
+            waitForm.hwv(ProgressBarStyle.Marquee);  // 進捗率を不明とする
 
             // サブプロセスの定義
             BackgroundWorker bw = new BackgroundWorker();

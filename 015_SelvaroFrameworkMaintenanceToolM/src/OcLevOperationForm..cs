@@ -58,7 +58,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         {
             InitializeComponent();
 
-            this.levOperation = new OcLevOperation(MainProcess.mtNetLibrary);
+            this.levOperation = new OcLevOperation(MainProcess.ief);
             this.address = address;
             // The dictionary is shared with the caller and not copied, so records from sends here
             // are visible to the caller.
@@ -169,7 +169,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // The Load handler runs the monitor at once, so the screen opens with the values read
             // from the unit.
             this.addrTextBox.Text = this.address.ToString(MainProcess.ADDRESS_NUM_FORMAT);
-            this.unitAttributeTextBox.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[this.address].AttributeName;
+            this.unitAttributeTextBox.Text = MainProcess.ief.UnitAttributeInfo[this.address].AttributeName;
             this.monitorBtn.PerformClick();
         }
         #endregion
@@ -371,7 +371,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             }
 
 
-            UnitAttribute unitAttribute = MainProcess.mtNetLibrary.UnitAttributeInfo[sendAddress];
+            UnitAttribute unitAttribute = MainProcess.ief.UnitAttributeInfo[sendAddress];
             // Only units with attribute code 131 or 155 are accepted. For any other code, the
             // current address and the values shown stay as they are.
             if ((unitAttribute.AttributeCode != 131) && (unitAttribute.AttributeCode != 155))

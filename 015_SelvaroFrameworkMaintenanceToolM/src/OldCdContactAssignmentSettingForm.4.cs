@@ -88,7 +88,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         {
             WaitMonitorForm waitForm = new WaitMonitorForm();
             bool result = false;
-            waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
+            waitForm.InitWaitMonitorForm(ProgressBarStyle.Marquee);
             BackgroundWorker backgroundWorker = new BackgroundWorker();
             backgroundWorker.DoWork += (object a, DoWorkEventArgs b) =>
             {

@@ -86,23 +86,23 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
                 int row = 17 * i + 2;
 
                 // ﾕﾆｯﾄ名称を表示
-                _cs1a1.Cols[1][row] = unitMonitorDisp.UnitAdrs.ToString("00");
+                _cs1a1.Cols[1][row] = unitMonitorDisp.RoleUnitId.ToString("00");
 
                 // 走査線No分ループ
-                for (int count = 0; count < unitMonitorDisp.SettingValues.GetLength(0); count++) {
+                for (int count = 0; count < unitMonitorDisp.SlimStatus.GetLength(0); count++) {
                     // ﾎﾟｰﾄ毎にループ
-                    for (int no = 0; no < unitMonitorDisp.SettingValues.GetLength(1); no++) {
+                    for (int no = 0; no < unitMonitorDisp.SlimStatus.GetLength(1); no++) {
                         // nullの時は表示しない
-                        if (unitMonitorDisp.SettingValues[count, no] != null) {
+                        if (unitMonitorDisp.SlimStatus[count, no] != null) {
                             // Scan-line 0 is written into column 1 below the unit name; scan-lines
                             // 1 and up go to column count+2, so column 2 is never written here and
                             // keeps the port captions.
                             if (count == 0) {
                                 // ﾎﾟｰﾄ毎に表示
-                                _cs1a1.Cols[1][no + row + 1] = unitMonitorDisp.SettingValues[count, no];
+                                _cs1a1.Cols[1][no + row + 1] = unitMonitorDisp.SlimStatus[count, no];
                             } else {
                                 // ﾎﾟｰﾄ毎に表示
-                                _cs1a1.Cols[count + 2][no + row + 1] = unitMonitorDisp.SettingValues[count, no];
+                                _cs1a1.Cols[count + 2][no + row + 1] = unitMonitorDisp.SlimStatus[count, no];
                             }
                         }
                     }

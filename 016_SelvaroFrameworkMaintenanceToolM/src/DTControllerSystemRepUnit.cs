@@ -1,4 +1,9 @@
 using Selvaro.Framework.CommunicationEngine.Mnet;
+using Selvaro.Framework.CommunicationEngine.Mnet.Command;
+using Selvaro.Framework.CommunicationEngine.Mnet.Command.ResultsOk;
+using Selvaro.Framework.CommunicationEngine.Mnet.DirectTransControllers.Command;
+using Selvaro.Framework.CommunicationEngine.Mnet.MonitorLogic;
+using Selvaro.Framework.CommunicationEngine.Mnet.Unit;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command;
 

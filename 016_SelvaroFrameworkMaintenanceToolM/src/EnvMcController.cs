@@ -1,4 +1,8 @@
 using Selvaro.Framework.CommunicationEngine.Mnet;
+using Selvaro.Framework.CommunicationEngine.Mnet.Command;
+using Selvaro.Framework.CommunicationEngine.Mnet.Command.ResultsOk;
+using Selvaro.Framework.CommunicationEngine.Mnet.Unit;
+using Selvaro.Framework.CommunicationEngine.Mnet.AuxiliaryUnits;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command;
 

@@ -1,3 +1,4 @@
+using Selvaro.Framework.Package;
 
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 {

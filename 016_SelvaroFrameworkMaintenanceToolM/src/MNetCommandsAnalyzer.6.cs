@@ -1,5 +1,9 @@
+using Selvaro.Ether.Communication.MNetUtility;
+using G50OperationMonitor;
 using Microsoft.VisualBasic;
 using System;
+using Selvaro.Ether.UnitManagement.Database;
+using Selvaro.Ether.Maintenance.Maintenancetool.ServerOnsite;
 
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 {

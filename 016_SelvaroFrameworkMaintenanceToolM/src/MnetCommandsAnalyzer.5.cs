@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Selvaro.Framework.MaintenanceTool.CommonDatas;
 using Microsoft.VisualBasic;
 
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary

@@ -1,5 +1,8 @@
 using System;
 using System.Security.Permissions;
+using LogManager;
+using UnitGroupInfo;
+using DatabaseManager;
 using Selvaro.Framework.CommunicationEngine.Mnet;
 using Microsoft.VisualBasic;
 

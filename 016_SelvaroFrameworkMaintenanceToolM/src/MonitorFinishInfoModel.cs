@@ -1,3 +1,4 @@
+using Selvaro.Framework.MaintenanceTool.MaintenanceToolLibrary;
 
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 {

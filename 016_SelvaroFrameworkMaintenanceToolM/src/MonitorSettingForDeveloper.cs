@@ -2,6 +2,14 @@ using System.IO;
 
 using Size = System.Drawing.Size;
 
+using Selvaro.Framework.MaintenanceTool.MtXmlDriver;
+using Selvaro.Ether.Clock;
+using Selvaro.Ether.Communication;
+using Selvaro.Ether.Communication.MNetUtility;
+using Selvaro.Ether.UnitManegement.Database;
+using Selvaro.Ether.UnitManegement.Database.StandardQuery;
+using Selvaro.Ether.UnitManegement.LogManager;
+using Selvaro.Ether.UnitManagement.Database;
 using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.MainteToolNetLibrary;
 
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary

@@ -1,3 +1,5 @@
+using Selvaro.Framework.Package;
+using UnitResource = Selvaro.Framework.UnitResource;
 
 namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 {

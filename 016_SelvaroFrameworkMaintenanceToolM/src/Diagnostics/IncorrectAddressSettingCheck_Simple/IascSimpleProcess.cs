@@ -1,3 +1,4 @@
+using Selvaro.Framework.MaintenanceTool.MtNetLibrary.CommandSender;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Diagnostics.Common;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.TestTool;
 using System;
