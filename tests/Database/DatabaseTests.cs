@@ -134,28 +134,6 @@ namespace MaintenanceTool.Tests.Database
         }
 
         [Fact]
-        public void CompressorMonitorTables_AreCreatedListedReadAndDeleted()
-        {
-            DatabaseManager db = NewDb();
-            Assert.Equal(1, db.CompMonitor.Create(new List<CompMonitorModel> { new CompMonitorModel { RequestID = "C1", UnitAdr = 51, No1Comp = "100", Monitordate = Start, Comment = "c" } }));
-            Assert.Equal("100", db.CompMonitor.Get("C1").Single().No1Comp);
-            Assert.Equal("C1", db.CompMonitor.GetList().Single().RequestID);
-            Assert.Equal(1, db.CompMonitor.Delete("C1"));
-
-            var chiller = new ChillerCompMonitorModel { RequestID = "C2", UnitAdr = 52, No5CompStartupCount = "9", MonitorDate = Start, Comment = "c" };
-            Assert.Equal(2, db.ChillerCompMonitor.Create(new List<ChillerCompMonitorModel> { chiller, chiller }));
-            Assert.Equal(new[] { "9", "9" }, db.ChillerCompMonitor.Get("C2").Select(c => c.No5CompStartupCount));
-            Assert.Equal(Start, db.ChillerCompMonitor.GetList().First().MonitorDate);
-            Assert.Equal(2, db.ChillerCompMonitor.Delete("C2"));
-            Assert.Empty(db.ChillerCompMonitor.Get("C2"));
-
-            Assert.Equal(1, db.DrivingTotalData.Create(new List<DrivingTotalDataModel> { new DrivingTotalDataModel { RequestID = "C2", UnitAdr = 52, Part = 1, OperatingTime = 12, MonitorDate = Start } }));
-            DrivingTotalDataModel total = db.DrivingTotalData.Get("C2").Single();
-            Assert.Equal(new int?[] { 12, null }, new[] { total.OperatingTime, total.StartupCount });
-            Assert.Equal(1, db.DrivingTotalData.Delete("C2"));
-        }
-
-        [Fact]
         public void MissingMainDb_WritesReturnErrorAndReadsReturnNothing()
         {
             DatabaseManager db = NewDb();

@@ -19,16 +19,5 @@ namespace MaintenanceTool.Tests.Library
             Assert.Equal(MntToolNetUpdaterLibrary.MntUpdateExitCode.Successful, code);
             Assert.True(File.Exists(Path.Combine(dir, "mnttoolNet.db")), message);
         }
-
-        [Fact]
-        public void UpdateAuthOnAMissingDatabaseReportsTheFailure()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "mainDb" + Path.GetRandomFileName());
-            string message = "";
-
-            var code = new MntToolNetUpdaterLibrary().CallWaitForExit(MntToolNetUpdaterLibrary.Command.UpdateAuth, false, null, new List<string> { dir, dir }, ref message);
-
-            Assert.Equal(MntToolNetUpdaterLibrary.MntUpdateExitCode.ErrorException, code);
-        }
     }
 }

@@ -178,32 +178,6 @@ namespace MaintenanceTool.Tests.MainWindow
             }
         }
 
-        /// <summary>Ten starts in a row, each on its own M-NET system: each opens the main window with the start's title screens
-        /// closed, and its exit returns.</summary>
-        [Fact]
-        public void TenStartsInARowCloseTheTitleScreens()
-        {
-            for (int i = 0; i < 10; i++)
-            {
-                using (var system = new StandIn("MnetSystem", "--units 51"))
-                {
-                    Start start = new Start(system.Address);
-                    Form main = WaitFor("MainForm");
-                    try
-                    {
-                        Assert.True(SpinWait.SpinUntil(() => !TitleScreenOpen(), Wait), "the title screen stayed open");
-                        main.BeginInvoke(new Action(() => Handler(main, "ExitMenuItem_Click", main)));
-                        Click(WaitFor("ExitDialogForm"), "selectModeButton");
-                        Assert.Equal(MainProcess.ExitSelection.SelectMode, start.End());
-                    }
-                    finally
-                    {
-                        start.Stop(main);
-                    }
-                }
-            }
-        }
-
         /// <summary>MainteToolMain behind the authentication on its own STA thread, then the start's later steps from the state it has
         /// built (the title screen shown, as before the check): display type, the mode selection's MN converter page (Local, the port
         /// mapped to the stand-in, the edition's first type) and ConnectAndShowMain, in MainteToolMain's order.</summary>

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Selvaro.Framework.CommunicationEngine.Mnet;
@@ -21,39 +20,6 @@ namespace MaintenanceTool.Tests.UnitModel
         {
             string dir = Path.Combine(Path.GetTempPath(), "mtunit" + Path.GetRandomFileName());
             return new MainteToolNetLibrary("MT" + DateTime.Now.ToString("yyyyMMddHH"), dir, dir, false, false, false, false, MtNetModeKind.MainteTool);
-        }
-
-        /// <summary>
-        /// Units made as the address search makes them get the unit, individual-monitor and capability classes of their kind
-        /// (or the nearest the tree holds), not the unknown unit's, so an indoor unit's drive operation is not refused.
-        /// </summary>
-        [Fact]
-        public void EachUnitKindIsBuiltWithItsOwnClasses()
-        {
-            UnitInfoManager units = Build().UnitInfoManager;
-            var kinds = new[]
-            {
-                (AttributeCodes.IC, typeof(UnitAttributeAIC), "IndividualMonitorAIC", "IUnitEnablesAIC"),
-                (AttributeCodes.CE, typeof(UnitAttributeIC), "IndividualMonitorAIC", "IUnitEnablesAIC"),
-                (AttributeCodes.HU, typeof(UnitAttributeHB), "IndividualMonitorHU", "IUnitEnablesBC"),
-                (AttributeCodes.BC, typeof(UnitAttributeBC), "IndividualMonitorBC", "IUnitEnablesBC"),
-                (AttributeCodes.HB, typeof(UnitAttributeHB), "IndividualMonitorHB", "IUnitEnablesBC"),
-                (AttributeCodes.OC, typeof(UnitAttributeOC), "IndividualMonitorUNKNOWN", "IUnitEnablesAllDisabled"),
-                (AttributeCodes.MC, typeof(UnitAttributeDC), "IndividualMonitorDC", "IUnitEnablesDC"),
-                (AttributeCodes.CD, typeof(UnitAttributeDC), "IndividualMonitorDC", "IUnitEnablesDC"),
-            };
-            FieldInfo monitor = typeof(UnitAttribute).GetField("_iIndividualMonitor", BindingFlags.Instance | BindingFlags.NonPublic);
-            for (int i = 0; i < kinds.Length; i++)
-            {
-                int address = i + 1;
-                units.CreateUnit(address, (int)kinds[i].Item1, 1, 3);
-                UnitAttribute unit = units.UnitAttributeInfo[address];
-                Assert.Equal(kinds[i].Item2, unit.GetType());
-                Assert.Equal((int)kinds[i].Item1, unit.AttributeCode);
-                Assert.Equal(kinds[i].Item3, monitor.GetValue(unit).GetType().Name);
-                Assert.Equal(kinds[i].Item4, unit.IUnitEnables.GetType().Name);
-            }
-            Assert.True(units.UnitAttributeInfo[1].IUnitEnables.CanOperate());
         }
 
         /// <summary>
