@@ -36,13 +36,13 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary {
 		public string KisyuName;
 		/// <summary>運転スイッチ状態
 		/// </summary>
-        public int OperationState;
+        public SettingValue<int> OperationState = new SettingValue<int>(-1);
 		/// <summary>運転モード
 		/// </summary>
-        public int OperationMode;
+        public SettingValue<int> OperationMode = new SettingValue<int>(-1);
 		/// <summary>温度設定
 		/// </summary>
-        public int Temp;
+        public SettingValue<int> Temp = new SettingValue<int>(-1);
 	}
 	#endregion
 
@@ -209,19 +209,21 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary {
         /// <param name="onOff"></param>
         /// <param name="opeMode"></param>
         /// <param name="temp"></param>
-        public void MonitorOperationState(int addr, out int onOff, out int opeMode, out int temp)
+        /// <param name="clutchOperate">除霜中クラッチ運転情報</param>
+        public void MonitorOperationState(int addr, out int onOff, out int opeMode, out int temp, out int clutchOperate)
         {
             // -1 is the same "no change" marker that SetOperationState checks for.
             onOff = -1;
             opeMode = -1;
             temp = -1;
+            clutchOperate = -1;
 
             //運転スイッチ状態監視
             string cmd = MnetCommandsGenerator.OperationMonReq(addr).RequestCommand;
             string res = _netPack.MonManager.Polling(cmd, addr);
-            int lcemode, driveStatus;
-            // lcemode and driveStatus are read but discarded. Only the switch state is returned.
-            MnetCommandsAnalyzer.OperationMonRes(res, out onOff, out lcemode, out driveStatus);
+            int lcemode;
+            // lcemode is read but discarded. The switch state and the clutch operation are returned.
+            MnetCommandsAnalyzer.OperationMonRes(res, out onOff, out lcemode, out clutchOperate);
 
             //運転モード監視
             cmd = MnetCommandsGenerator.ModeMonReq(addr).RequestCommand;
@@ -285,7 +287,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary {
                         // ends after the model name column.
                         switch (row.Attribute) {
                             case AttributeCodes.IC:
-                                switch (row.OperationState) {
+                                switch (row.OperationState.Value) {
                                     case 0:
                                         // These texts are read back by GetStoredList, which
                                         // matches them exactly. Both sides must change together.
@@ -302,7 +304,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary {
                                         break;
                                 }
                                 sw.Write(',');
-                                switch (row.OperationMode) {
+                                switch (row.OperationMode.Value) {
                                     // These mode numbers and texts mirror the parsing switch in
                                     // GetStoredList and must stay paired with it.
                                     case 13:
@@ -329,7 +331,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary {
                                 }
                                 sw.Write(',');
                                 // "##0" writes at least one digit, so 0 is written as "0".
-                                sw.Write(row.Temp.ToString("##0"));
+                                sw.Write(row.Temp.Value.ToString("##0"));
                                 break;
                             case AttributeCodes.OC:
                                 sw.Write("--");
@@ -338,7 +340,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary {
                                 sw.Write(',');
                                 // A custom format with no digit placeholders outputs its literal
                                 // text, so this always writes "--".
-                                sw.Write(row.Temp.ToString("--"));
+                                sw.Write(row.Temp.Value.ToString("--"));
                                 break;
                         }
                         sw.WriteLine();
@@ -548,49 +550,49 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary {
                         // OC rows carry -1 in every field. SetOperationState treats -1 as "leave
                         // unchanged", so restoring an OC row sends no command.
                         if (newTableRow.Attribute == AttributeCodes.OC) {
-                            newTableRow.OperationState = -1;
-                            newTableRow.OperationMode = -1;
-                            newTableRow.Temp = -1;
+                            newTableRow.OperationState.Value = -1;
+                            newTableRow.OperationMode.Value = -1;
+                            newTableRow.Temp.Value = -1;
                         } else {
                             switch (cols[6]) {
                                 case "運転":
-                                    newTableRow.OperationState = 1;
+                                    newTableRow.OperationState.Value = 1;
                                     break;
                                 case "通常停止":
-                                    newTableRow.OperationState = 0;
+                                    newTableRow.OperationState.Value = 0;
                                     break;
                                 case "冷温停止":
-                                    newTableRow.OperationState = 3;
+                                    newTableRow.OperationState.Value = 3;
                                     break;
                                 default:
-                                    newTableRow.OperationState = -1;
+                                    newTableRow.OperationState.Value = -1;
                                     break;
                             }
 
                             switch (cols[7]) {
                                 case "冷房":
-                                    newTableRow.OperationMode = 13;
+                                    newTableRow.OperationMode.Value = 13;
                                     break;
                                 case "暖房":
-                                    newTableRow.OperationMode = 14;
+                                    newTableRow.OperationMode.Value = 14;
                                     break;
                                 case "冷温停止":
-                                    newTableRow.OperationMode = 8;
+                                    newTableRow.OperationMode.Value = 8;
                                     break;
                                 case "加湿":
-                                    newTableRow.OperationMode = 7;
+                                    newTableRow.OperationMode.Value = 7;
                                     break;
                                 case "冷凍機":
-                                    newTableRow.OperationMode = 32;
+                                    newTableRow.OperationMode.Value = 32;
                                     break;
                                 case "ヒータ":
-                                    newTableRow.OperationMode = 15;
+                                    newTableRow.OperationMode.Value = 15;
                                     break;
                                 default:
-                                    newTableRow.OperationMode = -1;
+                                    newTableRow.OperationMode.Value = -1;
                                     break;
                             }
-                            newTableRow.Temp = (int)Conversion.Val(cols[8]);
+                            newTableRow.Temp.Value = (int)Conversion.Val(cols[8]);
                         }
                         retList.Add(newTableRow);
                     }

@@ -42,9 +42,10 @@ namespace MaintenanceTool.Tests.G2b
             var model = new IcOperationStateRestoreModel { Address = 5, Attribute = AttributeCodes.IC };
 
             Assert.True(lib.IsMonitorOperationState(model));
-            Assert.Equal("運転/加湿", lib.GetOperationStateName(model.OperationState) + "/" + lib.GetOperationModeName(model.OperationMode));
+            Assert.Equal("運転/加湿", lib.GetOperationStateName(model.OperationState.Value) + "/" + lib.GetOperationModeName(model.OperationMode.Value));
             Assert.False(lib.IsMonitorOperationState(model));
-            Assert.False(model.IsSuccess);
+            Assert.True(model.OperationState.IsSuccess);
+            Assert.False(model.OperationMode.IsSuccess);
         }
 
         [Fact]
@@ -52,13 +53,15 @@ namespace MaintenanceTool.Tests.G2b
         {
             var manager = new ReplyManager { SetReply = "0000FC00" };
             var lib = Library(manager);
-            var model = new IcOperationStateRestoreModel { Address = 5, OperationState = 1, OperationMode = 13 };
+            var model = new IcOperationStateRestoreModel { Address = 5 };
+            model.OperationState.Value = 1;
+            model.OperationMode.Value = 13;
 
             Assert.True(lib.IsSetOperationState(ref model));
             Assert.Equal(2, manager.SetCount); // Temp not read (-1): not sent
             manager.SetReply = "0000FD00";
             Assert.False(lib.IsSetOperationState(ref model));
-            Assert.False(model.IsSuccess);
+            Assert.False(model.OperationState.IsSuccess);
         }
     }
 }

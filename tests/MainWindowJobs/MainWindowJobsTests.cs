@@ -25,12 +25,21 @@ namespace MaintenanceTool.Tests.MainWindowJobs
         class RecordingManager : MonitorManager
         {
             public readonly List<string> Sent = new List<string>();
+            /// <summary>Replies of a unit's polls in turn (no reply once used up).</summary>
+            public readonly Dictionary<int, Queue<string>> Replies = new Dictionary<int, Queue<string>>();
             public RecordingManager() : base(null, null, OperateMode.ConnectDeviceType.MnConverter, null) { }
             public override string Polling(string cmd, int address)
             {
                 lock (Sent) Sent.Add(address + ":" + cmd);
-                return null;
+                return Replies.TryGetValue(address, out Queue<string> replies) && replies.Count != 0 ? replies.Dequeue() : null;
             }
+            /// <summary>Requests sent together (a unit's individual monitor, settings) get no reply.</summary>
+            public override CommandSet MultiPolling(CommandSet cmds) => cmds;
+            /// <summary>A unit's answer to the attribute request (sent, then received), as the units made known would give it.</summary>
+            public readonly Dictionary<int, string> Attributes = new Dictionary<int, string>();
+            public override int Transmit(string cmd, int address, bool isAckNoWait) => Attributes.ContainsKey(address) ? 1 : -1;
+            public override int Receive(int address, out string rxCommand) => (rxCommand = Attributes[address]) == null ? -1 : 0;
+            public override void ClearRxBuffer(int address) { }
         }
 
         /// <summary>An MN converter's error-report functions: reads give the values set here, settings are recorded.</summary>
@@ -338,6 +347,101 @@ namespace MaintenanceTool.Tests.MainWindowJobs
             driveMonitor.Checked = false;
             Handler("ckbDriveMonitor_SelectedIndexChanged", driveMonitor);
             Assert.False(start.Visible);
+        }
+
+        /// <summary>Makes the unit known, and its attribute answer (attribute, model, factory in hex) the same.</summary>
+        private void MakeKnown(int address, AttributeCodes attribute, int kisyu)
+        {
+            library.UnitInfoManager.CreateUnit(address, (int)attribute, kisyu, 1);
+            manager.Attributes[address] = "0000" + ((int)attribute).ToString("X2") + kisyu.ToString("X2") + "01";
+        }
+
+        /// <summary>The data rows of the operation-state result screen's grid, as text.</summary>
+        private static string[][] ResultRows(Form result)
+        {
+            var grid = (C1.Win.C1FlexGrid.C1FlexGrid)result.Controls.Find("flex_main_", true)[0];
+            return Enumerable.Range(2, grid.Rows.Count - 2).Select(row => Enumerable.Range(0, 7).Select(col => grid[row, col]?.ToString()).ToArray()).ToArray();
+        }
+
+        /// <summary>The setting menu's DIP-switch store lists the indoor units, monitors each one's operation state, stores it and
+        /// shows the stored units on the result screen: state, mode and set temperature (one temperature over the three mode
+        /// columns without the individual setting) and the clutch operation.</summary>
+        [Fact]
+        public void DipSwitchStoreMonitorsTheIndoorUnitsAndShowsThemOnTheResultScreen()
+        {
+            MakeKnown(1, AttributeCodes.IC, 33);
+            MakeKnown(2, AttributeCodes.IC, 35);
+            // operation (on/off, delay, clutch), mode, set temperature
+            manager.Replies[1] = new Queue<string>(new[] { "0000010001", "000013", "00000025" });
+            manager.Replies[2] = new Queue<string>(new[] { "0000000000", "000014", "00000021" });
+            File.Delete("Uinfo.txt");
+            Form form = null;
+            string[][] list = null, rows = null;
+            try
+            {
+                WhileOpen(() => Handler("SaveDipSwitchMenuItem_Click"),
+                    () => (form = Open("IcOperationStateRestoreForm")) != null,
+                    () =>
+                    {
+                        list = ((ListView)FormDriver.Field(form, "listView")).Items.Cast<ListViewItem>().Select(item => new[] { item.Text, item.SubItems[1].Text, item.SubItems[3].Text, item.Selected.ToString() }).ToArray();
+                        FormDriver.Click(form, "buttonStoreExec");
+                        return true;
+                    },
+                    () =>
+                    {
+                        Form result = Open("IcOperationStateRestoreResultForm");
+                        rows = result == null ? null : ResultRows(result);
+                        return rows != null;
+                    });
+                Assert.Equal(new[] { new[] { "1", "IC", "1HP", "True" }, new[] { "2", "IC", "2HP", "True" } }, list);
+                Assert.Equal(new[] { new[] { "1", "運転", "冷房", "25", null, null, "1" }, new[] { "2", "通常停止", "暖房", "21", null, null, "0" } }, rows);
+                Assert.Equal(2, File.ReadAllLines("Uinfo.txt").Length);
+            }
+            finally
+            {
+                File.Delete("Uinfo.txt");
+            }
+        }
+
+        /// <summary>With an outdoor unit the store lists it (its model label is read from its type name) beside the indoor units and
+        /// stores it with them; the result shows its row merged under its address, and the restore of that store shows its result.</summary>
+        [Fact]
+        public void DipSwitchStoreAndRestoreWithAnOutdoorUnit()
+        {
+            MakeKnown(1, AttributeCodes.IC, 33);
+            MakeKnown(2, AttributeCodes.IC, 35);
+            MakeKnown(51, AttributeCodes.OC, 1);
+            File.Delete("Uinfo.txt");
+            Form form = null;
+            string[][] stored = null, restored = null;
+            try
+            {
+                foreach (string job in new[] { "SaveDipSwitchMenuItem_Click", "RestoreDipSwitchMenuItem_Click" })
+                {
+                    string[][] rows = null;
+                    WhileOpen(() => Handler(job),
+                        () => (form = Open("IcOperationStateRestoreForm")) != null,
+                        () =>
+                        {
+                            Assert.Equal(new[] { "1", "2", "51" }, ((ListView)FormDriver.Field(form, "listView")).Items.Cast<ListViewItem>().Select(item => item.Text));
+                            FormDriver.Click(form, job.StartsWith("Save") ? "buttonStoreExec" : "buttonRestoreSetting");
+                            return true;
+                        },
+                        () =>
+                        {
+                            Form result = Open("IcOperationStateRestoreResultForm");
+                            rows = result == null ? null : ResultRows(result);
+                            return rows != null;
+                        });
+                    if (stored == null) stored = rows; else restored = rows;
+                }
+                Assert.Equal(new[] { "1", "2", "51: cooling only" }, stored.Select(row => row[0]));
+                Assert.Equal(new[] { "1", "2", "51: cooling only" }, restored.Select(row => row[0]));
+            }
+            finally
+            {
+                File.Delete("Uinfo.txt");
+            }
         }
 
         [Fact]

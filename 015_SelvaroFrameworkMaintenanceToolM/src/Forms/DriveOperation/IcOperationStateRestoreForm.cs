@@ -69,6 +69,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
       WaitFlg = false;
 
       IcOperationStateRestoreLibrary = new IcOperationStateRestore(MainProcess.mtNetLibrary);
+      // Whenever the library raises ProcessCancel, it goes through the same pause and cancel check
+      // the worker uses, so it also blocks while the interrupt confirmation is open.
+      IcOperationStateRestoreLibrary.ProcessCancel += new IcOperationStateRestore.ProcessCancelEventHandler(ProcessOperationCancel);
     }
 
     /// <summary>

@@ -127,25 +127,25 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
         /// <summary>
         /// 室内機運転状態グリッドの情報を登録する
         /// </summary>
+        /// <typeparam name="T">設定値の型</typeparam>
         /// <param name="row">行番号</param>
         /// <param name="col">列番号</param>
-        /// <param name="setting">設定値（-1は未取得）</param>
-        /// <param name="isSuccess">機器の実行結果</param>
+        /// <param name="model">データモデル</param>
         /// <param name="value">表示する文字列</param>
-        private void SetValue(int row, int col, int setting, bool isSuccess, string value = null)
+        private void SetValue<T>(int row, int col, IcOperationStateRestoreModel.SettingValue<T> model, string value = null)
         {
-            // A value not read (-1) is shown as N/A, even when a display name was passed.
+            // A value equal to its default is shown as N/A, even when a display name was passed.
             // The failure highlight below is still applied in that case.
-            if (setting == -1)
+            if (model.Value.Equals(model.DefaultValue))
             {
                 this.flex_main_[row, col] = ResourceUtil.NA;
             }
             else
             {
-                this.flex_main_[row, col] = value ?? setting.ToString();
+                this.flex_main_[row, col] = value ?? model.Value.ToString();
             }
 
-            if (isSuccess == false)
+            if (model.IsSuccess == false)
             {
                 // This style name must be one registered in Load before the grid is filled.
                 // Otherwise the cell has no matching style.
@@ -168,8 +168,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
                 return;
             }
 
-            // These styles are registered before the loop because SetValue refers to them by
-            // colour name.
+            // These styles are registered before the loop because SetValue and the cooling-only
+            // rows refer to them by colour name.
             this.flex_main_.Styles.Add(Color.LightPink.Name).BackColor = Color.LightPink;
             this.flex_main_.Styles.Add(Color.White.Name).BackColor = Color.White;
             this.flex_main_.Styles.Add(Color.LightGray.Name).BackColor = Color.LightGray;
@@ -186,18 +186,40 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
                 IcOperationStateRestoreModel IcOperationStateModel = dataModelList[i - HeaderRowCount];
 
                 this.flex_main_[i, (int)Column.Address] = IcOperationStateModel.Address;
-                this.SetValue(i, (int)Column.OperationState, IcOperationStateModel.OperationState, IcOperationStateModel.IsSuccess, this.IcOperationStateRestoreLibrary.GetOperationStateName(IcOperationStateModel.OperationState));
+                this.SetValue(i, (int)Column.OperationState, IcOperationStateModel.OperationState, this.IcOperationStateRestoreLibrary.GetOperationStateName(IcOperationStateModel.OperationState.Value));
 
                 // 運転モード
-                this.SetValue(i, (int)Column.OperationMode, IcOperationStateModel.OperationMode, IcOperationStateModel.IsSuccess, this.IcOperationStateRestoreLibrary.GetOperationModeName(IcOperationStateModel.OperationMode));
+                this.SetValue(i, (int)Column.OperationMode, IcOperationStateModel.OperationMode, this.IcOperationStateRestoreLibrary.GetOperationModeName(IcOperationStateModel.OperationMode.Value));
 
-                // The library keeps one set temperature (no heat/cool/auto values, no clutch
-                // state, no cooling-only mark), so Temp is merged across columns 3–5.
-                this.SetValue(i, (int)Column.TempOrHeat, IcOperationStateModel.Temp, IcOperationStateModel.IsSuccess);
-                //セルを結合する
-                this.flex_main_.MergedRanges.Add(this.flex_main_.GetCellRange(i, (int)Column.TempOrHeat, i, (int)Column.Auto1));   
+                // When individual setting is enabled, the heat (Temp2), cool (Temp1) and auto
+                // (Temp3) values fill columns 3–5 separately. Otherwise the single Temp value is
+                // merged across those three columns.
+                if (IcOperationStateModel.SettingIndividual.Value != (short)IcOperationStateRestoreModel.SettingIndividualFlag.Disable)
+                {
+                    this.SetValue(i, (int)Column.TempOrHeat, IcOperationStateModel.Temp2);
+                    this.SetValue(i, (int)Column.Cool, IcOperationStateModel.Temp1);
+                    this.SetValue(i, (int)Column.Auto1, IcOperationStateModel.Temp3);
+                }
+                else
+                {
+                    this.SetValue(i, (int)Column.TempOrHeat, IcOperationStateModel.Temp);
+                    //セルを結合する
+                    this.flex_main_.MergedRanges.Add(this.flex_main_.GetCellRange(i, (int)Column.TempOrHeat, i, (int)Column.Auto1));   
+                }
 
-                this.flex_main_[i, (int)Column.ClutchOperate] = ResourceUtil.NA;
+                this.SetValue(i, (int)Column.ClutchOperate, IcOperationStateModel.ClutchOperate, this.IcOperationStateRestoreLibrary.GetClutchOperateName(IcOperationStateModel.ClutchOperate.Value));
+
+                // Any attribute other than Changeover is treated as cooling-only. The address cell
+                // is overwritten with a labelled message and merged across columns 0–6. That merge
+                // covers the values and pink highlights written above, and the grey style goes on
+                // the range's first cell.
+                if (IcOperationStateModel.Attribute != IcOperationStateRestoreModel.AttributeType.Changeover)
+                {
+                    // 冷房専用機の場合
+                    this.flex_main_[i, (int)Column.Address] = MessageManager.GetMessage(MessageManager.MessageCode.M00213, IcOperationStateModel.Address); //、「室外機アドレス#:冷房専用機」表示
+                    this.flex_main_.MergedRanges.Add(this.flex_main_.GetCellRange(i, (int)Column.Address, i, (int)Column.ClutchOperate));
+                    this.flex_main_.SetCellStyle(i, (int)Column.Address, Color.LightGray.Name);
+                }
 
             }//end for(i
 

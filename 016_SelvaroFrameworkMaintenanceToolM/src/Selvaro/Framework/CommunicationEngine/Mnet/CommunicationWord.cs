@@ -3,7 +3,7 @@ using System.Text;
 namespace Selvaro.Framework.CommunicationEngine.Mnet
 {
 	/// <summary>
-	/// 通信・表示用の語句。テキストは同梱されていないため空文字。
+	/// 通信・表示用の語句。テキストは同梱されていないため空文字（Replace/IndexOf の鍵になる MHEADER と getAdrString は自身の名前）。
 	/// </summary>
 	public static partial class CommunicationWord
 	{
@@ -14,7 +14,8 @@ namespace Selvaro.Framework.CommunicationEngine.Mnet
 		public const string ValidDigit3 = "X2";
 		public const string ValidDigit5 = "";
 		public const string ValidDigit8 = "";
-		public const string MHEADER = "";
+		/// <summary>値は同梱されていないため自身の名前（空文字では Replace が例外になる）</summary>
+		public const string MHEADER = "MHEADER";
 		public const string SER = "";
 		public const string HEATPUMP = "";
 		public const string CGA = "";
@@ -26,9 +27,10 @@ namespace Selvaro.Framework.CommunicationEngine.Mnet
 		public const string TEXT_CAPACITY3 = "";
 		public const string TEXT_CH_CAPACITY1 = "";
 
+		/// <summary>アドレスの語句。値は同梱されていないため自身の名前（空文字では IndexOf が常に一致する）</summary>
 		public static string getAdrString()
 		{
-			return "";
+			return "getAdrString";
 		}
 
 		public static string GetDecimalPoint()
