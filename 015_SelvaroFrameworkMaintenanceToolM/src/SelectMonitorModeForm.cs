@@ -682,6 +682,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     {
                         // Replaces _opeMode completely; flags set on the old instance are lost.
                         _opeMode = form.GetOperateMode();
+                        // The customer's stored connection carries no port: the ports are this form's port choices, as on their pages.
+                        _opeMode.MnConverterInfo.CommPortNo = GetSelectComPortNo(this.m_comPort) ?? 0;
+                        _opeMode.UsbSerialConversionInformation.ComPortNo = GetSelectComPortNo(this.uscComPort) ?? 0;
 
                         // RDモードの場合は G50ダイアルアップ先へ接続を行う
                         if (_opeMode.ConnectDevice == OperateMode.ConnectDeviceType.G50

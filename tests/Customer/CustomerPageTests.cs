@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using MaintenanceTool.Tests.CommunicationEngine;
 using Selvaro.Framework.CommunicationEngine.Kernel.Mnet;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms;
@@ -43,60 +44,84 @@ namespace MaintenanceTool.Tests.Customer
             typeof(MainProcess).GetField("functionBehavior", Static).SetValue(null, oldBehavior);
             typeof(MainProcess).GetField("operateMode", Static).SetValue(null, oldMode);
             typeof(MainProcess).GetField("logOutput", Static).SetValue(null, oldLog);
+            Environment.SetEnvironmentVariable("MNET_COM13", null);
         }
 
+        /// <summary>The chosen customer's connection goes out on the port chosen in the mode selection (its stored connection has none)
+        /// and dials the customer's number there, as MainProcess.Connect does in the customer mode.</summary>
         [Fact]
         public void Link0ListsTheRegisteredCustomersAndReturnsTheChosenOnesConnection()
         {
-            var hotel = new CustomerSystemModel { Comment = "roof" };
-            hotel.Info.CustomerName = "Hotel";
-            hotel.Info.SystemName = "East wing";
-            hotel.Mode.MnConverterInfo.ConnectType = MNConverterConnect.modem;
-            hotel.Mode.MnConverterInfo.Model = MNConverterModel.PAC_YG66FAA;
-            hotel.Mode.MnConverterInfo.ModemTelNo = "0312345678";
-            hotel.Mode.MnConverterInfo.ModemTone = MNConverterModemTone.DP;
-            new CustomerSetting(lib).Save(hotel);
-            var office = new CustomerSystemModel();
-            office.Info.CustomerName = "Office";
-            office.Info.SystemName = "Hall";
-            new CustomerSetting(lib).Save(office);
-            // The updater writes the areas; a customer belongs to one.
-            using (var con = new SQLiteConnection("Data Source=" + Path.Combine(dir, "mnttoolNet.db")))
+            using (var system = new StandIn("MnetSystem", "--units 51 --modem 0312345678"))
             {
-                con.Open();
-                new SQLiteCommand("INSERT INTO AreaList (AreaID, AreaName) VALUES (3, 'North'); UPDATE CustomerList SET AreaID = 3 WHERE CustomerName = 'Hotel'", con).ExecuteNonQuery();
-            }
-            string[][] listed = null;
-            OperateMode mode = null;
-            DialogResult result = DialogResult.None;
-
-            RunOnSta(() =>
-            {
-                var select = new SelectMonitorModeForm(MainProcess.FunctionBehavior.IFunctionModeSelect);
-                WhenOpen<SelectMonitorModeForm>(form => ChooseCustomerLink(form, 0));
-                WhenOpen<CustomerSettingForm>(form =>
+                Environment.SetEnvironmentVariable("MNET_COM13", system.Address);
+                var hotel = new CustomerSystemModel { Comment = "roof" };
+                hotel.Info.CustomerName = "Hotel";
+                hotel.Info.SystemName = "East wing";
+                hotel.Mode.MnConverterInfo.ConnectType = MNConverterConnect.modem;
+                hotel.Mode.MnConverterInfo.Model = MNConverterModel.PAC_YG66FAA;
+                hotel.Mode.MnConverterInfo.ModemTelNo = "0312345678";
+                hotel.Mode.MnConverterInfo.ModemTone = MNConverterModemTone.DP;
+                new CustomerSetting(lib).Save(hotel);
+                var office = new CustomerSystemModel();
+                office.Info.CustomerName = "Office";
+                office.Info.SystemName = "Hall";
+                new CustomerSetting(lib).Save(office);
+                // The updater writes the areas; a customer belongs to one.
+                using (var con = new SQLiteConnection("Data Source=" + Path.Combine(dir, "mnttoolNet.db")))
                 {
-                    ListView list = form.Controls.OfType<ListView>().Single();
-                    listed = list.Items.Cast<ListViewItem>().Select(item => item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(sub => sub.Text).ToArray()).ToArray();
-                    list.Items.Cast<ListViewItem>().Single(item => item.SubItems[1].Text == "Hotel").Selected = true;
-                    Click(form, "okButton");
-                });
-                result = select.ShowDialog(out mode);
-                select.Dispose();
-            });
+                    con.Open();
+                    new SQLiteCommand("INSERT INTO AreaList (AreaID, AreaName) VALUES (3, 'North'); UPDATE CustomerList SET AreaID = 3 WHERE CustomerName = 'Hotel'", con).ExecuteNonQuery();
+                }
+                string[][] listed = null;
+                OperateMode mode = null;
+                DialogResult result = DialogResult.None;
 
-            Assert.Equal(DialogResult.OK, result);
-            Assert.Contains(new[] { "North", "Hotel", "East wing", "roof" }, listed);
-            Assert.Contains(new[] { "", "Office", "Hall", "" }, listed);
-            Assert.True(mode.IsCustomerManageMode);
-            Assert.Equal(OperateMode.OnOffModeInfomation.OnlineMode, mode.OnOffModeInfo);
-            Assert.Equal(OperateMode.ConnectDeviceType.MnConverter, mode.ConnectDevice);
-            Assert.Equal(MNConverterConnect.modem, mode.MnConverterInfo.ConnectType);
-            Assert.Equal(MNConverterModel.PAC_YG66FAA, mode.MnConverterInfo.Model);
-            Assert.Equal("0312345678", mode.MnConverterInfo.ModemTelNo);
-            Assert.Equal(MNConverterModemTone.DP, mode.MnConverterInfo.ModemTone);
-            Assert.Equal("East wing", lib.CustomerSettingInfo.SystemName);
-            Assert.Equal("North", lib.CustomerSettingInfo.AreaName);
+                RunOnSta(() =>
+                {
+                    var select = new SelectMonitorModeForm(MainProcess.FunctionBehavior.IFunctionModeSelect);
+                    WhenOpen<SelectMonitorModeForm>(form =>
+                    {
+                        ComboBox ports = Field<ComboBox>(form, "m_comPort");
+                        ports.SelectedItem = ports.Items.Cast<string>().First(port => port.Split(' ')[0] == "COM13");
+                        ChooseCustomerLink(form, 0);
+                    });
+                    WhenOpen<CustomerSettingForm>(form =>
+                    {
+                        ListView list = form.Controls.OfType<ListView>().Single();
+                        listed = list.Items.Cast<ListViewItem>().Select(item => item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(sub => sub.Text).ToArray()).ToArray();
+                        list.Items.Cast<ListViewItem>().Single(item => item.SubItems[1].Text == "Hotel").Selected = true;
+                        Click(form, "okButton");
+                    });
+                    result = select.ShowDialog(out mode);
+                    select.Dispose();
+                });
+
+                Assert.Equal(DialogResult.OK, result);
+                Assert.Contains(new[] { "North", "Hotel", "East wing", "roof" }, listed);
+                Assert.Contains(new[] { "", "Office", "Hall", "" }, listed);
+                Assert.True(mode.IsCustomerManageMode);
+                Assert.Equal(OperateMode.OnOffModeInfomation.OnlineMode, mode.OnOffModeInfo);
+                Assert.Equal(OperateMode.ConnectDeviceType.MnConverter, mode.ConnectDevice);
+                Assert.Equal(MNConverterConnect.modem, mode.MnConverterInfo.ConnectType);
+                Assert.Equal(MNConverterModel.PAC_YG66FAA, mode.MnConverterInfo.Model);
+                Assert.Equal("0312345678", mode.MnConverterInfo.ModemTelNo);
+                Assert.Equal(MNConverterModemTone.DP, mode.MnConverterInfo.ModemTone);
+                Assert.Equal("East wing", lib.CustomerSettingInfo.SystemName);
+                Assert.Equal("North", lib.CustomerSettingInfo.AreaName);
+                Assert.Equal(13, mode.MnConverterInfo.CommPortNo);
+                lib.SetOperateMode(mode);
+                Assert.Equal(0, lib.CreateMnetParam(mode, "", out string message));
+                lib.Connect();
+                try
+                {
+                    Assert.True(new RemoteConnectionSetting(lib).Dial(mode.MnConverterInfo.ModemTelNo, mode.MnConverterInfo.ModemTone, 30000));
+                }
+                finally
+                {
+                    lib.Disconnect();
+                }
+            }
         }
 
         [Fact]
