@@ -45,5 +45,16 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         /// 進捗フォルダ監視間隔
         /// </summary>
         internal int MonitoringInterval;
+
+        // The members SettingManager stores under the offline-mail keys (timer interval, mail and server address, port,
+        // authentication ID and password, comment, encrypted-connection type).
+        internal int TimerInterval;
+        internal string MailAddress;
+        internal string ServerAddress;
+        internal string PortNumber;
+        internal string AuthenticationId;
+        internal string AuthenticationPw;
+        internal string MailComment;
+        internal int EncryptConnectionType;
     }
 }

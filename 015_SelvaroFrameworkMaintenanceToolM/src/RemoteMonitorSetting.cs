@@ -32,5 +32,13 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         /// 収集間隔
         /// </summary>
         internal int CollectionInterval;
+
+        // The members SettingManager stores under the remote-monitor keys (error number, remote IP address, comment, sending date
+        // and time, sending interval).
+        internal string ErrorNumberValue;
+        internal string RemoteIpAddressValue;
+        internal string RemoteCommentValue;
+        internal DateTime SendingDateTimeValue;
+        internal int SendingIntervalTimerValue;
     }
 }

@@ -257,14 +257,14 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         /// </summary> 
         internal void SetOfflineMailSetting(RemoteMonitorSetting value)
         {
-            this.ini.SetString(Values.TSETTING_REMOTEMONITOR_SECTION, Values.TSETTING_REMOTEMONITOR_ERRORNUMBER_KEY, value.MailAdr1);
-            this.ini.SetString(Values.TSETTING_REMOTEMONITOR_SECTION, Values.TSETTING_REMOTEMONITOR_REMOTEIPADDRESS_KEY, value.MailAdr2);
-            this.ini.SetString(Values.TSETTING_REMOTEMONITOR_SECTION, Values.TSETTING_REMOTEMONITOR_REMOTECOMMENT_KEY, value.Title);
+            this.ini.SetString(Values.TSETTING_REMOTEMONITOR_SECTION, Values.TSETTING_REMOTEMONITOR_ERRORNUMBER_KEY, value.ErrorNumberValue);
+            this.ini.SetString(Values.TSETTING_REMOTEMONITOR_SECTION, Values.TSETTING_REMOTEMONITOR_REMOTEIPADDRESS_KEY, value.RemoteIpAddressValue);
+            this.ini.SetString(Values.TSETTING_REMOTEMONITOR_SECTION, Values.TSETTING_REMOTEMONITOR_REMOTECOMMENT_KEY, value.RemoteCommentValue);
             // Written with DATE_TIME_FORMAT and read back by DateTime.Parse in
             // GetRemoteMonitorSetting, so that format must stay parseable under the current
             // culture.
-            this.ini.SetString(Values.TSETTING_REMOTEMONITOR_SECTION, Values.TSETTING_REMOTEMONITOR_SENDINGDATETIME_KEY, value.StartDate.ToString(Values.DATE_TIME_FORMAT));
-            this.ini.SetNumber(Values.TSETTING_REMOTEMONITOR_SECTION, Values.OFFLINEMAIL_SETTING_REMOTESENDINGINTERVALTIMER, value.CollectionInterval);
+            this.ini.SetString(Values.TSETTING_REMOTEMONITOR_SECTION, Values.TSETTING_REMOTEMONITOR_SENDINGDATETIME_KEY, value.SendingDateTimeValue.ToString(Values.DATE_TIME_FORMAT));
+            this.ini.SetNumber(Values.TSETTING_REMOTEMONITOR_SECTION, Values.OFFLINEMAIL_SETTING_REMOTESENDINGINTERVALTIMER, value.SendingIntervalTimerValue);
 
         }
 
@@ -275,45 +275,45 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         internal RemoteMonitorSetting GetRemoteMonitorSetting()
         {
             RemoteMonitorSetting value = new RemoteMonitorSetting();
-            value.MailAdr1 = this.ini.GetString(Values.TSETTING_REMOTEMONITOR_SECTION, Values.TSETTING_REMOTEMONITOR_ERRORNUMBER_KEY, "");
-            value.MailAdr2 = this.ini.GetString(Values.TSETTING_REMOTEMONITOR_SECTION, Values.TSETTING_REMOTEMONITOR_REMOTEIPADDRESS_KEY, "");
-            value.Title = this.ini.GetString(Values.TSETTING_REMOTEMONITOR_SECTION, Values.TSETTING_REMOTEMONITOR_REMOTECOMMENT_KEY, "");
+            value.ErrorNumberValue = this.ini.GetString(Values.TSETTING_REMOTEMONITOR_SECTION, Values.TSETTING_REMOTEMONITOR_ERRORNUMBER_KEY, "");
+            value.RemoteIpAddressValue = this.ini.GetString(Values.TSETTING_REMOTEMONITOR_SECTION, Values.TSETTING_REMOTEMONITOR_REMOTEIPADDRESS_KEY, "");
+            value.RemoteCommentValue = this.ini.GetString(Values.TSETTING_REMOTEMONITOR_SECTION, Values.TSETTING_REMOTEMONITOR_REMOTECOMMENT_KEY, "");
             // DateTime.Parse uses the current culture and throws FormatException when the stored
             // text is not a date; nothing here catches it. A missing key yields the current time,
             // formatted with DATE_TIME_FORMAT and then parsed.
-            value.StartDate = DateTime.Parse(this.ini.GetString(Values.TSETTING_REMOTEMONITOR_SECTION, Values.TSETTING_REMOTEMONITOR_SENDINGDATETIME_KEY, DateTime.Now.ToString(Values.DATE_TIME_FORMAT)));
-            // A missing interval defaults to 5 here, while DefineIdx in GetRemoteSettingStatus
+            value.SendingDateTimeValue = DateTime.Parse(this.ini.GetString(Values.TSETTING_REMOTEMONITOR_SECTION, Values.TSETTING_REMOTEMONITOR_SENDINGDATETIME_KEY, DateTime.Now.ToString(Values.DATE_TIME_FORMAT)));
+            // A missing interval defaults to 5 here, while TimerInterval in GetRemoteSettingStatus
             // defaults to 1; they are separate keys in separate sections.
-            value.CollectionInterval = this.ini.GetNumber(Values.TSETTING_REMOTEMONITOR_SECTION, Values.OFFLINEMAIL_SETTING_REMOTESENDINGINTERVALTIMER, 5);
+            value.SendingIntervalTimerValue = this.ini.GetNumber(Values.TSETTING_REMOTEMONITOR_SECTION, Values.OFFLINEMAIL_SETTING_REMOTESENDINGINTERVALTIMER, 5);
 
             return value;
         }
 
         internal void SetRemoteSettingStatus(OfflineMailSetting val)
         {
-            this.ini.SetNumber(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_TIMERINTERVAL, val.DefineIdx);
-            this.ini.SetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_MAIL_ADDRESS, val.MailAdrFrom);
-            this.ini.SetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_SERVER_ADDRESS, val.MailAdrTo1);
+            this.ini.SetNumber(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_TIMERINTERVAL, val.TimerInterval);
+            this.ini.SetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_MAIL_ADDRESS, val.MailAddress);
+            this.ini.SetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_SERVER_ADDRESS, val.ServerAddress);
             // The port is stored as text, not as a number, and is read back as text with an empty
             // default.
-            this.ini.SetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_PORTNUMBER, val.MailAdrTo2);
-            this.ini.SetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_AUTHENTICATION_ID, val.MailAdrCc);
-            this.ini.SetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_AUTHENTICATION_PW, val.MailTitle);
-            this.ini.SetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_MAIL_COMMENT, val.ProgressFolderPath);
-            this.ini.SetNumber(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_ENCRYPT_CONNECTION_TYPE, val.MonitoringInterval);
+            this.ini.SetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_PORTNUMBER, val.PortNumber);
+            this.ini.SetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_AUTHENTICATION_ID, val.AuthenticationId);
+            this.ini.SetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_AUTHENTICATION_PW, val.AuthenticationPw);
+            this.ini.SetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_MAIL_COMMENT, val.MailComment);
+            this.ini.SetNumber(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_ENCRYPT_CONNECTION_TYPE, val.EncryptConnectionType);
         }
         internal OfflineMailSetting GetRemoteSettingStatus()
         {
             OfflineMailSetting value = new OfflineMailSetting();
             // A missing interval defaults to 1; the encryption type defaults to 0 further down.
-            value.DefineIdx = this.ini.GetNumber(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_TIMERINTERVAL, 1);
-            value.MailAdrFrom = this.ini.GetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_MAIL_ADDRESS, "");
-            value.MailAdrTo1 = this.ini.GetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_SERVER_ADDRESS, "");
-            value.MailAdrTo2 = this.ini.GetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_PORTNUMBER, "");
-            value.MailAdrCc = this.ini.GetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_AUTHENTICATION_ID, "");
-            value.MailTitle = this.ini.GetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_AUTHENTICATION_PW, "");
-            value.ProgressFolderPath = this.ini.GetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_MAIL_COMMENT, "");
-            value.MonitoringInterval = this.ini.GetNumber(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_ENCRYPT_CONNECTION_TYPE, 0);
+            value.TimerInterval = this.ini.GetNumber(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_TIMERINTERVAL, 1);
+            value.MailAddress = this.ini.GetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_MAIL_ADDRESS, "");
+            value.ServerAddress = this.ini.GetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_SERVER_ADDRESS, "");
+            value.PortNumber = this.ini.GetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_PORTNUMBER, "");
+            value.AuthenticationId = this.ini.GetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_AUTHENTICATION_ID, "");
+            value.AuthenticationPw = this.ini.GetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_AUTHENTICATION_PW, "");
+            value.MailComment = this.ini.GetString(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_MAIL_COMMENT, "");
+            value.EncryptConnectionType = this.ini.GetNumber(Values.SETTING_OFFLINEMAILSETTING_SECTION, Values.SETTING_OFFLINEMAILSETTING_KEY_ENCRYPT_CONNECTION_TYPE, 0);
             return value;
         }
 
