@@ -1198,7 +1198,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             {
                 return true;
             }
-            // Only a definite mismatch (false) creates a new ID and saves it with imn before the
+            // Only a definite mismatch (false) creates a new ID and saves it with CreateFile before the
             // form opens.
             if (isMatchCreationTime == false)
             {

@@ -287,7 +287,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             }
             else
             {
-                // Any unmatched input lands here, including a null or empty code.
+                // Any unmatched input lands here, including a null code. An empty code does not while the
+                // hidden codes read empty: it matches the first check above (the normal edition; in English
+                // the output data analysis).
                 return ActivationResult.Code_NG;
             }
 

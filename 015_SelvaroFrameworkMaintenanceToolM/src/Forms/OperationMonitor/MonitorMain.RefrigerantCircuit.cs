@@ -106,8 +106,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 		{
 			List<RcDispUnitInfoModel> list = new List<RcDispUnitInfoModel>();
 			UnitAttribute[] array = this.toOrderedUnitAttrs(addressList).ToArray<UnitAttribute>();
-			// text is passed by ref and never reset, so each lookup starts from the path found for
-			// the previous unit.
+			// text is each lookup's out value: the path found for that unit.
 			string text = null;
 			foreach (UnitAttribute unitAttribute in array)
 			{
