@@ -11,11 +11,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         /// <param name="form">対象フォーム</param>
         internal static void CopyDataGridViewToClipboard(Form form)
         {
-            using (Bitmap image = new Bitmap(form.Width, form.Height))
-            {
-                form.DrawToBitmap(image, new Rectangle(Point.Empty, form.Size));
-                Clipboard.SetImage(image);
-            }
+            // Not disposed: Mono keeps the image itself and serves it when another program asks for the clipboard later.
+            Bitmap image = new Bitmap(form.Width, form.Height);
+            form.DrawToBitmap(image, new Rectangle(Point.Empty, form.Size));
+            Clipboard.SetImage(image);
         }
     }
 }

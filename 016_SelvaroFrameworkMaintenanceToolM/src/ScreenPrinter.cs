@@ -71,10 +71,8 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         {
             try
             {
-                using (Image image = GetCaptureImage(controls, true))
-                {
-                    Clipboard.SetImage(image);
-                }
+                // Not disposed: Mono keeps the image itself and serves it when another program asks for the clipboard later.
+                Clipboard.SetImage(GetCaptureImage(controls, true));
                 return true;
             }
             catch (Exception)

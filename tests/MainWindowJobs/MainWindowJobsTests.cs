@@ -267,6 +267,24 @@ namespace MaintenanceTool.Tests.MainWindowJobs
             Assert.Equal(new[] { "70:" }, manager.Sent);
         }
 
+        /// <summary>The copied window stays with the clipboard after the copy: asked for it later (under Mono a reader asks the X server,
+        /// which asks the clipboard's owner, this program, to hand the image over, as for another program), the image is served.</summary>
+        [Fact]
+        public void ClipboardCopyIsServedToALaterReader()
+        {
+            string message = null;
+            WhileOpen(() => Handler("ClipboardMenuItem_Click"), () =>
+            {
+                Form box = Open("MessageBoxForm");
+                if (box == null) return false;
+                message = Field<string>(box, "msgbox_text");
+                box.BeginInvoke(new Action(box.Close));
+                return true;
+            });
+            Assert.Equal(Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties.Resources.Print_Clipboard_OK, message);
+            Assert.True(Clipboard.ContainsImage());
+        }
+
         [Fact]
         public void ToolMenuItemsResumeTheMonitorAndStartTheCompressorMonitor()
         {
