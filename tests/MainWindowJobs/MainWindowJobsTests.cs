@@ -285,6 +285,22 @@ namespace MaintenanceTool.Tests.MainWindowJobs
             Assert.True(Clipboard.ContainsImage());
         }
 
+        /// <summary>The version dialog shows the whole version text inside the dialog.</summary>
+        [Fact]
+        public void VersionDialogShowsTheWholeVersionText()
+        {
+            WhileOpen(() => Handler("VersionInformationMenuItem_Click"),
+                () =>
+                {
+                    Form form = Open("VersionInformationForm");
+                    if (form == null) return false;
+                    Control version = form.Controls.Find("labelVersion", true)[0];
+                    Assert.EndsWith(MainProcess.GetDispVersion(), version.Text);
+                    Assert.True(version.Width >= version.PreferredSize.Width && form.ClientRectangle.Contains(version.Bounds), version.Text + " " + version.Bounds);
+                    return true;
+                });
+        }
+
         [Fact]
         public void ToolMenuItemsResumeTheMonitorAndStartTheCompressorMonitor()
         {
