@@ -154,15 +154,17 @@ namespace MaintenanceTool.Tests.Offline
                 {
                     tabs = dialog.Controls.Find("initialSettingTabControl", true).Cast<TabControl>().Single().TabPages.Cast<TabPage>().Select(page => page.Name).ToArray();
                     choices = dialog.Controls.Find("attributeComboBox", true).Select(box => ((ComboBox)box).SelectedItem?.ToString()).ToArray();
-                    // as after the close button's question; Mono validates every address box on closing
+                    // as after the close button's question
                     dialog.BeginInvoke(new Action(dialog.Close));
                 });
                 Press(form, "AHCInitializeSetting");
             });
 
-            // No unit is read or written: the five connection slots start empty ("choose"), to be filled or loaded from a file.
+            // No unit is read or written: the five connection slots start empty ("choose"), to be filled or loaded from a file, and the
+            // screen closes without an error about the empty (disabled) address boxes.
             Assert.Equal(new[] { "tabConnectionSetting", "tabIOPortSetting", "tabIODataSetting" }, tabs);
             Assert.Equal(Enumerable.Repeat(AttributeCodes.Choice.ToString(), 5), choices);
+            Assert.Empty(messages);
         }
 
         [Fact]

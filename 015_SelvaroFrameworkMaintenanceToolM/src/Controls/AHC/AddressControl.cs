@@ -195,6 +195,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
         /// <param name="e">イベントデータ</param>
         private void addressTextBox_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            // Mono validates every box of the form when it closes, disabled ones too; on Windows a disabled box (a slot not set to
+            // NonApplicable) never takes the focus, so it is never validated.
+            if (!((TextBox)sender).Enabled)
+            {
+                return;
+            }
             var text = ((TextBox)sender).Text;
             int check = 999;
             // On a failed parse, including empty text, check ends up 0.
