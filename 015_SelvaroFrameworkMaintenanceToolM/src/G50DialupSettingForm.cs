@@ -8,36 +8,68 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
     /// </summary>
     internal class G50DialupSettingForm : Forms.AbstractForm
     {
-        private readonly TextBox entryNameTextBox = new TextBox { Name = "entryNameTextBox", Width = 160 };
-        private readonly TextBox userNameTextBox = new TextBox { Name = "userNameTextBox", Width = 160 };
-        private readonly TextBox passwordTextBox = new TextBox { Name = "passwordTextBox", Width = 160, UseSystemPasswordChar = true };
-
         internal G50DialupSettingForm()
         {
+            this.InitializeComponent();
+        }
+
+        /// <summary>
+        /// 画面の初期化(文字と配置はリソースから読む)
+        /// </summary>
+        private void InitializeComponent()
+        {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(G50DialupSettingForm));
-            var entryNameLabel = new Label { Name = "entryNameLabel", AutoSize = true };
-            var userNameLabel = new Label { Name = "userNameLabel", AutoSize = true };
-            var passwordLabel = new Label { Name = "passwordLabel", AutoSize = true };
-            var okButton = new Button { Name = "okButton", DialogResult = DialogResult.OK };
-            var cancelButton = new Button { Name = "cancelButton", DialogResult = DialogResult.Cancel };
-            var layout = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoSize = true, Padding = new Padding(8) };
-            layout.Controls.AddRange(new Control[] { entryNameLabel, this.entryNameTextBox, userNameLabel, this.userNameTextBox,
-                passwordLabel, this.passwordTextBox, okButton, cancelButton });
-            foreach (Control control in new Control[] { entryNameLabel, userNameLabel, passwordLabel, okButton, cancelButton })
-            {
-                resources.ApplyResources(control, control.Name);
-            }
-            this.Controls.Add(layout);
-            this.AcceptButton = okButton;
-            this.CancelButton = cancelButton;
-            this.AutoSize = true;
-            this.AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            this.entryNameLabel = new Label();
+            this.entryNameTextBox = new TextBox();
+            this.userNameLabel = new Label();
+            this.userNameTextBox = new TextBox();
+            this.passwordLabel = new Label();
+            this.passwordTextBox = new TextBox();
+            this.okButton = new Button();
+            this.cancelButton = new Button();
+            this.SuspendLayout();
+            resources.ApplyResources(this.entryNameLabel, "entryNameLabel");
+            this.entryNameLabel.Name = "entryNameLabel";
+            resources.ApplyResources(this.entryNameTextBox, "entryNameTextBox");
+            this.entryNameTextBox.Name = "entryNameTextBox";
+            resources.ApplyResources(this.userNameLabel, "userNameLabel");
+            this.userNameLabel.Name = "userNameLabel";
+            resources.ApplyResources(this.userNameTextBox, "userNameTextBox");
+            this.userNameTextBox.Name = "userNameTextBox";
+            resources.ApplyResources(this.passwordLabel, "passwordLabel");
+            this.passwordLabel.Name = "passwordLabel";
+            resources.ApplyResources(this.passwordTextBox, "passwordTextBox");
+            this.passwordTextBox.Name = "passwordTextBox";
+            this.passwordTextBox.UseSystemPasswordChar = true;
+            resources.ApplyResources(this.okButton, "okButton");
+            this.okButton.DialogResult = DialogResult.OK;
+            this.okButton.Name = "okButton";
+            resources.ApplyResources(this.cancelButton, "cancelButton");
+            this.cancelButton.DialogResult = DialogResult.Cancel;
+            this.cancelButton.Name = "cancelButton";
+            resources.ApplyResources(this, "$this");
+            this.AutoScaleMode = AutoScaleMode.None;
+            this.Controls.AddRange(new Control[] { this.entryNameLabel, this.entryNameTextBox, this.userNameLabel, this.userNameTextBox,
+                this.passwordLabel, this.passwordTextBox, this.okButton, this.cancelButton });
+            this.AcceptButton = this.okButton;
+            this.CancelButton = this.cancelButton;
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.StartPosition = FormStartPosition.CenterParent;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            resources.ApplyResources(this, "$this");
+            this.Name = "G50DialupSettingForm";
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
+
+        private Label entryNameLabel;
+        private TextBox entryNameTextBox;
+        private Label userNameLabel;
+        private TextBox userNameTextBox;
+        private Label passwordLabel;
+        private TextBox passwordTextBox;
+        private Button okButton;
+        private Button cancelButton;
 
         /// <summary>
         /// 画面を表示し、入力された接続先名、ユーザー名、パスワードを返す

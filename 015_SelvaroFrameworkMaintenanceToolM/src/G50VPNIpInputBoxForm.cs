@@ -11,34 +11,58 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
     /// </summary>
     internal class G50VPNIpInputBoxForm : Forms.AbstractForm
     {
-        private readonly TextBox g50IpTextBox = new TextBox { Name = "g50IpTextBox", Width = 160 };
-        private readonly TextBox vpnIpTextBox = new TextBox { Name = "vpnIpTextBox", Width = 160 };
-
         internal G50VPNIpInputBoxForm()
         {
+            this.InitializeComponent();
+        }
+
+        /// <summary>
+        /// 画面の初期化(文字と配置はリソースから読む)
+        /// </summary>
+        private void InitializeComponent()
+        {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(G50VPNIpInputBoxForm));
-            var g50IpLabel = new Label { Name = "g50IpLabel", AutoSize = true };
-            var vpnIpLabel = new Label { Name = "vpnIpLabel", AutoSize = true };
-            var okButton = new Button { Name = "okButton" };
-            var cancelButton = new Button { Name = "cancelButton", DialogResult = DialogResult.Cancel };
-            okButton.Click += this.OkButton_Click;
-            var layout = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoSize = true, Padding = new Padding(8) };
-            layout.Controls.AddRange(new Control[] { g50IpLabel, this.g50IpTextBox, vpnIpLabel, this.vpnIpTextBox, okButton, cancelButton });
-            foreach (Control control in new Control[] { g50IpLabel, vpnIpLabel, okButton, cancelButton })
-            {
-                resources.ApplyResources(control, control.Name);
-            }
-            this.Controls.Add(layout);
-            this.AcceptButton = okButton;
-            this.CancelButton = cancelButton;
-            this.AutoSize = true;
-            this.AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            this.g50IpLabel = new Label();
+            this.g50IpTextBox = new TextBox();
+            this.vpnIpLabel = new Label();
+            this.vpnIpTextBox = new TextBox();
+            this.okButton = new Button();
+            this.cancelButton = new Button();
+            this.SuspendLayout();
+            resources.ApplyResources(this.g50IpLabel, "g50IpLabel");
+            this.g50IpLabel.Name = "g50IpLabel";
+            resources.ApplyResources(this.g50IpTextBox, "g50IpTextBox");
+            this.g50IpTextBox.Name = "g50IpTextBox";
+            resources.ApplyResources(this.vpnIpLabel, "vpnIpLabel");
+            this.vpnIpLabel.Name = "vpnIpLabel";
+            resources.ApplyResources(this.vpnIpTextBox, "vpnIpTextBox");
+            this.vpnIpTextBox.Name = "vpnIpTextBox";
+            resources.ApplyResources(this.okButton, "okButton");
+            this.okButton.Name = "okButton";
+            this.okButton.Click += this.OkButton_Click;
+            resources.ApplyResources(this.cancelButton, "cancelButton");
+            this.cancelButton.DialogResult = DialogResult.Cancel;
+            this.cancelButton.Name = "cancelButton";
+            resources.ApplyResources(this, "$this");
+            this.AutoScaleMode = AutoScaleMode.None;
+            this.Controls.AddRange(new Control[] { this.g50IpLabel, this.g50IpTextBox, this.vpnIpLabel, this.vpnIpTextBox, this.okButton, this.cancelButton });
+            this.AcceptButton = this.okButton;
+            this.CancelButton = this.cancelButton;
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.StartPosition = FormStartPosition.CenterParent;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            resources.ApplyResources(this, "$this");
+            this.Name = "G50VPNIpInputBoxForm";
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
+
+        private Label g50IpLabel;
+        private TextBox g50IpTextBox;
+        private Label vpnIpLabel;
+        private TextBox vpnIpTextBox;
+        private Button okButton;
+        private Button cancelButton;
 
         /// <summary>
         /// 画面を表示し、入力されたアドレスを返す

@@ -79,6 +79,9 @@ namespace MaintenanceTool.Tests.Screens
             catch (TypeLoadException) { return false; }
         }
 
+        static IEnumerable<Control> Descendants(Control parent) =>
+            parent.Controls.Cast<Control>().SelectMany(control => new[] { control }.Concat(Descendants(control)));
+
         [Fact]
         public void EveryBuiltScreenHasATextAndAPlaceForEachControlItsDesignerReads()
         {
@@ -98,8 +101,18 @@ namespace MaintenanceTool.Tests.Screens
             foreach (Type type in types.Where(t => IsControl(t)))
             {
                 MethodInfo initialize = type.GetMethod("InitializeComponent", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
-                if (initialize == null || program.GetManifestResourceInfo(type.FullName + ".resources") == null)
+                if (program.GetManifestResourceInfo(type.FullName + ".resources") == null)
                 {
+                    continue;
+                }
+                if (initialize == null)
+                {
+                    // No designer to read: the screen sets up its controls in code and may name them only at run time
+                    // (ApplyResources(control, control.Name)). It is checked as built: each of its buttons shows a text.
+                    using (var built = (Control)Activator.CreateInstance(type, true))
+                    {
+                        missing.AddRange(Descendants(built).OfType<ButtonBase>().Where(button => button.Text.Length == 0).Select(button => type.Name + "." + button.Name + ".Text"));
+                    }
                     continue;
                 }
                 screens++;
