@@ -276,6 +276,40 @@ namespace MaintenanceTool.Tests.MainWindowJobs
             Assert.Equal(new[] { "70:" }, manager.Sent);
         }
 
+        /// <summary>The copied window stays with the clipboard after the copy: asked for it later (under Mono a reader asks the X server,
+        /// which asks the clipboard's owner, this program, to hand the image over, as for another program), the image is served.</summary>
+        [Fact]
+        public void ClipboardCopyIsServedToALaterReader()
+        {
+            string message = null;
+            WhileOpen(() => Handler("ClipboardMenuItem_Click"), () =>
+            {
+                Form box = Open("MessageBoxForm");
+                if (box == null) return false;
+                message = Field<string>(box, "msgbox_text");
+                box.BeginInvoke(new Action(box.Close));
+                return true;
+            });
+            Assert.Equal(Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties.Resources.Print_Clipboard_OK, message);
+            Assert.True(Clipboard.ContainsImage());
+        }
+
+        /// <summary>The version dialog shows the whole version text inside the dialog.</summary>
+        [Fact]
+        public void VersionDialogShowsTheWholeVersionText()
+        {
+            WhileOpen(() => Handler("VersionInformationMenuItem_Click"),
+                () =>
+                {
+                    Form form = Open("VersionInformationForm");
+                    if (form == null) return false;
+                    Control version = form.Controls.Find("labelVersion", true)[0];
+                    Assert.EndsWith(MainProcess.GetDispVersion(), version.Text);
+                    Assert.True(version.Width >= version.PreferredSize.Width && form.ClientRectangle.Contains(version.Bounds), version.Text + " " + version.Bounds);
+                    return true;
+                });
+        }
+
         [Fact]
         public void ToolMenuItemsResumeTheMonitorAndStartTheCompressorMonitor()
         {
