@@ -140,7 +140,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             c1FlexGridMonitorGraph[2] = this.c1FlexGridMonitorGraph3;
 
             // Elements of textBoxMonitorLowerLimitThreshold are read as the upper warning level
-            // everywhere in this form (ThresholdUpper, upperLevel, the larger side of every
+            // everywhere in this form (ThresholdUpper, MaxValue1, the larger side of every
             // check). Elements of textBoxMonitorHighLimitThreshold are read as the lower level.
             // Keep that pairing when changing any one of those places.
             textBoxMonitorLowerLimitThreshold[0] = this.textBoxMonitorLowerLimitThreshold1;
@@ -770,20 +770,20 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // Replaces the field with the file's contents; the graph section below reads from it.
             graphSetting = xmlManager.LoadSpreadSheetAndGraphSetting(sFileName);
 
-            for (int t = 0; t < graphSetting.SpreadSheetSettingList.Count; t++)
+            for (int t = 0; t < graphSetting.SpreadSheetSettings.Count; t++)
             {
                 // Entries with an empty unit name are skipped. Entries that no longer match a
                 // current unit and item are dropped, and later ones move up so the rows stay
                 // contiguous. Rows 1–29 are the data rows, so at most 29 matching entries fit.
-                if (graphSetting.SpreadSheetSettingList[t].SerialNoBoardDistinct != "")
+                if (graphSetting.SpreadSheetSettings[t].ItemUnit != "")
                 {
-                    if (FindItem(graphSetting.SpreadSheetSettingList[t].SerialNoBoardDistinct, graphSetting.SpreadSheetSettingList[t].SerialNoMachineDistinct) != null)
+                    if (FindItem(graphSetting.SpreadSheetSettings[t].ItemUnit, graphSetting.SpreadSheetSettings[t].ItemName) != null)
                     {
                         // 表計算設定.
-                        this.c1FlexGridMonitorGraphDef.Rows[row + 1][0] = graphSetting.SpreadSheetSettingList[t].SerialNoBoardDistinct;
-                        this.c1FlexGridMonitorGraphDef.Rows[row + 1][1] = graphSetting.SpreadSheetSettingList[t].SerialNoMachineDistinct;
-                        this.c1FlexGridMonitorGraphDef.Rows[row + 1][2] = graphSetting.SpreadSheetSettingList[t].SetupValue;
-                        this.c1FlexGridMonitorGraphDef.Rows[row + 1][3] = graphSetting.SpreadSheetSettingList[t].SetupValueDecimalPointPosition;
+                        this.c1FlexGridMonitorGraphDef.Rows[row + 1][0] = graphSetting.SpreadSheetSettings[t].ItemUnit;
+                        this.c1FlexGridMonitorGraphDef.Rows[row + 1][1] = graphSetting.SpreadSheetSettings[t].ItemName;
+                        this.c1FlexGridMonitorGraphDef.Rows[row + 1][2] = graphSetting.SpreadSheetSettings[t].MaxValue;
+                        this.c1FlexGridMonitorGraphDef.Rows[row + 1][3] = graphSetting.SpreadSheetSettings[t].MinValue;
                         row++;
                     }
 
@@ -834,7 +834,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 }
             }
             // An empty file leaves the graph grids with no selectable items.
-            if (graphSetting.SpreadSheetSettingList.Count <= 0)
+            if (graphSetting.SpreadSheetSettings.Count <= 0)
             {
                 this.c1FlexGridMonitorGraph1.Cols[0].ComboList =
                 this.c1FlexGridMonitorGraph2.Cols[0].ComboList =
@@ -862,17 +862,17 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 numericUpDownMonitorYAssistLine[graph].Text = "";
 
                 //　入力可能行設定
-                if (graphSetting.GraphSetting[graph] != null && graphSetting.GraphSetting[graph].errCntCalcType.Length > 0)
+                if (graphSetting.GraphSettings[graph] != null && graphSetting.GraphSettings[graph].ItemNames.Length > 0)
                 {
-                    // upperLevel goes back into the LowerLimitThreshold box, mirroring
+                    // MaxValue1 goes back into the LowerLimitThreshold box, mirroring
                     // SaveSetting.
-                    textBoxMonitorLowerLimitThreshold[graph].Text =     graphSetting.GraphSetting[graph].Radiator1TemperatureCalcDecimalPointPosition.ToString();
-                    textBoxMonitorHighLimitThreshold[graph].Text =      graphSetting.GraphSetting[graph].Radiator2TemperatureCalcDecimalPointPosition.ToString();
-                    textBoxMonitorHighLimitSetDispTarget[graph].Text = graphSetting.GraphSetting[graph].OutsideAirTemperatureCalcDecimalPointPosition.ToString();
-                    textBoxMonitorLowerLimitSetDispTarget[graph].Text =  graphSetting.GraphSetting[graph].AtmosphericPressureCalcDecimalPointPosition.ToString();
-                    numericUpDownMonitorYAssistLine[graph].Text = graphSetting.GraphSetting[graph].displayMeshPix.ToString();
+                    textBoxMonitorLowerLimitThreshold[graph].Text =     graphSetting.GraphSettings[graph].MaxValue1.ToString();
+                    textBoxMonitorHighLimitThreshold[graph].Text =      graphSetting.GraphSettings[graph].MinValue1.ToString();
+                    textBoxMonitorHighLimitSetDispTarget[graph].Text = graphSetting.GraphSettings[graph].MaxValue2.ToString();
+                    textBoxMonitorLowerLimitSetDispTarget[graph].Text =  graphSetting.GraphSettings[graph].MinValue2.ToString();
+                    numericUpDownMonitorYAssistLine[graph].Text = graphSetting.GraphSettings[graph].Interval.ToString();
                     // 前回の設定をロード
-                    for (int index = 1; index <= graphSetting.GraphSetting[graph].errCntCalcType.Length; index++)
+                    for (int index = 1; index <= graphSetting.GraphSettings[graph].ItemNames.Length; index++)
                     {
                         if (index > this.c1FlexGridMonitorGraph[graph].Rows.Count)
                         {
@@ -881,9 +881,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                         // Blank entries and entries no longer in graphNameList (removed from the
                         // table or not graphEnabled) are skipped. The remaining entries are packed
                         // upward from row 1.
-                        if (graphSetting.GraphSetting[graph].errCntCalcType[index - 1] != "" && graphNameList.Contains(graphSetting.GraphSetting[graph].errCntCalcType[index - 1]))
+                        if (graphSetting.GraphSettings[graph].ItemNames[index - 1] != "" && graphNameList.Contains(graphSetting.GraphSettings[graph].ItemNames[index - 1]))
                         {
-                            this.c1FlexGridMonitorGraph[graph].Rows[row][0] = graphSetting.GraphSetting[graph].errCntCalcType[index - 1];
+                            this.c1FlexGridMonitorGraph[graph].Rows[row][0] = graphSetting.GraphSettings[graph].ItemNames[index - 1];
                             row++;
                         }
                     }
@@ -933,11 +933,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 if (this.c1FlexGridMonitorGraphDef.Rows[row][0] != null && this.c1FlexGridMonitorGraphDef.Rows[row][1] != null)
                 {
                     SpreadSheetSetting newSpreadSheet = new SpreadSheetSetting();
-                    newSpreadSheet.SerialNoBoardDistinct= this.c1FlexGridMonitorGraphDef.Rows[row][0].ToString();
-                    newSpreadSheet.SerialNoMachineDistinct = this.c1FlexGridMonitorGraphDef.Rows[row][1].ToString();
-                    newSpreadSheet.SetupValue = Conversion.Val(this.c1FlexGridMonitorGraphDef.Rows[row][2].ToString());
-                    newSpreadSheet.SetupValueDecimalPointPosition = Conversion.Val(this.c1FlexGridMonitorGraphDef.Rows[row][3].ToString());
-                    saveGraphSetting.SpreadSheetSettingList.Add(newSpreadSheet);
+                    newSpreadSheet.ItemUnit= this.c1FlexGridMonitorGraphDef.Rows[row][0].ToString();
+                    newSpreadSheet.ItemName = this.c1FlexGridMonitorGraphDef.Rows[row][1].ToString();
+                    newSpreadSheet.MaxValue = Conversion.Val(this.c1FlexGridMonitorGraphDef.Rows[row][2].ToString());
+                    newSpreadSheet.MinValue = Conversion.Val(this.c1FlexGridMonitorGraphDef.Rows[row][3].ToString());
+                    saveGraphSetting.SpreadSheetSettings.Add(newSpreadSheet);
                 }
             }
 
@@ -957,12 +957,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 }
                 GraphSetting graphsetting = new GraphSetting();
                 // Same box-to-level pairing as GetMonitorSetting and LoadSetting.
-                graphsetting.Radiator1TemperatureCalcDecimalPointPosition = Conversion.Val(textBoxMonitorLowerLimitThreshold[index].Text);
-                graphsetting.Radiator2TemperatureCalcDecimalPointPosition = Conversion.Val(textBoxMonitorHighLimitThreshold[index].Text);
-                graphsetting.OutsideAirTemperatureCalcDecimalPointPosition = Conversion.Val(textBoxMonitorHighLimitSetDispTarget[index].Text);
-                graphsetting.AtmosphericPressureCalcDecimalPointPosition = Conversion.Val(textBoxMonitorLowerLimitSetDispTarget[index].Text);
+                graphsetting.MaxValue1 = Conversion.Val(textBoxMonitorLowerLimitThreshold[index].Text);
+                graphsetting.MinValue1 = Conversion.Val(textBoxMonitorHighLimitThreshold[index].Text);
+                graphsetting.MaxValue2 = Conversion.Val(textBoxMonitorHighLimitSetDispTarget[index].Text);
+                graphsetting.MinValue2 = Conversion.Val(textBoxMonitorLowerLimitSetDispTarget[index].Text);
                 // The spacing is taken from the control text and truncated to int.
-                graphsetting.displayMeshPix = (int)Conversion.Val(numericUpDownMonitorYAssistLine[index].Text);
+                graphsetting.Interval = (int)Conversion.Val(numericUpDownMonitorYAssistLine[index].Text);
 
                 warekojitensArray = new List<string>();
                 for (int row = 1; row < workflexgrid.Rows.Count; row++)
@@ -976,8 +976,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                         warekojitensArray.Add(workflexgrid.Rows[row][0].ToString());
                     }
                 }
-                graphsetting.errCntCalcType = warekojitensArray.ToArray();
-                saveGraphSetting.GraphSetting[index] = graphsetting;
+                graphsetting.ItemNames = warekojitensArray.ToArray();
+                saveGraphSetting.GraphSettings[index] = graphsetting;
             }
             //XML書込
             SettingManager xmlManager = new SettingManager();

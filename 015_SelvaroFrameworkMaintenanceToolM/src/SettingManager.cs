@@ -107,13 +107,13 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         /// <returns>個別運転モード（"1＝①機能有効モード","2＝②管理者有効モード"）</returns>
         internal IndividualMonitorMode GetIndividualMonitorMode()
         {
-            IndividualMonitorMode individualMonitorMode = IndividualMonitorMode.Normal;
+            IndividualMonitorMode individualMonitorMode = IndividualMonitorMode.Mode1;
 
             try
             {
-                int intValue = this.ini.GetNumber(Values.TSETTING_INDIVIDUALMONITOR_SECTION, Values.TSETTING_INDIVIDUALMONITOR_MODE_KEY, (int)IndividualMonitorMode.Normal);
+                int intValue = this.ini.GetNumber(Values.TSETTING_INDIVIDUALMONITOR_SECTION, Values.TSETTING_INDIVIDUALMONITOR_MODE_KEY, (int)IndividualMonitorMode.Mode1);
                 // Enum.ToObject does not check that the number is a named member, so a stored 7
-                // comes back as an undefined IndividualMonitorMode value. Normal comes back only
+                // comes back as an undefined IndividualMonitorMode value. Mode1 comes back only
                 // when the key is missing or the read throws.
                 individualMonitorMode = (IndividualMonitorMode)Enum.ToObject(typeof(IndividualMonitorMode), intValue);
             }
@@ -1110,37 +1110,37 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         {
             StringBuilder text = new StringBuilder();
             text.AppendLine(Values.SPREADSHEET_HEADER);
-            foreach (SpreadSheetSetting spreadSheet in model.SpreadSheetSettingList)
+            foreach (SpreadSheetSetting spreadSheet in model.SpreadSheetSettings)
             {
-                // One line per item as name,unit,min,max. A comma inside either of the two texts
+                // One line per item as name,unit,min,max. A comma inside ItemName or ItemUnit
                 // would split into extra fields and shift the values when the file is read back.
-                text.Append(spreadSheet.SerialNoBoardDistinct).Append(Values.COMMA);
-                text.Append(spreadSheet.SerialNoMachineDistinct).Append(Values.COMMA);
-                text.Append(spreadSheet.SetupValue.ToString()).Append(Values.COMMA);
-                text.Append(spreadSheet.SetupValueDecimalPointPosition.ToString());
+                text.Append(spreadSheet.ItemName).Append(Values.COMMA);
+                text.Append(spreadSheet.ItemUnit).Append(Values.COMMA);
+                text.Append(spreadSheet.MinValue.ToString()).Append(Values.COMMA);
+                text.Append(spreadSheet.MaxValue.ToString());
                 text.AppendLine();
             }
             // Blank lines only separate the blocks; the loader skips them.
             text.AppendLine();
 
-            // Exactly three graphs are written, so model.GraphSetting needs at least three
+            // Exactly three graphs are written, so model.GraphSettings needs at least three
             // entries. Otherwise an index exception is thrown before anything reaches the disk.
             for (int graph = 0; graph < 3; graph++)
             {
-                GraphSetting graphSetting = model.GraphSetting[graph];
+                GraphSetting graphSetting = model.GraphSettings[graph];
                 // The header for graph 1 is built from the prefix, "1" and the suffix.
                 // LoadSpreadSheetAndGraphSetting recognises blocks only by exact comparison with
                 // GRAPH1_HEADER to GRAPH3_HEADER, so these pieces must produce those same strings.
                 text.Append(Values.GRAPH_HEADER_PREFIX).Append((graph + 1).ToString()).Append(Values.GRAPH_HEADER_SUFFIX).AppendLine();
-                text.Append(graphSetting.Radiator1TemperatureCalcDecimalPointPosition.ToString()).Append(Values.COMMA);
-                text.Append(graphSetting.Radiator2TemperatureCalcDecimalPointPosition.ToString()).Append(Values.COMMA);
-                text.Append(graphSetting.OutsideAirTemperatureCalcDecimalPointPosition.ToString()).Append(Values.COMMA);
-                text.Append(graphSetting.AtmosphericPressureCalcDecimalPointPosition.ToString()).Append(Values.COMMA);
-                text.Append(graphSetting.displayMeshPix.ToString()).Append(Values.COMMA);
+                text.Append(graphSetting.MinValue1.ToString()).Append(Values.COMMA);
+                text.Append(graphSetting.MaxValue1.ToString()).Append(Values.COMMA);
+                text.Append(graphSetting.MinValue2.ToString()).Append(Values.COMMA);
+                text.Append(graphSetting.MaxValue2.ToString()).Append(Values.COMMA);
+                text.Append(graphSetting.Interval.ToString()).Append(Values.COMMA);
                 // Item names follow the five numbers on the same line, each followed by a comma
                 // that is trimmed after the loop. With no item names, the comma trimmed is the one
-                // after displayMeshPix.
-                foreach (string itemName in graphSetting.errCntCalcType)
+                // after Interval.
+                foreach (string itemName in graphSetting.ItemNames)
                 {
                     text.Append(itemName).Append(Values.COMMA);
                 }
@@ -1215,11 +1215,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                         if (blocks[0] && items.Length >= 4)
                         {
                             SpreadSheetSetting spreadSheet = new SpreadSheetSetting();
-                            spreadSheet.SerialNoBoardDistinct = items[0];
-                            spreadSheet.SerialNoMachineDistinct = items[1];
-                            spreadSheet.SetupValue = Microsoft.VisualBasic.Conversion.Val(items[2]);
-                            spreadSheet.SetupValueDecimalPointPosition = Microsoft.VisualBasic.Conversion.Val(items[3]);
-                            model.SpreadSheetSettingList.Add(spreadSheet);
+                            spreadSheet.ItemName = items[0];
+                            spreadSheet.ItemUnit = items[1];
+                            spreadSheet.MinValue = Microsoft.VisualBasic.Conversion.Val(items[2]);
+                            spreadSheet.MaxValue = Microsoft.VisualBasic.Conversion.Val(items[3]);
+                            model.SpreadSheetSettings.Add(spreadSheet);
                         }
 
                         for (int graph = 0; graph < 3; graph++)
@@ -1230,23 +1230,23 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                             if (blocks[graph + 1] && items.Length >= 5)
                             {
                                 GraphSetting graphSetting = new GraphSetting();
-                                graphSetting.Radiator1TemperatureCalcDecimalPointPosition = Microsoft.VisualBasic.Conversion.Val(items[0]);
-                                graphSetting.Radiator2TemperatureCalcDecimalPointPosition = Microsoft.VisualBasic.Conversion.Val(items[1]);
-                                graphSetting.OutsideAirTemperatureCalcDecimalPointPosition = Microsoft.VisualBasic.Conversion.Val(items[2]);
-                                graphSetting.AtmosphericPressureCalcDecimalPointPosition = Microsoft.VisualBasic.Conversion.Val(items[3]);
+                                graphSetting.MinValue1 = Microsoft.VisualBasic.Conversion.Val(items[0]);
+                                graphSetting.MaxValue1 = Microsoft.VisualBasic.Conversion.Val(items[1]);
+                                graphSetting.MinValue2 = Microsoft.VisualBasic.Conversion.Val(items[2]);
+                                graphSetting.MaxValue2 = Microsoft.VisualBasic.Conversion.Val(items[3]);
                                 // Val returns a double and the cast truncates, so "2.9" gives an
                                 // interval of 2.
-                                graphSetting.displayMeshPix = (int)Microsoft.VisualBasic.Conversion.Val(items[4]);
+                                graphSetting.Interval = (int)Microsoft.VisualBasic.Conversion.Val(items[4]);
 
                                 List<string> itemNames = new List<string>();
                                 for (int index = 5; index < items.Length; index++)
                                 {
                                     itemNames.Add(items[index]);
                                 }
-                                graphSetting.errCntCalcType = itemNames.ToArray();
+                                graphSetting.ItemNames = itemNames.ToArray();
                                 // A graph with no block in the file keeps whatever the new model
                                 // already holds for it.
-                                model.GraphSetting[graph] = graphSetting;
+                                model.GraphSettings[graph] = graphSetting;
                             }
                         }
                     }

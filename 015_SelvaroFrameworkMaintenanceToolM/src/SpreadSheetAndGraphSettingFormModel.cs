@@ -13,6 +13,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         /// <summary>1行文全体のグラフ設定の配列です。</summary>
         internal GraphSetting[] GraphSetting;
 
+        /// <summary>設定ファイルに読み書きするスプレッドシートの設定一覧です。</summary>
+        internal List<SpreadSheetSetting> SpreadSheetSettings;
+
+        /// <summary>設定ファイルに読み書きするグラフ1～3の設定です。</summary>
+        internal GraphSetting[] GraphSettings;
+
         /// <summary>
         /// <see cref="SpreadSheetAndGraphSettingFormModel"/>クラスのデフォルトコンストラクタです。
         /// </summary>
@@ -23,6 +29,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // This makes three slots, indexes 0 to 2. Each slot stays null until a GraphSetting is
             // assigned to it.
             GraphSetting = new GraphSetting[3];
+            SpreadSheetSettings = new List<SpreadSheetSetting>();
+            GraphSettings = new GraphSetting[3];
         }
     }
 
@@ -42,6 +50,18 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
         /// <summary>データシート段取り素子小数点以下の桁数を設定したオブジェクトの取得をします。</summary>
         internal double SetupValueDecimalPointPosition;
+
+        /// <summary>項目名です。</summary>
+        internal string ItemName;
+
+        /// <summary>項目のユニット名です。</summary>
+        internal string ItemUnit;
+
+        /// <summary>最小値です。</summary>
+        internal double MinValue;
+
+        /// <summary>最大値です。</summary>
+        internal double MaxValue;
 
         /// <summary>
         /// <see cref="SpreadSheetSetting"/>クラスのデフォルトコンストラクタです。
@@ -82,6 +102,24 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         /// 一連のアイテム名を保持した配列です。
         /// </summary>
         internal string[] errCntCalcType;
+
+        /// <summary>警告下限値です。</summary>
+        internal double MinValue1;
+
+        /// <summary>警告上限値です。</summary>
+        internal double MaxValue1;
+
+        /// <summary>表示目盛下限値です。</summary>
+        internal double MinValue2;
+
+        /// <summary>表示目盛上限値です。</summary>
+        internal double MaxValue2;
+
+        /// <summary>Y軸補助線の間隔です。</summary>
+        internal int Interval;
+
+        /// <summary>グラフに表示する項目名（"ユニット名\t項目名"）の配列です。</summary>
+        internal string[] ItemNames;
 
         /// <summary>
         /// <see cref="GraphSetting"/>クラスのデフォルトコンストラクタです。

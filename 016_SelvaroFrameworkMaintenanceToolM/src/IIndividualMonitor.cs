@@ -20,6 +20,8 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         Simple = 0,
         Normal = 1,
         Detail = 2,
+        /// <summary>設定ファイルの個別運転モード「1＝①機能有効モード」（既定値、Normal と同じ値）</summary>
+        Mode1 = Normal,
         /// <summary>コードはツリーに無い（負の値）</summary>
         NeedSetWait = -1,
         OC = -2,

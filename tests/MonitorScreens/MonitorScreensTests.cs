@@ -197,6 +197,55 @@ namespace MaintenanceTool.Tests.MonitorScreens
             }
         }
 
+        /// <summary>
+        /// The graph and spreadsheet setting screen saves its table row, graph item, warning and display limits and grid-line spacing
+        /// to a setting file the setting manager reads back under its names, and a new screen loads them into the same cells and boxes.
+        /// </summary>
+        [Fact]
+        public void GraphAndSpreadSheetSettingIsSavedAndLoadedBack()
+        {
+            var items = new[] { new[] { new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMonitor.GraphAndSpreadSheetItemModel
+                { Adr = 26, AtrName = "OC", DispTblPos = 7, ItemName = "Discharge temperature", graphEnabled = true, spreadEnabled = true } } };
+            string file = Path.Combine(Path.GetTempPath(), "graph" + Path.GetRandomFileName() + ".gws");
+            // Warning upper, warning lower, display upper, display lower (the screen's boxes), grid-line spacing.
+            string[] boxes = { "textBoxMonitorLowerLimitThreshold1", "textBoxMonitorHighLimitThreshold1", "textBoxMonitorHighLimitSetDispTarget1",
+                "textBoxMonitorLowerLimitSetDispTarget1", "numericUpDownMonitorYAssistLine1" };
+            string[] limits = { "100", "20", "130", "-20", "10" };
+            MethodInfo save = typeof(GraphAndSpreadSheetSettingForm).GetMethod("SaveSetting", BindingFlags.Instance | BindingFlags.NonPublic);
+            MethodInfo load = typeof(GraphAndSpreadSheetSettingForm).GetMethod("LoadSetting", BindingFlags.Instance | BindingFlags.NonPublic);
+            using (var form = new GraphAndSpreadSheetSettingForm(null, items, false))
+            {
+                form.Show();
+                var table = (C1FlexGrid)FormDriver.Field(form, "c1FlexGridMonitorGraphDef");
+                table[1, 0] = "OC(001A)";
+                table[1, 1] = "Discharge temperature";
+                table[1, 2] = "120";
+                table[1, 3] = "-10";
+                ((C1FlexGrid)FormDriver.Field(form, "c1FlexGridMonitorGraph1"))[1, 0] = "OC(001A)\tDischarge temperature";
+                for (int i = 0; i < boxes.Length; i++) ((Control)FormDriver.Field(form, boxes[i])).Text = limits[i];
+                // What the save-as button runs with the file chosen in its dialog.
+                save.Invoke(form, new object[] { file });
+            }
+
+            SpreadSheetAndGraphSettingFormModel saved = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.SettingManager().LoadSpreadSheetAndGraphSetting(file);
+            SpreadSheetSetting row = saved.SpreadSheetSettings.Single();
+            Assert.Equal(new object[] { "OC(001A)", "Discharge temperature", 120d, -10d }, new object[] { row.ItemUnit, row.ItemName, row.MaxValue, row.MinValue });
+            GraphSetting graph = saved.GraphSettings[0];
+            Assert.Equal(new[] { 100d, 20d, 130d, -20d, 10d }, new[] { graph.MaxValue1, graph.MinValue1, graph.MaxValue2, graph.MinValue2, graph.Interval });
+            Assert.Equal("OC(001A)\tDischarge temperature", graph.ItemNames[0]);
+
+            using (var form = new GraphAndSpreadSheetSettingForm(null, items, false))
+            {
+                form.Show();
+                // What the item-history button runs with the file chosen in its dialog.
+                load.Invoke(form, new object[] { file });
+                var table = (C1FlexGrid)FormDriver.Field(form, "c1FlexGridMonitorGraphDef");
+                Assert.Equal(new object[] { "OC(001A)", "Discharge temperature", 120d, -10d }, Enumerable.Range(0, 4).Select(c => table[1, c]));
+                Assert.Equal("OC(001A)\tDischarge temperature", ((C1FlexGrid)FormDriver.Field(form, "c1FlexGridMonitorGraph1"))[1, 0]);
+                Assert.Equal(limits, boxes.Select(b => ((Control)FormDriver.Field(form, b)).Text));
+            }
+        }
+
         /// <summary>The spread-sheet child shows one column per monitor cycle and highlights the cells whose stored value meets the threshold.</summary>
         [Fact]
         public void SpreadSheetListsCyclesAndHighlightsMatchingCells()
