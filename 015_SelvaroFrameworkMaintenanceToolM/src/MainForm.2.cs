@@ -33,9 +33,11 @@ internal partial class MainForm : Form
 		operationDataListForm.OnUploadRequest += delegate(IEnumerable<string> uploadedIds)
 		{
 			requestID = uploadedIds;
+			// The list stays open after an upload request (the ValteFen uploader sends one after
+			// another); the resume takes the chosen IDs and closes it.
+			operationDataListForm.DialogResult = DialogResult.OK;
 		};
-		// A screen opens only on OK after at least one upload request. If the event fires more
-		// than once, the last ID list wins.
+		// A screen opens only on OK after an upload request.
 		if (operationDataListForm.ShowDialog() != DialogResult.OK || requestID == null)
 		{
 			return;
@@ -794,6 +796,8 @@ internal partial class MainForm : Form
 		{
 			_waitMonitorForm = new WaitMonitorForm(false);
 			_waitMonitorForm.Show(this);
+			// The chosen units are searched first, as the board's clicks search them; the end of the queue starts the monitor.
+			list.ForEach(address => _monitorAddressQueue.Enqueue(address, new SettingManager().GetIndividualMonitorMode()));
 		}
 		else
 		{

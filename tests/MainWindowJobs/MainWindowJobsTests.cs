@@ -10,9 +10,12 @@ using System.Windows.Forms;
 using Selvaro.Framework.CommunicationEngine.Kernel.Mnet;
 using Selvaro.Framework.CommunicationEngine.Mnet;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet;
+using Selvaro.Framework.MaintenanceTool.MaintenanceToolNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
+using MaintenanceTool.Tests.Offline;
 using Xunit;
 using MainFormType = Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.MainForm;
+using Res = Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties.Resources;
 
 namespace MaintenanceTool.Tests.MainWindowJobs
 {
@@ -31,6 +34,8 @@ namespace MaintenanceTool.Tests.MainWindowJobs
                 lock (Sent) Sent.Add(address + ":" + cmd);
                 return null;
             }
+            /// <summary>The requests of a unit's individual monitor get no reply either.</summary>
+            public override CommandSet MultiPolling(CommandSet cmds) => cmds;
         }
 
         /// <summary>An MN converter's error-report functions: reads give the values set here, settings are recorded.</summary>
@@ -270,14 +275,43 @@ namespace MaintenanceTool.Tests.MainWindowJobs
         [Fact]
         public void ToolMenuItemsResumeTheMonitorAndStartTheCompressorMonitor()
         {
-            WhileOpen(() => Handler("ToolStripMenuItem2_Clicked", new ToolStripMenuItem { Name = "toolStripMenuItem2" }),
+            // resume: the stored monitoring chosen in the list (put into its grid as the list's query would) is resumed, which (no
+            // monitor tables) shows no unit
+            library.CreateMonitorDataFileLoader();
+            OfflineMainModel data = OfflineWindowTests.ToModel(OfflineWindowTests.StoreMonitoring("resume"));
+            string message = null;
+            Form list = null;
+            WhileOpen(() =>
+                {
+                    Handler("ToolStripMenuItem2_Clicked", new ToolStripMenuItem { Name = "toolStripMenuItem2" });
+                    SpinWait.SpinUntil(() => { Application.DoEvents(); return message != null; }, TimeSpan.FromSeconds(30));
+                },
                 () =>
                 {
-                    Form list = Open("OperationDataListForm");
+                    list = Open("OperationDataListForm");
                     if (list == null) return false;
-                    Click(list, "_cancelButton");
+                    DataGridView grid = Field<OfflineMainForm>(list, "offlineMainForm").Grid;
+                    int index = grid.Rows.Add(data.MonitorName, data.MoniType, data.MonitorTime, data.UpdateTime, data.RecordNo, data.SystemName, data.Comment);
+                    grid.Rows[index].Tag = data;
+                    grid.Rows[index].Selected = true;
+                    Click(list, "_uploadButton");
+                    return true;
+                },
+                () =>
+                {
+                    // the upload request closes the list with the choice; a list still open is left through its cancel (no resume)
+                    if (list.Visible) Click(list, "_cancelButton");
+                    return true;
+                },
+                () =>
+                {
+                    Form box = Open("MessageBoxForm");
+                    if (box == null) return false;
+                    box.BeginInvoke(new Action(() => box.DialogResult = DialogResult.OK));
+                    message = Field<string>(box, "msgbox_text");
                     return true;
                 });
+            Assert.Equal(Res.MonitorMain_002, message);
             WhileOpen(() => Handler("ToolStripMenuItem3_Clicked", new ToolStripMenuItem { Name = "toolStripMenuItem3" }),
                 () => Open("CompMonitorCommentForm") != null);
         }
@@ -338,6 +372,42 @@ namespace MaintenanceTool.Tests.MainWindowJobs
             driveMonitor.Checked = false;
             Handler("ckbDriveMonitor_SelectedIndexChanged", driveMonitor);
             Assert.False(start.Visible);
+        }
+
+        [Fact]
+        public void DriveMonitorStartSearchesTheChosenUnitsAndThenStartsTheMonitor()
+        {
+            library.CreateMonitorDataFileLoader();
+            CheckBox driveMonitor = Field<CheckBox>(main, "hoq");
+            driveMonitor.Checked = true;
+            Handler("ckbDriveMonitor_SelectedIndexChanged", driveMonitor);
+            foreach (int address in new[] { 1, 2 })
+            {
+                // indoor units made known and searched (in detail) as the address search makes and searches them
+                library.UnitInfoManager.CreateUnit(address, (int)AttributeCodes.IC, 1, 1);
+                library.UnitAttributeInfo[address].IndividualMonitor(IndividualMonitorMode.Detail);
+                NotSelectableCheckBox unit = Field<List<NotSelectableCheckBox>>(main, "lstControlAddress")[address];
+                unit.Checked = true;
+                Handler("UnitCheckBox_Click", unit);
+            }
+
+            // the start searches the chosen units again, and the end of that search starts the monitor, which (no monitor tables)
+            // shows no unit
+            string message = null;
+            WhileOpen(() =>
+                {
+                    Field<Button>(main, "hjg").PerformClick();
+                    SpinWait.SpinUntil(() => { Application.DoEvents(); return message != null; }, TimeSpan.FromSeconds(30));
+                },
+                () =>
+                {
+                    Form box = Open("MessageBoxForm");
+                    if (box == null) return false;
+                    box.BeginInvoke(new Action(() => box.DialogResult = DialogResult.OK));
+                    message = Field<string>(box, "msgbox_text");
+                    return true;
+                });
+            Assert.Equal(Res.MonitorMain_002, message);
         }
 
         [Fact]

@@ -330,7 +330,7 @@ namespace MaintenanceTool.Tests.Offline
         private static DatabaseManager Db() =>
             (DatabaseManager)typeof(MainteToolNetLibrary).GetField("DBManager", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(MainProcess.mtNetLibrary);
 
-        private static string StoreMonitoring(string name)
+        internal static string StoreMonitoring(string name)
         {
             string id = "T" + Guid.NewGuid().ToString("N").Substring(0, 12);
             DateTime start = new DateTime(2025, 6, 1, 10, 0, 0);
@@ -393,7 +393,7 @@ namespace MaintenanceTool.Tests.Offline
             });
         }
 
-        private static OfflineMainModel ToModel(string requestID)
+        internal static OfflineMainModel ToModel(string requestID)
         {
             MonitorInfoModel info = Db().MonitorInfo.Get(requestID);
             return new OfflineMainModel

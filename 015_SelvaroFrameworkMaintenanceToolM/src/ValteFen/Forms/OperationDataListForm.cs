@@ -83,8 +83,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.ValteFen.Forms
     private void OperationDataListForm_FormClosing(object sender, FormClosingEventArgs e)
     {
       // False when closing follows the cancel button or a failed upload, so no exit confirmation
-      // is shown.
-      if(!this.feedExitRequest) { return; }
+      // is shown; nor on a close with OK (the resume's choice of a monitoring).
+      if(!this.feedExitRequest || this.DialogResult == DialogResult.OK) { return; }
       var exitForm = new ExitDialogForm();
       exitForm.ShowDialog();
       if(exitForm.Selection == MainProcess.ExitSelection.Cancel)
