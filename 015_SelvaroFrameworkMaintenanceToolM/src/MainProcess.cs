@@ -368,6 +368,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             if (!InitializeSetting(ref setting))
             {
                 AbortThread();
+                modalThread.Join();
                 return;
             }
 
@@ -447,6 +448,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                                             exitMode = ConnectAndShowMain(ref setting, isFirstTry, isLastTry);
                                             if (exitMode == ExitSelection.SelectMode)
                                             {
+                                                // The try's title screen (and the start's) ends before the mode selection shows again.
+                                                AbortThread();
+                                                modalThread.Join();
                                                 //カーソルをデフォルトカーソルに戻す
                                                 Application.UseWaitCursor = false;
                                             }
@@ -495,6 +499,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                         break;
                 }
             } while (exitMode == ExitSelection.SelectMode);
+            // The title thread ends (and its screen closes) before the program does.
+            AbortThread();
+            modalThread.Join();
 
             // The loop ends on any exit selection other than SelectMode.
             logOutput.OutputLog(string.Format("アプリケーション起動 終了(2/4) (日時={0})", DateTime.Now));
@@ -572,6 +579,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             if (!InitializeSetting(ref setting))
             {
                 AbortThread();
+                modalThread.Join();
                 return;
             }
 
@@ -668,6 +676,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                                     exitMode = ConnectAndShowMain(ref setting, isFirstTry, isLastTry);
                                     if (exitMode == ExitSelection.SelectMode)
                                     {
+                                        // The try's title screen (and the start's) ends before the tool selection shows again.
+                                        AbortThread();
+                                        modalThread.Join();
                                         //自動判別の設定を残しておく
                                         setting.h(autoSelect);
 
@@ -696,6 +707,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                         break;
                 }
             } while (exitMode == ExitSelection.SelectMode);
+            // The title thread ends (and its screen closes) before the program does.
+            AbortThread();
+            modalThread.Join();
 
             logOutput.OutputLog(string.Format("アプリケーション起動 終了(2/4) (日時={0})", DateTime.Now));
             LogManager.StopLogOutput();

@@ -95,6 +95,7 @@ namespace MaintenanceTool.Tests.Start
             Environment.SetEnvironmentVariable("APPDATA", appData);
             var seen = new List<string>();
             Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+            bool titleLeft = true;
             try
             {
                 Thread thread = StartSta(() =>
@@ -102,6 +103,9 @@ namespace MaintenanceTool.Tests.Start
                     Thread.CurrentThread.CurrentCulture = new CultureInfo(MConst.LANGUAGE.English);
                     Thread.CurrentThread.CurrentUICulture = new CultureInfo(MConst.LANGUAGE.English);
                     MainProcess.MainteToolMain();
+                    // When the start returns (Program.Main then exits), its title thread has ended and its title screen is closed.
+                    titleLeft = ((Thread)typeof(MainProcess).GetField("modalThread", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).IsAlive
+                        || OpenForms().Any(form => form is TitleBackForm);
                 });
                 DateTime end = DateTime.Now + Wait;
                 Form auth = null;
@@ -115,7 +119,7 @@ namespace MaintenanceTool.Tests.Start
                 if (auth != null) Click(auth, "cancelButton");
                 Join(thread, "MainteToolMain did not return");
                 Assert.NotNull(auth);
-                Join((Thread)typeof(MainProcess).GetField("modalThread", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null), "the title screen stayed open");
+                Assert.False(titleLeft, "the title screen stayed open");
             }
             finally
             {

@@ -126,7 +126,6 @@ namespace MaintenanceTool.Tests.Start
                 {
                     Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new CultureInfo(MConst.LANGUAGE.English);
                     MainProcess.MainteToolMain();
-                    ((Thread)typeof(MainProcess).GetField("modalThread", Static).GetValue(null)).Join(Wait);
                     // The start's steps after the authentication, then the USB serial cable page's OK result for COM6.
                     Call("SetValueDisplayType");
                     MainProcess.mtNetLibrary.InitializeUnitInfoManager();
