@@ -245,14 +245,14 @@ internal partial class MainForm : Form
 	{
 		// IsInitializeEnd stays true from here, so every later unit click is unchecked and ignored until it is
 		// cleared elsewhere. manageMode and _addressBeingSearched keep the requested mode and address. The search is always
-		// queued as a Normal monitor, whatever mode was asked for: the mode handlers take a unit as searched once a Normal or
-		// Detail monitor has completed it (IsSearchCompeleted).
+		// queued as a Detail monitor, whatever mode was asked for: the mode handlers take a unit as searched once a Normal or
+		// Detail monitor has completed it (IsSearchCompeleted), and an indoor unit's Normal monitor completes it as Simple.
 		IsInitializeEnd = true;
 		checkBox.Checked = true;
 		SetMSOK();
 		manageMode = mode;
 		_addressBeingSearched = (int)checkBox.Tag;
-		_monitorAddressQueue.Enqueue(_addressBeingSearched, IndividualMonitorMode.Normal);
+		_monitorAddressQueue.Enqueue(_addressBeingSearched, IndividualMonitorMode.Detail);
 	}
 
 	private void ShowConnectionInfo(NotSelectableCheckBox checkBox)

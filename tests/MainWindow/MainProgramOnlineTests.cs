@@ -34,8 +34,10 @@ namespace MaintenanceTool.Tests.MainWindow
 
         /// <summary>Behind the authentication, the MN converter mode with the edition's first type connects to the M-NET system, whose
         /// converter reports its model, opens the main window (menus and buttons with texts) with the title screens closed and polls its
-        /// units; the batch acquisition screen opens from the main window laid out, the start-monitor button with no unit chosen starts
-        /// the monitor, the saved screen shows the window, and the exit dialog's answer ends the main window.</summary>
+        /// units; a mode click on a unit not yet searched searches it once and opens the mode's screen (an MC's environment monitor, an
+        /// indoor unit's drive operation, whose Close button closes it); the batch acquisition screen opens from the main window laid
+        /// out, the start-monitor button with no unit chosen starts the monitor, the saved screen shows the window, and the exit
+        /// dialog's answer ends the main window.</summary>
         [Fact]
         public void MnConverterModeOpensTheMainWindowPollsTheUnitsAndOpensBatchAcquisition()
         {
@@ -81,6 +83,26 @@ namespace MaintenanceTool.Tests.MainWindow
                     Assert.True(MainProcess.mtNetLibrary.UnitAttributeInfo[1].IsSearchCompeleted);
                     monitor.BeginInvoke(new Action(monitor.Close));
                     Assert.True(SpinWait.SpinUntil(() => monitor.IsDisposed || !monitor.Visible, Wait), "the monitor stayed open");
+
+                    // An indoor unit's drive operation the same way: its search runs once (an indoor unit's Normal monitor ends as
+                    // Simple, which the mode does not take as searched), the screen opens, and its Close button closes it.
+                    MainProcess.mtNetLibrary.UnitInfoManager.CreateUnit(2, (int)AttributeCodes.IC, 1, 3);
+                    ShortenAnswerWait(new[] { 2 });
+                    var ic = (Control)((System.Collections.IList)Field(main, "lstControlAddress"))[2];
+                    int searches = 0;
+                    ((AddressSearchHandler)Field(main, "_monitorAddressQueue")).UnitSearchCompleted += (sender, e) => Interlocked.Increment(ref searches);
+                    main.Invoke(new Action(() =>
+                    {
+                        var driveOperation = (CheckBox)Field(main, "hoo");
+                        driveOperation.Checked = true;
+                        Handler(main, "ckbDriveOperate_SelectedIndexChanged", driveOperation);
+                        Handler(main, "UnitCheckBox_Click", ic);
+                    }));
+                    Form drive = WaitFor("DriveOperationForm");
+                    Assert.True(SpinWait.SpinUntil(() => (bool)drive.Invoke(new Func<bool>(() => drive.Enabled)), Wait), "the drive operation's reads did not end");
+                    Assert.Equal(1, searches);
+                    Click(drive, "btnClose");
+                    Assert.True(SpinWait.SpinUntil(() => drive.IsDisposed || !drive.Visible, Wait), "the drive operation stayed open");
 
                     main.BeginInvoke(new Action(() => Handler(main, "BatchAcquistion_Clicked", main)));
                     var batch = (BatchAcquisitionMainForm)WaitFor(nameof(BatchAcquisitionMainForm));
@@ -148,6 +170,88 @@ namespace MaintenanceTool.Tests.MainWindow
                     start.Stop(main);
                 }
             }
+        }
+
+        /// <summary>The main window's test run (branch port check) of outdoor unit 51, made as the address search makes it: the unit
+        /// read, the settings and their confirmation, the check's two steps and the result, with no cancel question on the way; the
+        /// result's exit ends the run.</summary>
+        [Fact]
+        public void TestRunOfOutdoorUnit51GoesFromItsSettingsToItsResultWithoutAQuestion()
+        {
+            using (var system = new StandIn("MnetSystem", "--units 51,1,2"))
+            {
+                Start start = new Start(system.Address);
+                Form main = WaitFor("MainForm");
+                try
+                {
+                    MainProcess.mtNetLibrary.UnitInfoManager.CreateUnit(51, (int)AttributeCodes.OC, 1, 3);
+                    ShortenAnswerWait(Enumerable.Range(1, 100));
+                    bool ended = false;
+                    main.BeginInvoke(new Action(() => { Handler(main, "TestrunCheckMenuItem_Click", main); ended = true; }));
+                    Form settings = Pumped("TestRunSettingForm");
+                    settings.Invoke(new Action(() =>
+                    {
+                        ((TextBox)Field(settings, "textBox_DestinationName")).Text = "site";
+                        ((TextBox)Field(settings, "textBox_SaveFolderPath")).Text = Path.Combine(Path.GetTempPath(), "MainProgramOnlineTests");
+                    }));
+                    Click(settings, "button_OK");
+                    Form confirm = Pumped("TestRunConfirmForm2");
+                    confirm.BeginInvoke(new Action(() => ((Button)confirm.AcceptButton).PerformClick()));
+                    // A step's end closes its progress screen on this thread, so a question it asks opens here, inside the wait: a
+                    // timer of this thread notes it and answers Yes (go on).
+                    var questions = new List<string>();
+                    Form result;
+                    using (var answer = new System.Windows.Forms.Timer { Interval = 200 })
+                    {
+                        answer.Tick += (sender, e) =>
+                        {
+                            foreach (Form box in OpenForms().Where(form => form.GetType().Name == "MessageBoxForm" && form.Visible && form.DialogResult == DialogResult.None))
+                            {
+                                questions.Add((string)Field(box, "msgbox_text") ?? "");
+                                box.DialogResult = DialogResult.Yes;
+                            }
+                        };
+                        answer.Start();
+                        result = Pumped("TestRunResultForm");
+                    }
+                    Assert.Empty(questions);
+                    Click(result, "buttonExit");
+                    Assert.True(SpinWait.SpinUntil(() => ended, Wait), "the test run did not end");
+                    main.BeginInvoke(new Action(() => Handler(main, "ExitMenuItem_Click", main)));
+                    Click(WaitFor("ExitDialogForm"), "selectModeButton");
+                    Assert.Equal(MainProcess.ExitSelection.SelectMode, start.End());
+                }
+                finally
+                {
+                    start.Stop(main);
+                }
+            }
+        }
+
+        /// <summary>The stand-in answers at once, and requests whose send codes are hidden get no answer: the line waits half a second
+        /// for the addresses' answers instead of three, so that reads of many such requests end sooner.</summary>
+        private static void ShortenAnswerWait(IEnumerable<int> addresses)
+        {
+            var line = (Selvaro.Framework.CommunicationEngine.Mnet.MonitorManager)typeof(MainProcess).GetField("monitorManager", Static).GetValue(null);
+            foreach (int address in addresses)
+            {
+                line.SetTimeoutTime(address, 500);
+            }
+        }
+
+        /// <summary>The first visible form of the type, at most Wait later, while this thread runs the completions posted to it
+        /// (the progress screens' workers end on the thread that made the Windows Forms context: this one).</summary>
+        private static Form Pumped(string typeName)
+        {
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            Form form;
+            while ((form = OpenForms().FirstOrDefault(open => open.GetType().Name == typeName && open.Visible)) == null && watch.Elapsed < Wait)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Assert.True(form != null, typeName + " did not open");
+            return form;
         }
 
         /// <summary>A converter that reports no model stops the connection at the unknown-model check: C00107 on the title screen, back

@@ -1158,6 +1158,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
             {
                 this.Enabled = false;
                 _driveOperationLibrary.UnlockAll();
+                // Enabled again before Close: Mono ignores Close on a disabled form.
+                this.Enabled = true;
             }
             this.Close();
         }

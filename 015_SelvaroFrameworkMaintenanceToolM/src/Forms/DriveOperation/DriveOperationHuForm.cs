@@ -165,6 +165,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
                 // This is the library assigned at Load, so it is the one passed to the
                 // constructor.
                 LevPulseSettingControl_H.DriveOperationHVRFLib.ReleaseFixedLev();
+                // Enabled again before Close: Mono ignores Close on a disabled form.
+                this.Enabled = true;
             }
             Close();
         }

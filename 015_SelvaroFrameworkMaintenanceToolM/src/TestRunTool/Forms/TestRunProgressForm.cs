@@ -58,8 +58,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Forms
         /// </summary>
         private void TestRunProgressForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Set only by ForceClose, which means the work is finished and no confirmation or
-            // cancel is needed.
+            // Set only by ForceClose and by a completed run, which means the work is finished and
+            // no confirmation or cancel is needed.
             if (_closing) { return; }
 
             // 他の呼び出し元のために中止確認イベントを出しておく
@@ -190,7 +190,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Forms
                 if (this._manager.CancellationPending == true) { return; }
 
                 // OK is set before closing so the caller can tell a completed run from a cancelled
-                // one.
+                // one. _closing is set first: Mono raises FormClosing inside the DialogResult
+                // setter, which would otherwise ask the cancel question of a finished run.
+                this._closing = true;
                 DialogResult = DialogResult.OK;
                 ForceClose();
             };
