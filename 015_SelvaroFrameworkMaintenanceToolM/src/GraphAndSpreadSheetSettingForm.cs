@@ -770,20 +770,20 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // Replaces the field with the file's contents; the graph section below reads from it.
             graphSetting = xmlManager.LoadSpreadSheetAndGraphSetting(sFileName);
 
-            for (int t = 0; t < graphSetting.SpreadSheetSettings.Count; t++)
+            for (int t = 0; t < graphSetting.SpreadSheetSettingList.Count; t++)
             {
                 // Entries with an empty unit name are skipped. Entries that no longer match a
                 // current unit and item are dropped, and later ones move up so the rows stay
                 // contiguous. Rows 1–29 are the data rows, so at most 29 matching entries fit.
-                if (graphSetting.SpreadSheetSettings[t].ItemUnit != "")
+                if (graphSetting.SpreadSheetSettingList[t].ItemUnit != "")
                 {
-                    if (FindItem(graphSetting.SpreadSheetSettings[t].ItemUnit, graphSetting.SpreadSheetSettings[t].ItemName) != null)
+                    if (FindItem(graphSetting.SpreadSheetSettingList[t].ItemUnit, graphSetting.SpreadSheetSettingList[t].ItemName) != null)
                     {
                         // 表計算設定.
-                        this.c1FlexGridMonitorGraphDef.Rows[row + 1][0] = graphSetting.SpreadSheetSettings[t].ItemUnit;
-                        this.c1FlexGridMonitorGraphDef.Rows[row + 1][1] = graphSetting.SpreadSheetSettings[t].ItemName;
-                        this.c1FlexGridMonitorGraphDef.Rows[row + 1][2] = graphSetting.SpreadSheetSettings[t].MaxValue;
-                        this.c1FlexGridMonitorGraphDef.Rows[row + 1][3] = graphSetting.SpreadSheetSettings[t].MinValue;
+                        this.c1FlexGridMonitorGraphDef.Rows[row + 1][0] = graphSetting.SpreadSheetSettingList[t].ItemUnit;
+                        this.c1FlexGridMonitorGraphDef.Rows[row + 1][1] = graphSetting.SpreadSheetSettingList[t].ItemName;
+                        this.c1FlexGridMonitorGraphDef.Rows[row + 1][2] = graphSetting.SpreadSheetSettingList[t].MaxValue;
+                        this.c1FlexGridMonitorGraphDef.Rows[row + 1][3] = graphSetting.SpreadSheetSettingList[t].MinValue;
                         row++;
                     }
 
@@ -834,7 +834,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 }
             }
             // An empty file leaves the graph grids with no selectable items.
-            if (graphSetting.SpreadSheetSettings.Count <= 0)
+            if (graphSetting.SpreadSheetSettingList.Count <= 0)
             {
                 this.c1FlexGridMonitorGraph1.Cols[0].ComboList =
                 this.c1FlexGridMonitorGraph2.Cols[0].ComboList =
@@ -862,17 +862,17 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 numericUpDownMonitorYAssistLine[graph].Text = "";
 
                 //　入力可能行設定
-                if (graphSetting.GraphSettings[graph] != null && graphSetting.GraphSettings[graph].ItemNames.Length > 0)
+                if (graphSetting.GraphSetting[graph] != null && graphSetting.GraphSetting[graph].ItemNames.Length > 0)
                 {
                     // MaxValue1 goes back into the LowerLimitThreshold box, mirroring
                     // SaveSetting.
-                    textBoxMonitorLowerLimitThreshold[graph].Text =     graphSetting.GraphSettings[graph].MaxValue1.ToString();
-                    textBoxMonitorHighLimitThreshold[graph].Text =      graphSetting.GraphSettings[graph].MinValue1.ToString();
-                    textBoxMonitorHighLimitSetDispTarget[graph].Text = graphSetting.GraphSettings[graph].MaxValue2.ToString();
-                    textBoxMonitorLowerLimitSetDispTarget[graph].Text =  graphSetting.GraphSettings[graph].MinValue2.ToString();
-                    numericUpDownMonitorYAssistLine[graph].Text = graphSetting.GraphSettings[graph].Interval.ToString();
+                    textBoxMonitorLowerLimitThreshold[graph].Text =     graphSetting.GraphSetting[graph].MaxValue1.ToString();
+                    textBoxMonitorHighLimitThreshold[graph].Text =      graphSetting.GraphSetting[graph].MinValue1.ToString();
+                    textBoxMonitorHighLimitSetDispTarget[graph].Text = graphSetting.GraphSetting[graph].MaxValue2.ToString();
+                    textBoxMonitorLowerLimitSetDispTarget[graph].Text =  graphSetting.GraphSetting[graph].MinValue2.ToString();
+                    numericUpDownMonitorYAssistLine[graph].Text = graphSetting.GraphSetting[graph].Interval.ToString();
                     // 前回の設定をロード
-                    for (int index = 1; index <= graphSetting.GraphSettings[graph].ItemNames.Length; index++)
+                    for (int index = 1; index <= graphSetting.GraphSetting[graph].ItemNames.Length; index++)
                     {
                         if (index > this.c1FlexGridMonitorGraph[graph].Rows.Count)
                         {
@@ -881,9 +881,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                         // Blank entries and entries no longer in graphNameList (removed from the
                         // table or not graphEnabled) are skipped. The remaining entries are packed
                         // upward from row 1.
-                        if (graphSetting.GraphSettings[graph].ItemNames[index - 1] != "" && graphNameList.Contains(graphSetting.GraphSettings[graph].ItemNames[index - 1]))
+                        if (graphSetting.GraphSetting[graph].ItemNames[index - 1] != "" && graphNameList.Contains(graphSetting.GraphSetting[graph].ItemNames[index - 1]))
                         {
-                            this.c1FlexGridMonitorGraph[graph].Rows[row][0] = graphSetting.GraphSettings[graph].ItemNames[index - 1];
+                            this.c1FlexGridMonitorGraph[graph].Rows[row][0] = graphSetting.GraphSetting[graph].ItemNames[index - 1];
                             row++;
                         }
                     }
@@ -937,7 +937,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     newSpreadSheet.ItemName = this.c1FlexGridMonitorGraphDef.Rows[row][1].ToString();
                     newSpreadSheet.MaxValue = Conversion.Val(this.c1FlexGridMonitorGraphDef.Rows[row][2].ToString());
                     newSpreadSheet.MinValue = Conversion.Val(this.c1FlexGridMonitorGraphDef.Rows[row][3].ToString());
-                    saveGraphSetting.SpreadSheetSettings.Add(newSpreadSheet);
+                    saveGraphSetting.SpreadSheetSettingList.Add(newSpreadSheet);
                 }
             }
 
@@ -977,7 +977,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     }
                 }
                 graphsetting.ItemNames = warekojitensArray.ToArray();
-                saveGraphSetting.GraphSettings[index] = graphsetting;
+                saveGraphSetting.GraphSetting[index] = graphsetting;
             }
             //XML書込
             SettingManager xmlManager = new SettingManager();

@@ -1110,7 +1110,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         {
             StringBuilder text = new StringBuilder();
             text.AppendLine(Values.SPREADSHEET_HEADER);
-            foreach (SpreadSheetSetting spreadSheet in model.SpreadSheetSettings)
+            foreach (SpreadSheetSetting spreadSheet in model.SpreadSheetSettingList)
             {
                 // One line per item as name,unit,min,max. A comma inside ItemName or ItemUnit
                 // would split into extra fields and shift the values when the file is read back.
@@ -1123,11 +1123,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // Blank lines only separate the blocks; the loader skips them.
             text.AppendLine();
 
-            // Exactly three graphs are written, so model.GraphSettings needs at least three
+            // Exactly three graphs are written, so model.GraphSetting needs at least three
             // entries. Otherwise an index exception is thrown before anything reaches the disk.
             for (int graph = 0; graph < 3; graph++)
             {
-                GraphSetting graphSetting = model.GraphSettings[graph];
+                GraphSetting graphSetting = model.GraphSetting[graph];
                 // The header for graph 1 is built from the prefix, "1" and the suffix.
                 // LoadSpreadSheetAndGraphSetting recognises blocks only by exact comparison with
                 // GRAPH1_HEADER to GRAPH3_HEADER, so these pieces must produce those same strings.
@@ -1219,7 +1219,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                             spreadSheet.ItemUnit = items[1];
                             spreadSheet.MinValue = Microsoft.VisualBasic.Conversion.Val(items[2]);
                             spreadSheet.MaxValue = Microsoft.VisualBasic.Conversion.Val(items[3]);
-                            model.SpreadSheetSettings.Add(spreadSheet);
+                            model.SpreadSheetSettingList.Add(spreadSheet);
                         }
 
                         for (int graph = 0; graph < 3; graph++)
@@ -1246,7 +1246,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                                 graphSetting.ItemNames = itemNames.ToArray();
                                 // A graph with no block in the file keeps whatever the new model
                                 // already holds for it.
-                                model.GraphSettings[graph] = graphSetting;
+                                model.GraphSetting[graph] = graphSetting;
                             }
                         }
                     }

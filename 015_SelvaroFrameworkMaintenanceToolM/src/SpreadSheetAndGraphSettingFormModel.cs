@@ -13,12 +13,6 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         /// <summary>1行文全体のグラフ設定の配列です。</summary>
         internal GraphSetting[] GraphSetting;
 
-        /// <summary>設定ファイルに読み書きするスプレッドシートの設定一覧です。</summary>
-        internal List<SpreadSheetSetting> SpreadSheetSettings;
-
-        /// <summary>設定ファイルに読み書きするグラフ1～3の設定です。</summary>
-        internal GraphSetting[] GraphSettings;
-
         /// <summary>
         /// <see cref="SpreadSheetAndGraphSettingFormModel"/>クラスのデフォルトコンストラクタです。
         /// </summary>
@@ -29,8 +23,6 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // This makes three slots, indexes 0 to 2. Each slot stays null until a GraphSetting is
             // assigned to it.
             GraphSetting = new GraphSetting[3];
-            SpreadSheetSettings = new List<SpreadSheetSetting>();
-            GraphSettings = new GraphSetting[3];
         }
     }
 

@@ -50,7 +50,7 @@ namespace MaintenanceTool.Tests.AHCFX
             using (var form = new FXSettingOfflineForm())
             {
                 form.Show();
-                WhenOpen<FXSelectFileForm>(select =>
+                FormDriver.WhenOpen<FXSelectFileForm>(select =>
                 {
                     var grid = Find<FXSelectFileGrid>(select).Single();
                     grid[1, 0] = "201";
@@ -82,16 +82,16 @@ namespace MaintenanceTool.Tests.AHCFX
             using (var form = new FXSettingOfflineForm())
             {
                 form.Show();
-                WhenOpen<FXSelectFileForm>(select =>
+                FormDriver.WhenOpen<FXSelectFileForm>(select =>
                 {
                     selections++;
                     var grid = Find<FXSelectFileGrid>(select).Single();
                     grid[1, 0] = "202";
                     grid[1, 1] = file;
-                    WhenOpen<ScrollableMessageForm>(shown =>
+                    FormDriver.WhenOpen<ScrollableMessageForm>(shown =>
                     {
                         message = Find<TextBox>(shown).Single().Text;
-                        WhenOpen<FXSelectFileForm>(again => { selections++; Find<Button>(again).Single(b => b.Text == "Cancel").PerformClick(); });
+                        FormDriver.WhenOpen<FXSelectFileForm>(again => { selections++; Find<Button>(again).Single(b => b.Text == "Cancel").PerformClick(); });
                         shown.Close();
                     });
                     Find<Button>(select).Single(b => b.Text == "OK").PerformClick();
@@ -132,24 +132,6 @@ namespace MaintenanceTool.Tests.AHCFX
             };
             Assert.True(FXIODataTable.IsRedundantSettings(rows, out var redundant));
             Assert.Equal(new[] { 101, 103 }, Assert.Single(redundant));
-        }
-
-        /// <summary>Acts on the first visible form of the type opened from now on (on this thread through a timer), at most 30 s later.</summary>
-        private static void WhenOpen<T>(Action<T> action) where T : Form
-        {
-            var timer = new System.Windows.Forms.Timer { Interval = 200 };
-            DateTime end = DateTime.Now.AddSeconds(30);
-            T[] before = Application.OpenForms.OfType<T>().ToArray();
-            timer.Tick += (sender, e) =>
-            {
-                T form = Application.OpenForms.OfType<T>().Except(before).FirstOrDefault(f => f.Visible);
-                if (form != null || DateTime.Now > end)
-                {
-                    timer.Dispose();
-                    if (form != null) action(form);
-                }
-            };
-            timer.Start();
         }
     }
 }

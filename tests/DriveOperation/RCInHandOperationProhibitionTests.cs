@@ -77,8 +77,8 @@ namespace MaintenanceTool.Tests.DriveOperation
                     form.Show();
                     Assert.Equal("RC In Hand Operation Prohibition", form.Text);
                     Assert.Equal(new[] { "Close", "Monitor", "Setting" }, Find<Button>(form).Select(b => b.Text).Where(t => new[] { "Close", "Monitor", "Setting" }.Contains(t)).OrderBy(t => t));
-                    WhenOpen<WaitMonitorForm>(wait => manager.Gate.Set());
-                    WhenOpen<RCInHandProhibitionStatusForm>(status =>
+                    FormDriver.WhenOpen<WaitMonitorForm>(wait => manager.Gate.Set());
+                    FormDriver.WhenOpen<RCInHandProhibitionStatusForm>(status =>
                     {
                         var grid = Find<DataGridView>(status).Single();
                         rows = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => (string)c.Value).ToArray()).ToArray();
@@ -127,24 +127,6 @@ namespace MaintenanceTool.Tests.DriveOperation
             Assert.Equal(new[] { 1 }, library.SetOKAddressList);
             Assert.Equal(new[] { 2 }, library.SetNGAddressList);
             Assert.Equal(new[] { 3 }, library.SetCommErrorAddressList);
-        }
-
-        /// <summary>Acts on the first visible form of the type opened from now on (on this thread through a timer), at most 30 s later.</summary>
-        private static void WhenOpen<T>(Action<T> action) where T : Form
-        {
-            var timer = new System.Windows.Forms.Timer { Interval = 200 };
-            DateTime end = DateTime.Now.AddSeconds(30);
-            T[] before = Application.OpenForms.OfType<T>().ToArray();
-            timer.Tick += (sender, e) =>
-            {
-                T form = Application.OpenForms.OfType<T>().Except(before).FirstOrDefault(f => f.Visible);
-                if (form != null || DateTime.Now > end)
-                {
-                    timer.Dispose();
-                    if (form != null) action(form);
-                }
-            };
-            timer.Start();
         }
     }
 }

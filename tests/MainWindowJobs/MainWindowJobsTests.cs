@@ -133,7 +133,7 @@ namespace MaintenanceTool.Tests.MainWindowJobs
             {
                 return null;
             }
-            string text = box.GetType().GetFields(Instance).Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)).FirstOrDefault(t => t != null && t.Contains("_"));
+            string text = (string)FormDriver.Field(box, "msgbox_text");
             box.BeginInvoke(new Action(() => box.DialogResult = answer));
             return text;
         }
@@ -285,14 +285,7 @@ namespace MaintenanceTool.Tests.MainWindowJobs
         public void ClipboardCopyIsServedToALaterReader()
         {
             string message = null;
-            WhileOpen(() => Handler("ClipboardMenuItem_Click"), () =>
-            {
-                Form box = Open("MessageBoxForm");
-                if (box == null) return false;
-                message = Field<string>(box, "msgbox_text");
-                box.BeginInvoke(new Action(box.Close));
-                return true;
-            });
+            WhileOpen(() => Handler("ClipboardMenuItem_Click"), () => (message = Answer(DialogResult.OK)) != null);
             Assert.Equal(Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties.Resources.Print_Clipboard_OK, message);
             Assert.True(Clipboard.ContainsImage());
         }
@@ -344,14 +337,7 @@ namespace MaintenanceTool.Tests.MainWindowJobs
                     if (list.Visible) Click(list, "_cancelButton");
                     return true;
                 },
-                () =>
-                {
-                    Form box = Open("MessageBoxForm");
-                    if (box == null) return false;
-                    box.BeginInvoke(new Action(() => box.DialogResult = DialogResult.OK));
-                    message = Field<string>(box, "msgbox_text");
-                    return true;
-                });
+                () => (message = Answer(DialogResult.OK)) != null);
             Assert.Equal(Res.MonitorMain_002, message);
             WhileOpen(() => Handler("ToolStripMenuItem3_Clicked", new ToolStripMenuItem { Name = "toolStripMenuItem3" }),
                 () => Open("CompMonitorCommentForm") != null);
@@ -535,14 +521,7 @@ namespace MaintenanceTool.Tests.MainWindowJobs
                     Field<Button>(main, "hjg").PerformClick();
                     SpinWait.SpinUntil(() => { Application.DoEvents(); return message != null; }, TimeSpan.FromSeconds(30));
                 },
-                () =>
-                {
-                    Form box = Open("MessageBoxForm");
-                    if (box == null) return false;
-                    box.BeginInvoke(new Action(() => box.DialogResult = DialogResult.OK));
-                    message = Field<string>(box, "msgbox_text");
-                    return true;
-                });
+                () => (message = Answer(DialogResult.OK)) != null);
             Assert.Equal(Res.MonitorMain_002, message);
         }
 

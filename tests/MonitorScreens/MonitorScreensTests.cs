@@ -228,9 +228,9 @@ namespace MaintenanceTool.Tests.MonitorScreens
             }
 
             SpreadSheetAndGraphSettingFormModel saved = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.SettingManager().LoadSpreadSheetAndGraphSetting(file);
-            SpreadSheetSetting row = saved.SpreadSheetSettings.Single();
+            SpreadSheetSetting row = saved.SpreadSheetSettingList.Single();
             Assert.Equal(new object[] { "OC(001A)", "Discharge temperature", 120d, -10d }, new object[] { row.ItemUnit, row.ItemName, row.MaxValue, row.MinValue });
-            GraphSetting graph = saved.GraphSettings[0];
+            GraphSetting graph = saved.GraphSetting[0];
             Assert.Equal(new[] { 100d, 20d, 130d, -20d, 10d }, new[] { graph.MaxValue1, graph.MinValue1, graph.MaxValue2, graph.MinValue2, graph.Interval });
             Assert.Equal("OC(001A)\tDischarge temperature", graph.ItemNames[0]);
 
