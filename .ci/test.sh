@@ -14,11 +14,12 @@ pid=$!
 # Mono can hang while the runner unloads the test domain after the last test (its timer thread is aborted mid-sort):
 # once the run has finished, the runner gets a minute to exit, then it is stopped and the result is read from its output.
 # A native crash of the runtime (its crash report can hang the runner) ends the run at once, as a failure.
+# Only the runner this script started (xvfb-run's child, $pid) is stopped, not another run on the same machine.
 while kill -0 "$pid" 2>/dev/null && ! grep -q '^  Finished:' "$log" && ! grep -q 'Native Crash Reporting' "$log"; do sleep 2; done
-grep -q 'Native Crash Reporting' "$log" && sleep 10 && pkill -9 -f 'xunit.console.exe MaintenanceTool.Tests.dll'
+grep -q 'Native Crash Reporting' "$log" && sleep 10 && pkill -9 -P "$pid" -f 'xunit.console.exe MaintenanceTool.Tests.dll'
 for i in $(seq 60); do kill -0 "$pid" 2>/dev/null || break; sleep 1; done
 if kill -0 "$pid" 2>/dev/null; then
-  pkill -f 'xunit.console.exe MaintenanceTool.Tests.dll'
+  pkill -P "$pid" -f 'xunit.console.exe MaintenanceTool.Tests.dll'
 fi
 wait "$pid"; rc=$?
 cat "$log"
