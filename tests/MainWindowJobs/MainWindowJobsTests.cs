@@ -14,6 +14,7 @@ using Selvaro.Framework.MaintenanceTool.MaintenanceToolNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using MaintenanceTool.Tests.Offline;
 using Xunit;
+using BatchMonitor = Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.BatchAcquisition.Monitor.Monitor;
 using MainFormType = Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.MainForm;
 using Res = Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties.Resources;
 
@@ -523,6 +524,40 @@ namespace MaintenanceTool.Tests.MainWindowJobs
                 },
                 () => (message = Answer(DialogResult.OK)) != null);
             Assert.Equal(Res.MonitorMain_002, message);
+        }
+
+        /// <summary>An indoor unit's error history, as batch acquisition opens it (read without a reply): File > Save opens the save
+        /// dialog with its file filter and writes the history to the file chosen there.</summary>
+        [Fact]
+        public void ErrorHistorySaveWritesTheChosenFile()
+        {
+            library.UnitInfoManager.CreateUnit(1, (int)AttributeCodes.IC, 1, 3);
+            string file = Path.Combine(Path.GetTempPath(), "mthistory" + Path.GetRandomFileName() + ".csv");
+            Form form = null;
+            FileDialog save = null;
+            T Part<T>(string name) => (T)typeof(FileDialog).GetField(name, Instance).GetValue(save);
+            WhileOpen(() => new BatchMonitor(library).ErrorReportHistory(1),
+                () => (form = Open("ErrorReportHistoryForm")) != null && Open("WaitMonitorForm") == null,
+                () =>
+                {
+                    form.BeginInvoke(new Action(Field<ToolStripMenuItem>(form, "SaveToolStripMenuItem").PerformClick));
+                    return true;
+                },
+                () =>
+                {
+                    // Mono's save dialog opens on the desktop folder (the program's ErrorReportHistory folder is not made), which is not
+                    // here either: its Personal button opens the home folder, then the file's whole path is typed and Save pressed.
+                    save = Open("DialogForm") is Form dialog ? (FileDialog)FormDriver.Field(dialog, "owner") : null;
+                    if (save == null || !Part<Control>("mwfFileView").IsHandleCreated) return false;
+                    Control places = Part<Control>("popupButtonPanel");
+                    places.GetType().GetMethod("OnClickButton", Instance).Invoke(places, new[] { FormDriver.Field(places, "personalButton"), EventArgs.Empty });
+                    Part<ComboBox>("fileNameComboBox").Text = file;
+                    Button button = Part<Button>("openSaveButton");
+                    button.BeginInvoke(new Action(button.PerformClick));
+                    return true;
+                },
+                () => File.Exists(file));
+            Assert.StartsWith(Res.ErrorReportHistory_007 + ",", File.ReadAllText(file));
         }
 
         [Fact]
