@@ -763,8 +763,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                     RASConnection.HangUp(1000);
                 }
             }
-            // The driver is dropped, so IsConnect returns false and Connect throws until a new
-            // driver is created.
+            // The driver is disconnected (its port closed) and dropped, so IsConnect returns false
+            // and Connect throws until a new driver is created.
+            _mnetConn?.Disconnect();
             _mnetConn = null;
         }
 

@@ -172,6 +172,31 @@ namespace MaintenanceTool.Tests.MainWindow
             }
         }
 
+        /// <summary>The exit dialog's Select Mode closes the converter's port: the same port connects and reaches the main window again,
+        /// twice in a row.</summary>
+        [Fact]
+        public void SelectModeFromTheMainWindowLetsTheSamePortConnectAgain()
+        {
+            using (var system = new StandIn("MnetSystem", "--units 51,1,2"))
+            {
+                for (int i = 0; i < 3; i++)
+                {
+                    Start start = new Start(system.Address);
+                    Form main = WaitFor("MainForm");
+                    try
+                    {
+                        main.BeginInvoke(new Action(() => Handler(main, "ExitMenuItem_Click", main)));
+                        Click(WaitFor("ExitDialogForm"), "selectModeButton");
+                        Assert.Equal(MainProcess.ExitSelection.SelectMode, start.End());
+                    }
+                    finally
+                    {
+                        start.Stop(main);
+                    }
+                }
+            }
+        }
+
         /// <summary>The main window's test run (branch port check) of outdoor unit 51, made as the address search makes it: the unit
         /// read, the settings and their confirmation, the check's two steps and the result, with no cancel question on the way; the
         /// result's exit ends the run.</summary>

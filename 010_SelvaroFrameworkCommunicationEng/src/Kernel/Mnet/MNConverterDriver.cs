@@ -376,7 +376,8 @@ namespace Selvaro.Framework.CommunicationEngine.Kernel.Mnet {
 				catch (TimeoutException) {
 					continue;
 				}
-				catch (Exception ex) when (ex is IOException || ex is ObjectDisposedException || ex is InvalidOperationException) {
+				// Mono: a pty's read still blocked when Disconnect disposed its stream throws ArgumentNullException when it returns
+				catch (Exception ex) when (ex is IOException || ex is ObjectDisposedException || ex is InvalidOperationException || ex is ArgumentNullException) {
 					break;
 				}
 				if (length <= 0) {
