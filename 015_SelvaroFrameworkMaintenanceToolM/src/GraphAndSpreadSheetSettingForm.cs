@@ -815,7 +815,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                                 string cumboList = "";
                                 for (int i = 0; i < graphNameList.Count; i++)
                                 {
-                                    cumboList = cumboList + graphNameList[i] + Constants.vbTab;
+                                    cumboList = cumboList + graphNameList[i] + "|"; // the list is pipe-delimited (ComboList): each entry holds a tab
                                 }
 
                                 this.c1FlexGridMonitorGraph1.Cols[0].ComboList =
@@ -1001,7 +1001,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             // XML用設定保存場所
             String currentReadPath = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-            System.IO.Directory.CreateDirectory(@"\Config\Graph");
+            System.IO.Directory.CreateDirectory(currentReadPath + @"\Config\Graph");
             // Every run overwrites default.gws under Config\Graph beside the executable.
             SaveSetting(currentReadPath + @"\Config\Graph\default.gws");
 
@@ -1117,7 +1117,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                                 string items = "";
                                 for (int i = 0; i < graphNameList.Count; i++)
                                 {
-                                    items = items + this.graphNameList[i] + Constants.vbTab;
+                                    items = items + this.graphNameList[i] + "|"; // the list is pipe-delimited (ComboList): each entry holds a tab
                                 }
 
                                 this.c1FlexGridMonitorGraph1.Cols[0].ComboList =
@@ -1462,6 +1462,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // 
             this.c1FlexGridMonitorGraphDef.BorderStyle = C1.Win.C1FlexGrid.Util.BaseControls.BorderStyleEnum.XpThemes;
             resources.ApplyResources(this.c1FlexGridMonitorGraphDef, "c1FlexGridMonitorGraphDef");
+            // The column layout (the grid's ColumnInfo) is not in the tree: unit, item, max and min (COL_UNITNAME to COL_ITEMNAME_MIN), none fixed
+            this.c1FlexGridMonitorGraphDef.Cols.Count = 4;
+            this.c1FlexGridMonitorGraphDef.Cols.Fixed = 0;
             this.c1FlexGridMonitorGraphDef.HighLight = C1.Win.C1FlexGrid.HighLightEnum.WithFocus;
             this.c1FlexGridMonitorGraphDef.Name = "c1FlexGridMonitorGraphDef";
             this.c1FlexGridMonitorGraphDef.Rows.Count = 30;
@@ -1512,6 +1515,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             this.c1FlexGridMonitorGraph3.AllowSorting = C1.Win.C1FlexGrid.AllowSortingEnum.None;
             this.c1FlexGridMonitorGraph3.BorderStyle = C1.Win.C1FlexGrid.Util.BaseControls.BorderStyleEnum.XpThemes;
             resources.ApplyResources(this.c1FlexGridMonitorGraph3, "c1FlexGridMonitorGraph3");
+            // Nor is the graph grids' (3, 2 and 1): one column, a table row's "unit<TAB>item" (COL_UNITNAME), none fixed
+            this.c1FlexGridMonitorGraph3.Cols.Count = 1;
+            this.c1FlexGridMonitorGraph3.Cols.Fixed = 0;
             this.c1FlexGridMonitorGraph3.ExtendLastCol = true;
             this.c1FlexGridMonitorGraph3.HighLight = C1.Win.C1FlexGrid.HighLightEnum.Never;
             this.c1FlexGridMonitorGraph3.Name = "c1FlexGridMonitorGraph3";
@@ -1638,6 +1644,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             this.c1FlexGridMonitorGraph2.AllowSorting = C1.Win.C1FlexGrid.AllowSortingEnum.None;
             this.c1FlexGridMonitorGraph2.BorderStyle = C1.Win.C1FlexGrid.Util.BaseControls.BorderStyleEnum.XpThemes;
             resources.ApplyResources(this.c1FlexGridMonitorGraph2, "c1FlexGridMonitorGraph2");
+            this.c1FlexGridMonitorGraph2.Cols.Count = 1;
+            this.c1FlexGridMonitorGraph2.Cols.Fixed = 0;
             this.c1FlexGridMonitorGraph2.ExtendLastCol = true;
             this.c1FlexGridMonitorGraph2.HighLight = C1.Win.C1FlexGrid.HighLightEnum.Never;
             this.c1FlexGridMonitorGraph2.Name = "c1FlexGridMonitorGraph2";
@@ -1775,6 +1783,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             this.c1FlexGridMonitorGraph1.AllowSorting = C1.Win.C1FlexGrid.AllowSortingEnum.None;
             this.c1FlexGridMonitorGraph1.BorderStyle = C1.Win.C1FlexGrid.Util.BaseControls.BorderStyleEnum.XpThemes;
             resources.ApplyResources(this.c1FlexGridMonitorGraph1, "c1FlexGridMonitorGraph1");
+            this.c1FlexGridMonitorGraph1.Cols.Count = 1;
+            this.c1FlexGridMonitorGraph1.Cols.Fixed = 0;
             this.c1FlexGridMonitorGraph1.Cursor = System.Windows.Forms.Cursors.Default;
             this.c1FlexGridMonitorGraph1.ExtendLastCol = true;
             this.c1FlexGridMonitorGraph1.HighLight = C1.Win.C1FlexGrid.HighLightEnum.Never;

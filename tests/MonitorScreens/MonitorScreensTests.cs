@@ -198,53 +198,75 @@ namespace MaintenanceTool.Tests.MonitorScreens
         }
 
         /// <summary>
-        /// The graph and spreadsheet setting screen saves its table row, graph item, warning and display limits and grid-line spacing
-        /// to a setting file the setting manager reads back under its names, and a new screen loads them into the same cells and boxes.
+        /// The Graph item's setting screen (built as GraphAndSpreadSheet.Show builds it, over a small item list) takes a unit and item
+        /// in the table and the pair in graph 1 through the drop-downs; Save As writes the chosen .gws, Execute saves default.gws in a
+        /// Config\Graph the program folder does not have yet and runs with the setting, and Item history reads the .gws into a new screen.
         /// </summary>
         [Fact]
         public void GraphAndSpreadSheetSettingIsSavedAndLoadedBack()
         {
-            var items = new[] { new[] { new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMonitor.GraphAndSpreadSheetItemModel
-                { Adr = 26, AtrName = "OC", DispTblPos = 7, ItemName = "Discharge temperature", graphEnabled = true, spreadEnabled = true } } };
+            var items = new[] { new[] { Item(51, "OC", 3, "Td"), Item(51, "OC", 4, "Pd") }, new[] { Item(1, "IC", 2, "TH21") } };
             string file = Path.Combine(Path.GetTempPath(), "graph" + Path.GetRandomFileName() + ".gws");
-            // Warning upper, warning lower, display upper, display lower (the screen's boxes), grid-line spacing.
-            string[] boxes = { "textBoxMonitorLowerLimitThreshold1", "textBoxMonitorHighLimitThreshold1", "textBoxMonitorHighLimitSetDispTarget1",
-                "textBoxMonitorLowerLimitSetDispTarget1", "numericUpDownMonitorYAssistLine1" };
-            string[] limits = { "100", "20", "130", "-20", "10" };
-            MethodInfo save = typeof(GraphAndSpreadSheetSettingForm).GetMethod("SaveSetting", BindingFlags.Instance | BindingFlags.NonPublic);
-            MethodInfo load = typeof(GraphAndSpreadSheetSettingForm).GetMethod("LoadSetting", BindingFlags.Instance | BindingFlags.NonPublic);
-            using (var form = new GraphAndSpreadSheetSettingForm(null, items, false))
+            string graphFolder = Path.Combine(Path.GetDirectoryName(typeof(GraphAndSpreadSheetSettingForm).Assembly.Location), "Config", "Graph");
+            if (Directory.Exists(graphFolder)) Directory.Delete(graphFolder, true);
+            MonitorSetting run = null;
+            using (var form = new GraphAndSpreadSheetSettingForm(new GraphAndSpreadSheet(null, null, true), items, true))
             {
+                form.Run += (sender, e) => run = form.GetSetting();
                 form.Show();
                 var table = (C1FlexGrid)FormDriver.Field(form, "c1FlexGridMonitorGraphDef");
-                table[1, 0] = "OC(001A)";
-                table[1, 1] = "Discharge temperature";
-                table[1, 2] = "120";
-                table[1, 3] = "-10";
-                ((C1FlexGrid)FormDriver.Field(form, "c1FlexGridMonitorGraph1"))[1, 0] = "OC(001A)\tDischarge temperature";
-                for (int i = 0; i < boxes.Length; i++) ((Control)FormDriver.Field(form, boxes[i])).Text = limits[i];
-                // What the save-as button runs with the file chosen in its dialog.
-                save.Invoke(form, new object[] { file });
+                Choose(table, 1, 0, "OC(0033)");
+                Choose(table, 1, 1, "Td");
+                Choose((C1FlexGrid)FormDriver.Field(form, "c1FlexGridMonitorGraph1"), 1, 0, "OC(0033)\tTd");
+                ((Control)FormDriver.Field(form, "textBoxMonitorLowerLimitThreshold1")).Text = "90";
+                ((Control)FormDriver.Field(form, "textBoxMonitorHighLimitThreshold1")).Text = "10";
+                MainWindowJobs.MainWindowJobsTests.WhileOpen(((Button)FormDriver.Field(form, "buttonSaveAs")).PerformClick, ChooseFile(file));
+                MainWindowJobs.MainWindowJobsTests.WhileOpen(((Button)FormDriver.Field(form, "buttonMonitorExecute")).PerformClick);
             }
 
-            SpreadSheetAndGraphSettingFormModel saved = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.SettingManager().LoadSpreadSheetAndGraphSetting(file);
-            SpreadSheetSetting row = saved.SpreadSheetSettingList.Single();
-            Assert.Equal(new object[] { "OC(001A)", "Discharge temperature", 120d, -10d }, new object[] { row.ItemUnit, row.ItemName, row.MaxValue, row.MinValue });
-            GraphSetting graph = saved.GraphSetting[0];
-            Assert.Equal(new[] { 100d, 20d, 130d, -20d, 10d }, new[] { graph.MaxValue1, graph.MinValue1, graph.MaxValue2, graph.MinValue2, graph.Interval });
-            Assert.Equal("OC(001A)\tDischarge temperature", graph.ItemNames[0]);
-
-            using (var form = new GraphAndSpreadSheetSettingForm(null, items, false))
+            Assert.Equal(MonitorSetting.GraphNo.graph1, run.Group.Single());
+            Assert.True(File.Exists(Path.Combine(graphFolder, "default.gws")));
+            using (var form = new GraphAndSpreadSheetSettingForm(new GraphAndSpreadSheet(null, null, true), items, true))
             {
                 form.Show();
-                // What the item-history button runs with the file chosen in its dialog.
-                load.Invoke(form, new object[] { file });
+                MainWindowJobs.MainWindowJobsTests.WhileOpen(((Button)FormDriver.Field(form, "buttonItemHistory")).PerformClick, ChooseFile(file));
                 var table = (C1FlexGrid)FormDriver.Field(form, "c1FlexGridMonitorGraphDef");
-                Assert.Equal(new object[] { "OC(001A)", "Discharge temperature", 120d, -10d }, Enumerable.Range(0, 4).Select(c => table[1, c]));
-                Assert.Equal("OC(001A)\tDischarge temperature", ((C1FlexGrid)FormDriver.Field(form, "c1FlexGridMonitorGraph1"))[1, 0]);
-                Assert.Equal(limits, boxes.Select(b => ((Control)FormDriver.Field(form, b)).Text));
+                // Unit, item and the range the chosen item gets (0 to 100), the pair in graph 1 with its warning and display limits.
+                Assert.Equal(new object[] { "OC(0033)", "Td", 100d, 0d }, Enumerable.Range(0, 4).Select(c => table[1, c]));
+                Assert.Equal("OC(0033)\tTd", ((C1FlexGrid)FormDriver.Field(form, "c1FlexGridMonitorGraph1"))[1, 0]);
+                Assert.Equal(new[] { "90", "10", "100", "0" }, new[] { "textBoxMonitorLowerLimitThreshold1", "textBoxMonitorHighLimitThreshold1",
+                    "textBoxMonitorHighLimitSetDispTarget1", "textBoxMonitorLowerLimitSetDispTarget1" }.Select(b => ((Control)FormDriver.Field(form, b)).Text));
             }
         }
+
+        static Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMonitor.GraphAndSpreadSheetItemModel Item(int adr, string attr, int pos, string name) =>
+            new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMonitor.GraphAndSpreadSheetItemModel { Adr = adr, AtrName = attr, DispTblPos = pos, ItemName = name, graphEnabled = true, spreadEnabled = true };
+
+        /// <summary>Picks the item from the cell's drop-down as the keyboard does: F2 opens it, Enter takes the choice.</summary>
+        static void Choose(C1FlexGrid grid, int row, int col, string item)
+        {
+            grid.Select(row, col);
+            Press(grid, Keys.F2);
+            var list = (ComboBox)grid.Editor;
+            list.SelectedIndex = list.Items.IndexOf(item);
+            Press(list, Keys.Enter);
+            Assert.Equal(item, grid[row, col]);
+        }
+
+        static void Press(Control control, Keys key) =>
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { new KeyEventArgs(key) });
+
+        /// <summary>The step that answers Mono's file dialog: the file's name typed in and its Open/Save button pressed.</summary>
+        static Func<bool> ChooseFile(string file) => () =>
+        {
+            Form dialog = MainWindowJobs.MainWindowJobsTests.Open("DialogForm");
+            if (dialog == null) return false;
+            object owner = FormDriver.Field(dialog, "owner");
+            Func<string, object> field = name => typeof(FileDialog).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+            ((Control)field("fileNameComboBox")).Text = file;
+            ((Button)field("openSaveButton")).PerformClick();
+            return true;
+        };
 
         /// <summary>The spread-sheet child shows one column per monitor cycle and highlights the cells whose stored value meets the threshold.</summary>
         [Fact]
