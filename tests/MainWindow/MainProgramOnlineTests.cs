@@ -173,10 +173,10 @@ namespace MaintenanceTool.Tests.MainWindow
         }
 
         /// <summary>The main window's test run (branch port check) of outdoor unit 51, made as the address search makes it: the unit
-        /// read, the settings and their confirmation, the check's two steps and the result, with no cancel question on the way; the
-        /// result's exit ends the run.</summary>
+        /// read, the settings and their confirmation, the check's two steps and the result; a click of the first step's Cancel asks the
+        /// cancel question once, whose No lets the run go on, and no other question comes on the way; the result's exit ends the run.</summary>
         [Fact]
-        public void TestRunOfOutdoorUnit51GoesFromItsSettingsToItsResultWithoutAQuestion()
+        public void TestRunOfOutdoorUnit51GoesFromItsSettingsToItsResultAndItsCancelAsksOnce()
         {
             using (var system = new StandIn("MnetSystem", "--units 51,1,2"))
             {
@@ -198,8 +198,9 @@ namespace MaintenanceTool.Tests.MainWindow
                     Form confirm = Pumped("TestRunConfirmForm2");
                     confirm.BeginInvoke(new Action(() => ((Button)confirm.AcceptButton).PerformClick()));
                     // A step's end closes its progress screen on this thread, so a question it asks opens here, inside the wait: a
-                    // timer of this thread notes it and answers Yes (go on).
+                    // timer of this thread clicks the first step's Cancel, notes each question and answers No (go on).
                     var questions = new List<string>();
+                    bool cancelled = false;
                     Form result;
                     using (var answer = new System.Windows.Forms.Timer { Interval = 200 })
                     {
@@ -208,13 +209,19 @@ namespace MaintenanceTool.Tests.MainWindow
                             foreach (Form box in OpenForms().Where(form => form.GetType().Name == "MessageBoxForm" && form.Visible && form.DialogResult == DialogResult.None))
                             {
                                 questions.Add((string)Field(box, "msgbox_text") ?? "");
-                                box.DialogResult = DialogResult.Yes;
+                                box.DialogResult = DialogResult.No;
+                            }
+                            Form progress = OpenForms().FirstOrDefault(form => form.GetType().Name == "TestRunProgressForm" && form.Visible);
+                            if (!cancelled && progress != null)
+                            {
+                                cancelled = true;
+                                Click(progress, "button_Cancel");
                             }
                         };
                         answer.Start();
                         result = Pumped("TestRunResultForm");
                     }
-                    Assert.Empty(questions);
+                    Assert.Single(questions);
                     Click(result, "buttonExit");
                     Assert.True(SpinWait.SpinUntil(() => ended, Wait), "the test run did not end");
                     main.BeginInvoke(new Action(() => Handler(main, "ExitMenuItem_Click", main)));

@@ -417,7 +417,7 @@ namespace MaintenanceTool.Tests.MainWindowJobs
 
         /// <summary>The setting menu's DIP-switch store lists the indoor units, monitors each one's operation state, stores it and
         /// shows the stored units on the result screen: state, mode and set temperature (one temperature over the three mode
-        /// columns without the individual setting) and the clutch operation.</summary>
+        /// columns without the individual setting) and the clutch operation, with its Close button's text.</summary>
         [Fact]
         public void DipSwitchStoreMonitorsTheIndoorUnitsAndShowsThemOnTheResultScreen()
         {
@@ -429,6 +429,7 @@ namespace MaintenanceTool.Tests.MainWindowJobs
             File.Delete("Uinfo.txt");
             Form form = null;
             string[][] list = null, rows = null;
+            string close = null;
             try
             {
                 WhileOpen(() => Handler("SaveDipSwitchMenuItem_Click"),
@@ -443,10 +444,12 @@ namespace MaintenanceTool.Tests.MainWindowJobs
                     {
                         Form result = Open("IcOperationStateRestoreResultForm");
                         rows = result == null ? null : ResultRows(result);
+                        close = result?.Controls.Find("btn_close_", true)[0].Text;
                         return rows != null;
                     });
                 Assert.Equal(new[] { new[] { "1", "IC", "1HP", "True" }, new[] { "2", "IC", "2HP", "True" } }, list);
                 Assert.Equal(new[] { new[] { "1", "運転", "冷房", "25", null, null, "1" }, new[] { "2", "通常停止", "暖房", "21", null, null, "0" } }, rows);
+                Assert.Equal("Close", close);
                 Assert.Equal(2, File.ReadAllLines("Uinfo.txt").Length);
             }
             finally

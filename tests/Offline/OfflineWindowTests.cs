@@ -283,12 +283,7 @@ namespace MaintenanceTool.Tests.Offline
 
             void UploadAndLeave(ValteFenForms.OperationDataListForm list)
             {
-                var offline = (OfflineMainForm)list.GetType().GetField("offlineMainForm", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(list);
-                OfflineMainModel data = ToModel(id);
-                offline.Grid.Rows.Clear();
-                int index = offline.Grid.Rows.Add(data.MonitorName, data.MoniType, data.MonitorTime, data.UpdateTime, data.RecordNo, data.SystemName, data.Comment);
-                offline.Grid.Rows[index].Tag = data;
-                offline.Grid.Rows[index].Selected = true;
+                Choose(list, ToModel(id));
                 // back in the list after the upload's answer: its cancel, the property selection's cancel, then the sign-in's cancel end the uploader
                 Until(() => messages.Count == 2, () =>
                 {
@@ -305,6 +300,60 @@ namespace MaintenanceTool.Tests.Offline
             Assert.Equal(new[] { "ログインIDまたはパスワードが正しくありません。", "アップロードできないユニットを含む運転データです。" + Environment.NewLine + "upload" }, messages);
             Assert.Equal(new[] { "Tower" }, pages);
             Assert.False(Directory.Exists(store) && Directory.GetFiles(store).Any());
+        }
+
+        /// <summary>An upload that fails (its monitoring gone from the database by then, so the upload's check throws) closes the list
+        /// without the exit question (Mono raises FormClosing in the DialogResult setter), and the failure ends the uploader (its caller,
+        /// MainProcess, logs it).</summary>
+        [Fact]
+        public void ValteFenUploadThatFailsClosesTheListWithoutTheExitQuestion()
+        {
+            OfflineMainModel data = ToModel(StoreMonitoring("gone"));
+            Db().MonitorInfo.Delete(data.MonitorID);
+            string ini = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "ValteFen.ini");
+            bool asked = false;
+            Exception failure = null;
+            using (var service = new MaintenanceTool.Tests.CommunicationEngine.StandIn("ValteFenService", "--user tech secret U1 --property P1 Tower --equipment P1 E51 SysA 51"))
+            {
+                File.WriteAllText(ini, "[ValteFen]\r\nConnectionSetting=" + service.Address + "\r\n");
+                try
+                {
+                    RunOnSta(() =>
+                    {
+                        Answer<ExitDialogForm>(exit => { asked = true; Click(exit, "selectModeButton"); });
+                        Answer<ValteFenForms.AuthenticationForm>(auth =>
+                        {
+                            SetText(auth, "loginIDTextBox", "tech");
+                            SetText(auth, "passwordTextBox", "secret");
+                            Answer<ValteFenForms.SelectPropertyAndSystemForm>(select => Until(() => TopicBar(select).Pages.Cast<object>().Any(), () =>
+                            {
+                                TopicBar(select).Pages[0].Expand();
+                                Answer<ValteFenForms.OperationDataListForm>(list => { Choose(list, data); Click(list, "UploadRaagButton"); });
+                                Click(select, "okButton");
+                            }));
+                            Click(auth, "okButton");
+                        });
+                        failure = Record.Exception(new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.ValteFen.Uploader(MainProcess.mtNetLibrary).Run);
+                    });
+                }
+                finally
+                {
+                    File.Delete(ini);
+                }
+            }
+
+            Assert.False(asked);
+            Assert.IsType<NullReferenceException>(failure);
+        }
+
+        /// <summary>Puts the stored monitoring into the ValteFen list's grid, chosen (the list's query stays empty, as the offline window's).</summary>
+        private static void Choose(ValteFenForms.OperationDataListForm list, OfflineMainModel data)
+        {
+            DataGridView grid = ((OfflineMainForm)list.GetType().GetField("offlineMainForm", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(list)).Grid;
+            grid.Rows.Clear();
+            int index = grid.Rows.Add(data.MonitorName, data.MoniType, data.MonitorTime, data.UpdateTime, data.RecordNo, data.SystemName, data.Comment);
+            grid.Rows[index].Tag = data;
+            grid.Rows[index].Selected = true;
         }
 
         private static C1.Win.C1Command.C1TopicBar TopicBar(Form form) =>

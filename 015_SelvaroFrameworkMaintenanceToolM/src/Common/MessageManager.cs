@@ -66,6 +66,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Common
             M00217,
             M00218,
             M00219,
+            M00220,
             M00301,
             M00302,
             M00303,

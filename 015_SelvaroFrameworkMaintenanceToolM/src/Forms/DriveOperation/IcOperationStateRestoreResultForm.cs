@@ -100,6 +100,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
                     this.lbl_msg_.Text = MessageManager.GetMessage(MessageManager.MessageCode.M00206);
                     break;
             }
+            this.btn_close_.Text = MessageManager.GetMessage(MessageManager.MessageCode.M00220);
 
             // Cool and Auto1 get no row 0 label because row 0 of columns 3–5 is merged under the
             // TempOrHeat label.

@@ -132,6 +132,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Forms
             // If FormClosing cancels the close, the dialog stays open even though DialogResult is
             // already Cancel.
             this.DialogResult = DialogResult.Cancel;
+            // Mono raises FormClosing (the cancel question) in the DialogResult setter and, on No,
+            // sets DialogResult back to None: Close would ask again.
+            if (this.DialogResult == DialogResult.None) { return; }
             this.Close();
         }
 

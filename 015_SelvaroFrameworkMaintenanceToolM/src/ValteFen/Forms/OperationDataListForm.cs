@@ -127,9 +127,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.ValteFen.Forms
         catch(Exception ex)
         {
           this.Exception = ex;
-          this.DialogResult = DialogResult.Abort;
           // Cleared so the close started by DialogResult skips the exit dialog.
+          // It is cleared first: Mono raises FormClosing in the DialogResult setter.
           this.feedExitRequest = false;
+          this.DialogResult = DialogResult.Abort;
         }
       }
     }
