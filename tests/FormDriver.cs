@@ -87,6 +87,22 @@ namespace MaintenanceTool.Tests
             Assert.Fail(failure);
         }
 
+        /// <summary>A step (of MainWindowJobsTests.WhileOpen) that answers Mono's open or save dialog once it is shown: its Personal
+        /// button opens the home folder (the folder it starts in may not be here), the file's whole path is typed and Open/Save pressed.</summary>
+        internal static Func<bool> ChooseFile(string file) => () =>
+        {
+            Form dialog = OpenForms().LastOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible);
+            var owner = dialog == null ? null : (FileDialog)Field(dialog, "owner");
+            T Part<T>(string name) => (T)typeof(FileDialog).GetField(name, Instance).GetValue(owner);
+            if (owner == null || !Part<Control>("mwfFileView").IsHandleCreated) return false;
+            Control places = Part<Control>("popupButtonPanel");
+            places.GetType().GetMethod("OnClickButton", Instance).Invoke(places, new[] { Field(places, "personalButton"), EventArgs.Empty });
+            Part<ComboBox>("fileNameComboBox").Text = file;
+            Button button = Part<Button>("openSaveButton");
+            button.BeginInvoke(new Action(button.PerformClick));
+            return true;
+        };
+
         internal static object CallMainProcess(string name) =>
             typeof(MainProcess).GetMethod(name, BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
     }

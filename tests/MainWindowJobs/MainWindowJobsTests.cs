@@ -537,8 +537,6 @@ namespace MaintenanceTool.Tests.MainWindowJobs
             library.UnitInfoManager.CreateUnit(1, (int)AttributeCodes.IC, 1, 3);
             string file = Path.Combine(Path.GetTempPath(), "mthistory" + Path.GetRandomFileName() + ".csv");
             Form form = null;
-            FileDialog save = null;
-            T Part<T>(string name) => (T)typeof(FileDialog).GetField(name, Instance).GetValue(save);
             WhileOpen(() => new BatchMonitor(library).ErrorReportHistory(1),
                 () => (form = Open("ErrorReportHistoryForm")) != null && Open("WaitMonitorForm") == null,
                 () =>
@@ -546,19 +544,7 @@ namespace MaintenanceTool.Tests.MainWindowJobs
                     form.BeginInvoke(new Action(Field<ToolStripMenuItem>(form, "SaveToolStripMenuItem").PerformClick));
                     return true;
                 },
-                () =>
-                {
-                    // Mono's save dialog opens on the desktop folder (the program's ErrorReportHistory folder is not made), which is not
-                    // here either: its Personal button opens the home folder, then the file's whole path is typed and Save pressed.
-                    save = Open("DialogForm") is Form dialog ? (FileDialog)FormDriver.Field(dialog, "owner") : null;
-                    if (save == null || !Part<Control>("mwfFileView").IsHandleCreated) return false;
-                    Control places = Part<Control>("popupButtonPanel");
-                    places.GetType().GetMethod("OnClickButton", Instance).Invoke(places, new[] { FormDriver.Field(places, "personalButton"), EventArgs.Empty });
-                    Part<ComboBox>("fileNameComboBox").Text = file;
-                    Button button = Part<Button>("openSaveButton");
-                    button.BeginInvoke(new Action(button.PerformClick));
-                    return true;
-                },
+                FormDriver.ChooseFile(file),
                 () => File.Exists(file));
             Assert.StartsWith(Res.ErrorReportHistory_007 + ",", File.ReadAllText(file));
         }

@@ -220,7 +220,7 @@ namespace MaintenanceTool.Tests.MonitorScreens
                 Choose((C1FlexGrid)FormDriver.Field(form, "c1FlexGridMonitorGraph1"), 1, 0, "OC(0033)\tTd");
                 ((Control)FormDriver.Field(form, "textBoxMonitorLowerLimitThreshold1")).Text = "90";
                 ((Control)FormDriver.Field(form, "textBoxMonitorHighLimitThreshold1")).Text = "10";
-                MainWindowJobs.MainWindowJobsTests.WhileOpen(((Button)FormDriver.Field(form, "buttonSaveAs")).PerformClick, ChooseFile(file));
+                MainWindowJobs.MainWindowJobsTests.WhileOpen(((Button)FormDriver.Field(form, "buttonSaveAs")).PerformClick, FormDriver.ChooseFile(file));
                 MainWindowJobs.MainWindowJobsTests.WhileOpen(((Button)FormDriver.Field(form, "buttonMonitorExecute")).PerformClick);
             }
 
@@ -229,7 +229,7 @@ namespace MaintenanceTool.Tests.MonitorScreens
             using (var form = new GraphAndSpreadSheetSettingForm(new GraphAndSpreadSheet(null, null, true), items, true))
             {
                 form.Show();
-                MainWindowJobs.MainWindowJobsTests.WhileOpen(((Button)FormDriver.Field(form, "buttonItemHistory")).PerformClick, ChooseFile(file));
+                MainWindowJobs.MainWindowJobsTests.WhileOpen(((Button)FormDriver.Field(form, "buttonItemHistory")).PerformClick, FormDriver.ChooseFile(file));
                 var table = (C1FlexGrid)FormDriver.Field(form, "c1FlexGridMonitorGraphDef");
                 // Unit, item and the range the chosen item gets (0 to 100), the pair in graph 1 with its warning and display limits.
                 Assert.Equal(new object[] { "OC(0033)", "Td", 100d, 0d }, Enumerable.Range(0, 4).Select(c => table[1, c]));
@@ -255,18 +255,6 @@ namespace MaintenanceTool.Tests.MonitorScreens
 
         static void Press(Control control, Keys key) =>
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { new KeyEventArgs(key) });
-
-        /// <summary>The step that answers Mono's file dialog: the file's name typed in and its Open/Save button pressed.</summary>
-        static Func<bool> ChooseFile(string file) => () =>
-        {
-            Form dialog = MainWindowJobs.MainWindowJobsTests.Open("DialogForm");
-            if (dialog == null) return false;
-            object owner = FormDriver.Field(dialog, "owner");
-            Func<string, object> field = name => typeof(FileDialog).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-            ((Control)field("fileNameComboBox")).Text = file;
-            ((Button)field("openSaveButton")).PerformClick();
-            return true;
-        };
 
         /// <summary>The spread-sheet child shows one column per monitor cycle and highlights the cells whose stored value meets the threshold.</summary>
         [Fact]
