@@ -173,18 +173,19 @@ namespace MaintenanceTool.Tests.MainWindow
         }
 
         /// <summary>The exit dialog's Select Mode closes the converter's port: the same port connects and reaches the main window again,
-        /// twice in a row.</summary>
+        /// three times in a row, and only the live connection holds the line (its two ends, read and write).</summary>
         [Fact]
         public void SelectModeFromTheMainWindowLetsTheSamePortConnectAgain()
         {
             using (var system = new StandIn("MnetSystem", "--units 51,1,2"))
             {
-                for (int i = 0; i < 3; i++)
+                for (int i = 0; i < 4; i++)
                 {
                     Start start = new Start(system.Address);
                     Form main = WaitFor("MainForm");
                     try
                     {
+                        Assert.Equal(2, Directory.GetFiles("/proc/self/fd").Count(fd => Target(fd) == system.Address));
                         main.BeginInvoke(new Action(() => Handler(main, "ExitMenuItem_Click", main)));
                         Click(WaitFor("ExitDialogForm"), "selectModeButton");
                         Assert.Equal(MainProcess.ExitSelection.SelectMode, start.End());
@@ -389,6 +390,16 @@ namespace MaintenanceTool.Tests.MainWindow
                 }
                 program.Join(Wait);
             }
+        }
+
+        [System.Runtime.InteropServices.DllImport("libc")]
+        private static extern int readlink(string path, byte[] buffer, int size);
+
+        private static string Target(string link)
+        {
+            byte[] target = new byte[256];
+            int length = readlink(link, target, target.Length);
+            return length > 0 ? System.Text.Encoding.UTF8.GetString(target, 0, length) : null;
         }
 
         private static IEnumerable<ToolStripItem> Descendants(ToolStripItemCollection items) =>

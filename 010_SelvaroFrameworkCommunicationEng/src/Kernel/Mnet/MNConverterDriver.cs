@@ -43,6 +43,7 @@ namespace Selvaro.Framework.CommunicationEngine.Kernel.Mnet {
 		private SerialPort port;
 		private Stream rxStream;
 		private Stream txStream;
+		private Thread receiver;
 
 		internal MNConverterDriver(MNConverterParam param, string logFileName)
 		{
@@ -83,7 +84,8 @@ namespace Selvaro.Framework.CommunicationEngine.Kernel.Mnet {
 				Disconnect();
 				throw new MnetException(portName, ex);
 			}
-			new Thread(ReceiveThread) { IsBackground = true }.Start();
+			receiver = new Thread(ReceiveThread) { IsBackground = true };
+			receiver.Start();
 		}
 
 		// コンバータへの機種要求（HD CM）
@@ -108,14 +110,20 @@ namespace Selvaro.Framework.CommunicationEngine.Kernel.Mnet {
 		public void Disconnect()
 		{
 			Stream stream = rxStream;
+			Stream output = txStream;
 			rxStream = null;
 			txStream = null;
+			// 受信スレッドは次の読込みのタイムアウトで終わる。次の接続の応答を取らないよう、回線を閉じる前に終了を待つ
+			if (receiver != null && receiver != Thread.CurrentThread) {
+				receiver.Join(1000);
+			}
 			if (port != null) {
 				port.Close();
 				port = null;
 			}
-			else if (stream != null) {
-				stream.Dispose();
+			else {
+				stream?.Dispose();
+				output?.Dispose();
 			}
 		}
 
@@ -380,8 +388,9 @@ namespace Selvaro.Framework.CommunicationEngine.Kernel.Mnet {
 				catch (Exception ex) when (ex is IOException || ex is ObjectDisposedException || ex is InvalidOperationException || ex is ArgumentNullException) {
 					break;
 				}
+				// 擬似端末の読込みのタイムアウト（VTIME）は0バイト
 				if (length <= 0) {
-					break;
+					continue;
 				}
 				lock (rxBytes) {
 					if (isModemCommand) {
