@@ -10,6 +10,8 @@ using System.Windows.Forms;
 using Selvaro.Framework.CommunicationEngine.Kernel.Mnet;
 using Selvaro.Framework.CommunicationEngine.Mnet;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet;
+using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.OperationMonitor;
+using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMonitor;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using MaintenanceTool.Tests.Offline;
@@ -527,6 +529,23 @@ namespace MaintenanceTool.Tests.MainWindowJobs
                 },
                 () => (message = Answer(DialogResult.OK)) != null);
             Assert.Equal(Res.MonitorMain_002, message);
+        }
+
+        /// <summary>The monitor of an indoor unit (offline), switched from its trend screen to the classic one, shows the unit in the IC
+        /// grid with unit titles.</summary>
+        [Fact]
+        public void ClassicMonitorShowsAnIndoorUnitInItsGrid()
+        {
+            library.SetOperateMode(new OperateMode { OnOffModeInfo = OperateMode.OnOffModeInfomation.OfflineMode });
+            library.UnitInfoManager.CreateUnit(1, (int)AttributeCodes.IC, 1, 1);
+            var monitor = new MonitorMain(new[] { 1 }, main);
+            // what the start takes from the unit's _MDF table (SetCanUseMonitorType, MakeMonitorComamnds), were one shipped
+            monitor.MonitorLib.UnitAddress = new[] { 1 };
+            typeof(UnitAttribute).GetProperty("CanClassicOperationMonitor").SetValue(library.UnitAttributeInfo[1], true);
+            monitor.MonitorLib.SetMonitorComamnds(new[] { new string[0] }, new[] { new string[0] }, new[] { new MonitorDispTbl[0] });
+            typeof(MonitorMain).GetField("monForm", Instance).SetValue(monitor, new MonitorTrendForm(monitor, main));
+            WhileOpen(() => monitor.SwitchMonitorForm(MonitorMain.DispMode.ClassicForm),
+                () => Open("MonitorClassicForm") is Form form && Field<Panel[]>(form, "pagePanels")[0].Controls.OfType<ICMonitorGrid>().Count() == 1);
         }
 
         /// <summary>An indoor unit's error history, as batch acquisition opens it (read without a reply): File > Save opens the save

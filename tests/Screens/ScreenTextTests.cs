@@ -107,6 +107,8 @@ namespace MaintenanceTool.Tests.Screens
                 }
                 if (initialize == null)
                 {
+                    // A control built only over its data (the monitor's IC grid, whose resources hold its unit titles) is no screen.
+                    if (type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) == null) continue;
                     // No designer to read: the screen sets up its controls in code and may name them only at run time
                     // (ApplyResources(control, control.Name)). It is checked as built: each of its buttons shows a text.
                     using (var built = (Control)Activator.CreateInstance(type, true))
