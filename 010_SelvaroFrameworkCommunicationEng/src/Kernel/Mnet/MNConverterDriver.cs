@@ -384,7 +384,7 @@ namespace Selvaro.Framework.CommunicationEngine.Kernel.Mnet {
 				catch (TimeoutException) {
 					continue;
 				}
-				// Mono: a pty's read still blocked when Disconnect disposed its stream throws ArgumentNullException when it returns
+				// Mono: a read that outlasts Disconnect's wait (a pty with no read timeout) throws ArgumentNullException when it returns after the disposal
 				catch (Exception ex) when (ex is IOException || ex is ObjectDisposedException || ex is InvalidOperationException || ex is ArgumentNullException) {
 					break;
 				}
