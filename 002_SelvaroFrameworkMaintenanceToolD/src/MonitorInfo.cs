@@ -1097,7 +1097,7 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                 {
                     return true;
                 }
-                if (!(new Regex(@"^[\-|\+](2[0-4]|01):[0-5][0-9]$").IsMatch(timeZone)))
+                if (!(new Regex(@"^[\-|\+]([01][0-9]|2[0-4]):[0-5][0-9]$").IsMatch(timeZone)))
                 {
                     return true;
                 }
@@ -2144,7 +2144,8 @@ namespace Selvaro.Framework.MaintenanceTool.Database
         /// The order matters because text with both day and month at 12 or less reads differently
         /// by culture. Example: with a reference of month 3 and day 4, a culture that reads month 4
         /// and day 3 is rejected and the next culture is tried. If no culture gives an accepted
-        /// reading, the parse ends in a FormatException.
+        /// reading, text of the form "yyyy/M/d h:mm:ss AM" (or PM) is read by its parts; any other
+        /// text ends in a FormatException.
         /// </summary>
         private DateTime ParseCultureDateTime(string targetTime, DateTime defaultTime)
         {
@@ -2200,13 +2201,13 @@ namespace Selvaro.Framework.MaintenanceTool.Database
             }
             if (!Valid)
             {
-                Match regexMatch = Regex.Match(targetTime, @"^(\d{4}/\d{1,2}/\d{1,2} (\d{1,2}):[0-5][0-9]:([0-5][0-9]|60)) (AM|PM)$", RegexOptions.None);
+                Match regexMatch = Regex.Match(targetTime, @"^(?<year>\d{4})/(?<month>\d{1,2})/(?<day>\d{1,2}) (?<hour>\d{1,2}):(?<min>[0-5][0-9]):(?<sec>[0-5][0-9]|60) (?<ampm>AM|PM)$", RegexOptions.None);
                 if (regexMatch.Success)
                 {
                     int year = int.Parse(regexMatch.Groups["year"].Value);
                     int month = int.Parse(regexMatch.Groups["month"].Value);
                     int day = int.Parse(regexMatch.Groups["day"].Value);
-                    int hour = int.Parse(regexMatch.Groups["hour"].Value);
+                    int hour = int.Parse(regexMatch.Groups["hour"].Value) % 12 + (regexMatch.Groups["ampm"].Value == "PM" ? 12 : 0);
                     int min = int.Parse(regexMatch.Groups["min"].Value);
                     int sec = int.Parse(regexMatch.Groups["sec"].Value);
                     ret = new DateTime(year, month, day, hour, min, sec);
@@ -2666,15 +2667,15 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                     {
                         capturedIdentity = txRxData.GetTableIdentity(requestid, startDateTime, table[index][colEntryDateTime].ParseDbDateTime());
                     }
-                    if (index == tableCount - 1)
-                    {
-                        identityRangeList.Add(new IdentityRange() { Identity = capturedIdentity, StartIndex = start, EndIndex = index });
-                    }
-                    else if (identityNumber != capturedIdentity)
+                    if (identityNumber != capturedIdentity)
                     {
                         identityRangeList.Add(new IdentityRange() { Identity = identityNumber, StartIndex = start, EndIndex = index - 1 });
                         start = index;
                         identityNumber = capturedIdentity;
+                    }
+                    if (index == tableCount - 1)
+                    {
+                        identityRangeList.Add(new IdentityRange() { Identity = identityNumber, StartIndex = start, EndIndex = index });
                     }
                 }
 
@@ -2691,6 +2692,10 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                     if (createdFile.Find(p => p == dbFileName) == null)
                     {
                         createdFile.Add(dbFileName);
+                    }
+                    if (tableCreateCon != null)
+                    {
+                        tableCreateCon.Close();
                     }
                     tableCreateCon = (SQLiteConnection)_mainManager.ConnectSQLite(dbFileName, JournalMode.Off);
                     string tableName = TxRxData.GetTableName(requestid, identity.Identity);
