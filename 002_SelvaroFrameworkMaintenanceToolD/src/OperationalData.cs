@@ -491,7 +491,7 @@ namespace Selvaro.Framework.MaintenanceTool.Database
 
                 // 時刻監視フレームをサイクルの先頭に追加する
                 TxRxDataModel clockFrame = new TxRxDataModel();
-                clockFrame.MoniRecordNo = targetCycle;
+                clockFrame.MoniRecordNo = saveCycle - 1;
                 clockFrame.TxDateTime = retCycleDate;
                 clockFrame.RxDateTime = retCycleDate;
                 clockFrame.HDCMOP = CommonConst.CloclMonitor.TIME_MONITOR_FRAME;
