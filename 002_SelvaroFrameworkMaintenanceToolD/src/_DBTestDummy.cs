@@ -35,10 +35,9 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                     {
                         _dam.executeNonQueryWithConnectionArg("CREATE TABLE DBTEST (MyNumber INTEGER);", new DbParameter[0], conn);
 
-                        _dam.executeNonQueryWithConnectionArg(
-                            "INSERT INTO DBTEST (MyNumber) VALUES (@AA), (@BB), (@CC);",
-                            new DbParameter[] { _dam._createDBParameter("@AA", 123), _dam._createDBParameter("@BB", 456), _dam._createDBParameter("@CC", 789) },
-                            conn);
+                        _dam.executeNonQueryWithConnectionArg("INSERT INTO DBTEST (MyNumber) VALUES (@AA);", new DbParameter[] { _dam._createDBParameter("@AA", 123) }, conn);
+                        _dam.executeNonQueryWithConnectionArg("INSERT INTO DBTEST (MyNumber) VALUES (@BB);", new DbParameter[] { _dam._createDBParameter("@BB", 456) }, conn);
+                        _dam.executeNonQueryWithConnectionArg("INSERT INTO DBTEST (MyNumber) VALUES (@CC);", new DbParameter[] { _dam._createDBParameter("@CC", 789) }, conn);
                     }
                     catch (Exception ex)
                     {
