@@ -405,11 +405,21 @@ namespace Selvaro.Framework.CommunicationEngine.Kernel.G50Mail
 			{
 				ex = new G50CommunicationException(e.Error.Message, e.Error);
 			}
-			m_SendCompleted(this, new XmlSendCompletedEventArgs(asyncSendCompletedUserState.SendDoc, ex, asyncSendCompletedUserState.Param));
-			// Handlers run before disposal, and the message must not be used after they return.
-			// The state goes back to SendWaiting only after that point.
-			asyncSendCompletedUserState.Message.Dispose();
-			m_State = State.SendWaiting;
+			EventHandler<XmlSendCompletedEventArgs> sendCompleted = m_SendCompleted;
+			try
+			{
+				if (sendCompleted != null)
+				{
+					sendCompleted(this, new XmlSendCompletedEventArgs(asyncSendCompletedUserState.SendDoc, ex, asyncSendCompletedUserState.Param));
+				}
+			}
+			finally
+			{
+				// Handlers run before disposal, and the message must not be used after they return.
+				// The state goes back to SendWaiting only after that point.
+				asyncSendCompletedUserState.Message.Dispose();
+				m_State = State.SendWaiting;
+			}
 			Console.WriteLine((string)TextResources.GetLogBanner());
 		}
 
