@@ -303,17 +303,17 @@ namespace Selvaro.Framework.TG_2000.Xml
             }
             catch (ArgumentNullException e)
             {
-                new G50XmlException(ResourceStrings.GetArgumentNullMessage(), e);
+                throw new G50XmlException(ResourceStrings.GetArgumentNullMessage(), e);
                 return;
             }
             catch (XmlException e)
             {
-                new G50XmlException(ResourceStrings.GetInvalidFormatMessage(), e);
+                throw new G50XmlException(ResourceStrings.GetInvalidFormatMessage(), e);
                 return;
             }
             catch (Exception e)
             {
-                new G50XmlException(ResourceStrings.GetInternalErrorMessage(), e);
+                throw new G50XmlException(ResourceStrings.GetInternalErrorMessage(), e);
                 return;
             }
         }
