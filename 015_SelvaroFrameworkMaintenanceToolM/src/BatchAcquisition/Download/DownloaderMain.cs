@@ -68,7 +68,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.BatchAcquisition.
                    {
                        //ダウンロード終了時処理
                        waitform.Close();                        //ダウンロード中のウィンドウを閉じる
-                       ShowMessageAfterDownload(e.Result as DownloadResults);  //完了/中断メッセージを表示
+                       ShowMessageAfterDownload(e.Error == null ? e.Result as DownloadResults : null);  //完了/中断メッセージを表示
                    };
 
             //ダウンロードを実行
