@@ -88,6 +88,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Commissioning.HVR
             // Cancellation wins over both an error and success. The same lock is taken by
             // CancelButton_Click, so a pending confirmation holds this thread until it is
             // answered.
+            string err;
             lock (lockObject)
             {
                 if (backgroundWorker.CancellationPending)
@@ -95,20 +96,20 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Commissioning.HVR
                     DialogResult = System.Windows.Forms.DialogResult.Cancel;
                     return;
                 }
-                string err = e.Result as string;
-                if (!string.IsNullOrEmpty(err))
+                err = e.Result as string;
+                if (string.IsNullOrEmpty(err))
                 {
-                    // The message box is shown on the UI thread with this form as owner. Because
-                    // Invoke blocks, DialogResult is set only after the box is dismissed.
-                    this.Invoke(new System.Windows.Forms.MethodInvoker(delegate ()
-                    {
-                        System.Windows.Forms.MessageBox.Show(this, err);
-                    }));
-                    DialogResult = System.Windows.Forms.DialogResult.Cancel;
+                    DialogResult = System.Windows.Forms.DialogResult.OK;
                     return;
                 }
-                DialogResult = System.Windows.Forms.DialogResult.OK;
             }
+            // The message box is shown on the UI thread with this form as owner. Because
+            // Invoke blocks, DialogResult is set only after the box is dismissed.
+            this.Invoke(new System.Windows.Forms.MethodInvoker(delegate ()
+            {
+                System.Windows.Forms.MessageBox.Show(this, err);
+            }));
+            DialogResult = System.Windows.Forms.DialogResult.Cancel;
         }
         /// <summary>
         /// Rules: exactly one target HB, at most three target HS, no old models and no units
