@@ -86,7 +86,16 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Commissioning.HVR
             try
             {
                 // No free address ends startup before anything has been started.
-                int? address = commissioningLib.GetVacantOcAddress();
+                int? address;
+                try
+                {
+                    address = commissioningLib.GetVacantOcAddress();
+                }
+                catch (System.Exception)
+                {
+                    e.Result = eVocStartupResult.NoVacantAddress;
+                    return;
+                }
                 if (!address.HasValue)
                 {
                     e.Result = eVocStartupResult.NoVacantAddress;
@@ -138,7 +147,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Commissioning.HVR
                 {
                     // DialogResult stays None here, so only Cancel can close the dialog after a
                     // failure.
-                    this.Invoke(new System.Windows.Forms.MethodInvoker(delegate ()
+                    this.BeginInvoke(new System.Windows.Forms.MethodInvoker(delegate ()
                     {
                         messageLabel.Text = GetErrorMessage(result);
                         progressBar.Value = progressBar.Maximum;
