@@ -90,6 +90,13 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Commissioning.HVR
         }
         private void BackgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                // Without a status read the form is enabled only so that Cancel can close it.
+                this.Enabled = true;
+                System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+                return;
+            }
             statusLabel.Text = string.Format(statusFormat
             , GetStatusText(((System.Nullable<bool>[])e.Result)[0])
             , GetStatusText(((System.Nullable<bool>[])e.Result)[1])
