@@ -173,7 +173,13 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Commissioning.HVR
         /// </summary>
         private void m_backWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            CommissioningHVRFR2Lib.DipSw sw = e.Result as CommissioningHVRFR2Lib.DipSw;
+            CommissioningHVRFR2Lib.DipSw sw = (e.Error == null) ? e.Result as CommissioningHVRFR2Lib.DipSw : null;
+            if (sw == null)
+            {
+                this.Enabled = true;
+                System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+                return;
+            }
             // SW2_1 is tested first, so if both switches are on, the strain message wins. Example:
             // a read finishing at 10:15:00 shows 10:55:00.
             if (sw.SW2_1)
