@@ -105,9 +105,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         {
             get
             {
-                // An empty string means there are no rows; Display and DeleteButton_Click stop
+                // An empty string means no row is selected; Display and DeleteButton_Click stop
                 // when they get it.
-                if (this.m_Table.Rows.Count <= 0)
+                if (this.m_Table.SelectedRows.Count <= 0)
                 {
                     return "";
                 }

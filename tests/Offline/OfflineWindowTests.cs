@@ -225,6 +225,54 @@ namespace MaintenanceTool.Tests.Offline
             Assert.Contains(new[] { id, "chiller run" }, rows);
         }
 
+        /// <summary>
+        /// Delete in the Normal edition's chiller compressor run list with the selection cleared (a ctrl-click on the selected row)
+        /// does nothing: no run is asked about or deleted and the list stays as it was.
+        /// </summary>
+        [Fact]
+        public void DeleteWithNoChillerCompressorRunSelectedLeavesTheList()
+        {
+            string id = "CH" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            var run = new ChillerCompMonitorModel(0) { RequestId = id, MonitorDate = new DateTime(2026, 5, 2, 10, 0, 0), Comment = "kept run" };
+            run.Records.Add(new ChillerCompMonitorRecord { Address = 51, Attribute = "83", Comp1TotalTime = "1200" });
+            new ChillerCompMonitor(MainProcess.mtNetLibrary).StoreDataBase(run);
+            FunctionBehavior behavior = MainProcess.FunctionBehavior;
+            IFunctionOfflineMain edition = behavior.IFunctionOfflineMain;
+            behavior.IFunctionOfflineMain = new FunctionOfflineMainForeignNormal(behavior.Options);
+            Exception error = null;
+            string[] ids = null;
+            try
+            {
+                RunOffline(null, form =>
+                {
+                    Answer<CompMonitorListForm>(list =>
+                    {
+                        DataGridView grid = list.Controls.OfType<DataGridView>().Single();
+                        try
+                        {
+                            grid.ClearSelection();
+                            Button(list, "DeleteButton").PerformClick();
+                        }
+                        catch (Exception e)
+                        {
+                            error = e;
+                        }
+                        ids = grid.Rows.Cast<DataGridViewRow>().Select(row => (string)row.Tag).ToArray();
+                        Button(list, "ExitButton").PerformClick();
+                    });
+                    Press(form, "ChillerCompMonitor");
+                });
+            }
+            finally
+            {
+                behavior.IFunctionOfflineMain = edition;
+            }
+
+            Assert.Null(error);
+            Assert.Empty(messages);
+            Assert.Contains(id, ids);
+        }
+
         /// <summary>The ValteFen uploader as MainProcess.RunValteFenUploader starts it, against its service's stand-in at the setting's
         /// protocol://host: a wrong password is refused, the right one signs in, the service's properties are listed and a system chosen,
         /// and the stored monitoring chosen in the list goes to the upload. The upload's own check refuses it before anything is posted:
