@@ -194,15 +194,20 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 System.Threading.Thread.CurrentThread.CurrentUICulture =
                     (System.Globalization.CultureInfo)e_dowork.Argument;
 
-                // EC接続情報取得
-                conInfoEcModel = connectionInfoEc.GetEcConnectionInfo(unitAddress);
-
-                // The wait dialog belongs to the UI thread, so it is closed through Invoke.
-                // Closing it releases the ShowDialog call below.
-                this.Invoke(new MethodInvoker(() =>
+                try
                 {
-                    waitForm.Close();
-                }));
+                    // EC接続情報取得
+                    conInfoEcModel = connectionInfoEc.GetEcConnectionInfo(unitAddress);
+                }
+                finally
+                {
+                    // The wait dialog belongs to the UI thread, so it is closed through Invoke.
+                    // Closing it releases the ShowDialog call below.
+                    this.Invoke(new MethodInvoker(() =>
+                    {
+                        waitForm.Close();
+                    }));
+                }
             };
 
             // 非同期で開始
@@ -210,6 +215,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             // 待機メッセージ終了
             DialogResult result = waitForm.ShowDialog(this);
+
+            if (conInfoEcModel == null)
+            {
+                return;
+            }
 
             // ユニット情報
             UnitAttributeTR UnitInfo = (UnitAttributeTR)(MainProcess.fhf.UnitAttributeInfo[unitAddress]);
