@@ -181,8 +181,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
         /// <param name="e">イベントデータ</param>
         private void addressTextBox_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Only digit characters get through; Handled drops every other key character.
-            if (!Regex.IsMatch(e.KeyChar.ToString(), @"[0-9]"))
+            // Only digit characters and Backspace get through; Handled drops every other key character.
+            if (!Regex.IsMatch(e.KeyChar.ToString(), @"[0-9]") && e.KeyChar != '\b')
             {
                 e.Handled = true;
             }
