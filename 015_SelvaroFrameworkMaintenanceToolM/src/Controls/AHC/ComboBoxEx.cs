@@ -195,6 +195,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
                         break;
                 }
             }
+            if (!e.Handled)
+            {
+                base.OnKeyDown(e);
+            }
         }
 
         /// <summary>
@@ -216,6 +220,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
                 //------------------------
                 m_ignoreKeyInput = false;
                 // When editable, the flag is cleared and input passes through.
+                base.OnKeyPress(e);
                 return;
             }
             //---------------------------
@@ -247,6 +252,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
                 //----------------------
                 e.Handled = true;
             }
+            else
+            {
+                base.OnKeyPress(e);
+            }
             // Always cleared, so the flag never outlives the keystroke that set it.
             m_ignoreKeyInput = false;
         }
@@ -260,17 +269,17 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
         protected override void OnPaint(PaintEventArgs e)
         {
             //--------------------
-            // クリッピング領域を
+            // クライアント領域を
             // 取得します。
             //--------------------
-            Rectangle ClientRectangle = e.ClipRectangle;
+            Rectangle ClientRectangle = this.ClientRectangle;
 
             //--------------------------
             // 右がわ辺、下側辺を隠します。
             //--------------------------
             ClientRectangle.Width -= 1;
             // Cut from the right edge because DrawRectangle covers Width+1 pixels. Example: a
-            // 100x24 clip becomes a 99x21 border rectangle.
+            // 100x24 client area becomes a 99x21 border rectangle.
             ClientRectangle.Height -= 3;
 
             //----------------
