@@ -16,7 +16,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
         /// </summary>
         private bool m_enabled = false;
         /// <summary>
-        /// ReadOnly is kept in this field instead of the base cell's state. Reading it returns the
+        /// ReadOnly is kept in this field as well as in the base cell's state. Reading it returns the
         /// value last assigned here.
         /// </summary>
         private bool m_readOnly = false;
@@ -48,6 +48,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
 
             set
             {
+                if (this.DataGridView == null || this.RowIndex != -1)
+                {
+                    base.ReadOnly = value;
+                }
                 this.m_readOnly = value;
             }
         }
