@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHCFX;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.AHCFX;
@@ -101,6 +102,40 @@ namespace MaintenanceTool.Tests.AHCFX
                 Assert.Equal(2, selections);
                 Assert.EndsWith("202:102", message);
                 Assert.DoesNotContain(Application.OpenForms.OfType<FXSystemCheckForm>(), f => f.Visible);
+            }
+            File.Delete(file);
+        }
+
+        /// <summary>
+        /// Editing the Modbus address cell of a loaded I/O setting (F2 on the cell) opens the cell's editable drop-down with the
+        /// cell's text, held to the address cell's length.
+        /// </summary>
+        [Fact]
+        public void EditingTheModbusCellOfALoadedSettingOpensItsDropDown()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "fx" + Path.GetRandomFileName() + FXFileManager.Extension);
+            var io = new FXIODataTable.Model { IONo = 101, MonitorOperation = FXIODataTable.Model.MoniOpeEnum.Monitor, Name = "signal", CommandNo = 1, ModbusAddressList = { 5 } };
+            Assert.True(new FXFileManager().SaveSettingFile(file, new List<FXDisplayFormatTable.Model>(), new List<FXIODataTable.Model> { io }));
+            // the load's messages need the edition the start sets, when no start has run before
+            if (MainProcess.FunctionBehavior == null)
+            {
+                typeof(MainProcess).GetField("functionBehavior", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, new FunctionBehaviorFactory().dfk());
+            }
+            using (var form = new FXSettingOfflineForm())
+            {
+                form.Show();
+                var grid = Find<FXIODataGrid>(form).Single();
+                MaintenanceTool.Tests.MainWindowJobs.MainWindowJobsTests.WhileOpen(() => Find<Button>(form).Single(b => b.Text == "読込").PerformClick(),
+                    FormDriver.ChooseFile(file),
+                    () => MaintenanceTool.Tests.MainWindowJobs.MainWindowJobsTests.Answer(DialogResult.Yes) != null,
+                    () => MaintenanceTool.Tests.MainWindowJobs.MainWindowJobsTests.Answer(DialogResult.OK) != null);
+
+                grid.Select(1, (int)FXIODataGrid.ColumnIndex.Modbus);
+                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid, new object[] { new KeyEventArgs(Keys.F2) });
+
+                var editor = Assert.IsType<ComboBox>(grid.Editor);
+                Assert.Equal("5", editor.Text);
+                Assert.Equal(10, editor.MaxLength);
             }
             File.Delete(file);
         }

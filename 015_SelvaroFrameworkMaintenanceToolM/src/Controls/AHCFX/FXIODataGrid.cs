@@ -313,7 +313,14 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHCFX
             base.OnSetupEditor(e);
             if (e.Col == (int)ColumnIndex.Modbus || e.Col == (int)ColumnIndex.MNet || e.Col == (int)ColumnIndex.RegisterNo)
             {
-                ((TextBox)Editor).MaxLength = MaxStringLength;
+                if (Editor is TextBox textBox)
+                {
+                    textBox.MaxLength = MaxStringLength;
+                }
+                else if (Editor is ComboBox comboBox)
+                {
+                    comboBox.MaxLength = MaxStringLength;
+                }
             }
         }
         #endregion
