@@ -115,6 +115,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHCFX
             SetData(Row, Col, FXCommon.GetAddressFromList(selectAddressForm.AddressList));
 
             formatModel.ModbusAddressList = selectAddressForm.AddressList;
+
+            UpdateItemColumns();
+
+            UpdateGridStatus();
         }
 
         protected override void OnEnterCell(EventArgs e)
@@ -694,13 +698,17 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHCFX
             }
 
             // The format is matched on MonitorOperation and Name only. If no entry matches, the
-            // row gets no model at all, unlike the partial rows added above.
-            formatModel = FXDisplayFormatTable.TableData.Find(x => x.MonitorOperation == formatModel.MonitorOperation && x.Name == formatName);
+            // row is added as a partial row without a display format, like the ones above.
+            var tableModel = FXDisplayFormatTable.TableData.Find(x => x.MonitorOperation == formatModel.MonitorOperation && x.Name == formatName);
 
-            if (formatModel == null)
+            if (tableModel == null)
             {
+                SettingList.Add(formatModel);
+
                 return;
             }
+
+            formatModel = tableModel;
 
             // The table entry is deep-copied so that setting IONo, limits and addresses never
             // changes the shared FXDisplayFormatTable data.
