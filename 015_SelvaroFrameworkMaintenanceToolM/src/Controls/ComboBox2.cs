@@ -15,6 +15,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls
 
 			// Key of Control's private static TextChanged entry in the Events list.
 			FieldInfo field = typeof(System.Windows.Forms.Control).GetField("EventTextChanged", BindingFlags.Static | BindingFlags.GetField | BindingFlags.NonPublic);
+			if (field == null)
+			{
+				field = this.FindTextChangedKeyField();
+			}
 
 			this.EventTextChanged = field.GetValue(this);
 		}
@@ -35,6 +39,20 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls
 					textChanged(this, e);
 				}
 			}
+		}
+
+		private FieldInfo FindTextChangedKeyField()
+		{
+			foreach (FieldInfo candidate in typeof(System.Windows.Forms.Control).GetFields(BindingFlags.Static | BindingFlags.NonPublic))
+			{
+				object key = candidate.GetValue(null);
+				Delegate handlers = key != null ? this.Events[key] : null;
+				if (handlers != null && Array.Exists(handlers.GetInvocationList(), h => h.Target == this && h.Method.Name == "TextChangedCommitedRoutine"))
+				{
+					return candidate;
+				}
+			}
+			return null;
 		}
 
 		private void TextChangedCommitedRoutine(object sender, System.EventArgs e)
