@@ -14,11 +14,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
     {
 
         /// <summary>
-        /// Both bounds start at 0. The constructor therefore applies a 0 to 0 range over the
-        /// designer's 0 to 3000 until the bound properties are set.
+        /// Both bounds start at their attribute defaults. The constructor therefore applies a 40 to
+        /// 3000 range over the designer's 0 to 3000 until the bound properties are set.
         /// </summary>
-        private decimal _levLevelMax;
-        private decimal _levLevelMin;
+        private decimal _levLevelMax = 3000;
+        private decimal _levLevelMin = 40;
         private IContainer components;
         private GradientLabel gradientLabel01;
         private Forms.DriveOperation.LevUpDown upDownDOAS_LevLevel;
