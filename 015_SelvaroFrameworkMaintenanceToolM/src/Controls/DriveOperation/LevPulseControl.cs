@@ -152,7 +152,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
                 return new DriveOperationHVRF.LEVSettingModel();
             }
 
-            DriveOperationHVRF.LEVSettingModel levSet = levSetting;
+            DriveOperationHVRF.LEVSettingModel levSet = new DriveOperationHVRF.LEVSettingModel();
+            levSet.Level = levSetting.Level;
+            levSet.IsFixed = levSetting.IsFixed;
 
             // Out-of-range input is clamped. For example, 3500 becomes 3000 and -5 becomes 0.
             if (levSet.Level < 0)
