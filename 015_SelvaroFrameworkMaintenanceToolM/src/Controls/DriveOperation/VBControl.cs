@@ -120,8 +120,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
 
             this.btnCH.StateText = new List<string>()
             {
-                Properties.Resources.VBControl_VBStateHeatingLabel,
-                Properties.Resources.VBControl_VBStateCoolingLabel
+                Properties.Resources.VBControl_VBStateCoolingLabel,
+                Properties.Resources.VBControl_VBStateHeatingLabel
             };
 
             this.btnFixed.StateText = new List<string>()
