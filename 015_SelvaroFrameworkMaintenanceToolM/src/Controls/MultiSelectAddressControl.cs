@@ -557,7 +557,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls
                 button.Appearance = Appearance.Button;
 
                 // ボタンのチェック状態
-                button.Checked = false;
+                button.Checked = _addressList.Contains(address);
 
                 // ボタンのアドレス
                 button.Tag = address;
@@ -574,6 +574,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls
                 // ボタンリストに追加
                 AddressButtonList.Add(button);
             }
+
+            // アドレスステータス状態反映
+            UpdateButtonsStatus();
 
             // コントロールのサイズ変更
             this.Size = new Size(
@@ -628,7 +631,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls
         /// <param name="address">アドレス</param>
         private void CheckAddress(int address)
         {
-            AddressButtonList.Find(a => (int.Parse(a.Text) == address)).Checked = true;
+            CheckBox button = AddressButtonList.Find(a => (int.Parse(a.Text) == address));
+            if (button != null) { button.Checked = true; }
         }
 
         /// <summary>
