@@ -103,6 +103,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.Operatio
 
             tmpGrids.ForEach(a =>
             {
+                if (a == null) return;
                 for (int i = 0; i < a.Cols.Count; i++)
                 {
                     if (string.IsNullOrEmpty((string)a.Rows[0][i]))
@@ -133,6 +134,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.Operatio
             // the scroll bar. For example, two grids of 20+20 px rows give 44+44+20 = 108.
             var sum = GridList.ConvertAll(a =>
             {
+                if (a == null) return 0;
                 int height = 0;
                 foreach (Row row in a.Rows)
                 {
@@ -147,6 +149,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.Operatio
             // scrolling.
             int gridWidthMax = GridList.ConvertAll(a =>
             {
+                if (a == null) return 0;
                 int width = 0;
                 foreach (Column col in a.Cols)
                 {
@@ -164,6 +167,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.Operatio
 
             GridList.ForEach(a =>
             {
+                if (a == null) return;
                 // This height assumes every row is as tall as the header row.
                 a.Size = new Size(gridWidthMax, a.Rows[0].HeightDisplay * a.Rows.Count + 4);
             });
@@ -179,7 +183,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.Operatio
             gridModel.Info.ForEach(SetData);
 
             // 表示更新
-            GridList.ForEach(a => a.AutoSizeCols());
+            GridList.ForEach(a => { if (a != null) a.AutoSizeCols(); });
             // New values change column widths, so sizing is recomputed at the current width after
             // AutoSizeCols.
             SetGridSize(Size.Width);
@@ -257,6 +261,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.Operatio
             C1FlexGrid target = GridList[info.GridNo];
 
             if (target == null) return;
+            if (info.Col < 0) return;
 
             string value = Consts.NO_VALUE;
 
