@@ -87,7 +87,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.Operatio
         [Category("LEV"), DefaultValue(true), Description("LEV固定/固定解除を設定します。")]
         public bool IsFixed
         {
-            // The fixed state is held only in the radio buttons. With both cleared, it reads
+            // The fixed state is read from the radio buttons. With both cleared, it reads
             // false.
             get { return IsFixedControl.Checked; }
             set
@@ -172,21 +172,24 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.Operatio
             radioButton.Font = new Font(radioButton.Font, radioButton.Checked ? FontStyle.Bold : FontStyle.Regular);
         }
 
+        private bool _isFixed;
+
         private void OcLevPulse_EnabledChanged(object sender, EventArgs e)
         {
             if (!this.Enabled)
             {
                 LevContorl.Text = Consts.NO_VALUE;
+                _isFixed = IsFixedControl.Checked;
                 IsFixedControl.Checked = false;
                 IsFreeControl.Checked = false;
             }
             else
             {
-                // The opening survives a disable in _level, while the fixed state is read back
-                // from the radio buttons.
+                // The opening survives a disable in _level, and the fixed state in
+                // _isFixed.
                 LevContorl.Text = _level.ToString("#,0");
-                IsFixedControl.Checked = IsFixed;
-                IsFreeControl.Checked = !IsFixed;
+                IsFixedControl.Checked = _isFixed;
+                IsFreeControl.Checked = !_isFixed;
             }
         }
 
