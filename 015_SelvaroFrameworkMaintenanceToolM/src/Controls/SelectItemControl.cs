@@ -208,7 +208,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls
                 // The previous dictionary is emptied before the reference is replaced, so a caller
                 // still holding it sees it cleared. The new one is kept by reference, and clicks
                 // later write Target or Unknown into it.
-                _statusDict.Clear();
+                if (!ReferenceEquals(_statusDict, value))
+                {
+                    _statusDict.Clear();
+                }
                 _statusDict = value;
 
                 // Before the first layout no buttons exist, so the dictionary is only stored until
