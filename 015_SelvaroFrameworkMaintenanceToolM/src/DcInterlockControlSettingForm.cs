@@ -722,6 +722,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                         // In this branch the form keeps running and reloads its data for the new
                         // address.
                         dcAddress = newAddress;
+                        coppiedRow = 0;
 
                         // アドレス等を更新
                         lblDcAddrNum.Text = dcAddress.ToString("D2");
@@ -993,7 +994,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             }
 
             // CSV出力成功時
-            Process.Start("excel.exe", @".\IC_Setting_*.csv");
+            Process.Start("excel.exe", string.Format(@".\IC_Setting_{0}.csv", monitorTime.ToString("yyyyMMdd_HHmmss")));
         }
 
         /// <summary>
