@@ -114,7 +114,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Diagnostics
             // A canceled run leaves the form open, and DialogResult is not set to OK.
             if ( asyncMgr.CancellationPending ) { return; }
 
-            parentForm.DialogResult = DialogResult.OK;
+            parentForm.DialogResult = ( e.Error != null ) ? DialogResult.Abort : DialogResult.OK;
             ForceClose();
         }
 
