@@ -668,8 +668,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         private void Form_Shown(object sender, EventArgs e)
         {
             // permitFlag has one bit per visible M panel, bit i for panel i+1. For example, with
-            // panels 1 to 4 visible it is 0b01111 = 0x0F. It is built only when the form is first
-            // shown.
+            // panels 1 to 4 visible it is 0b01111 = 0x0F. It is built when the form is first
+            // shown and again after a move to another unit.
             permitFlag = 0x00;
             for (int i = 0; i < FixedLevelPanel.Length; i++)
             {
@@ -862,6 +862,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 // PanelControl must run before levelMon so that IsValid has the last word on the
                 // level buttons.
                 PanelControl();
+                Form_Shown(this, EventArgs.Empty);
                 fixedSvMon();
                 levelMon();
 
