@@ -603,7 +603,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     // The displayed unit reuses the capability model already read for the screen.
                     // Any other unit has its own model read, and if that read fails the unit is
                     // skipped completely, with no flag recorded.
-                    if (a.Address != this._unitAttr.Address)
+                    if (this._unitAttr == null || a.Address != this._unitAttr.Address)
                     {
                         bool ret = _driveOperation.GetIcFunction(a.Address, ref icFunction);
                         if (!ret)
