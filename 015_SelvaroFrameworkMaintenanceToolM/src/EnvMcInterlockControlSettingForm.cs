@@ -496,12 +496,18 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			var bw = new BackgroundWorker();
 			bw.DoWork += (sender, e) =>
 				         {
-					         result = _interlockControlSetting.IsEnvMcConfigured(address);
-					         Invoke((MethodInvoker)delegate
-					                {
-						                waitForm.Close();
-						                waitForm.Dispose();
-					                });
+					         try
+					         {
+						         result = _interlockControlSetting.IsEnvMcConfigured(address);
+					         }
+					         finally
+					         {
+						         Invoke((MethodInvoker)delegate
+						                {
+							                waitForm.Close();
+							                waitForm.Dispose();
+						                });
+					         }
 				         };
 			bw.RunWorkerAsync();
 			waitForm.ShowDialog(this);
@@ -758,6 +764,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 						{
 							DispInterlockControlList(this._interlockControlList);
 							DispInterlockCondition(this._specialCondition);
+							this._selectedInterlockNumber = 0;
 						}
 						else
 						{
