@@ -150,7 +150,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             }
 
             // Reached only when the whole file was written.
-            Process.Start("explorer.exe", Path.GetDirectoryName(filePath));
+            Process.Start("explorer.exe", Path.GetDirectoryName(Path.GetFullPath(filePath)));
         }
 
         /// <summary>
