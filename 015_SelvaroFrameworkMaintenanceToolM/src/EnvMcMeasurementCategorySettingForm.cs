@@ -120,7 +120,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             }
 
-            System.Diagnostics.Process.Start("EXPLORER.EXE", Path.GetDirectoryName(fileName));
+            System.Diagnostics.Process.Start("EXPLORER.EXE", Path.GetDirectoryName(Path.GetFullPath(fileName)));
         }
 
         // 環境調整制御:計測カテゴリ制限設定:送信履歴表示の画面表示行数
