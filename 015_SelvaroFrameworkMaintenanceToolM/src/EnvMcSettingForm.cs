@@ -415,9 +415,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         private bool IsAlarmValueInMeasRange(double alarmValue, int channelNo)
         {
             int index = channelNo - 1;
-            // Both bounds are inclusive, so an alarm value equal to a range limit passes. The
-            // range boxes are cast directly, with no empty-box check here.
-            if (alarmValue < (double)_lowermeasRangeLimitTextBoxArr[index].Value || (double)_uppermeasRangeLimitTextBoxArr[index].Value < alarmValue)
+            // Both bounds are inclusive, so an alarm value equal to a range limit passes. An
+            // empty range box counts as 0, as in IsMeasRangedefined.
+            double rangeLower = _lowermeasRangeLimitTextBoxArr[index].ValueIsDbNull ? 0d : (double)_lowermeasRangeLimitTextBoxArr[index].Value;
+            double rangeUpper = _uppermeasRangeLimitTextBoxArr[index].ValueIsDbNull ? 0d : (double)_uppermeasRangeLimitTextBoxArr[index].Value;
+            if (alarmValue < rangeLower || rangeUpper < alarmValue)
             {
                 return false;
             }
