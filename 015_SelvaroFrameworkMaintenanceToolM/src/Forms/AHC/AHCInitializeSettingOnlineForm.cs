@@ -171,9 +171,16 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.AHC
         {
             var con = new List<ConnectionSettingModel>();
 
-            // The result of this call is not checked. A failure here does not affect
-            // IsCommProcResult.
-            AHCMonitorLibrary.MonitorConnectionSetting(this.Address, ref con);
+            // The result of this call sets IsCommProcResult, and a failure stores the message.
+            if(AHCMonitorLibrary.MonitorConnectionSetting(this.Address, ref con))
+            {
+                a.IsCommProcResult = true;
+            }
+            else
+            {
+                a.IsCommProcResult = false;
+                a.Message = string.Format(Resources.AHCInitializeSettingForm_SerialCommunicationError, EnumStringAttribute.GetString(TabPages.ConnectionSetting));
+            }
 
             a.ConnectionSettingList = con;
         }
@@ -669,11 +676,13 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.AHC
             this.MonitorConnectionSetting(ref monitorArgment);
 
             // ***「通信 本体設定 → アドレスインターフェース設定」送受信処理
-            this.MonitorIOSetting(ref monitorArgment);
+            if(monitorArgment.IsCommProcResult)
+            {
+                this.MonitorIOSetting(ref monitorArgment);
+            }
 
-            // MonitorConnectionSetting never sets IsCommProcResult, so the result reflects only
-            // the I/O setting read and the I/O data read. The I/O data is read only when the I/O
-            // setting read succeeded.
+            // Each read runs only when the previous read succeeded, so the result reflects the
+            // first failure. The I/O data is read only when the I/O setting read succeeded.
             if(monitorArgment.IsCommProcResult)
             {
                 // ***「通信 本体設定 → フレキシブルアドレス設定」送受信処理
@@ -779,6 +788,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.AHC
                     // ***「通信 本体設定 → アドレス記憶モード設定」へ最後に処理してアドレス記憶モードにする
                     MonitorArgment monitorArgment1 = new MonitorArgment();
                     this.SettingAHCSettingMode(ref monitorArgment1, false);
+                    if(monitorArgment.IsCommProcResult && !monitorArgment1.IsCommProcResult)
+                    {
+                        monitorArgment.IsCommProcResult = false;
+                        monitorArgment.Message = monitorArgment1.Message;
+                    }
                 }
             }
 
