@@ -243,6 +243,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.ConnectionI
             waitForm.SetProgressBarStyle(ProgressBarStyle.Marquee);
             BackgroundWorker backgroundWorker = new BackgroundWorker();
             ConnectionInfoEcModel model = null;
+            Exception error = null;
             backgroundWorker.DoWork += delegate(object r, DoWorkEventArgs args) {
                 // The UI culture is passed in and set as both cultures of the worker thread, so
                 // anything the library formats or localizes there follows the language of the
@@ -253,11 +254,17 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.ConnectionI
             };
             // Closing the wait dialog is what ends the ShowDialog call below. The handler runs on
             // the UI thread because the worker was started from it.
-            backgroundWorker.RunWorkerCompleted += delegate { waitForm.Close(); };
+            backgroundWorker.RunWorkerCompleted += delegate(object s, RunWorkerCompletedEventArgs args) {
+                error = args.Error;
+                waitForm.Close();
+            };
             backgroundWorker.RunWorkerAsync(Thread.CurrentThread.CurrentUICulture);
             // Blocks until RunWorkerCompleted closes the dialog, while still pumping messages so
             // this form keeps painting.
             waitForm.ShowDialog(this);
+            if (error != null) {
+                throw new InvalidOperationException(error.Message, error);
+            }
             return model;
         }
 
