@@ -593,5 +593,20 @@ namespace MaintenanceTool.Tests.MainWindowJobs
                 running.SetValue(queue, false);
             }
         }
+
+        /// <summary>The drive operation opened on an address where no unit answers starts for all units, and marks the indoor units
+        /// known as its targets.</summary>
+        [Fact]
+        public void DriveOperationOnAnAddressWithoutAUnitStartsForAllUnits()
+        {
+            MakeKnown(1, AttributeCodes.IC, 33);
+            Form form = null;
+            int[] targets = null;
+            WhileOpen(() => { using (var drive = new Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperation.DriveOperationForm(5, false)) drive.ShowDialog(main); },
+                () => (form = Open("DriveOperationForm")) != null
+                    && (targets = ((System.Collections.IDictionary)form.GetType().GetProperty("AddressStatusDictionary", Instance).GetValue(form)).Keys.Cast<int>().ToArray()).Length != 0);
+            Assert.True(((RadioButton)FormDriver.Field(form, "rbTargetAll")).Checked);
+            Assert.Equal(new[] { 1 }, targets);
+        }
     }
 }

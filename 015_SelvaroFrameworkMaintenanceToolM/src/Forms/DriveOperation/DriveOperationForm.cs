@@ -2354,7 +2354,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
             // The displayed unit reuses the function models read when it was bound. Every other
             // unit in a batch is queried here, and if any query fails the caller skips that unit
             // entirely.
-            if (unit.Address == _selectedUnit.Address)
+            if (_selectedUnit != null && unit.Address == _selectedUnit.Address)
             {
                 icFuncModel = this.DispIcFuncModel;
                 if (unit.HasVentilationUnitFunctionModel())
@@ -2552,15 +2552,14 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
 
             if (uat.HasVentilationUnitFunctionModel())
             {
-                // Fallback function models are stored in the fields, so later units in the same
-                // batch also use them.
-                if (this.DispVentilationUnitFuncModel == null)
+                // Fallback function models are stored in the fields for the current unit.
+                if (this.TargetVentilationUnitFuncModel == null)
                 {
-                    this.DispVentilationUnitFuncModel = new VentilationUnitFunctionModel();
-                    this.DispVentilationUnitFuncModel.WindVelocityType = ICFunctionMonitorModel.ICFunctionWindVelocityType.Ventilation;
+                    this.TargetVentilationUnitFuncModel = new VentilationUnitFunctionModel();
+                    this.TargetVentilationUnitFuncModel.WindVelocityType = ICFunctionMonitorModel.ICFunctionWindVelocityType.Ventilation;
                 }
-                windVelocityType = this.DispVentilationUnitFuncModel.WindVelocityType;
-                hasAutoWindVelocity = this.DispVentilationUnitFuncModel.HasAutoWindVelocity;
+                windVelocityType = this.TargetVentilationUnitFuncModel.WindVelocityType;
+                hasAutoWindVelocity = this.TargetVentilationUnitFuncModel.HasAutoWindVelocity;
             }
             else
             {
@@ -3154,6 +3153,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
                     if (!SearchUnitInfoForSeriesOperation())
                     {
                         return false;
+                    }
+                    if (DestroyCustomDriveOperationPanel())
+                    {
+                        this.tlpOperation.Visible = true;
+                        this.grpTargetMode.Visible = true;
                     }
                     SetLinkInfo(_selectedLinkUnit);
                     SetIndoorInfo(_selectedUnit);
@@ -4412,6 +4416,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
 
         private eOperationModes GetUnitOperationMode(UnitAttribute unit)
         {
+            if (unit == null)
+            {
+                return eOperationModes.Default;
+            }
+
             // Step3 is checked first, so a Step3 DOAS unit is never grouped with other DOAS units.
             if (unit.IsDOAS_Step3())
             {
