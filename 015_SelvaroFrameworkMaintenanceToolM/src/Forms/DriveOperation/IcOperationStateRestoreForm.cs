@@ -262,6 +262,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
       // エラーが発生した場合
       if (e.Error != null)
       {
+        MessageBox.Show(this, e.Error.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
         return;
       }
       // キャンセルされた場合
