@@ -63,8 +63,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
             get { return base.Text; }
             set
             {
-                // Goes through the new Value getter, which reports the blank slot as 0.
-                if (this.Value < Minimum)
+                // Reads the underlying value, so the blank slot is seen as its real sub-minimum number.
+                if (base.Value < Minimum)
                 {
                     base.Text = "";
                 }
