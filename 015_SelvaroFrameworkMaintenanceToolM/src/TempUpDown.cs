@@ -89,7 +89,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         private decimal ftempvalue; //華氏温度保存用
         /// <summary>
         /// Chooses SearchTempMethodHW over SearchFTempMethod for the conversions in OnValueChanged
-        /// and in the Fahrenheit step path.
+        /// and in both step paths.
         /// </summary>
         private bool isbuautempmode;
         public bool IsBuAuTempMode
@@ -227,8 +227,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     if (this.disptempmode == TempUnitMode.Fahrenheit)
                     {
                         // While Fahrenheit is displayed, some Celsius values are skipped by
-                        // stepping twice. The second step is not range-checked again, so it can go
-                        // past Minimum or Maximum.
+                        // stepping twice. A second step that would leave Minimum..Maximum is
+                        // dropped too.
                         bool result = MtNetLib.SearchFTempMethod.IsSkipCelciusValue(Convert.ToDouble(temp));
                         if (result)
                         {
@@ -236,9 +236,14 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                             temp += value;
                         }
                     }
-                    this.Value = temp;
-                    // Conversion result is cast to decimal.
-                    this.ftempvalue = (decimal)MtNetLib.SearchFTempMethod.SearchFTemp(Convert.ToDouble(this.Value), 1);
+                    if (temp >= this.Minimum && temp <= this.Maximum)
+                    {
+                        this.Value = temp;
+                        // Conversion result is cast to decimal.
+                        this.ftempvalue = isbuautempmode
+                            ? (decimal)MtNetLib.SearchTempMethodHW.SearchFTemp(Convert.ToDouble(this.Value))
+                            : (decimal)MtNetLib.SearchFTempMethod.SearchFTemp(Convert.ToDouble(this.Value), 1);
+                    }
                 }
             }
             else

@@ -138,7 +138,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
         /// </summary>
         public bool IsBuAuTempMode
         {
-            // Write-only. It is read only in OnValueChanged and in Fahrenheit stepping, where it
+            // Write-only. It is read only in OnValueChanged and in stepping, where it
             // picks the conversion tables.
             set { this.viewIsBuAuTemp = value; }
         }
@@ -275,8 +275,13 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.DriveOperat
                         check += val;
                     }
 
-                    this.Value = check;
-                    this.viewPaceFTemp = (decimal)SearchFTempMethod.SearchFTemp((double)this.Value, 1);
+                    if (check >= this.Minimum && check <= this.Maximum)
+                    {
+                        this.Value = check;
+                        this.viewPaceFTemp = this.viewIsBuAuTemp
+                            ? (decimal)SearchTempMethodHW.SearchFTemp((double)this.Value)
+                            : (decimal)SearchFTempMethod.SearchFTemp((double)this.Value, 1);
+                    }
                 }
             }
             else
