@@ -522,17 +522,17 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.Import
 				// selecting the item fills the operators, the code list and the
 				// txtValue/cbxEnumValue visibility that the parameter step checks.
 				var attr = cbxTableAttrName.Items.OfType<cbxItem>().FirstOrDefault( a => getTableAttrName( (Nullable<AttributeCodes>)a.Value ) == obj.ConvAttr );
-				cbxTableAttrName.SelectedValue = attr.Value;
+				if ( attr != null ) cbxTableAttrName.SelectedValue = attr.Value;
 			}
 			if ( obj.ConvTableNo != null )
 			{
 				var opData = cbxOpeData.Items.OfType<cbxItem>().FirstOrDefault( a => a.Value is MonitorDispTbl && ( (MonitorDispTbl)a.Value ).ConvTableFileNo == obj.ConvTableNo && ( (MonitorDispTbl)a.Value ).ItemNo == obj.ConvItemNo );
-				cbxOpeData.SelectedValue = opData.Value;
+				if ( opData != null ) cbxOpeData.SelectedValue = opData.Value;
 			}
 			if ( obj.Operator != DriveRecorderFileAnalysis.Condition.eOperators.None )
 			{
 				var op = cbxCondOpe.Items.OfType<cbxItem>().FirstOrDefault( a => (Nullable<DriveRecorderFileAnalysis.Condition.eOperators>)a.Value == obj.Operator );
-				cbxCondOpe.SelectedValue = op.Value;
+				if ( op != null ) cbxCondOpe.SelectedValue = op.Value;
 			}
 			if ( obj.Parameter != null )
 			{
@@ -548,7 +548,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.Import
 					if ( int.TryParse( obj.Parameter, NumberStyles.AllowHexSpecifier, null, out intParam ) ) //16進数の判定
 					{
 						var param = cbxEnumValue.Items.OfType<cbxItem>().FirstOrDefault( a => (Nullable<int>)a.Value == intParam );   // 文字列判定
-						cbxEnumValue.SelectedValue = param.Value;
+						if ( param != null ) cbxEnumValue.SelectedValue = param.Value;
 					}
 				}
 			}
@@ -556,7 +556,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.Import
 			// blank item.
 			if ( obj.Target != DriveRecorderFileAnalysis.Condition.eTargets.None && cbxTarget.Visible ) {
 				var tg = cbxTarget.Items.OfType<cbxItem>().FirstOrDefault(a => (Nullable<DriveRecorderFileAnalysis.Condition.eTargets>)a.Value == obj.Target);
-				cbxTarget.SelectedValue = tg.Value;
+				if ( tg != null ) cbxTarget.SelectedValue = tg.Value;
 			}
 		}
 
