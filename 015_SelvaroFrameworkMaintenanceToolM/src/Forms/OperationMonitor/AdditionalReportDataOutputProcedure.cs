@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -55,11 +56,31 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
             var bgw = new BackgroundWorker();
             // The array is also an IList, so this calls the private overload on the worker thread
             // rather than recursing into this method.
-            bgw.DoWork += (sender, e) => OutputTsv(ocInfosArray, saveFolder);
+            Exception workerError = null;
+            var workerDone = new ManualResetEvent(false);
+            bgw.DoWork += (sender, e) =>
+            {
+                try
+                {
+                    OutputTsv(ocInfosArray, saveFolder);
+                }
+                catch (Exception ex)
+                {
+                    workerError = ex;
+                }
+                finally
+                {
+                    workerDone.Set();
+                }
+            };
             // The worker starts only once the dialog has loaded, so the form exists before the
             // worker calls Invoke on it. ShowDialog blocks until the worker disposes the form.
             this.waitMonitorForm.Load += (sender, e) => bgw.RunWorkerAsync();
             this.waitMonitorForm.ShowDialog();
+            workerDone.WaitOne();
+            workerDone.Dispose();
+            if (workerError != null)
+                ExceptionDispatchInfo.Capture(workerError).Throw();
         }
 
         /// <summary>
