@@ -273,6 +273,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
             tbxName.Enabled = true;
             cmbItems.Enabled = true;
             tbxCalcStr.Enabled = true;
+            m_active = true;
             // 項目コンボのベース項目数以降に一度でも追加されたデータは最大値まで削除。
             for (int i = cmbItems.Items.Count - 1; i >= m_itemBaseCount; i--)
             {
@@ -378,6 +379,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
                     }
                 }
             }
+            // 演算式項目が閉じられていない場合は空で返す
+            if (brac)
+                return "";
             return strConv;
         }
         #endregion
