@@ -588,10 +588,14 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
                 if (this.CheckSelRowInColSelectSwitchCase(row))
                 {
                     // Every column from minCol to maxCol is emitted for a row that has any
-                    // selected cell, not only the selected cells. Data index is col - 2, so each
-                    // series needs a data element for each of these columns.
+                    // selected cell, not only the selected cells. Data index is col - 2, and
+                    // columns beyond the end of a series' data are left out.
                     for (int col = minCol; col <= maxCol; col++)
                     {
+                        if (item.Data.Count() <= col - 2 || item.DataAsNumber.Count() <= col - 2)
+                        {
+                            continue;
+                        }
                         int adr = item.Address;
                         string attr = item.Attribute;
                         string str = item.Name;
