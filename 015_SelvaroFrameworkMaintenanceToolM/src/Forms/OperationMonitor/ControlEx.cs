@@ -12,7 +12,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
             T clonedControl = (T) type.GetConstructor( new System.Type[ 0 ] ).Invoke( null );
 
             foreach (PropertyInfo prop in type.GetProperties().Where( a => a.CanWrite )) {
-                if (prop.Name != nameof( ContainerControl.ParentForm )) {
+                if (prop.Name != nameof( ContainerControl.ParentForm ) && prop.Name != nameof( Control.WindowTarget )) {
                     prop.SetValue( clonedControl, prop.GetValue( ctrl, null ), null );
                 }
             }
