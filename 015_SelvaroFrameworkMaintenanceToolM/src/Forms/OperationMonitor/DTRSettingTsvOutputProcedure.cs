@@ -9,6 +9,7 @@ using System.ComponentModel;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -19,6 +20,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
         #region フィールド
         private MonitorMain monitorMain;
         private WaitMonitorForm waitForm;
+        private Exception outputError;
         private DateTime AppendTargetDateTime { get; set; }
 
         /// <summary>
@@ -156,6 +158,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 
             waitForm.SetMessage(waitMsg);
 
+            outputError = null;
             var reportDataMaker = new BackgroundWorker();
             reportDataMaker.DoWork += (s, ea) =>
             {
@@ -164,6 +167,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
             reportDataMaker.RunWorkerAsync();
             // Blocks the caller until the background work disposes this form.
             waitForm.ShowDialog();
+            if (outputError != null)
+            {
+                ExceptionDispatchInfo.Capture(outputError).Throw();
+            }
         }
 
         /// <summary>
@@ -273,6 +280,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
                         }
                     }
                 }
+            }
+            catch (Exception ex)
+            {
+                outputError = ex;
+                throw;
             }
             finally
             {
