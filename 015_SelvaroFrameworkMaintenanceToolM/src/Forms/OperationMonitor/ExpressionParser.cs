@@ -28,7 +28,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
             //左辺と右辺を逆にして不等号も煽りでいいように修正
             tt = new String(tt.Reverse().ToArray());
             tt = tt.Replace(">=", "=>");
-            tt = tt.Replace("<=", ">=");
+            tt = tt.Replace("=<", ">=");
             tt = tt.Replace("=>", "<=");
             
             string lowcase = "";
