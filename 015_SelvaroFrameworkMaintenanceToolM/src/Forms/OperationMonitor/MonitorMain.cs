@@ -137,6 +137,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 
 		private WaitMonitorForm waitErrorMonitorForm;
 
+		private Exception errorMonitorError;
+
 		public bool IsResumeMode;
 
 		private readonly int BALANCINGVALVE = 6;
@@ -2840,6 +2842,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 				{
 					this.isCancel = false;
 					this.exportedFile = "";
+					this.errorMonitorError = null;
 					this.dataCollectingAdrs = new List<int>();
 					this.dataNothingAdrs = new List<int>();
 					this.waitErrorMonitorForm = new WaitMonitorForm(true);
@@ -2868,6 +2871,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 						string name = Enum.GetName(typeof(MessageForm.MessageCode), MessageForm.MessageCode.I01604);
 						string item = MessageForm.Resource.GetString(name);
 						list.Add(item);
+					}
+					else if (this.errorMonitorError != null)
+					{
+						list.Add(this.errorMonitorError.Message);
 					}
 					else
 					{
@@ -3083,6 +3090,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 
 		private void bgErrorMonitorWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
+			this.errorMonitorError = e.Error;
 			this.waitErrorMonitorForm.Close();
 			this.waitErrorMonitorForm.Dispose();
 		}
