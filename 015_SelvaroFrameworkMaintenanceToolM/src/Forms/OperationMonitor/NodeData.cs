@@ -204,7 +204,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
                     }
                     else
                     {
-                        return string.Format("({0}) {1}", Attribute, Address);
+                        return string.Format("({0}) {1}", Attribute, Address.First());
                     }
                 }
             }
