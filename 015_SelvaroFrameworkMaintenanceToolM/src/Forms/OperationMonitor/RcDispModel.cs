@@ -181,7 +181,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 
                     // CleanModeでは課題No190によりパネルが見つからないとエラーが出たので修正
                     // タイトルのないパネルでは表示しない修正
-                    this.Title = (Content.FindName(ConstantCode.RC_CONTENTS_TITLE) as TextBlock).Text;
+                    this.Title = (Content.FindName(ConstantCode.RC_CONTENTS_TITLE) as TextBlock)?.Text;
                     // A layout without a title text is skipped entirely, so none of its units are
                     // placed. Title is overwritten on every pass with the same value.
                     if (string.IsNullOrEmpty(this.Title))
@@ -256,7 +256,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
             {
                 // The null event args are never read by this overload, so passing null is allowed
                 // here.
-                this.rcMap_Scroll_Loaded(this.rcMap.m_root, null);
+                this.rcMap_Scroll_Loaded(this.rcMap.m_root, (RoutedEventArgs)null);
             }
         }
 
