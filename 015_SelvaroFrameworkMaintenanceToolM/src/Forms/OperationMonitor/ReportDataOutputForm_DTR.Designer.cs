@@ -83,7 +83,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			// 
 			this.m_directoryLabel.AutoSize = true;
 			this.m_directoryLabel.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-			this.m_directoryLabel.Location = new System.Drawing.Point(12, 17);
+			this.m_directoryLabel.Location = new System.Drawing.Point(12, 47);
 			this.m_directoryLabel.Name = "m_directoryLabel";
 			this.m_directoryLabel.Size = new System.Drawing.Size(77, 16);
 			this.m_directoryLabel.TabIndex = 0;
@@ -93,7 +93,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			// 
 			this.m_accessNoLabel.AutoSize = true;
 			this.m_accessNoLabel.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-			this.m_accessNoLabel.Location = new System.Drawing.Point(12, 47);
+			this.m_accessNoLabel.Location = new System.Drawing.Point(12, 17);
 			this.m_accessNoLabel.Name = "m_accessNoLabel";
 			this.m_accessNoLabel.Size = new System.Drawing.Size(56, 16);
 			this.m_accessNoLabel.TabIndex = 1;
