@@ -131,7 +131,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 		/// <returns>入力値が妥当であると期待される場合はnull、そうでない場合は、入力値が正しくない理由を説明するメッセージ</returns>
 		private string AccessNoValidator(string input)
 		{
-			if (Regex.IsMatch(input, MatchAccessNoFormat))
+			if (!Regex.IsMatch(input, MatchAccessNoFormat))
 			{
 				return Properties.Resources.Accessnonumber_0001;
 			}
@@ -146,7 +146,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 		/// <returns>入力値が妥当であると期待される場合はnull、そうでない場合は、入力値が正しくない理由を説明するメッセージ</returns>
 		private string SerialNoValidator(string input)
 		{
-			if (Regex.IsMatch(input, MatchSerialNoFormat))
+			if (!Regex.IsMatch(input, MatchSerialNoFormat))
 			{
 				return Properties.Resources.Serialnonumber_newSpec;
 			}
