@@ -1156,7 +1156,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OptionalCon
 			{
 				return (int?)comboBoxFunctionValue_Nor.SelectedValue;
 			}
-			int.TryParse(textBoxFunctionValue_Adv.Text, out var result);
+			if (!int.TryParse(textBoxFunctionValue_Adv.Text, out var result))
+			{
+				return null;
+			}
 			return result;
 		}
 
