@@ -564,9 +564,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OptionalCon
         /// <param name="e"></param>
         private void Monitor_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // 中止ならば何もしない．
+            // 中止ならば画面を有効に戻して終了．
             if (e.Error != null)
             {
+                this.Enabled = true;
                 return;
             }
 
