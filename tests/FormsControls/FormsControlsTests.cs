@@ -48,5 +48,16 @@ namespace MaintenanceTool.Tests.FormsControls
                 Assert.Equal(new[] { false, true }, buttons.Select(b => b.Enabled));
             }
         }
+
+        [Fact]
+        public void CheckingAllCircuitsRightAfterOpeningListsTheSensorTargets()
+        {
+            using (var form = new CircuitInspectForm(new Selvaro.Framework.MaintenanceTool.MtNetLibrary.ShutOffValveTool.ShutOffValveData(null)))
+            {
+                form.Show();
+                ((CheckBox)FormDriver.Field(form, "allCircuitCheckBox")).Checked = true;
+                Assert.True(((GroupBox)FormDriver.Field(form, "refSensorGroupBox")).Visible);
+            }
+        }
     }
 }

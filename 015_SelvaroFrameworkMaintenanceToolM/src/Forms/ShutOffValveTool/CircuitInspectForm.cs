@@ -20,6 +20,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.ShutOffValv
         // 全ての循環系統
         private const int AllCircuit = -1;
 
+        // 循環系統未選択
+        private const int NoCircuit = 0;
+
         // 循環系統接続ボックスの先頭アドレス
         private const int BcAddressStart = 51;
 
@@ -39,7 +42,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.ShutOffValv
         private ShutOffValveData _svData;
 
         // 選択したCircuit
-        private int _selectedCircuit = AllCircuit;
+        private int _selectedCircuit = NoCircuit;
 
         // 冷媒ガス漏れ警報の点検が必要か
         private bool _isFreonGasAlarmTarget;
