@@ -371,6 +371,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.ShutOffValv
 
 		private void ApprovalCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
+			if (e.Error != null) isComError = true;
 			// Only the clicked row and the rows directly below it that share its unit address are
 			// refreshed. The walk stops at the first row with a different unit.
 			int beginRowNo = approvalRow;
