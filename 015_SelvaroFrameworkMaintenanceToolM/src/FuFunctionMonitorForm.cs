@@ -160,11 +160,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             if (bgwAnalyzeResult == MnetCommandAnalyzerResult.OK)
             {
                 // Function number N takes monitorResult[N - 1], so number 1 reads the first value.
-                // Numbers above the settings list count are skipped and keep their earlier value.
+                // Numbers above the downloaded value count are skipped and keep their earlier value.
                 foreach (var fuSetting in fuFuncModel.FuFunctionSettingList)
                 {
                     int settingIndex = fuSetting.FunctionNumber - 1;
-                    if (settingIndex < fuFuncModel.FuFunctionSettingList.Count)
+                    if (settingIndex < monitorResult.Count)
                     {
                         fuSetting.Value = monitorResult[settingIndex];
                     }
