@@ -219,7 +219,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 return;
             }
 
-            bool forcedOperation = !checkBoxForcedFanStep.Checked;
+            bool forcedOperation = checkBoxForcedFanStep.Checked;
 
             MtNetLibrary.ManualCommandModel manualCommandModel;
             // 制御対象機器への設定処理を実行する
