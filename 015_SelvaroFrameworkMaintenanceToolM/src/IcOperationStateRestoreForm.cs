@@ -280,6 +280,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             //バックグラウンドワーカクラスのインスタンスを生成し
             //イベントハンドラを追加して
             this.StateBackgroundWorker = new BackgroundWorker();
+            this.StateBackgroundWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.StateBackgroundWorker_RunWorkerCompleted);
             //状態保存処理イベントハンドラ
             this.StateBackgroundWorker.DoWork += new DoWorkEventHandler(
                 delegate(object sender_dowork, DoWorkEventArgs e_dowork)
@@ -453,6 +454,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             //バックグラウンドワーカクラスのインスタンスを生成し
             //イベントハンドラを追加して
             this.StateBackgroundWorker = new BackgroundWorker();
+            this.StateBackgroundWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.StateBackgroundWorker_RunWorkerCompleted);
             //状態復元処理イベントハンドラ
             this.StateBackgroundWorker.DoWork += new DoWorkEventHandler(
                 delegate(object sender_dowork, DoWorkEventArgs e_dowork)
@@ -649,6 +651,33 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             //ボタン制御
             this.button_Stop.Enabled = false;
             // Both OK buttons are re-enabled. Only the one made visible in form_Load matters.
+            this.listView_IcOperationModel.Enabled = true;
+            this.buttonOK2.Enabled = true;
+            this.button_Ok.Enabled = true;
+            this.button_Cancel.Enabled = true;
+            this.menuStrip_Main.Enabled = true;
+        }
+
+        /// <summary>
+        /// バックグラウンドワーカ完了イベント
+        /// </summary>
+        /// <param name="sender">sender</param>
+        /// <param name="e">e</param>
+        private void StateBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error == null || this.IsDisposed)
+                return;
+
+            //フォームのタイトル
+            if (this.e_Mode == eMode.Store)
+                this.Text = C_STORE_FORM_NAME;
+            else
+                this.Text = C_RESTORE_FORM_NAME;
+
+            MessageBox.Show(this, "処理に失敗しました。" + Environment.NewLine + e.Error.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+
+            //ボタン制御
+            this.button_Stop.Enabled = false;
             this.listView_IcOperationModel.Enabled = true;
             this.buttonOK2.Enabled = true;
             this.button_Ok.Enabled = true;
