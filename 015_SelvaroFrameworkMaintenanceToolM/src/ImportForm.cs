@@ -336,8 +336,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 }
 
                 // importedCount counts only the files that have finished, so it also serves as the
-                // index of the file now being imported.
-                this.importedCount = i + 1;
+                // index of the file now being imported. It is advanced on the UI thread, in order
+                // with the progress reports already queued for this file.
+                this.worker.ReportProgress(100, i + 1);
             }
         }
 
@@ -348,6 +349,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         /// <param name="e">イベント</param>
         private void Worker_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
+            if (e.UserState is int)
+            {
+                this.importedCount = (int)e.UserState;
+                return;
+            }
             // Repeated percentages are skipped, which avoids a relayout and a DoEvents call for
             // every callback.
             if (this.progressBar2.Value != e.ProgressPercentage)
