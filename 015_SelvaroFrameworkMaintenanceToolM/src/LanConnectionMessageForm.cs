@@ -218,14 +218,14 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             resources.ApplyResources(this.Button_Next, "Button_Next");
             this.Button_Next.Name = "Button_Next";
             this.Button_Next.UseVisualStyleBackColor = true;
-            this.Button_Next.Click += new System.EventHandler(this.OnClickPrev);
+            this.Button_Next.Click += new System.EventHandler(this.OnClickNext);
             // 
             // Button_Prev
             // 
             resources.ApplyResources(this.Button_Prev, "Button_Prev");
             this.Button_Prev.Name = "Button_Prev";
             this.Button_Prev.UseVisualStyleBackColor = true;
-            this.Button_Prev.Click += new System.EventHandler(this.OnClickNext);
+            this.Button_Prev.Click += new System.EventHandler(this.OnClickPrev);
             // 
             // Panel_Message1
             // 

@@ -282,6 +282,22 @@ namespace MaintenanceTool.Tests.MainWindowJobs
             Assert.Equal(new[] { "70:" }, manager.Sent);
         }
 
+        /// <summary>The LAN connection notice that the monitor start shows turns to its second page on Next.</summary>
+        [Fact]
+        public void LanConnectionNoticeNextTurnsToTheSecondPage()
+        {
+            var form = new LanConnectionMessageForm();
+            WhileOpen(() => form.ShowDialog(main),
+                () => Open("LanConnectionMessageForm") != null,
+                () =>
+                {
+                    Click(form, "Button_Next");
+                    return true;
+                },
+                () => form.Visible && Field<Panel>(form, "Panel_Message2").Visible);
+            form.Dispose();
+        }
+
         /// <summary>The copied window stays with the clipboard after the copy: asked for it later (under Mono a reader asks the X server,
         /// which asks the clipboard's owner, this program, to hand the image over, as for another program), the image is served.</summary>
         [Fact]
