@@ -189,8 +189,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 					// The countdown timer is stopped during a sending cycle so its tick does not
 					// overwrite the send-time message. It restarts only when the cycle says to
 					// continue.
-					updTimer.Stop();//送信周期に入った際に一旦ストップする
-					DispMessage(Strings.LevDiagDispSendTimeMessage);
+					Invoke((MethodInvoker)(() =>
+					{
+						updTimer.Stop();//送信周期に入った際に一旦ストップする
+						DispMessage(Strings.LevDiagDispSendTimeMessage);
+					}));
 				}
 				
 
@@ -223,7 +226,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 				//処理を継続する場合
 				if (isContinue)
 				{
-					updTimer.Start();
+					Invoke((MethodInvoker)(() => updTimer.Start()));
 				}
 			}
 			finally
@@ -243,8 +246,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
 				// After completion, cancelling is disabled and the confirm button becomes the only
 				// way out. ControlBox is off, so the window has no close button.
-				this.buttonCancelConfirm.Enabled = false;//強制終了ボタンを使えなくする
-				this.buttonCancel.Enabled = true;//確認ボタンを使えるようにする
+				Invoke((MethodInvoker)(() =>
+				{
+					this.buttonCancelConfirm.Enabled = false;//強制終了ボタンを使えなくする
+					this.buttonCancel.Enabled = true;//確認ボタンを使えるようにする
+				}));
 			}
 
 			return isContinue;
@@ -278,6 +284,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 				while (this.isLevDiagProc == true)//レベル判定の処理中
 				{
 					//判定が終了するまで待ち合わせ
+					Application.DoEvents();
 					System.Threading.Thread.Sleep(50);//CPU使用率を落とすためウェイトを入れている
 				}
 		
