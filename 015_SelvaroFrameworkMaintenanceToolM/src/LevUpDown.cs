@@ -68,7 +68,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             set
             {
                 // 最小値未満の場合には、ブランクを表示する
-                if (Value < this.levMin)
+                if (base.Value < this.levMin)
                 { 
                     base.Text = "";
                 }
@@ -102,9 +102,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             }
             set
             {
-                // Condition tests the current base.Value, not the incoming value. While the
-                // control is blank, any assignment sets it to base.Minimum again.
-                if (base.Value < this.levMin)
+                // Condition tests the incoming value. Any value below levMin sets the control
+                // to base.Minimum, which shows as blank.
+                if (value < this.levMin)
                 {
                     base.Value = base.Minimum;
                 }
