@@ -1317,6 +1317,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                         //情報ファイルにパスの情報を記録する
                         string path = fbDlg.SelectedPath;
                         a.J(path);
+                        programpath = path;
                         break;
                     }
                 }
