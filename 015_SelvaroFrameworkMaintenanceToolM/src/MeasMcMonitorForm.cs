@@ -595,9 +595,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 {
                     int channelIndex = pair.Key;
                     PulseSettingModel pulseSetting = pair.Value;
-                    // The row index advances by five only for inputs whose data is present in this
-                    // span. The rows line up with the header rows when every configured input
-                    // appears.
+                    // The row index advances by five for every configured input, whether or not its
+                    // data is present in this span, so the rows line up with the header rows.
                     if (pulseSetting.IsConfigured && monitorResult.MeasuredValue.ContainsKey(pair.Key))
                     {
                         Dictionary<int, double> measuredValues = monitorResult.MeasuredValue[channelIndex];
@@ -610,6 +609,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                             grid[tableRowIndex, gridColIndex] = measuredValues[unitPriceTable].ToString("#0.000");
                         }
                         gridRowIndex+=5;
+                    }
+                    else if (pulseSetting.IsConfigured)
+                    {
+                        gridRowIndex += 5;
                     }
                 }
             }
