@@ -168,7 +168,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // upper-case.
             e.KeyChar = e.KeyChar.ToString().ToUpper()[0];
 
-            if (Regex.IsMatch(e.KeyChar.ToString(), "[0-9A-F]") == false)
+            if (Regex.IsMatch(e.KeyChar.ToString(), "[0-9A-F]") == false && char.IsControl(e.KeyChar) == false)
             {
                 e.Handled = true;
             }
