@@ -382,17 +382,17 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // customer.
             if (combo == this.customer_comboBox && this.Area_comboBox.Text != string.Empty)
             {
-                narrowDownFilter = narrowDownFilter + string.Format(gs.COMM.CONST.MonitorFinishDialogForm.SearchCustomerFilter, gs.HardResource.Area, this.Area_comboBox.Text);
+                narrowDownFilter = narrowDownFilter + string.Format(gs.COMM.CONST.MonitorFinishDialogForm.SearchCustomerFilter, gs.HardResource.Area, this.Area_comboBox.Text.Replace("'", "''"));
             }
 
             if (combo == this.System_comboBox && this.Area_comboBox.Text != string.Empty)
             {
-                narrowDownFilter = narrowDownFilter + string.Format(gs.COMM.CONST.MonitorFinishDialogForm.SearchCustomerFilter, gs.HardResource.Area, this.Area_comboBox.Text);
+                narrowDownFilter = narrowDownFilter + string.Format(gs.COMM.CONST.MonitorFinishDialogForm.SearchCustomerFilter, gs.HardResource.Area, this.Area_comboBox.Text.Replace("'", "''"));
             }
 
             if (combo == this.System_comboBox && this.customer_comboBox.Text != string.Empty)
             {
-                narrowDownFilter = narrowDownFilter + string.Format(gs.COMM.CONST.MonitorFinishDialogForm.SearchCustomerFilter, gs.HardResource.Customer, this.customer_comboBox.Text);
+                narrowDownFilter = narrowDownFilter + string.Format(gs.COMM.CONST.MonitorFinishDialogForm.SearchCustomerFilter, gs.HardResource.Customer, this.customer_comboBox.Text.Replace("'", "''"));
             }
 
             // Matching rows come back sorted by the target column, so the list shows values in
