@@ -438,12 +438,13 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 					GraphDispTbl[] gdpTable = mMoniInfo.GetGdpTable(unitAttribute);
 					if (gdpTable != null)
 					{
-						// These flags are not reset per item, so once one item is allowed, later
-						// items in the same unit are allowed as well.
+						// These flags are reset for each item, so every item is judged on its own.
 						bool flag = false;
 						bool flag2 = false;
 						for (int j = 0; j < gdpTable.Length; j++)
 						{
+							flag = false;
+							flag2 = false;
 							string itemName = gdpTable[j].ItemName;
 							int num = gdpTable[j].ItemNo - 1;
 							if (itemName != "" && num >= 0 && num < monitorDispTbl[i].Length)
@@ -566,17 +567,16 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			for (int i = cycleNumberMin; i <= cycleNumberMax; i++)
 			{
 				SetOfflineData(i);
-				// Slots are indexed by i - 1, so this fills the arrays correctly only when
-				// CycleNumberMin is 1.
-				array[i - 1] = mMoniInfo.GetMonitorTime(false);
+				// Slots are indexed by i - CycleNumberMin, so the first cycle fills slot 0.
+				array[i - cycleNumberMin] = mMoniInfo.GetMonitorTime(false);
 				MonitorDispTbl[][] monitorDispTbl = mMoniInfo.GetMonitorDispTbl(false);
-				array2[i - 1] = new double[adrs.Length];
+				array2[i - cycleNumberMin] = new double[adrs.Length];
 				for (int j = 0; j < adrs.Length; j++)
 				{
 					int num = Array.IndexOf(mMoniUnitAdrs, adrs[j]);
 					if (num != -1 && itemPos[j] < monitorDispTbl[num].Length)
 					{
-						array2[i - 1][j] = Conversion.Val(monitorDispTbl[num][itemPos[j]].ItemValue);
+						array2[i - cycleNumberMin][j] = Conversion.Val(monitorDispTbl[num][itemPos[j]].ItemValue);
 					}
 				}
 				// Progress is a percentage of CycleNumberMax; for example, cycle 5 of 10 reports
@@ -1149,8 +1149,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 										// The span that is replaced has the byte length of the new
 										// text, so double-byte characters make the row shorter.
 										// The row is then padded back to 100 below.
-										string value = array2[num7].ToString(num11, byteCount);
-										array2[num7].Replace(value, text, num11, byteCount);
+										int num14 = Math.Min(byteCount, array2[num7].Length - num11);
+										string value = array2[num7].ToString(num11, num14);
+										array2[num7].Replace(value, text, num11, num14);
 										if (array2[num7].Length < 100)
 										{
 											array2[num7].Append(new string(' ', 100 - array2[num7].Length));

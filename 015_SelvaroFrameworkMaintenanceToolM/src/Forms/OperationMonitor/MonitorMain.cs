@@ -2074,8 +2074,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 									// overwrite. A double-byte item therefore removes more
 									// characters than it inserts and the line gets shorter; the
 									// padding below restores the 100-character width.
-									string oldValue = lines[posY].ToString(start, byteCount);
-									lines[posY].Replace(oldValue, item, start, byteCount);
+									int count = Math.Min(byteCount, lines[posY].Length - start);
+									string oldValue = lines[posY].ToString(start, count);
+									lines[posY].Replace(oldValue, item, start, count);
 									if (lines[posY].Length < 100)
 									{
 										lines[posY].Append(new string(' ', 100 - lines[posY].Length));
