@@ -142,6 +142,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
 
                 // The dialog always opens in the default-cycle mode with the cycle box disabled.
                 _rbtAllMonitor.Checked = true;
+                _formResultModel.CycleSettingMode = MonitorCycleType.AlwaysDef;
                 _txtMonitorCycle.Enabled = false;
                 _txtMonitorCycle.Text = Resources.MonitorSettingForDeveloperForm_Res_032;
 
