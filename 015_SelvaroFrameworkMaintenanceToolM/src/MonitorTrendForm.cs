@@ -1236,7 +1236,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			}
 			// This is checked in both modes, after the visibility settings, so it can only disable
 			// the classic switch and never re-enable it.
-			if (!_ims.CanDispTrendForm)
+			if (!_ims.CanDispClassicForm)
 			{
 				this._menuItemClassic.Enabled = false;
 				this._toolBtnClassic.Enabled = false;

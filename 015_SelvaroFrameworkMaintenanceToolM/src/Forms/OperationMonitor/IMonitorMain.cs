@@ -25,6 +25,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
         bool CanUseHvrfOperation { get; }
         bool CanUseOcLevOperation { get; }
         bool CanDispTrendForm { get; }
+        bool CanDispClassicForm { get; }
         List<MonitorDispModel> GetDispModel(MonitorMain.DispMode dispType, bool online);
         SlimDispModel[] GetSlimDispModel(bool online);
         DateTime GetMonitorTime(bool online);
