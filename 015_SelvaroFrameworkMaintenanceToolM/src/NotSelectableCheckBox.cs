@@ -45,7 +45,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 else
                 {
                     //点滅時の設定
-                    _text = this.Text;
+                    if (_turnOn)
+                    {
+                        _text = this.Text;
+                    }
                     // The text saved above is what blinkLabel puts back on alternate ticks.
                     Font = new System.Drawing.Font(Font, System.Drawing.FontStyle.Bold);
                 }
