@@ -170,7 +170,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // from the unit.
             this.addrTextBox.Text = this.address.ToString(MainProcess.ADDRESS_NUM_FORMAT);
             this.unitAttributeTextBox.Text = MainProcess.ief.UnitAttributeInfo[this.address].AttributeName;
-            this.monitorBtn.PerformClick();
+            this.monitorBtn_Click(this.monitorBtn, EventArgs.Empty);
         }
         #endregion
 

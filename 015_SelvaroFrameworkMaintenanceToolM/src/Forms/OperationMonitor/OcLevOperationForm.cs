@@ -110,7 +110,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
             this.lb5CommonNameText.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[this.address].AttributeName;
 
             // OcLevの状態を取得します。
-            this.btGet.PerformClick();
+            this.btGet_Click(this.btGet, EventArgs.Empty);
         }
         #endregion
 
