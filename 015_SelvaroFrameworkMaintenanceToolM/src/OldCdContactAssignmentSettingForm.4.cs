@@ -56,6 +56,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                                           MaintenanceToolNet.Properties.Resources.Message_Title,
                                           MessageBoxButtons.OKCancel,
                                           MessageBoxIcon.Asterisk);
+
+                    // 送信失敗時は完了フラグを設定せずに画面を閉じる
+                    this.Close();
+                    return;
                 }
             }
 
