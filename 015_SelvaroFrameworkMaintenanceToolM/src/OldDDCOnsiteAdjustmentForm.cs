@@ -573,6 +573,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 //現地調整対象機種
                 if (utAtr.AttributeCode == 138 && utAtr.KisyuCode == 240)
                 {
+                    aiAddress = address;
+                    lblAddres.Text = aiAddress.ToString(ConstCommon.Common_DataFormat_Hexadecimal);
+                    lblOutputTitle.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[aiAddress].AttributeName;
+
                     if (!GetDataMonitor())
                     {
                         ShowNoResponse();
