@@ -102,7 +102,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             BackgroundWorker worker = new BackgroundWorker();
             worker.DoWork += (obj, e) =>
             {
+                try
+                {
                 result = oldEnvMcManage.OldEnvMcMonitor(addr, ref model);
+                }
+                finally
+                {
                 // Closing the dialog from the worker has to go through Invoke because the wait
                 // form belongs to the UI thread; the lambda captures the waitForm variable, so it
                 // closes whichever instance the variable holds when this runs.
@@ -111,6 +116,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     waitForm.Close();
                     waitForm.Dispose();
                 });
+                }
             };
             // 非同期処理の実行を開始する。
             worker.RunWorkerAsync();
@@ -146,6 +152,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             BackgroundWorker worker = new BackgroundWorker();
             worker.DoWork += (obj, e) =>
             {
+                try
+                {
                 if(oldEnvMcManage.OldEnvMcRealtimeMonitor(addr, ref model) == true)
                 {
                     result = true;
@@ -154,8 +162,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 {
                     result = false;
                 }
-                
+                }
+                finally
+                {
                 waitHdl.Set();
+                }
             };
             // 非同期処理の実行を開始する。
             this.Enabled = false;
@@ -219,6 +230,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 {
                     this.lblPoint.Text = a.Interlock.ItemName;
                     this.lblInterlockInfo.Text = a.Interlock.InterlockMode;
+                    this.lblHysteresis1.Visible = true;
+                    this.lblValue1.Visible = true;
+                    this.lblValue2.Visible = true;
+                    this.lblValue3.Visible = true;
+                    this.lblInterlockPoint.Visible = true;
+                    this.lblInterlockInfo.Visible = true;
                     // ChNo 0 hides every detail label and overwrites the interlock name set just
                     // above with the not-found message. ChNo 10 hides the same labels but keeps
                     // the name.
