@@ -129,6 +129,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
                     // 通信開始時刻の値をセットする
                     this.lblMonitorTime.Text = Resources.DateTime + MainteAppliCommon.ToDateTimeString(getDateTime.Value);
 
+                    // 補正ボタンを有効にし、期間変更ボタンの表示と設定ボタン名を変更する
+                    this.btnCorrect.Enabled = true;
+                    this.btnFixedTerm.Visible = true;
+                    this.btnSetting.Text = Resources.OldMeasMcMonitorForm_BtnLabelChangeSetting;
+
                     // 子機種別・検出方法を記載する
                     SetInitialHedder();
 
@@ -138,6 +143,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
                 } else {
                     // 停止中の時刻をセットする
                     this.lblMonitorTime.Text = Resources.DateTime + MainteAppliCommon.ToDateTimeString(startDateYY);
+
+                    // 補正ボタンを無効にし、期間変更ボタンの非表示と設定ボタン名を変更する
+                    this.btnCorrect.Enabled = false;
+                    this.btnFixedTerm.Visible = false;
+                    this.btnSetting.Text = Resources.OldMeasMcMonitorForm_BtnLabelTestRun;
 
                     // 回路番号を記載する
                     SetInitialHedder_Dental();
