@@ -667,7 +667,15 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     // Keep this after showChangeRsult. Unchecking a box there runs changeSetting,
                     // which resets arrayConnectDevice entries. Until this line those are the
                     // constructor's defaults, so the stored setting is not overwritten.
-                    this.arrayConnectDevice = this.connectLib.ConnectDeviceSetting;
+                    for (int i = 1; i <= 4; i++)
+                    {
+                        ConnectDeviceModel stored = this.connectLib.ConnectDeviceSetting[i - 1];
+                        this.arrayConnectDevice[i - 1] = new ConnectDeviceModel();
+                        this.arrayConnectDevice[i - 1].DeviceClassification = stored.DeviceClassification;
+                        this.arrayConnectDevice[i - 1].PulseValue = stored.PulseValue;
+                        this.arrayConnectDevice[i - 1].Unit = stored.Unit;
+                        this.arrayConnectDevice[i - 1].IOClassification = stored.IOClassification;
+                    }
                 }
                 else
                 {
