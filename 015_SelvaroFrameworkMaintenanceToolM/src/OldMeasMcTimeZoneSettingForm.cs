@@ -292,9 +292,17 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 btnSend.Click += btnSet_Click;
                 if (m_OmMcManage.ExistTimeZoneSetting)
                 {
-                    // From here m_TimeZone refers to the array the manager returns, and the arrays
-                    // built in the constructor are dropped.
-                    m_TimeZone = m_OmMcManage.TimeZoneSetting;
+                    // The manager's stored values are copied into the arrays built in the
+                    // constructor, so edits stay local until the set button is pressed.
+                    OneWeekTimeZoneModel[] saved = m_OmMcManage.TimeZoneSetting;
+                    for (int area = 1; area <= 4; area++)
+                    {
+                        for (int day = 0; day < 7; day++)
+                        {
+                            m_TimeZone[area - 1].OneWeekTimeZone[day].StartTime = saved[area - 1].OneWeekTimeZone[day].StartTime;
+                            m_TimeZone[area - 1].OneWeekTimeZone[day].EndTime = saved[area - 1].OneWeekTimeZone[day].EndTime;
+                        }
+                    }
                 }
                 else
                 {
