@@ -279,9 +279,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 return;
             }
             button.Enabled = false;
-            // The resulting index addresses vdIOModelList and must lie within that list. A
-            // non-numeric Tag throws here.
-            int index = int.Parse(button.Tag.ToString()) - this._gridvdIOModel.Rows.Fixed;
+            // The resulting index addresses vdIOModelList and must lie within that list. It is
+            // the button's slot, which matches grid row Fixed + index.
+            int index = Array.IndexOf(this._btnFunctionBtn, button);
             if (!MessageExecAndStateRefresh(index))
             {
                 MessageBox.Show(this,
