@@ -718,6 +718,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 				icAdrAndChecked[r.Value.IcAddress] = IsRowChecked(r.Key.Index);
 			}
 
+			// 再利用されなかった旧コントロールを後で破棄するために保持しておく
+			List<Control> oldCtrls = this.m_HostedControll.Cast<HostedControl>().Select(p => p.GetControl as Control).ToList();
 			this.c1FlexGrid.Controls.Clear();
 			this.m_HostedControll.Clear();
 
@@ -763,6 +765,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
 				}
 
+			}
+
+			// 再配置されなかった旧コントロールを破棄する
+			foreach (Control oldCtrl in oldCtrls.Where(c => c != null && !this.m_HostedControll.Cast<HostedControl>().Any(h => h.GetControl == c)))
+			{
+				oldCtrl.Dispose();
 			}
 
 			this.EditFormMode();
@@ -958,10 +966,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 							}
 							catch (Exception)
 							{
-								if (this.m_DeviceSettingStatus == eDeviceSettingStatus.NotSetting)
+								if (this.m_DeviceSettingStatus == eDeviceSettingStatus.NotSetting || !this.IsHandleCreated)
 								{
 									return;
 								}
+								Thread.Sleep(PairingForm.MonitorInterval);
 							}
 						}
 					}
