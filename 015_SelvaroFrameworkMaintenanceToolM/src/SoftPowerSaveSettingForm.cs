@@ -312,6 +312,16 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 		/// </summary>
 		private void SetSoftPowerSaveState()
 		{
+			if (_model == null)
+			{
+				MessageBox.Show(this,
+				                Resources.SoftPowerSaveSettingForm_Message_PowerSavingStateMonitorFailed,
+				                Resources.Message_Title,
+				                MessageBoxButtons.OK,
+				                MessageBoxIcon.Warning);
+				return;
+			}
+
 			// ソフト省エネ設定モデルにコントロールの情報を設定する
 			UpdateModel();
 
