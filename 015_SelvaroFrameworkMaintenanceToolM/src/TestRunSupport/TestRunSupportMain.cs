@@ -344,6 +344,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunSupport
 
                 bgw.DoWork += (o, ea) =>
                 {
+                    try
+                    {
                     this.logWriter.OutputLog(Properties.Resources.TestRunSupport_Message_StartPreprocess);
                     foreach (var mLogic in this.monitorLogic)
                     {
@@ -375,7 +377,16 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunSupport
                             break;
                         }
                     }
-                    waitForm.Invoke(new Action(waitForm.Close));
+                    }
+                    catch (Exception ex)
+                    {
+                        error = ex;
+                        capaRet = false;
+                    }
+                    finally
+                    {
+                        waitForm.Invoke(new Action(waitForm.Close));
+                    }
                 };
                 waitForm.Shown += (s, ea) =>
                 {
