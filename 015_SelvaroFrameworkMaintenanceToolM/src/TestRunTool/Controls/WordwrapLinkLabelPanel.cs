@@ -87,7 +87,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Contr
                 label.TextAlign = this.TextAlign;
                 label.Font = this.Font;
                 // Only the height is used, and the width is always the panel's own.
-                var size = TextRenderer.MeasureText(label.Text, this.Font, new Size(), TextFormatFlags.NoClipping);
+                var size = TextRenderer.MeasureText(label.Text, this.Font, new Size(this.Width, int.MaxValue), TextFormatFlags.WordBreak | TextFormatFlags.NoClipping);
                 label.Size = new Size(this.Width, size.Height);
                 label.Location = new Point(0, this.Height);
                 this.Size = new Size(this.Width, this.Height + label.Height);
