@@ -48,6 +48,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Incor
                 pGrpList.Add(new PatternGroup<pT>(pGrp));
             }
             Patterns = pGrpList;
+            this.Pattern1 = ptn1;
+            this.Pattern2 = ptn2;
         }
 
         /// <summary>
