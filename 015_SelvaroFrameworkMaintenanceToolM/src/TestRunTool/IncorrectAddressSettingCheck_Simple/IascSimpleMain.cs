@@ -141,7 +141,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Incor
                         operateIcGroup(ocInfo, item, mode);
                         // Groups marked Aborded while waiting for operation skip the pipe check
                         // and keep that result.
-                        if (item.Result == eGroupResult.Finished_OK)
+                        if (item.Result != eGroupResult.Aborded)
                         {
                             checkIcPipeTemp(ocInfo, item, mode);
                         }
