@@ -289,6 +289,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool
 				{
 					// Plain average of the per-OC progress values. For example, 100, 50 and 0 give
 					// 50.
+					if (StatusList.Count == 0)
+					{
+						return 0;
+					}
 					return (int)(this.StatusList.Values.Sum(s => (double)s.Progress) / (StatusList.Count));
 				}
 			}
@@ -390,7 +394,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool
 					// また1グループ当たり5分を見積もっておくこととする。
 					// これはTestRunTool起動直後の情報のために、StatesByTimeを継承しなくても良い。
 					int minutes = (int)15
-								+ (int)(this.StatusList.Values.Select(k => k.RequiredTime.TotalMinutes).First())
+								+ (int)(this.StatusList.Values.Select(k => k.RequiredTime.TotalMinutes).FirstOrDefault())
 										 * this.GroupNum;
 					return new TimeSpan(0, minutes, 0);
 				}
