@@ -312,7 +312,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
             else
             {
                 // 各要素のフォント設定
-                AdjustElementsSize(fontSizeType, 1f);
+                AdjustElementsSize(fontSizeType, fontRatio);
             }
             //制御機器用グリッドのフォーカス移動対応
             foreach (var gridFocusChange in this.gridList.Where(grid => grid != null))
