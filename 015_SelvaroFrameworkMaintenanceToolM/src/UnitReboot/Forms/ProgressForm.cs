@@ -171,6 +171,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.UnitReboot.Forms
             // The timer only exists in reboot mode.
             if (this._proc == ProcList.UnitReboot)
             {
+                if (this._state != ProcStateList.Complete)
+                {
+                    // 再起動処理中は閉じない
+                    e.Cancel = true;
+                    return;
+                }
                 this._tim.Stop();
                 this._tim.Dispose();
             }
