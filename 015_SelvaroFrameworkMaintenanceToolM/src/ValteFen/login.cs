@@ -87,8 +87,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.ValteFen
             Mtnet.API.ValteFenAPIResponse<Mtnet.API.LoginRes> loginResult;
             try
             {
-                // Every exception is caught here, ExitException included, and turned into false.
+                // ExitException is rethrown; every other exception is caught here and turned into false.
                 loginResult = mfLib.Login(loginId, password);
+            }
+            catch (ExitException)
+            {
+                throw;
             }
             catch (Exception ex)
             {
