@@ -124,8 +124,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.ValteFen
                         // build separate PropertyInfo objects, and only the ones stored in the
                         // list later receive SystemInfos.
                         ret = mfResult.ResponseData.properties.Select(x => new PropertyInfo(){ID = x.propertyId, Name = x.name, SystemInfos = null});
-                        // Each successful call appends without clearing the list. The lookups by
+                        // Each successful call replaces the list contents. The lookups by
                         // ID with First take the earliest entry.
+                        properties.Clear();
                         properties.AddRange(ret);
                     }
                     break;
