@@ -113,7 +113,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
             MnetCommand cmd = new MnetCommand(cmdUpper);
 
             // 異常処理
-            if (cmd.OP[2] == Resources.OperationCode_Normal)
+            if (cmd.OP[2] == Resources.OperationCode_Abnomal)
             {
                 return MnetCommandAnalyzerResult.NG_BadAnswer;
             }
@@ -741,7 +741,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
             MnetCommand responseCommand = new MnetCommand(rcvCmdStr.ToUpper());
 
             //モニタ情報のチェック
-            if (responseCommand.HD + responseCommand.CM != MnetRecieveCommands.EcConnectInfo1Mon)
+            if (responseCommand.HD + responseCommand.CM == MnetRecieveCommands.EcConnectInfo1Mon)
             {
                 //IPアドレス
                 connectionInfoEcModel.IPAddress = string.Format(Resources.IPAddessFormat
@@ -788,7 +788,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
             MnetCommand responseCommand = new MnetCommand(rcvCmdStr.ToUpper());
 
             //機器情報Monのチェック
-            if (responseCommand.HD + responseCommand.CM != MnetRecieveCommands.EcConnectInfo1Mon)
+            if (responseCommand.HD + responseCommand.CM == MnetRecieveCommands.EcConnectInfo2Mon)
             {
                 //SWバージョン
                 //メジャーバージョンは、SW-Verにてレスポンスされる通信コマンドの１バイト目
@@ -842,7 +842,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
             MnetCommand responseCommand = new MnetCommand(rcvCmdStr.ToUpper());
 
             //モニタ情報のチェック
-            if (responseCommand.HD + responseCommand.CM == jouiCommands[index])
+            if (responseCommand.HD + responseCommand.CM != jouiCommands[index])
             {
                 return MonitorCommandResponseCheckKind.NoResponse;
             }
