@@ -873,7 +873,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
             }
 
 
-            isSBC_M01Board = rcvCmd.ToString().Substring(8, 16).Equals("53424D30314F554541");
+            isSBC_M01Board = rcvCmd.ToString().Substring(8).StartsWith("53424D30314F554541", StringComparison.Ordinal);
             return true;
         }
 
