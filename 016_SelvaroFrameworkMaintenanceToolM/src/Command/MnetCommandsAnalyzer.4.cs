@@ -716,12 +716,22 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
             {
                 remoteIOTableData = MntCommon.DeepCopy(
                     AHC.AHCRemoteIOSettingTable.FlexibleRemoteIOTable.Find(_ => _.KeyNo == parameters.commandNo));
+                if (remoteIOTableData == null)
+                {
+                    remoteIOTableData = new AHC.AHCRemoteIOSettingTable.RemoteIOTableModel();
+                    return false;
+                }
                 remoteIOTableData.SettingCount = 1;
             }
             else
             {
                 remoteIOTableData = MntCommon.DeepCopy(
                     AHC.AHCRemoteIOSettingTable.RemoteIOTable.Find(_ => _.KeyNo == parameters.commandNo));
+                if (remoteIOTableData == null)
+                {
+                    remoteIOTableData = new AHC.AHCRemoteIOSettingTable.RemoteIOTableModel();
+                    return false;
+                }
                 remoteIOTableData.SettingCount = 1;
             }
             remoteIOTableData.IONo = parameters.ioNo;
