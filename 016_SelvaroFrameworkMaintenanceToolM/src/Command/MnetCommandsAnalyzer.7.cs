@@ -1093,6 +1093,10 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
             }
             opeTime = new CompTotalTime();
 
+            if (rcvCmdStr == null)
+            {
+                return MnetCommandAnalyzerResult.NG_NoAnswer;
+            }
             MnetCommand mCmd = new MnetCommand(rcvCmdStr.ToUpper());
             MnetCommandAnalyzerResult chkRes = mCmd.CheckResponse(MnetRecieveCommands.DcOperationTimeMon);
             if (chkRes != MnetCommandAnalyzerResult.OK)
