@@ -282,9 +282,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command {
 
 				int month = (int)Microsoft.VisualBasic.Conversion.Val(cmd.OP[5]);
 				int day = (int)Microsoft.VisualBasic.Conversion.Val(cmd.OP[6]);
-				// Year 1 is a placeholder, and only month and day carry meaning. A zero or
+				// Year 4, a leap year, is a placeholder, and only month and day carry meaning. A zero or
 				// out-of-range month or day makes the constructor throw.
-				powerData.Date = new System.DateTime(1, month, day);
+				powerData.Date = new System.DateTime(4, month, day);
 
 				// The integer part is built from OP[10] to OP[12] with the fcs format, and OP[13]
 				// holds hundredths. E.g. 123 and 45 give 123.45.
