@@ -1270,10 +1270,11 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
             int _errorHistoryNum = 0;
             bool _canDateTimeMon = false;
             bool _canErrorStateDisp = false;
+            int _cntPreErrorData = 0;
 
-            // Only the two-argument overload is called here. The lump-monitor flag uses the same
-            // guard and bit 0x10 test, but the residual count parsed there is discarded.
-            JudgeLumpMonEnabledMonRes(rcvCommand, out isLumpMonEnabled);
+            // Only the three-argument overload is called here. The lump-monitor flag uses the same
+            // guard and bit 0x10 test, and the residual count parsed there is passed on.
+            JudgeLumpMonEnabledMonRes(rcvCommand, out isLumpMonEnabled, out _cntPreErrorData);
 
             // コマンド解析
             if (Strings.Left(rcvCommand, 6) != yu.ezh())
@@ -1301,11 +1302,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
             canDateTimeMon = _canDateTimeMon;
             canErrorStateDisp = _canErrorStateDisp;
 
-            // Callers of this overload always receive 0 in cntPreErrorData, even for a rejected
-            // reply, because the inner call goes to the two-argument overload, which drops the
-            // parsed count. Use the three-argument overload when the count or the -1 marker is
-            // needed.
-            cntPreErrorData = 0;
+            // Callers of this overload receive the count parsed by the three-argument overload,
+            // or -1 for a rejected reply.
+            cntPreErrorData = _cntPreErrorData;
         }
 
         /// <summary>
