@@ -176,7 +176,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Common
 
         public static T DecStrToEnum<T>(string str, T defaultValue)
         {
-            return NumToEnum((int)Conversion.Val(string.Format("&D{0}", str)), defaultValue);
+            return NumToEnum((int)Conversion.Val(str), defaultValue);
         }
 
         public static T NumToEnum<T>(int num, T defaultValue)
@@ -199,7 +199,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Common
             var lastIndex = regModelName.Length - 1;
             if (regModelName[lastIndex] == '@')
             {
-                regModelName = regModelName.Remove(lastIndex, 1).Insert(lastIndex, "*");
+                regModelName = regModelName.Remove(lastIndex, 1).Insert(lastIndex, ".*");
             }
             // Anchored, so a model name must match in full, unlike unit keys.
             regModelName = "^" + regModelName + "$";
