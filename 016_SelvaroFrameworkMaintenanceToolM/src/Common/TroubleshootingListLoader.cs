@@ -84,7 +84,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Common
                 {
                     // When the header repeats a tag, the first column keeps it.
                     if (item.ErrorPageMap.ContainsKey(linkcodeInfoTags[i])) continue;
-                    item.ErrorPageMap.Add(linkcodeInfoTags[i], TrimDoubleQuote(cols[4 + i]));
+                    item.ErrorPageMap.Add(linkcodeInfoTags[i], 4 + i < cols.Length ? TrimDoubleQuote(cols[4 + i]) : string.Empty);
                 }
                 yield return item;
             }
