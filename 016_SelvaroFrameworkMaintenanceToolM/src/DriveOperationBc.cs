@@ -446,8 +446,8 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             //AnalogSVすべてUnFixにしておく
             for (int i = 0; i < sendBcSvData.svMFlag.Length; i++)
             {
-                // Because svmFilter 0 is passed below, the analog release mask becomes zero, and
-                // no analog SV is released by this call.
+                // Because svmFilter 0x1F is passed below, the analog release mask covers all 5
+                // bits, and every analog SV is released by this call.
                 sendBcSvData.svMFlag[i] = DriveOperationBcSvModel.Flag.UnFix;
             }
 
@@ -455,7 +455,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             sendBcSvData.svSendFlag = DriveOperationBcSvModel.Flag.UnFix;
             
             //SVを送信
-            this.SendSv(sendBcSvData, 0);
+            this.SendSv(sendBcSvData, 0x1F);
 
             #endregion
 
