@@ -367,6 +367,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Import
 
             string unzipDir;
             String[] fileNames = UnZipMTPZ(fileName, out unzipDir);
+            fileNames = Directory.GetFiles(unzipDir, "*" + MainteToolNetLibrary.EXTENSION_OF_MTI);
 
             bool isSuccess = true;
             // The creation time is carried by reference from file to file. isFirst is true only
