@@ -145,6 +145,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Import
             {
                 // Errors are logged and not rethrown.
                 _processLog.OutputLog(String.Format(LibResources.IMPORT_SET_ADDITIONAL_INFO_ERR, ex.Message));
+                return false;
             }
             finally
             {
