@@ -152,8 +152,8 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 
             rcvCmdSet = MultiPolling(cmdSet);
 
-            // If the history response list is empty, this "" is still written to the unit below,
-            // so the earlier error code is replaced.
+            // If the history response list is empty, this "" is not written to the unit,
+            // so the earlier error code is kept.
             var errorCode = "";
 
             if (rcvCmdSet[0].ResponseCommands.Count > 0)
@@ -179,7 +179,10 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             if (_unitAtr is IOperationStatus)
             {
                 ((IOperationStatus)_unitAtr).SetCapacity(capacity);
-                ((IOperationStatus) _unitAtr).SetErrorCode(errorCode);
+                if (rcvCmdSet[0].ResponseCommands.Count > 0)
+                {
+                    ((IOperationStatus) _unitAtr).SetErrorCode(errorCode);
+                }
             }
 
             RetryPolling(MnetCommandsGenerator.RcvMax.More);
