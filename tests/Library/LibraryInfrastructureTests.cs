@@ -30,6 +30,21 @@ namespace MaintenanceTool.Tests.Library
         }
 
         [Fact]
+        public void CvnTableFileGivesOneTablePerLabelAndValueRowPair()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "cvn" + Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            string path = Path.Combine(dir, "Pdw_cvn.csv");
+            File.WriteAllText(path, string.Join(Environment.NewLine, "UnitKey,ModelName,Note,X1,X2", "K1,M1,,10,20", "K1,M1,,0.5,0.8"));
+            var lib = new MainteToolNetLibrary("MT" + DateTime.Now.ToString("yyyyMMddHH"), dir, dir, false, false, false, false, MtNetModeKind.MainteTool);
+
+            var table = Selvaro.Framework.MaintenanceTool.MtNetLibrary.LinearInterpolation.CvnTables.Load(path).GetTable(lib.UnitAttributeInfo[1]);
+
+            Assert.Equal(new[] { 10.0, 20.0 }, table.LabelX);
+            Assert.Equal(0.8, table.Value[0, 1]);
+        }
+
+        [Fact]
         public void IniSettingsRoundTripKeepOtherSections()
         {
             string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".ini");

@@ -46,6 +46,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.LinearInterpolation
                     var curveRow = row.Skip(3).Select(_ => Double.TryParse(_, out double num) ? num : double.NaN).TakeWhile(_ => !double.IsNaN(_)).ToArray();
                     item.Value = LerpConvertTable.To2DArray(new double[][] { curveRow });
                     retVal.m_innerTbls.Add(item);
+                    i++;
                 }
                 catch (Exception ex)
                 {
