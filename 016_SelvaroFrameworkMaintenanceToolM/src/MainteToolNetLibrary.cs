@@ -1064,6 +1064,13 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 {
                     RcvResult = MonManager.Receive(CurrentCDAddress, out MnetRcv);
                 } while (RcvResult == ANS_WAITING);
+                if (RcvResult < 0)
+                {
+                    attributeCode = 999;
+                    kisyuCode = 999;
+                    factoryPlaceCode = 999;
+                    return false;
+                }
 
 
                 // ユニット属性バージョンの取得
