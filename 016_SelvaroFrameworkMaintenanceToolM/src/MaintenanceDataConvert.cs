@@ -169,6 +169,10 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                     // The text file named after the start date is removed so that the outer
                     // package does not carry it.
                     File.Delete(Path.Combine(tmpDir, $"{startTime}.txt"));
+                    foreach (var monitorPath in monitorPaths)
+                    {
+                        File.Delete(monitorPath);
+                    }
 
                     // UUIDファイルを書き込む
                     WriteUuidFile(tmpDir, uuidCode);
