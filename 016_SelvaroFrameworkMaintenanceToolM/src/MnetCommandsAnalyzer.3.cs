@@ -369,9 +369,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 
             if (rxCmd.StartsWith(MnetRecieveCommands.HeightDiffMon))
             {
-                string result = Strings.Mid(rxCmd, 5, 2);
+                string result = Strings.Mid(rxCmd, 5, 1);
 
-                // The two-character field from positions 5 and 6 is matched against these codes.
+                // The one-character field at position 5 is matched against these codes.
                 // Anything else maps to None.
                 switch (result)
                 {
@@ -404,9 +404,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 
             if (rxCmd.StartsWith(MnetRecieveCommands.PowerSavingStateMon))
             {
-                string result = Strings.Mid(rxCmd, 5, 2);
+                string result = Strings.Mid(rxCmd, 5, 1);
 
-                // The two-character field from positions 5 and 6 is matched against these codes.
+                // The one-character field at position 5 is matched against these codes.
                 // Anything else maps to None.
                 switch (result)
                 {
