@@ -119,9 +119,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 						interlockOpe.ProhibitionCmdEnabled[rac] = true;
 
 					if ((opStatus & 2) != 0)
-						interlockOpe.ProhibitionCmdEnabled[rac] = false;
+						interlockOpe.OperationInAbnormalPermitted[rac] = true;
 					else
-						interlockOpe.ProhibitionCmdEnabled[rac] = true;
+						interlockOpe.OperationInAbnormalPermitted[rac] = false;
 				}
 				return true;
 			}
