@@ -93,7 +93,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                             // With the sign bit set, only the low three bits of the first digit
                             // are kept in front of the remaining digits, and the result is
                             // negated.
-                            string numStr = (kc & 7).ToString("&H") + xx.Substring(1);
+                            string numStr = (kc & 7).ToString() + xx.Substring(1);
                             tempParsedValue = (Conversion.Val(numStr) * 0.1) * -1;
                         }
 
@@ -964,9 +964,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 int month = (int)Conversion.Val(rcvData.OP[5]);
                 int day = (int)Conversion.Val(rcvData.OP[6]);
 
-                // Year 1 is used because the reply carries only month and day. A month or day of 0
-                // throws here.
-                powerData.Date = new DateTime(1, month, day);
+                // Year 4, a leap year, is used because the reply carries only month and day, so
+                // February 29 can be held. A month or day of 0 throws here.
+                powerData.Date = new DateTime(4, month, day);
 
                 // The integer part is the three fields read together as one hex number. The
                 // fraction is OP[13] read as hex and taken as hundredths: 0x32 = 50 gives 0.50.
