@@ -1151,7 +1151,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             StringBuilder txCommandOperand = new StringBuilder();
             // Right(..., 4) keeps at most the last four hex digits, so values above 0xFFFF lose
             // their upper digits. A negative value such as -1 ("FFFFFFFF") becomes "FFFF".
-            String swValueHex = Microsoft.VisualBasic.Strings.Right(swValue.ToString("X"), 4);
+            String swValueHex = Microsoft.VisualBasic.Strings.Right(swValue.ToString("X4"), 4);
             
             txCommandOperand.Append(MnetSendCommands.SelfCheckM3Set);
             // Only the low byte of the switch value is sent for M3. 0x1234 sends "34".
@@ -1170,7 +1170,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo SetSelfCheckM4(int adr, int swValue)
         {
             StringBuilder txCommandOperand = new StringBuilder();
-            String swValueHex = Microsoft.VisualBasic.Strings.Right(swValue.ToString("X"), 4);
+            String swValueHex = Microsoft.VisualBasic.Strings.Right(swValue.ToString("X4"), 4);
 
             txCommandOperand.Append(MnetSendCommands.SelfCheckM4Set);
             // The M4 operand starts with "9", then the low byte, then the high byte. 0x1234
@@ -1191,7 +1191,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         public static Selvaro.Framework.CommunicationEngine.Mnet.SessionInfo SetSelfCheckM4WhenResError(int adr, int swValue)
         {
             StringBuilder txCommandOperand = new StringBuilder();
-            String swValueHex = Microsoft.VisualBasic.Strings.Right(swValue.ToString("X"), 4);
+            String swValueHex = Microsoft.VisualBasic.Strings.Right(swValue.ToString("X4"), 4);
 
             txCommandOperand.Append(MnetSendCommands.SelfCheckM4Set);
             // The RES-error variant uses lead character "E" and sends only the low byte. 0x1234
@@ -1232,7 +1232,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         {
             StringBuilder command = new StringBuilder(MnetSendCommands.DateTimeSet);
 
-            command.Append(settingTime.ToString("yyyyMdHm"));
+            command.Append(settingTime.ToString("yyyyMMddHHmm"));
             switch (settingTime.DayOfWeek)
             {
                 // Sunday through Saturday append one code digit after the date and time.

@@ -123,5 +123,24 @@ namespace MaintenanceTool.Tests.Library
                 manager.Close();
             }
         }
+
+        [Fact]
+        public void DcClockSettingSendsEveryDateAndTimeFieldWithTwoDigits()
+        {
+            var mnet = new FakeMnet();
+            var manager = StartManager(mnet);
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "mtdc" + System.IO.Path.GetRandomFileName());
+            var lib = new MainteToolNetLibrary("MT" + DateTime.Now.ToString("yyyyMMddHH"), dir, dir, false, false, false, false, MtNetModeKind.MainteTool);
+            typeof(MainteToolNetLibrary).GetField("MonManager", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(lib, manager);
+            try
+            {
+                new DcTimeSetting(lib).SendTimeSetting(5, new DateTime(2026, 1, 2, 3, 4, 0));
+                Assert.Contains("202601020304", mnet.Sent.Single());
+            }
+            finally
+            {
+                manager.Close();
+            }
+        }
     }
 }
