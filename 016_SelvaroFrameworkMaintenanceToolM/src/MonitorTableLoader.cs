@@ -921,6 +921,10 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 			}
 
 			DataTable tmpTable = ToDataTable(MntToolNetCommon.PathCombine(GetTablePath(), fileName));
+			if (tmpTable.Columns.Count == 0)
+			{
+				return tbl.ToArray();
+			}
 
 			//ワイルドカードを考慮する。
 			for (int i = 0; i < tmpTable.Rows.Count; i++)
@@ -1286,7 +1290,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 						{
 							retTbl[convNo, itemNo].TextFlg = string.Format("US:{0}", dr[(int)ConvTableItems.TextFlgUS]);
 						}
-						else if (!_develop)
+						else if (_develop)
 						{
 							retTbl[convNo, itemNo].TextFlg = dr[(int)ConvTableItems.TextFlgDev].ToString();
 						}
@@ -1981,7 +1985,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 								List<string> sSplitTmp = new List<string>();
 								while (m.Success)
 								{
-									var tmp = m.Groups[0].Value.Substring(0, (m.Groups[0].Value.Length - 1)).Trim();
+									var tmp = m.Groups[0].Value.Trim();
 									//２．６．０対応　ダブルクォートで囲まれている場合、ダブルクォート無効
 									if (tmp.Length >= 2 && tmp.Substring(0, 1) == ConstValueManager.CSV_STRING_MARK && tmp.Substring(tmp.Length - 1, 1) == ConstValueManager.CSV_STRING_MARK)
 									{
@@ -2006,7 +2010,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 								}
 
 								// A row made of one empty value is not stored.
-								if (sSplitTmp.Count > 1 || sSplitTmp[0] != "")
+								if (sSplitTmp.Count > 1 || (sSplitTmp.Count == 1 && sSplitTmp[0] != ""))
 								{
 									workTable.Rows.Add(sSplitTmp.ToArray());
 								}
