@@ -272,6 +272,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                     // Customer-manage mode is tested before the device type, so it yields 7 for
                     // every device and link type.
                     cur = 7;
+                    isCum = true;
                 }
             }
             else
