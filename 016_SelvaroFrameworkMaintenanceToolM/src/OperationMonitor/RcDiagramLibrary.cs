@@ -416,13 +416,16 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor
 
             public rcOrderComparer(IEnumerable<UnitAttribute> systemUnits)
             {
-                this.m_systemUnits = systemUnits;
+                this.m_systemUnits = systemUnits.Where(a => a != null);
             }
 
 
             public int Compare(UnitAttribute x, UnitAttribute y)
             {
 
+
+                if (x == null) { return y == null ? 0 : -1; }
+                if (y == null) { return 1; }
 
                 var icx = x as UnitAttributeIC;
                 var icy = y as UnitAttributeIC;
