@@ -54,7 +54,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         {
             Prop = p;
             // Attributes, including inherited ones, are read once and then served from this array.
-            _cache = p.GetCustomAttributes(typeof(System.Attribute), true).OfType<System.Attribute>().ToArray();
+            _cache = System.Attribute.GetCustomAttributes(p, typeof(System.Attribute), true).OfType<System.Attribute>().ToArray();
         }
 
         public IEnumerable<T> GetAttributes<T>() where T : System.Attribute => _cache.OfType<T>();

@@ -33,7 +33,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         {
             return obj.GetType()
                       .GetProperties(BindingFlags.Public | BindingFlags.Instance)
-                      .Where(e => e.GetCustomAttributes(typeof(MonitorItemAttribute), true)
+                      .Where(e => Attribute.GetCustomAttributes(e, typeof(MonitorItemAttribute), true)
                                    .Any(x => CheckMonitorItemAttribute((MonitorItemAttribute)x, codes)));
         }
 

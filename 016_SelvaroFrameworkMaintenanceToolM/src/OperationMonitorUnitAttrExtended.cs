@@ -102,7 +102,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 				// Read-only properties are skipped and stay unconverted in conv.
 				if (converterAttr.GetSetMethod() == null) continue;
 
-				var attr = converterAttr.GetCustomAttributes(typeof(MonitorItemAttribute), true)
+				var attr = Attribute.GetCustomAttributes(converterAttr, typeof(MonitorItemAttribute), true)
 					.FirstOrDefault() as MonitorItemAttribute;
 				if (attr == null) continue;
 
@@ -171,7 +171,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 			// giving the same order for the original and its clone.
 			for (int i = 0; i < orgDataProperties.Length; i++)
 			{
-				var attr = orgDataProperties[i].GetCustomAttributes(typeof(MonitorItemAttribute), true)
+				var attr = Attribute.GetCustomAttributes(orgDataProperties[i], typeof(MonitorItemAttribute), true)
 					.FirstOrDefault() as MonitorItemAttribute;
 				if (attr == null) continue;
 

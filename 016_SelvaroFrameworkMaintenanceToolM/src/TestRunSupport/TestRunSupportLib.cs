@@ -959,7 +959,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.TestRunSupport
 				// GetMonitorItemProperties returns the same properties in the same order.
 				foreach(var propInfo in OperationMonitorExtendedData.GetMonitorItemProperties(((IOperationMonitorUnitAttrExtended)unitAtr.ExtendedData).GetAbsCycleData(1), (AttributeCodes)unitAtr.AttributeCode))
 				{
-					var item = (MonitorItemAttribute)propInfo.GetCustomAttributes(typeof(MonitorItemAttribute), true).FirstOrDefault();
+					var item = (MonitorItemAttribute)Attribute.GetCustomAttributes(propInfo, typeof(MonitorItemAttribute), true).FirstOrDefault();
 					if(item == null)
 					{
 						continue;
@@ -1020,7 +1020,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.TestRunSupport
 				var unitData = ((IOperationMonitorUnitAttrExtended)unitAtr.ExtendedData).GetAbsCycleData(cycle);
 				foreach(System.Reflection.PropertyInfo prop in OperationMonitorExtendedData.GetMonitorItemProperties(unitData, (AttributeCodes)unitAtr.AttributeCode))
 				{
-					var propInfo = (MonitorItemAttribute)prop.GetCustomAttributes(typeof(MonitorItemAttribute), true).FirstOrDefault();
+					var propInfo = (MonitorItemAttribute)Attribute.GetCustomAttributes(prop, typeof(MonitorItemAttribute), true).FirstOrDefault();
 					if(propInfo == null)
 					{
 						continue;
