@@ -106,8 +106,8 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 					.FirstOrDefault() as MonitorItemAttribute;
 				if (attr == null) continue;
 
-				// Every writable property carrying MonitorItemAttribute must be a double here, or
-				// the unboxing cast throws.
+				// Only double properties are converted here; others such as strings stay as cloned.
+				if (converterAttr.PropertyType != typeof(double)) continue;
 				double value = (double)converterAttr.GetValue(conv, null);
 
 				switch (attr.Type)
