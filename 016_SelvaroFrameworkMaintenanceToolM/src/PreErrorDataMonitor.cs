@@ -1799,7 +1799,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             {
                 string[] dataList = lines[i].Split(DELIMITER);
                 int no = (int)Conversion.Val(LoadDataElement(dataList, 0).Trim());
-                if (no < retTable.StartAddr.Length)
+                if (no >= 1 && no <= retTable.StartAddr.Length)
                 {
                     retTable.StartAddr[no - 1] = LoadDataElement(dataList, 1).Trim();
                     retTable.StartAddrDataLength[no - 1] = (int)Conversion.Val(LoadDataElement(dataList, 2).Trim());
