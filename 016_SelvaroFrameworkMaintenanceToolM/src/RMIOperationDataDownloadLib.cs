@@ -206,7 +206,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         /// <summary>
         /// RMIイベントテーブル（ 状態数 ／ イベント数 ）
         /// </summary>
-        private static RMIOperationDataDownloadProc[,] _rmiOperationDataDownloadTable;
+        private RMIOperationDataDownloadProc[,] _rmiOperationDataDownloadTable;
 
         #endregion
 
