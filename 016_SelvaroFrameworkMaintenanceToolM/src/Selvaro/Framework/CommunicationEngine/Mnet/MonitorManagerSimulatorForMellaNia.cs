@@ -159,7 +159,7 @@ namespace Selvaro.Framework.CommunicationEngine.Mnet
 			}
 
 			//保存したデータ数を超えないように繰り返し処理してコマンドを作成
-			mnetCommandModel.HdCmd = (byteData.ElementAt(3) << 8) + byteData.ElementAt(4);
+			mnetCommandModel.HdCmd = (byteData.ElementAt(3) << 8) + byteData.ElementAtOrDefault(4);
 			StringBuilder sb = new StringBuilder();
 			for (int i = 0; i < mnetCommandModel.Bc; i++)
 			{
