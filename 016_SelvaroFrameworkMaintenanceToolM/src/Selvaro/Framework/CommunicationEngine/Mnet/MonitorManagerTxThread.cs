@@ -142,9 +142,10 @@ namespace Selvaro.Framework.CommunicationEngine.Mnet
 			// sender is idle. When it is null, the request is picked up on the next pass or after
 			// the 100 ms timeout.
 			_SetTxBuffers(txInf, TxPriority.Normal);
-			if (_txBuffSetEvent != null)
+			ManualResetEvent txEvent = _txBuffSetEvent;
+			if (txEvent != null)
 			{
-				_txBuffSetEvent.Set();
+				txEvent.Set();
 			}
 		}
 
@@ -285,7 +286,7 @@ namespace Selvaro.Framework.CommunicationEngine.Mnet
 									}
 									else
 									{
-										startIndex++;
+										startIndex = i + 1;
 										break;
 									}
 								}
