@@ -171,8 +171,10 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         {
             int currentItemNo = FUNCTION_NO_MIN; //機能設定開始ID
             // Item 256 (FUNCTION_NO_MAX + 1) is the last item the Smash-unit command reads; the
-            // indexer creates it if it is missing, and it is zeroed here. It is removed again only
-            // after every command has succeeded.
+            // indexer creates it if it is missing, and it is zeroed here. An existing item gets its
+            // value back afterwards; a created one is removed only after every command has succeeded.
+            bool hadExItem = monData.ContainsKey( FUNCTION_NO_MAX + 1 );
+            int exItemValue = monData[FUNCTION_NO_MAX + 1].FuncValue;
             monData[FUNCTION_NO_MAX + 1].FuncValue = 0; // エラーを減らすために機能設定数を調整
 
             // The command order and row counts must match SendMonitor, which numbers the items in
@@ -262,10 +264,18 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 if ( String.IsNullOrEmpty( response ) || !response.StartsWith( MnetConst.MNET_CMD_CLASS_JUDGE + settingCmd ) )
                 {
                     //受信エラー
+                    if ( hadExItem )
+                    {
+                        monData[FUNCTION_NO_MAX + 1].FuncValue = exItemValue;
+                    }
                     return false;
                 }
             }
-            if ( monData.ContainsKey( FUNCTION_NO_MAX + 1 ) )
+            if ( hadExItem )
+            {
+                monData[FUNCTION_NO_MAX + 1].FuncValue = exItemValue;
+            }
+            else if ( monData.ContainsKey( FUNCTION_NO_MAX + 1 ) )
             {
                 monData.Remove( FUNCTION_NO_MAX + 1 );
             }
