@@ -116,7 +116,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                         string buf = sr.ReadLine();
 
                         // 「7F01,Default.FST」「7F02,Default.FST」のような行から読み込む
-                        Match match = Regex.Match(buf, "([0-9A-Fa-fx]{2,8}),([^,]+)", RegexOptions.IgnoreCase);
+                        Match match = Regex.Match(buf, "([0-9A-Fa-fx]{2,9}),([^,]+)", RegexOptions.IgnoreCase);
                         if (match.Success)
                         {
                             string key = match.Groups[1].Value;
