@@ -76,8 +76,8 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.TestRunSupport {
         private double m_firstTh7 = double.NaN;
 
         /// <summary>
-        /// Consecutive in-band counts per outdoor address, created on first use. initialize does
-        /// not clear these two dictionaries, so counts carry over if Prepare runs again on the same
+        /// Consecutive in-band counts per outdoor address, created on first use. initialize
+        /// clears these two dictionaries, so counts start again if Prepare runs again on the same
         /// instance.
         /// </summary>
         private Dictionary<int, int> m_f1_stableCount = new Dictionary<int, int>();
@@ -151,6 +151,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.TestRunSupport {
             _driveMode = mode;
             JudgeControlStarted = default(bool);
             ControlSatisfiedCount = 0;
+            m_firstTh7 = double.NaN;
+            m_f1_stableCount.Clear();
+            m_Mcond_stableCount.Clear();
             OnIndividualMonitorCompleted(this, new IndividualMonitorCompletedEventArgs() { UnitAttr = m_lib.UnitInfoManager.GetOrCreateUnitAttribute(RepresentativeAddress, IndividualMonitorMode.Normal) });
             var monitorLib = new OperationMonitorLibrary(m_lib);
             var addressGroups = monitorLib.GetAddressListForMonitor(new List<int>() { RepresentativeAddress }, false);
@@ -450,7 +453,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.TestRunSupport {
                 r.Tc = TestRunSupportLib.getValue(c, ii.Address, MonDspID.OC_Tc);
                 r.Te = TestRunSupportLib.getValue(c, ii.Address, MonDspID.OC_Te);
                 // TH7 is latched once, from the first outdoor unit that reports a number, and then
-                // shared by every unit for ΔTc. It is not reset in initialize.
+                // shared by every unit for ΔTc. It is reset in initialize.
                 if (double.IsNaN(m_firstTh7) && !double.IsNaN(r.TH7)) {
                     m_firstTh7 = r.TH7;
                 }
@@ -617,7 +620,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.TestRunSupport {
                     r.Sc = (decimal)(r.Tc - r.TH3);
                     logWrite($"Sc = {TestRunEx.Str(r.Sc, 0)} = {TestRunEx.Str(r.Tc, 0)} - {TestRunEx.Str(r.TH3, 0)}");
                     logWrite($"Sc / ΔTc = {TestRunEx.Str(r.Sc, 0)} / {TestRunEx.Str(r.dTc, 0)}");
-                    // ΔTc is Tc minus the first TH7 ever latched, not this cycle's TH7. When Tc
+                    // ΔTc is Tc minus the first TH7 latched in this run, not this cycle's TH7. When Tc
                     // equals that value, ΔTc is 0 and this decimal division throws
                     // DivideByZeroException, which CycleUpdate logs.
                     var rateScDtc = (r.Sc / r.dTc);
