@@ -407,8 +407,8 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.TestRunSupport
         {
             m_ACCdeiriguchi_ondohosei.Add(Load(
                 System.IO.Path.Combine(m_basePath, MtNetLibraryConstant.DIRECTORYNAME_CONFIG_REF_CHECK_TABLE_COMMON,
-                    string.Format(MtNetLibraryConstant.PREFIX_FILENAME_REF_CHECK_TABLE_ACCdeiriguchi_ondohosei + "{0}",
-                        no, refItem)),
+                    string.Format(MtNetLibraryConstant.PREFIX_FILENAME_REF_CHECK_TABLE_ACCdeiriguchi_ondohosei + "{0}{1}",
+                        no, refItem) + MtNetLibraryConstant.SUFIX_FILENAME_REF_CHECK_TABLE),
                 LerpConvertTable_3D.Load, errFiles));
         }
     }
