@@ -1089,12 +1089,14 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.TestRunSupport
 			if(_FCount < _param.ThresholdFCount)
 			{
 				log(string.Format(CommonStringResources.Instance.TrainTestInterfaceRefFormatCrtl2, toOkNg(false), _FCount, _param.ThresholdFCount));
+				return false;
 			}
 
 			var t7c = getValue(dspTbl, RepresentativeAddress, MonDspID.OC_TH7);
 			if(!(t7c > 15))
 			{
 				log(string.Format(CommonStringResources.Instance.TrainTestInterfaceRefFormatCrtl3, toOkNg(false), toDbStr(t7c)));
+				return false;
 			}
 
 			var tc = getAtts(_targetAttrs, AttributeCodes.IC);
@@ -1102,6 +1104,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.TestRunSupport
 			if(!(t7c > tcAve))
 			{
 				log(string.Format(CommonStringResources.Instance.TrainTestInterfaceRefFormatCrtl4, toOkNg(false), toDbStr(t7c), toDbStr(tcAve), joinDouble(tcVals)));
+				return false;
 			}
 
 			var modes = getAtts(_targetAttrs, AttributeCodes.OC, AttributeCodes.OS).Select(a => (eControlMode)(int)getValue(dspTbl, a.Address, MonDspID.OC_CtlMode)).ToArray();
