@@ -1861,7 +1861,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 					var tmpEndTime = tmpStartTime.AddDays(1);
 
 					//対象日時に含まれるレコードを取り出す
-					var a = conversionRecords.Where(y => tmpStartTime <= y.Time && y.Time <= tmpEndTime);
+					var a = conversionRecords.Where(y => tmpStartTime <= y.Time && y.Time < tmpEndTime);
 
 					var stb = new StringBuilder(1048576);
 					// With a capacity of 1,048,576 characters the flush threshold is (int)(1048576
