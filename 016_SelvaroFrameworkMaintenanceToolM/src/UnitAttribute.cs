@@ -144,9 +144,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 		/// <summary>前エラー監視、記憶前エラー監視の対応状況</summary>
 		protected bool _canPreErrorMonitor;
 		/// <summary>CRC機種名テーブル</summary>
-		private readonly Dictionary<int, string> _crcxTypeNoTable;
+		private readonly Dictionary<int, string> _crcxTypeNoTable = new Dictionary<int, string>();
 		/// <summary>Mex機種名テーブル</summary>
-		private readonly Dictionary<int, string> _sMexTypeNoTable;
+		private readonly Dictionary<int, string> _sMexTypeNoTable = new Dictionary<int, string>();
 
 		#endregion
 
