@@ -69,6 +69,8 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 if (MnetCommandsAnalyzer.ControllerCompInterlockMonRes(_mtNetLib.MonManager.Polling(sendInfo.RequestCommand, targetAdr),
                                                                         out  isCiSet, out isConnIcRl) == MnetCommandAnalyzerResult.OK)
                 {
+                    _svAdrList.Clear();
+                    _allIcAdrList.Clear();
                     //OCのコンポインタロックが設定されているなら
                     if (isCiSet)
                     {
