@@ -102,16 +102,25 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         public string Poll(Int16 unitAddress, string txCommand)
         {
             string rxCommand = "";
+            Exception error = null;
             // The poll runs on a worker thread, and the caller waits for it with Join. If pollProc
-            // throws, the exception surfaces on that worker thread instead of reaching the caller
+            // throws, the exception is captured on that worker thread and rethrown to the caller
             // here.
             Thread th = new Thread(delegate()
                                 {
-                                    rxCommand = pollProc(unitAddress, txCommand, "");
+                                    try
+                                    {
+                                        rxCommand = pollProc(unitAddress, txCommand, "");
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        error = ex;
+                                    }
                                 });
             th.IsBackground = true;
             th.Start();
             th.Join();
+            if (error != null) throw error;
             return rxCommand;
 
         }
@@ -120,13 +129,22 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         {
 
             string rxCommand = "";
+            Exception error = null;
             Thread th = new Thread(delegate()
                                        {
-                                           rxCommand = pollProc(unitAddress, txCommand, requestID);
+                                           try
+                                           {
+                                               rxCommand = pollProc(unitAddress, txCommand, requestID);
+                                           }
+                                           catch (Exception ex)
+                                           {
+                                               error = ex;
+                                           }
                                        });
             th.IsBackground = true;
             th.Start();
             th.Join();
+            if (error != null) throw error;
             return rxCommand;
 
         }
@@ -146,13 +164,22 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // The engine call runs on a separate background thread, and the COM caller blocks on
             // Join until it finishes. Background means a hung poll cannot keep the process alive
             // at exit.
+            Exception error = null;
             Thread th = new Thread(delegate()
                                        {
-                                           multiPollProc(ref unitAdr, ref txCmds, ref rxCmds, "");
+                                           try
+                                           {
+                                               multiPollProc(ref unitAdr, ref txCmds, ref rxCmds, "");
+                                           }
+                                           catch (Exception ex)
+                                           {
+                                               error = ex;
+                                           }
                                        });
             th.IsBackground = true;
             th.Start();
             th.Join();
+            if (error != null) throw error;
             unitAddresses = unitAdr;
             txCommands = txCmds;
             rxCommands = rxCmds;
@@ -163,13 +190,22 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             object unitAdr = unitAddresses;
             object txCmds = txCommands;
             object rxCmds = rxCommands;
+            Exception error = null;
             Thread th = new Thread(delegate()
                                        {
-                                           multiPollProc(ref unitAdr, ref txCmds, ref rxCmds, requestID);
+                                           try
+                                           {
+                                               multiPollProc(ref unitAdr, ref txCmds, ref rxCmds, requestID);
+                                           }
+                                           catch (Exception ex)
+                                           {
+                                               error = ex;
+                                           }
                                        });
             th.IsBackground = true;
             th.Start();
             th.Join();
+            if (error != null) throw error;
             unitAddresses = unitAdr;
             txCommands = txCmds;
             rxCommands = rxCmds;
