@@ -53,10 +53,10 @@ namespace Selvaro.Framework.CommunicationEngine.G50Xml
             String sendXmlString = command.GetRequestXml();
             G50XmlCommandSet commandSet = new G50XmlCommandSet(this.ReceivedMnet, "", false);
             commandSet.AddXmlString(sendXmlString);
+            m_FinishedXml = new ManualResetEvent(false);
             this.SendXml(commandSet);
 
             // 処理結果を取得
-            m_FinishedXml = new ManualResetEvent(false);
             WaitHandle[] waitObjects = new ManualResetEvent[] { m_FinishedXml };
             // Waits up to 60000 ms, that is 60 seconds, despite the field name. WaitAny returns 0
             // when signalled and WaitTimeout otherwise.
@@ -184,10 +184,10 @@ namespace Selvaro.Framework.CommunicationEngine.G50Xml
             // as ReceivedMnet.
             G50XmlCommandSet commandSet = new G50XmlCommandSet(this.ReceivedMnetCompleted, "", false);
             commandSet.AddXmlString(sendXmlString);
+            m_FinishedXml = new ManualResetEvent(false);
             this.SendXml(commandSet);
 
             // 処理結果を取得
-            m_FinishedXml = new ManualResetEvent(false);
             WaitHandle[] waitObjects = new ManualResetEvent[] { m_FinishedXml };
             int waitResultIndex = WaitHandle.WaitAny(waitObjects, m_TimeoutSec);
 

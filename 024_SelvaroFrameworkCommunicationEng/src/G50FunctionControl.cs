@@ -53,10 +53,10 @@ namespace Selvaro.Framework.CommunicationEngine.G50Xml
             commandSet.AddXmlString(sendXmlString);
 
             //送受信
+            m_FinishedXml = new ManualResetEvent(false);
             this.SendXml(commandSet);
 
             //送受信完了待機
-            m_FinishedXml = new ManualResetEvent(false);
             WaitHandle[] waitObjects = new ManualResetEvent[] { m_FinishedXml };
             // WaitAny returns WaitTimeout after 60000 ms, that is 60 seconds, if the event is
             // never signalled.

@@ -68,10 +68,11 @@ namespace Selvaro.Framework.CommunicationEngine.G50Xml
             String sendXmlString = command.GetRequestXml();
             G50XmlCommandSet commandSet = new G50XmlCommandSet(this.ReceivedMnet, "", false);
             commandSet.AddXmlString(sendXmlString);
+            m_ReceiveXmlString = null;
+            m_FinishedXml = new ManualResetEvent(false);
             this.SendXml(commandSet);
 
             // 処理結果を取得
-            m_FinishedXml = new ManualResetEvent(false);
             WaitHandle[] waitObjects = new ManualResetEvent[] { m_FinishedXml };
             // Waits up to 60000 ms, that is 60 seconds. WaitAny returns WaitTimeout if the
             // callback never signals.
@@ -140,10 +141,11 @@ namespace Selvaro.Framework.CommunicationEngine.G50Xml
             String sendXmlString = command.GetRequestXml();
             G50XmlCommandSet commandSet = new G50XmlCommandSet(this.ReceivedMnet, "", false);
             commandSet.AddXmlString(sendXmlString);
+            m_ReceiveXmlString = null;
+            m_FinishedXml = new ManualResetEvent(false);
             this.SendXml(commandSet);
 
             // 処理結果を取得
-            m_FinishedXml = new ManualResetEvent(false);
             WaitHandle[] waitObjects = new ManualResetEvent[] { m_FinishedXml };
             int waitResultIndex = WaitHandle.WaitAny(waitObjects, m_TimeoutSec);
             XmlManager.mLog.OutputLog("[XML SEND]" + sendXmlString + "[XML SEND]");
