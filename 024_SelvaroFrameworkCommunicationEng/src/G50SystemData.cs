@@ -74,10 +74,11 @@ namespace Selvaro.Framework.CommunicationEngine.G50Xml
             // Reset before every send so that an earlier call's status is not reported. It stays
             // NotFound unless the callback receives at least one response string.
             this.m_StatusCodeString = HttpStatusCode.NotFound;
+            this.m_ReceiveXmlString = null;
+            m_FinishedXml = new ManualResetEvent(false);
             this.SendXml(commandSet);
 
             // 処理結果を取得
-            m_FinishedXml = new ManualResetEvent(false);
             WaitHandle[] waitObjects = new ManualResetEvent[] { m_FinishedXml };
             int waitResultIndex = WaitHandle.WaitAny(waitObjects, m_TimeoutSec);
 
