@@ -6,7 +6,7 @@ using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 {
     /// <summary>
-    /// The handlers (.2.cs) name this form's members by their obfuscated names; these join them to the members of .cs.
+    /// The handlers (.Handlers.cs) name this form's members by their obfuscated names; these join them to the members of .cs.
     /// </summary>
     public partial class OldCdContactAssignmentSettingForm
     {
