@@ -111,7 +111,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
 				radioButton03.Visible = false;
 				if (!hasDamperFunction)
 				{
-					HideRadioButton();
+					NoDamperRadioButton();
 					// Without a damper function the control ends inactive, whatever its earlier
 					// state.
 					oldIsActive = false;
@@ -132,7 +132,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
 				Refresh();
 			}
 		}
-		void HideRadioButton()
+		void NoDamperRadioButton()
 		{
 			radioButton01.Visible = true;
 			radioButton01.Location = radioButtonLocationList[0];
