@@ -754,7 +754,7 @@ namespace Selvaro.Framework.MaintenanceTool.Database
 
                 // The monitor info table must be present and the header values must pass
                 // IsTimeSendSettingInvalid. Both failures raise the same message.
-                if (!dataList.ContainsKey((string)MT_TABLE_MONITORINFO_NAME) || IsTimeSendSettingInvalid(MoniType, requestID, DataRequestId, _mtTimeZone))
+                if (!dataList.ContainsKey(MT_TABLE_MONITORINFO_NAME) || IsTimeSendSettingInvalid(MoniType, requestID, DataRequestId, _mtTimeZone))
                 {
                     throw new Exception(SqlResourceManager.GetString("MT_TXT_ERR_1"));
                 }
@@ -765,9 +765,9 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                     requestID = DataRequestId;
                 }
                 List<UnitInfo.UnitKeys> unitKeys = new List<UnitInfo.UnitKeys>();
-                if (dataList.ContainsKey((string)MT_TABLE_UNITINFO_NAME))
+                if (dataList.ContainsKey(MT_TABLE_UNITINFO_NAME))
                 {
-                    string[] columnNames = dataList[(string)MT_TABLE_UNITINFO_NAME][0];
+                    string[] columnNames = dataList[MT_TABLE_UNITINFO_NAME][0];
                     int colUnitAdrs = Array.IndexOf(columnNames, DatabaseFieldDefine.UNITADRS);
                     int colModelno = Array.IndexOf(columnNames, DatabaseFieldDefine.MODELNO);
                     int coldataHigh = Array.IndexOf(columnNames, DatabaseFieldDefine.CODEVER1_H);
@@ -786,9 +786,9 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                         && colswVer2 > -1)
                         && colTankyuType > -1)
                     {
-                        for (int i = 1; i < dataList[(string)MT_TABLE_UNITINFO_NAME].Length; i++)
+                        for (int i = 1; i < dataList[MT_TABLE_UNITINFO_NAME].Length; i++)
                         {
-                            string[] vals = dataList[(string)MT_TABLE_UNITINFO_NAME][i];
+                            string[] vals = dataList[MT_TABLE_UNITINFO_NAME][i];
 
                             short tankyuType;
                             // A type that does not parse leaves tankyuType at 0, and IsLumpMonitor
@@ -833,20 +833,20 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                     if (MoniType == (double)MONITOR_TYPE.MACHINE_PRE_PROBLEM)
                     {
                         int colRequestId = Array.IndexOf(columnNames, DatabaseFieldDefine.REQUESTID);
-                        for (int i = 1; i < dataList[(string)MT_TABLE_UNITINFO_NAME].Length; i++)
+                        for (int i = 1; i < dataList[MT_TABLE_UNITINFO_NAME].Length; i++)
                         {
                             // Overwrites the request ID cell of every unit row so the rows join to
                             // the replacement ID.
-                            dataList[(string)MT_TABLE_UNITINFO_NAME][i][colRequestId] = requestID;
+                            dataList[MT_TABLE_UNITINFO_NAME][i][colRequestId] = requestID;
                         }
                     }
                 }
 
                 if ((int)MoniType == (int)MONITOR_TYPE.MACHINE_PRE_PROBLEM)
                 {
-                    if (dataList.ContainsKey((string)MT_TABLE_UNITINFO_MONITORINFO_NAME))
+                    if (dataList.ContainsKey(MT_TABLE_UNITINFO_MONITORINFO_NAME))
                     {
-                        UpdateColumnValue(requestID, dataList[(string)MT_TABLE_UNITINFO_MONITORINFO_NAME]);
+                        UpdateColumnValue(requestID, dataList[MT_TABLE_UNITINFO_MONITORINFO_NAME]);
                     }
                 }
 
@@ -856,19 +856,19 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                     // This is the DateTimeMin value that ParseCultureDateTime treats as having no
                     // reference. It stays in force when the package has no TXRX table.
                     _mtServerDateTime = new DateTime(2001, 1, 1, 0, 0, 0);
-                    if (dataList.ContainsKey((string)MT_TABLE_DATATXRX_NAME))
+                    if (dataList.ContainsKey(MT_TABLE_DATATXRX_NAME))
                     {
-                        int colMntServerSDate = Array.IndexOf(dataList[(string)MT_TABLE_DATATXRX_NAME][0], (string)MT_DATETIME_FIELD_NAME);
+                        int colMntServerSDate = Array.IndexOf(dataList[MT_TABLE_DATATXRX_NAME][0], MT_DATETIME_FIELD_NAME);
 
                         // The first TXRX row's date becomes the reference. Its month and day
                         // decide which culture's reading of the monitor info dates is accepted.
-                        _mtServerDateTime = dataList[(string)MT_TABLE_DATATXRX_NAME][1][colMntServerSDate].ParseDbDateTime();
+                        _mtServerDateTime = dataList[MT_TABLE_DATATXRX_NAME][1][colMntServerSDate].ParseDbDateTime();
                     }
 
-                    int colMntSDate = Array.IndexOf(dataList[(string)MT_TABLE_MONITORINFO_NAME][0], (string)MT_SETDATE_FIELD_NAME);
+                    int colMntSDate = Array.IndexOf(dataList[MT_TABLE_MONITORINFO_NAME][0], MT_SETDATE_FIELD_NAME);
                     // MNF monitor info dates are parsed by culture. The folder branch below uses
                     // the fixed database format instead.
-                    mntSystemDate = ParseCultureDateTime(dataList[(string)MT_TABLE_MONITORINFO_NAME][1][colMntSDate], _mtServerDateTime);
+                    mntSystemDate = ParseCultureDateTime(dataList[MT_TABLE_MONITORINFO_NAME][1][colMntSDate], _mtServerDateTime);
                 }
                 else
                 {
@@ -883,8 +883,8 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                         _mainManager.AddLog(ex);
                     }
 
-                    int colMntSDate = Array.IndexOf(dataList[(string)MT_TABLE_MONITORINFO_NAME][0], (string)MT_SETDATE_FIELD_NAME);
-                    mntSystemDate = dataList[(string)MT_TABLE_MONITORINFO_NAME][1][colMntSDate].ParseDbDateTime();
+                    int colMntSDate = Array.IndexOf(dataList[MT_TABLE_MONITORINFO_NAME][0], MT_SETDATE_FIELD_NAME);
+                    mntSystemDate = dataList[MT_TABLE_MONITORINFO_NAME][1][colMntSDate].ParseDbDateTime();
                 }
                 // Progress between here and 90 is reported by ImportDataTxRx or by
                 // RestoreTxRxData.
@@ -896,12 +896,12 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                 ErrTxFrame errTxFrame = new ErrTxFrame(_mainManager);
                 ErrDspMaster errDspMaster = new ErrDspMaster(_mainManager);
                 TxRxData txRxData = new TxRxData(_mainManager, _mtServerManager);
-                if (dataList.ContainsKey((string)MT_TABLE_DATATXRX_NAME))
+                if (dataList.ContainsKey(MT_TABLE_DATATXRX_NAME))
                 {
                     // The request's previous TXRX data is deleted before the new rows are written,
                     // so a re-import replaces it rather than adding to it.
                     txRxData.Delete(requestID);
-                    ImportDataTxRx(requestID, mntSystemDate, dataList[(string)MT_TABLE_DATATXRX_NAME]);
+                    ImportDataTxRx(requestID, mntSystemDate, dataList[MT_TABLE_DATATXRX_NAME]);
                 }
                 else if (MoniType == (double)MONITOR_TYPE.MACHINE_PRE_PROBLEM
                     && nOperationalData.TotalCycle > 0)
@@ -924,46 +924,46 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                 using (TransactionScope tran = new TransactionScope())
                 using (DbConnection con = _mainManager.GetRollbackableConnect())
                 {
-                    if (dataList.ContainsKey((string)MT_TABLE_MONITORINFO_NAME))
+                    if (dataList.ContainsKey(MT_TABLE_MONITORINFO_NAME))
                     {
                         ImportTableIdDelete(requestID, con);
-                        ImportTableExec((string)MT_TABLE_MONITORINFO_NAME, dataList[(string)MT_TABLE_MONITORINFO_NAME], con);
+                        ImportTableExec(MT_TABLE_MONITORINFO_NAME, dataList[MT_TABLE_MONITORINFO_NAME], con);
                     }
-                    if (dataList.ContainsKey((string)MT_TABLE_UNITINFO_NAME))
+                    if (dataList.ContainsKey(MT_TABLE_UNITINFO_NAME))
                     {
                         unitInfo.Delete(requestID, con);
-                        ImportTableExec((string)MT_TABLE_UNITINFO_NAME, dataList[(string)MT_TABLE_UNITINFO_NAME], con);
-                        if (dataList.ContainsKey((string)MT_TABLE_UNITINFO_MONITORINFO_NAME))
+                        ImportTableExec(MT_TABLE_UNITINFO_NAME, dataList[MT_TABLE_UNITINFO_NAME], con);
+                        if (dataList.ContainsKey(MT_TABLE_UNITINFO_MONITORINFO_NAME))
                         {
-                            ImportTableExec((string)MT_TABLE_UNITINFO_MONITORINFO_NAME, dataList[(string)MT_TABLE_UNITINFO_MONITORINFO_NAME], con);
+                            ImportTableExec(MT_TABLE_UNITINFO_MONITORINFO_NAME, dataList[MT_TABLE_UNITINFO_MONITORINFO_NAME], con);
                         }
                     }
 
-                    if (dataList.ContainsKey((string)MT_TABLE_MONTXRXFRAME_NAME))
+                    if (dataList.ContainsKey(MT_TABLE_MONTXRXFRAME_NAME))
                     {
                         // Frame and master tables are keyed by unit key rather than by request ID.
                         // Rows for the package's lump-monitor units are replaced, and rows for
                         // other keys stay.
                         monTxRxFrame.DeleteFrameList(unitKeys, con);
-                        ImportTableExec((string)MT_TABLE_MONTXRXFRAME_NAME, dataList[(string)MT_TABLE_MONTXRXFRAME_NAME], con);
+                        ImportTableExec(MT_TABLE_MONTXRXFRAME_NAME, dataList[MT_TABLE_MONTXRXFRAME_NAME], con);
                     }
 
-                    if (dataList.ContainsKey((string)MT_TABLE_MONDSPMASTER_NAME))
+                    if (dataList.ContainsKey(MT_TABLE_MONDSPMASTER_NAME))
                     {
                         monDspMaster.Delete(unitKeys, con);
-                        ImportTableExec((string)MT_TABLE_MONDSPMASTER_NAME, dataList[(string)MT_TABLE_MONDSPMASTER_NAME], con);
+                        ImportTableExec(MT_TABLE_MONDSPMASTER_NAME, dataList[MT_TABLE_MONDSPMASTER_NAME], con);
                     }
 
-                    if (dataList.ContainsKey((string)MT_TABLE_ERRTXFRAME_NAME))
+                    if (dataList.ContainsKey(MT_TABLE_ERRTXFRAME_NAME))
                     {
                         errTxFrame.Delete(unitKeys, con);
-                        ImportTableExec((string)MT_TABLE_ERRTXFRAME_NAME, dataList[(string)MT_TABLE_ERRTXFRAME_NAME], con);
+                        ImportTableExec(MT_TABLE_ERRTXFRAME_NAME, dataList[MT_TABLE_ERRTXFRAME_NAME], con);
                     }
 
-                    if (dataList.ContainsKey((string)MT_TABLE_ERRDSPMASTER_NAME))
+                    if (dataList.ContainsKey(MT_TABLE_ERRDSPMASTER_NAME))
                     {
                         errDspMaster.Delete(unitKeys, con);
-                        ImportTableExec((string)MT_TABLE_ERRDSPMASTER_NAME, dataList[(string)MT_TABLE_ERRDSPMASTER_NAME], con);
+                        ImportTableExec(MT_TABLE_ERRDSPMASTER_NAME, dataList[MT_TABLE_ERRDSPMASTER_NAME], con);
                     }
                     ProgressChanged(95, null);
 
@@ -977,44 +977,44 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                 {
                     using (DbConnection con = txRxData.Connect(requestID))
                     {
-                        if (dataList.ContainsKey((string)MT_TABLE_MONTXRXFRAMEINFO_NAME))
+                        if (dataList.ContainsKey(MT_TABLE_MONTXRXFRAMEINFO_NAME))
                         {
-                            ImportTableExec(MonTxRxFrame.TableName, dataList[(string)MT_TABLE_MONTXRXFRAMEINFO_NAME], con);
+                            ImportTableExec(MonTxRxFrame.TableName, dataList[MT_TABLE_MONTXRXFRAMEINFO_NAME], con);
                         }
-                        else if (dataList.ContainsKey((string)MT_TABLE_MONTXRXFRAME_NAME))
+                        else if (dataList.ContainsKey(MT_TABLE_MONTXRXFRAME_NAME))
                         {
                             foreach (UnitInfo.UnitKeys key in unitKeys)
                             {
                                 txRxData.SetMonTxRxFrame(requestID, key.UnitAdrs, monTxRxFrame.Get(key.UnitKey, key.SWVer1, key.SWVer2));
                             }
                         }
-                        if (dataList.ContainsKey((string)MT_TABLE_MONDSPMASTERINFO_NAME))
+                        if (dataList.ContainsKey(MT_TABLE_MONDSPMASTERINFO_NAME))
                         {
-                            ImportTableExec(MonDspMaster.TableName, dataList[(string)MT_TABLE_MONDSPMASTERINFO_NAME], con);
+                            ImportTableExec(MonDspMaster.TableName, dataList[MT_TABLE_MONDSPMASTERINFO_NAME], con);
                         }
-                        else if (dataList.ContainsKey((string)MT_TABLE_MONDSPMASTER_NAME))
+                        else if (dataList.ContainsKey(MT_TABLE_MONDSPMASTER_NAME))
                         {
                             foreach (UnitInfo.UnitKeys key in unitKeys)
                             {
                                 txRxData.SetMonDspMaster(requestID, key.UnitAdrs, monDspMaster.Get(key.UnitKey, key.SWVer1, key.SWVer2));
                             }
                         }
-                        if (dataList.ContainsKey((string)MT_TABLE_ERRTXFRAMEINFO_NAME))
+                        if (dataList.ContainsKey(MT_TABLE_ERRTXFRAMEINFO_NAME))
                         {
-                            ImportTableExec(ErrTxFrame.TableName, dataList[(string)MT_TABLE_ERRTXFRAMEINFO_NAME], con);
+                            ImportTableExec(ErrTxFrame.TableName, dataList[MT_TABLE_ERRTXFRAMEINFO_NAME], con);
                         }
-                        else if (dataList.ContainsKey((string)MT_TABLE_ERRTXFRAME_NAME))
+                        else if (dataList.ContainsKey(MT_TABLE_ERRTXFRAME_NAME))
                         {
                             foreach (UnitInfo.UnitKeys key in unitKeys)
                             {
                                 txRxData.SetErrTxFrame(requestID, key.UnitAdrs, errTxFrame.Get(key.UnitKey, key.SWVer1, key.SWVer2));
                             }
                         }
-                        if (dataList.ContainsKey((string)MT_TABLE_ERRDSPMASTERINFO_NAME))
+                        if (dataList.ContainsKey(MT_TABLE_ERRDSPMASTERINFO_NAME))
                         {
-                            ImportTableExec(ErrDspMaster.TableName, dataList[(string)MT_TABLE_ERRDSPMASTERINFO_NAME], con);
+                            ImportTableExec(ErrDspMaster.TableName, dataList[MT_TABLE_ERRDSPMASTERINFO_NAME], con);
                         }
-                        else if (dataList.ContainsKey((string)MT_TABLE_ERRDSPMASTER_NAME))
+                        else if (dataList.ContainsKey(MT_TABLE_ERRDSPMASTER_NAME))
                         {
                             foreach (UnitInfo.UnitKeys key in unitKeys)
                             {
@@ -1025,9 +1025,9 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                         {
                             ImportTableExec(AbsDatabase<OperationLogModel>.TableName, dataList[AbsDatabase<OperationLogModel>.TableName], con);
                         }
-                        if (dataList.ContainsKey((string)MT_TABLE_MTOUTPUTFILEINFO_NAME))
+                        if (dataList.ContainsKey(MT_TABLE_MTOUTPUTFILEINFO_NAME))
                         {
-                            string[][] table = dataList[(string)MT_TABLE_MTOUTPUTFILEINFO_NAME];
+                            string[][] table = dataList[MT_TABLE_MTOUTPUTFILEINFO_NAME];
                             int colComment = Array.IndexOf(table[0], DatabaseFieldDefine.COMMENT);
                             for (int row = 1; row < table.Length; row++)
                             {
@@ -1036,7 +1036,7 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                                 // before the insert.
                                 table[row][colComment] = replaceConvStringToDataForInterchangeFormat(table[row][colComment]);
                             }
-                            ImportTableExec((string)MT_TABLE_MTOUTPUTFILEINFO_NAME, table, con);
+                            ImportTableExec(MT_TABLE_MTOUTPUTFILEINFO_NAME, table, con);
                         }
                     }
                 }
@@ -1137,10 +1137,10 @@ namespace Selvaro.Framework.MaintenanceTool.Database
         /// </summary>
         private void UnitTableAdjust(Dictionary<string, string[][]> dataList)
         {
-            string monitorType = dataList[(string)MT_TABLE_MONITORINFO_NAME][1][Array.IndexOf(
-                dataList[(string)MT_TABLE_MONITORINFO_NAME][0], DatabaseFieldDefine.MONITYPE)];
+            string monitorType = dataList[MT_TABLE_MONITORINFO_NAME][1][Array.IndexOf(
+                dataList[MT_TABLE_MONITORINFO_NAME][0], DatabaseFieldDefine.MONITYPE)];
 
-            if (!String.IsNullOrEmpty(monitorType) && monitorType == (string)MT_DATA_MONITORMODE_TXRX)
+            if (!String.IsNullOrEmpty(monitorType) && monitorType == MT_DATA_MONITORMODE_TXRX)
             {
                 AdjustSI30universal(dataList);
             }
@@ -1158,30 +1158,30 @@ namespace Selvaro.Framework.MaintenanceTool.Database
         {
             // Tables are added only with at least one data row, so passing this check means row 1
             // exists.
-            if (!dataList.ContainsKey((string)MT_TABLE_DATATXRX_NAME) || dataList[(string)MT_TABLE_DATATXRX_NAME].Length == 0)
+            if (!dataList.ContainsKey(MT_TABLE_DATATXRX_NAME) || dataList[MT_TABLE_DATATXRX_NAME].Length == 0)
             {
                 return;
             }
 
-            int colStartDate = Array.IndexOf(dataList[(string)MT_TABLE_MONITORINFO_NAME][0], (string)MT_SETDATE_FIELD_NAME);
-            int colEndDate = Array.IndexOf(dataList[(string)MT_TABLE_MONITORINFO_NAME][0], (string)MT_ENDDATE_FIELD_NAME);
-            int colDateTime = Array.IndexOf(dataList[(string)MT_TABLE_DATATXRX_NAME][0], (string)MT_DATETIME_FIELD_NAME);
+            int colStartDate = Array.IndexOf(dataList[MT_TABLE_MONITORINFO_NAME][0], MT_SETDATE_FIELD_NAME);
+            int colEndDate = Array.IndexOf(dataList[MT_TABLE_MONITORINFO_NAME][0], MT_ENDDATE_FIELD_NAME);
+            int colDateTime = Array.IndexOf(dataList[MT_TABLE_DATATXRX_NAME][0], MT_DATETIME_FIELD_NAME);
 
             DateTime nMonitorInfoStartDate;
             DateTime nFirstDataTxRxDate;
-            if (dataList[(string)MT_TABLE_MONITORINFO_NAME][1][colStartDate].TryParseMntToolDateTime(out nMonitorInfoStartDate)
-                && dataList[(string)MT_TABLE_DATATXRX_NAME][1][colDateTime].TryParseMntToolDateTime(out nFirstDataTxRxDate))
+            if (dataList[MT_TABLE_MONITORINFO_NAME][1][colStartDate].TryParseMntToolDateTime(out nMonitorInfoStartDate)
+                && dataList[MT_TABLE_DATATXRX_NAME][1][colDateTime].TryParseMntToolDateTime(out nFirstDataTxRxDate))
             {
                 if (Math.Abs((nMonitorInfoStartDate - nFirstDataTxRxDate).TotalHours) >= 23)
                 {
-                    dataList[(string)MT_TABLE_MONITORINFO_NAME][1][colStartDate] = nFirstDataTxRxDate.ToMntToolDateTimeString();
+                    dataList[MT_TABLE_MONITORINFO_NAME][1][colStartDate] = nFirstDataTxRxDate.ToMntToolDateTimeString();
                     DateTime nLastDataTxRxDate;
                     // The end date is replaced only if the last row's date parses. Otherwise the
                     // old end date stays next to the new start date.
-                    if (dataList[(string)MT_TABLE_DATATXRX_NAME][dataList[(string)MT_TABLE_DATATXRX_NAME].Length - 1][colDateTime].TryParseMntToolDateTime(
+                    if (dataList[MT_TABLE_DATATXRX_NAME][dataList[MT_TABLE_DATATXRX_NAME].Length - 1][colDateTime].TryParseMntToolDateTime(
                         out nLastDataTxRxDate))
                     {
-                        dataList[(string)MT_TABLE_MONITORINFO_NAME][1][colEndDate] = nLastDataTxRxDate.ToMntToolDateTimeString();
+                        dataList[MT_TABLE_MONITORINFO_NAME][1][colEndDate] = nLastDataTxRxDate.ToMntToolDateTimeString();
                     }
                     _mainManager.AddLog(String.Format(
                         SqlResourceManager.GetString("MT_LOG_MSG_28"),
@@ -1248,7 +1248,7 @@ namespace Selvaro.Framework.MaintenanceTool.Database
 
             try
             {
-                ImportFileDataInfo.DataInfo unitInfoData = fileDataList.DataInfoList.Find(p => p.DataName == (string)MT_TABLE_UNITINFO_NAME);
+                ImportFileDataInfo.DataInfo unitInfoData = fileDataList.DataInfoList.Find(p => p.DataName == MT_TABLE_UNITINFO_NAME);
                 // ImportCheckInfo has ensured that unit info is present.
                 int colRequestId = Array.IndexOf(unitInfoData.DataList[0], DatabaseFieldDefine.REQUESTID);
                 for (int i = 1; i < unitInfoData.DataList.Length; i++)
@@ -1256,7 +1256,7 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                     unitInfoData.DataList[i][colRequestId] = Regex.Replace(unitInfoData.DataList[i][colRequestId], FIELD_QUOTATION, "");
                 }
 
-                ImportFileDataInfo.DataInfo indirectUnitInfoData = fileDataList.DataInfoList.Find(p => p.DataName == (string)MT_TABLE_UNITINFO_MONITORINFO_NAME);
+                ImportFileDataInfo.DataInfo indirectUnitInfoData = fileDataList.DataInfoList.Find(p => p.DataName == MT_TABLE_UNITINFO_MONITORINFO_NAME);
                 if (indirectUnitInfoData != null && indirectUnitInfoData.DataList.Length != 0)
                 {
                     int colIndirectRequestId = Array.IndexOf(indirectUnitInfoData.DataList[0], DatabaseFieldDefine.REQUESTID);
@@ -1272,8 +1272,8 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                 unitKeys = GetUnitKeys(unitInfoData);
 
                 // Row 1 exists, because table files are added only when they have a data row.
-                ImportFileDataInfo.DataInfo monitorDateInfo = fileDataList.DataInfoList.Find(p => p.DataName == (string)MT_TABLE_MONITORINFO_NAME);
-                int colMntServerSDateInfoMonitorDate = Array.IndexOf(monitorDateInfo.DataList[0], (string)MT_SETDATE_FIELD_NAME);
+                ImportFileDataInfo.DataInfo monitorDateInfo = fileDataList.DataInfoList.Find(p => p.DataName == MT_TABLE_MONITORINFO_NAME);
+                int colMntServerSDateInfoMonitorDate = Array.IndexOf(monitorDateInfo.DataList[0], MT_SETDATE_FIELD_NAME);
                 DateTime mntSysDate = monitorDateInfo.DataList[1][colMntServerSDateInfoMonitorDate].ParseDbDateTime();
                 // The first package fixes the session start date, and later packages have their
                 // start cell overwritten with it. The value is written in the current culture, so
@@ -1287,7 +1287,7 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                     monitorDateInfo.DataList[1][colMntServerSDateInfoMonitorDate] = startDateTime.ToString();
                 }
 
-                ImportFileDataInfo.DataInfo optEvtAndFaultMsgInfo = fileDataList.DataInfoList.Find(p => p.DataName == (string)MT_TABLE_DATATXRX_NAME);
+                ImportFileDataInfo.DataInfo optEvtAndFaultMsgInfo = fileDataList.DataInfoList.Find(p => p.DataName == MT_TABLE_DATATXRX_NAME);
 
                 // Only the first package of a request in this batch deletes stored data.
                 // ImportFileDelete records the ID, so later packages append.
@@ -1347,7 +1347,7 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                             ImportTableExec(AbsDatabase<OperationLogModel>.TableName, operationLogDataInfo.DataList, con);
                         }
 
-                        ImportFileDataInfo.DataInfo outputFileInfo = fileDataList.DataInfoList.Find(p => p.DataName == (string)MT_TABLE_MTOUTPUTFILEINFO_NAME);
+                        ImportFileDataInfo.DataInfo outputFileInfo = fileDataList.DataInfoList.Find(p => p.DataName == MT_TABLE_MTOUTPUTFILEINFO_NAME);
                         if (outputFileInfo != null)
                         {
                             int colComment = Array.IndexOf(outputFileInfo.DataList[0], DatabaseFieldDefine.COMMENT);
@@ -1355,7 +1355,7 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                             {
                                 outputFileInfo.DataList[i][colComment] = replaceConvStringToDataForInterchangeFormat(outputFileInfo.DataList[i][colComment]);
                             }
-                            ImportTableExec((string)MT_TABLE_MTOUTPUTFILEINFO_NAME, outputFileInfo.DataList, con);
+                            ImportTableExec(MT_TABLE_MTOUTPUTFILEINFO_NAME, outputFileInfo.DataList, con);
                         }
                     }
                 }
@@ -1421,38 +1421,38 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                     ProgressChanged(10, null);
                     // The record count spans the record numbers in the time window. Example:
                     // numbers 101 to 250 give 150.
-                    exportList.Add((string)MT_TABLE_MONITORINFO_NAME, GetMachineInfoExportString(requestID, monitorInfo.MonitorName, id, fromTime, toTime, maxRecordNumber - minRecordNumber + 1, con));
+                    exportList.Add(MT_TABLE_MONITORINFO_NAME, GetMachineInfoExportString(requestID, monitorInfo.MonitorName, id, fromTime, toTime, maxRecordNumber - minRecordNumber + 1, con));
                     ProgressChanged(20, null);
-                    exportList.Add((string)MT_TABLE_UNITINFO_NAME, unitInfo.GetExportString(requestID, id, con));
+                    exportList.Add(MT_TABLE_UNITINFO_NAME, unitInfo.GetExportString(requestID, id, con));
                     ProgressChanged(25, null);
-                    exportList.Add((string)MT_TABLE_UNITINFO_MONITORINFO_NAME, indirectUnitInfo.MakeExportStringFromRequestID(con, requestID, id));
+                    exportList.Add(MT_TABLE_UNITINFO_MONITORINFO_NAME, indirectUnitInfo.MakeExportStringFromRequestID(con, requestID, id));
                     ProgressChanged(30, null);
-                    if (monitorInfo.MoniType == (string)MT_DATA_MONITORMODE_TXRX)
+                    if (monitorInfo.MoniType == MT_DATA_MONITORMODE_TXRX)
                     {
                         string monTxRxFrameStr;
                         if (txRxData.MakeExportTxRxFrameString(requestID, unitKeys, out monTxRxFrameStr))
                         {
-                            exportList.Add((string)MT_TABLE_MONTXRXFRAMEINFO_NAME, monTxRxFrameStr);
+                            exportList.Add(MT_TABLE_MONTXRXFRAMEINFO_NAME, monTxRxFrameStr);
                         }
                         monTxRxFrameStr = monTxRxFrame.GetXMLFrame(unitKeys, con);
                         if (monTxRxFrameStr != "")
                         {
-                            exportList.Add((string)MT_TABLE_MONTXRXFRAME_NAME, monTxRxFrameStr);
+                            exportList.Add(MT_TABLE_MONTXRXFRAME_NAME, monTxRxFrameStr);
                         }
                         ProgressChanged(40, null);
                         string monDspMasterStr;
                         if (txRxData.MakeExportMonDspMasterString(requestID, unitKeys, out monDspMasterStr))
                         {
-                            exportList.Add((string)MT_TABLE_MONDSPMASTERINFO_NAME, monDspMasterStr);
+                            exportList.Add(MT_TABLE_MONDSPMASTERINFO_NAME, monDspMasterStr);
                         }
                         monDspMasterStr = monDspMaster.GetExportString(unitKeys, con);
                         if (monDspMasterStr != "")
                         {
-                            exportList.Add((string)MT_TABLE_MONDSPMASTER_NAME, monDspMasterStr);
+                            exportList.Add(MT_TABLE_MONDSPMASTER_NAME, monDspMasterStr);
                         }
                         ProgressChanged(50, null);
 
-                        exportList.Add((string)MT_TABLE_DATATXRX_NAME, txRxData.GetExportTxRxString(requestID, monitorInfo.StartDateTime, fromTime, toTime));
+                        exportList.Add(MT_TABLE_DATATXRX_NAME, txRxData.GetExportTxRxString(requestID, monitorInfo.StartDateTime, fromTime, toTime));
                         ProgressChanged(80, null);
 
                         string dataStr;
@@ -1467,36 +1467,36 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                         if (isFirstFile
                             && txRxData.MakeExportOutputFileInfoString(requestID, out outputFileInfoStr))
                         {
-                            exportList.Add((string)MT_TABLE_MTOUTPUTFILEINFO_NAME, outputFileInfoStr);
+                            exportList.Add(MT_TABLE_MTOUTPUTFILEINFO_NAME, outputFileInfoStr);
                         }
                         ProgressChanged(90, null);
                     }
-                    else if (monitorInfo.MoniType == (string)MT_DATA_MONITORMODE_ERROR)
+                    else if (monitorInfo.MoniType == MT_DATA_MONITORMODE_ERROR)
                     {
                         string errTxFrameStr;
                         if (txRxData.MakeExportErrTxFrameString(requestID, unitKeys, out errTxFrameStr))
                         {
-                            exportList.Add((string)MT_TABLE_ERRTXFRAMEINFO_NAME, errTxFrameStr);
+                            exportList.Add(MT_TABLE_ERRTXFRAMEINFO_NAME, errTxFrameStr);
                         }
                         errTxFrameStr = errTxFrame.GetExportString(unitKeys, con);
                         if (errTxFrameStr != "")
                         {
-                            exportList.Add((string)MT_TABLE_ERRTXFRAME_NAME, errTxFrameStr);
+                            exportList.Add(MT_TABLE_ERRTXFRAME_NAME, errTxFrameStr);
                         }
                         ProgressChanged(40, null);
                         string errDspMasterStr;
                         if (txRxData.MakeExportErrDspMasterString(requestID, unitKeys, out errDspMasterStr))
                         {
-                            exportList.Add((string)MT_TABLE_ERRDSPMASTERINFO_NAME, errDspMasterStr);
+                            exportList.Add(MT_TABLE_ERRDSPMASTERINFO_NAME, errDspMasterStr);
                         }
                         errDspMasterStr = errDspMaster.GetExportString(unitKeys, con);
                         if (errDspMasterStr != "")
                         {
-                            exportList.Add((string)MT_TABLE_ERRDSPMASTER_NAME, errDspMasterStr);
+                            exportList.Add(MT_TABLE_ERRDSPMASTER_NAME, errDspMasterStr);
                         }
                         ProgressChanged(50, null);
 
-                        exportList.Add((string)MT_TABLE_DATATXRX_NAME, txRxData.GetExportTxRxString(requestID, monitorInfo.StartDateTime, fromTime, toTime));
+                        exportList.Add(MT_TABLE_DATATXRX_NAME, txRxData.GetExportTxRxString(requestID, monitorInfo.StartDateTime, fromTime, toTime));
                         ProgressChanged(80, null);
                     }
                 }
@@ -1865,9 +1865,9 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                 return false;
             }
 
-            if (datalist.DataInfoList.FindAll(p => p.DataName == (string)MT_TABLE_MONITORINFO_NAME
-                                                         || p.DataName == (string)MT_TABLE_DATATXRX_NAME
-                                                         || p.DataName == (string)MT_TABLE_UNITINFO_NAME).Count < 3)
+            if (datalist.DataInfoList.FindAll(p => p.DataName == MT_TABLE_MONITORINFO_NAME
+                                                         || p.DataName == MT_TABLE_DATATXRX_NAME
+                                                         || p.DataName == MT_TABLE_UNITINFO_NAME).Count < 3)
             {
                 return false;
             }
@@ -2037,13 +2037,13 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                 int colMntCDate = Array.IndexOf(colNames, DatabaseFieldDefine.BUILTDATE);
                 monitorInfo.DataList[1][colMntCDate] = Regex.Replace(monitorInfo.DataList[1][colMntCDate], FIELD_QUOTATION, "");
 
-                ImportTableExec((string)MT_TABLE_MONITORINFO_NAME, monitorInfo.DataList, con);
+                ImportTableExec(MT_TABLE_MONITORINFO_NAME, monitorInfo.DataList, con);
                 return;
             }
 
             model.StartDateTime = startDateTime;
 
-            int colEntryDateTime = Array.IndexOf(colNames, (string)MT_ENDDATE_FIELD_NAME);
+            int colEntryDateTime = Array.IndexOf(colNames, MT_ENDDATE_FIELD_NAME);
             model.CurTxDateTime = monitorInfo.DataList[1][colEntryDateTime].ParseDbDateTime();
             int colRecCount = Array.IndexOf(colNames, DatabaseFieldDefine.CURMONIRECORDNO);
             int recCount = int.Parse(monitorInfo.DataList[1][colRecCount]);
@@ -2060,10 +2060,10 @@ namespace Selvaro.Framework.MaintenanceTool.Database
         {
             if (unitInfo.Get(requestId, con).Count <= 0)
             {
-                this.ImportTableExec((string)MT_TABLE_UNITINFO_NAME, unitInfoData.DataList, con);
+                this.ImportTableExec(MT_TABLE_UNITINFO_NAME, unitInfoData.DataList, con);
                 if (indirectUnitInfoData != null)
                 {
-                    this.ImportTableExec((string)MT_TABLE_UNITINFO_MONITORINFO_NAME, indirectUnitInfoData.DataList, con);
+                    this.ImportTableExec(MT_TABLE_UNITINFO_MONITORINFO_NAME, indirectUnitInfoData.DataList, con);
                 }
             }
         }
@@ -2121,19 +2121,19 @@ namespace Selvaro.Framework.MaintenanceTool.Database
             // Table data
             if (monTxRxFrameInfo != null && !(monTxRxFrameList.Count > 0))
             {
-                this.ImportTableExec((string)MT_TABLE_MONTXRXFRAME_NAME, monTxRxFrameInfo.DataList, con);
+                this.ImportTableExec(MT_TABLE_MONTXRXFRAME_NAME, monTxRxFrameInfo.DataList, con);
             }
             if (monDspMasterInfo != null && !(monDspMasterList.Count > 0))
             {
-                this.ImportTableExec((string)MT_TABLE_MONDSPMASTER_NAME, monDspMasterInfo.DataList, con);
+                this.ImportTableExec(MT_TABLE_MONDSPMASTER_NAME, monDspMasterInfo.DataList, con);
             }
             if (errTxFrameInfo != null && !(errTxFrameList.Count > 0))
             {
-                this.ImportTableExec((string)MT_TABLE_ERRTXFRAME_NAME, errTxFrameInfo.DataList, con);
+                this.ImportTableExec(MT_TABLE_ERRTXFRAME_NAME, errTxFrameInfo.DataList, con);
             }
             if (errDspMasterInfo != null && !(errDspMasterList.Count > 0))
             {
-                this.ImportTableExec((string)MT_TABLE_ERRDSPMASTER_NAME, errDspMasterInfo.DataList, con);
+                this.ImportTableExec(MT_TABLE_ERRDSPMASTER_NAME, errDspMasterInfo.DataList, con);
             }
         }
 
@@ -2341,42 +2341,42 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                     // blank line.
                     if (line == MNF_MONITORINFO_START)
                     {
-                        tableName = (string)MT_TABLE_MONITORINFO_NAME;
+                        tableName = MT_TABLE_MONITORINFO_NAME;
                         dataList.Clear();
                     }
                     else if (line == MNF_UNITINFO_START)
                     {
-                        tableName = (string)MT_TABLE_UNITINFO_NAME;
+                        tableName = MT_TABLE_UNITINFO_NAME;
                         dataList.Clear();
                     }
                     else if (line == MNF_MONTXRXFRAME_START)
                     {
-                        tableName = (string)MT_TABLE_MONTXRXFRAME_NAME;
+                        tableName = MT_TABLE_MONTXRXFRAME_NAME;
                         dataList.Clear();
                     }
                     else if (line == MNF_MONDSPMASTER_START)
                     {
-                        tableName = (string)MT_TABLE_MONDSPMASTER_NAME;
+                        tableName = MT_TABLE_MONDSPMASTER_NAME;
                         dataList.Clear();
                     }
                     else if (line == MNF_ERRTXFRAME_START)
                     {
-                        tableName = (string)MT_TABLE_ERRTXFRAME_NAME;
+                        tableName = MT_TABLE_ERRTXFRAME_NAME;
                         dataList.Clear();
                     }
                     else if (line == MNF_ERRDSPMASTER_START)
                     {
-                        tableName = (string)MT_TABLE_ERRDSPMASTER_NAME;
+                        tableName = MT_TABLE_ERRDSPMASTER_NAME;
                         dataList.Clear();
                     }
                     else if (line == MNF_DATATXRX_START)
                     {
-                        tableName = (string)MT_TABLE_DATATXRX_NAME;
+                        tableName = MT_TABLE_DATATXRX_NAME;
                         dataList.Clear();
                     }
                     else if (line == MNF_MTOUTPUTFILEINFO_START)
                     {
-                        tableName = (string)MT_TABLE_MTOUTPUTFILEINFO_NAME;
+                        tableName = MT_TABLE_MTOUTPUTFILEINFO_NAME;
                         dataList.Clear();
                     }
                     else if (line.Length > 2 && line.Substring(0, 1) == FIELD_INITIAL)
@@ -2390,7 +2390,7 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                             {
                                 columnNames[col] = columnNames[col].Substring(1, columnNames[col].Length - 2);
                             }
-                            if (tableName == (string)MT_TABLE_MONITORINFO_NAME)
+                            if (tableName == MT_TABLE_MONITORINFO_NAME)
                             {
                                 // Eight columns are appended to the monitor info header. Each data
                                 // row gets eight matching null slots, filled below from
@@ -2409,7 +2409,7 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                                     columnNames[columnNames.IndexOf(DatabaseFieldDefine.COMPUTERTYPE)] = DatabaseFieldDefine.MNTTOOL_VERSION;
                                 }
                             }
-                            else if (tableName == (string)MT_TABLE_UNITINFO_NAME)
+                            else if (tableName == MT_TABLE_UNITINFO_NAME)
                             {
                                 // Keeps the positions the three columns had in the original
                                 // header, so their values can be dropped from each data row. A
@@ -2422,7 +2422,7 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                                 columnNames.Remove(PACKAGE_INFO_CODE_DATE);
                                 columnNames.Add(DatabaseFieldDefine.LUMPMONITORTYPE);
                             }
-                            else if (tableName == (string)MT_TABLE_MONDSPMASTER_NAME)
+                            else if (tableName == MT_TABLE_MONDSPMASTER_NAME)
                             {
                                 // The CODEVERSION position is kept so its value can be dropped
                                 // from each data row.
@@ -2447,7 +2447,7 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                     else if (dataList.Count >= 1)
                     {
                         List<string> columnValues = new List<string>(line.Split('\t'));
-                        if (tableName == (string)MT_TABLE_MONITORINFO_NAME)
+                        if (tableName == MT_TABLE_MONITORINFO_NAME)
                         {
                             // SYSTEMNAME values move to BUILTDATE and TIMEZONE values move to
                             // MTTIMEZONE. The original cells are emptied.
@@ -2495,7 +2495,7 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                                 }
                             }
                         }
-                        else if (tableName == (string)MT_TABLE_UNITINFO_NAME)
+                        else if (tableName == MT_TABLE_UNITINFO_NAME)
                         {
                             foreach (int columnIndex in columnIndexes)
                             {
@@ -2544,7 +2544,7 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                                 columnValues[colModelNo] = TANKYU_BBGAIBU_MODELNO.ToString();
                             }
                         }
-                        else if (tableName == (string)MT_TABLE_MONDSPMASTER_NAME)
+                        else if (tableName == MT_TABLE_MONDSPMASTER_NAME)
                         {
                             foreach (int columnIndex in columnIndexes)
                             {
@@ -2554,16 +2554,16 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                                 }
                             }
                         }
-                        else if (tableName == (string)MT_TABLE_MTOUTPUTFILEINFO_NAME)
+                        else if (tableName == MT_TABLE_MTOUTPUTFILEINFO_NAME)
                         {
                             // The comment text is turned back from its MTDX form before insert.
                             int colComment = Array.IndexOf(dataList[0], DatabaseFieldDefine.COMMENT);
                             columnValues[colComment] = ConvertMtdxTextToData(columnValues[colComment]);
                         }
-                        if (tableName == (string)MT_TABLE_MONDSPMASTER_NAME
-                            || tableName == (string)MT_TABLE_MONTXRXFRAME_NAME
-                            || tableName == (string)MT_TABLE_ERRDSPMASTER_NAME
-                            || tableName == (string)MT_TABLE_ERRTXFRAME_NAME)
+                        if (tableName == MT_TABLE_MONDSPMASTER_NAME
+                            || tableName == MT_TABLE_MONTXRXFRAME_NAME
+                            || tableName == MT_TABLE_ERRDSPMASTER_NAME
+                            || tableName == MT_TABLE_ERRTXFRAME_NAME)
                         {
                             int colUnitKey = Array.IndexOf(dataList[0], DatabaseFieldDefine.UNITKEY);
                             // Key and version cells in the frame and master tables are trimmed, so
@@ -2605,7 +2605,7 @@ namespace Selvaro.Framework.MaintenanceTool.Database
             string insertSql = fieldInfo.Select(f => f.FieldName).ToArray().ToInsertString(importTable);
             // Only monitor info rows from an MNF file are parsed by culture. Every other table
             // uses the fixed format, with Convert.ToDateTime as the fallback.
-            DateTimeConvertMethod fileHasTxCycle = _isOutputDbFile || importTable != (string)MT_TABLE_MONITORINFO_NAME ? DateTimeConvertMethod.Normal : DateTimeConvertMethod.Culture;
+            DateTimeConvertMethod fileHasTxCycle = _isOutputDbFile || importTable != MT_TABLE_MONITORINFO_NAME ? DateTimeConvertMethod.Normal : DateTimeConvertMethod.Culture;
 
             for (int row = 1; row < importTableData.GetLength(0); row++)
             {
@@ -2641,7 +2641,7 @@ namespace Selvaro.Framework.MaintenanceTool.Database
 
                 int amount = table[0].Length;
 
-                int colEntryDateTime = Array.IndexOf(table[0], (string)MT_DATETIME_FIELD_NAME);
+                int colEntryDateTime = Array.IndexOf(table[0], MT_DATETIME_FIELD_NAME);
 
                 TxRxData txRxData = new TxRxData(_mainManager, _mtServerManager);
 
@@ -2697,7 +2697,7 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                     {
                         tableCreateCon.Close();
                     }
-                    tableCreateCon = (SQLiteConnection)_mainManager.ConnectSQLite(dbFileName, JournalMode.Off);
+                    tableCreateCon = _mainManager.ConnectSQLite(dbFileName, JournalMode.Off);
                     string tableName = TxRxData.GetTableName(requestid, identity.Identity);
 
                     // The field list is read once, from the first range's table, and reused for
@@ -2710,7 +2710,7 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                         // lines up with the row only when every file column exists in the table.
                         // That is also the only case in which ConvertToDbParameter builds
                         // parameters.
-                        recordNoIndex = fieldInfos.FirstOrDefault(p => p.FieldName == (string)MT_RECORDNO_FIELD_NAME)?.FieldNo ?? -1;
+                        recordNoIndex = fieldInfos.FirstOrDefault(p => p.FieldName == MT_RECORDNO_FIELD_NAME)?.FieldNo ?? -1;
                     }
                     string insertSql = string.Format(SqlResourceManager.GetString("DataTxRxInsert"), tableName);
 
@@ -2737,7 +2737,7 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                                 // table with GetLength 101 gives 10 + 50/101 × 100 × 0.8 = 49.6,
                                 // reported as 49. The event fires only when the whole percentage
                                 // changes.
-                                int percentage = (int)(10 + ((double)ln / ((double)tableCount)) * 100 * 0.8);
+                                int percentage = (int)(10 + (ln / ((double)tableCount)) * 100 * 0.8);
                                 if (previousPer != percentage)
                                 {
                                     ProgressChanged(percentage, null);
@@ -2868,7 +2868,7 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                 {
                     return intData;
                 }
-                return info.Nullable ? (object)null : 0;
+                return info.Nullable ? null : 0;
             }
             if (info.FieldType == typeof(double))
             {
@@ -2877,7 +2877,7 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                 {
                     return doubleData;
                 }
-                return info.Nullable ? (object)null : 0d;
+                return info.Nullable ? null : 0d;
             }
             if (info.FieldType == typeof(string) && info.IsDateTimeField)
             {

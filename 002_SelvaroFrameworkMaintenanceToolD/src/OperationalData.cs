@@ -513,7 +513,7 @@ namespace Selvaro.Framework.MaintenanceTool.Database
 
                 // Maps cycles onto 10–90 percent. Example: cycle 50 of 100 gives 10 + 0.5 * 100 *
                 // 0.8 = 50.
-                int curPercent = (int)(10 + (double)targetCycle / (double)totalCycle * 100 * 0.8);
+                int curPercent = (int)(10 + targetCycle / (double)totalCycle * 100 * 0.8);
                 if (percentValue != curPercent)
                 {
                     parent.IssueProgressChanged(curPercent);
