@@ -374,7 +374,7 @@ namespace Selvaro.Framework.CommunicationEngine.Kernel.G50Mail
 				// of it. The caller's param is handed back unchanged in the event.
 				AsyncSendCompletedUserState asyncSendCompletedUserState = new AsyncSendCompletedUserState(sendDoc, mailMessage);
 				asyncSendCompletedUserState.Param = param;
-				smtpClient.SendAsync(mailMessage, (object)asyncSendCompletedUserState);
+				smtpClient.SendAsync(mailMessage, asyncSendCompletedUserState);
 				// The state changes only after SendAsync returns without throwing. A rejected send
 				// leaves the object in SendWaiting so it can be retried.
 				m_State = State.Sending;

@@ -199,7 +199,7 @@ namespace Selvaro.Framework.CommunicationEngine.Kernel.G50Mail
 			// version, culture or key token changes every byte XORed with it.
 			byte[] key = Encoding.UTF8.GetBytes(Assembly.GetExecutingAssembly().FullName.ToLower());
 			byte keyLength = (byte)(key.Length - 49);
-			Array.Reverse((Array)key);
+			Array.Reverse(key);
 			for (int i = 48; i < output.Length; i++)
 			{
 				// keyLength is a byte, and ~ promotes it to int. C# % keeps the sign of the
