@@ -12,7 +12,7 @@ namespace Selvaro.Framework {
 		/// <param name="param">HttpDataParam又はMailDataParam</param>
 		public static IXmlCommManager CreateCommunicationManager(XmlCommType type, XmlCommTypeParam param)
 		{
-			IXmlCommFactory factory = type == XmlCommType.XmlMailFactory ? (IXmlCommFactory)new XmlMailFactory(param) : new XmlHttpFactory(param);
+			IXmlCommFactory factory = type == XmlCommType.XmlMailFactory ? new XmlMailFactory(param) : new XmlHttpFactory(param);
 			return new XmlCommManager(factory);
 		}
 

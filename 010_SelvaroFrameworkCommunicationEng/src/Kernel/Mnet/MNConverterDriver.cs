@@ -465,7 +465,7 @@ namespace Selvaro.Framework.CommunicationEngine.Kernel.Mnet {
 		private static int? IntSetting(string name)
 		{
 			int value;
-			return int.TryParse(Setting(name), out value) ? value : (int?)null;
+			return int.TryParse(Setting(name), out value) ? value : null;
 		}
 	}
 }
