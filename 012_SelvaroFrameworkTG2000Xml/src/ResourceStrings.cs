@@ -263,7 +263,7 @@ namespace Selvaro.Framework.TG_2000.Xml
                             srcPos += 7;
                         }
 
-                        for (int i = 0; i < (long)length; i++)
+                        for (int i = 0; i < length; i++)
                         {
                             dst[dstPos++] = fill;
                         }
