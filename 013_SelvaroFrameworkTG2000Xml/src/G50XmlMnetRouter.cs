@@ -91,7 +91,7 @@ namespace Selvaro.Framework.TG_2000.Xml
             // assembly name, version, culture or public key token changes every XORed byte.
             var nameBytes = Encoding.UTF8.GetBytes(Assembly.GetExecutingAssembly().FullName.ToLower());
             var modulus = (byte)(nameBytes.Length - 21);
-            Array.Reverse((Array)nameBytes);
+            Array.Reverse(nameBytes);
             // Bytes 0 to 34 keep their unpacked value; only bytes 35 to 181 are XORed.
             for (var index = 35; index < result.Length; index++)
             {
