@@ -7,7 +7,7 @@ namespace Mt32Legacy
     /// DispId and its order in the declaration must stay as the type library defines them;
     /// reordering members breaks the vtable binding.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibType(((System.Int16)(4304)))]
+    [System.Runtime.InteropServices.TypeLibType(4304)]
     [System.Runtime.InteropServices.Guid("DA9C5F4C-E379-4E24-92E2-E0594B1513C1")]
     [System.Runtime.InteropServices.ComImport()]
     
@@ -90,7 +90,7 @@ namespace Mt32Legacy
     /// uses to start the server.
     /// </summary>
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    [System.Runtime.InteropServices.TypeLibType(((System.Int16)(2)))]
+    [System.Runtime.InteropServices.TypeLibType(2)]
     [System.Runtime.InteropServices.Guid("EBC22695-C9BE-4906-8300-BB3AC9A81C28")]
     [System.Runtime.InteropServices.ComImport()]
     

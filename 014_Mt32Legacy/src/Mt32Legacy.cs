@@ -216,7 +216,7 @@ namespace Mt32Legacy {
   [global::System.Runtime.InteropServices.ComImportAttribute()]
   [global::System.Runtime.InteropServices.GuidAttribute("10A345DE-D08A-42DD-A1BE-1EAFCAA99181")]
   [global::System.Runtime.InteropServices.ClassInterfaceAttribute(((short)0))]
-  [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)2))]
+  [global::System.Runtime.InteropServices.TypeLibTypeAttribute(2)]
   public class Mt32BridgeClass : global::Mt32Legacy._Mt32Bridge, global::Mt32Legacy.Mt32Bridge
   {
 

@@ -13,7 +13,7 @@ namespace Mt32Legacy
     /// </summary>
     [ComImport]
     [Guid("90A38399-2CCC-4E40-A03D-1585BBB00DA6")]
-    [TypeLibType((short)4304)]
+    [TypeLibType(4304)]
     public interface _Mt32LegacyIF {
         /// <summary>
         /// InternalCall with no body is the standard ComImport pattern: the runtime forwards each

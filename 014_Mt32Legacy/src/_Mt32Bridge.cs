@@ -11,7 +11,7 @@ namespace Mt32Legacy
     /// </summary>
     [ComImport]
     [Guid("B3225252-AEBD-489C-BF83-3F2BE6EE4292")]
-    [TypeLibType((short)4304)]
+    [TypeLibType(4304)]
     public interface _Mt32Bridge {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610809347)]

@@ -10,8 +10,8 @@ namespace Mt32Legacy
     /// delivered by DispId 1 and 2, and handler signatures must match exactly.
     /// </summary>
     [ComImport]
-    [TypeLibType((short)4240)]
-    [InterfaceType((short)2)]
+    [TypeLibType(4240)]
+    [InterfaceType(2)]
     [Guid("F6D30FB5-5995-4EB5-9024-78236BAD9835")]
     public interface __Mt32LegacyIF {
         /// <summary>

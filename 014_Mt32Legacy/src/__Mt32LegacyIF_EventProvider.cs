@@ -35,7 +35,7 @@ internal sealed partial class __Mt32LegacyIF_EventProvider : __Mt32LegacyIF_Even
         // the component exposes, FindConnectionPoint fails.
         Guid g = new Guid(0xf6d30fb5, 0x5995, 0x4eb5, 0x090, 0x024, 0x78, 0x23, 0x06b, 0x0ad, 0x098, 0x35);
         m_ConnectionPointContainer.FindConnectionPoint(ref g, out pConnectionPoint);
-        m_ConnectionPoint = (IConnectionPoint) pConnectionPoint;
+        m_ConnectionPoint = pConnectionPoint;
         m_aEventSinkHelpers = new ArrayList();
     }
 

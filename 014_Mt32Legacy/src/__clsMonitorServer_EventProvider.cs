@@ -39,7 +39,7 @@ internal sealed partial class __clsMonitorServer_EventProvider : __clsMonitorSer
         // the id the component exposes, or FindConnectionPoint fails.
         Guid g = new Guid(0x0be2b10e, 0x5ff6, 0x4668, 0x0b1, 0xff, 0x92, 0x0e8, 0x021, 0x069, 0x097, 0x87);
         m_ConnectionPointContainer.FindConnectionPoint(ref g, out pConnectionPoint);
-        m_ConnectionPoint = (IConnectionPoint) pConnectionPoint;
+        m_ConnectionPoint = pConnectionPoint;
         // The list is created here rather than in the constructor so that it and the connection
         // point come into being and go away together.
         m_aEventSinkHelpers = new ArrayList();

@@ -9,7 +9,7 @@ namespace Mt32Legacy
     /// that implements the interface with this GUID, so the GUID must match that interface exactly,
     /// or casting a COM object to this type fails.
     /// </summary>
-    [ComImport, TypeLibType((short) 0x10d0), Guid("7F70BEF8-6F9F-4A6D-91B9-F9F29F959624")]
+    [ComImport, TypeLibType(0x10d0), Guid("7F70BEF8-6F9F-4A6D-91B9-F9F29F959624")]
     public interface _clsMonitorManager
     {
         /// <summary>

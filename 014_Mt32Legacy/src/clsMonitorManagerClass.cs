@@ -10,7 +10,7 @@ namespace Mt32Legacy {
     /// </summary>
     [ComImport()]
     [Guid("85DD40F6-5600-433A-82D8-0A5FBD092F39")]
-    [TypeLibType(((short)(2)))]
+    [TypeLibType(2)]
     [ClassInterface(ClassInterfaceType.None)]
     public class clsMonitorManagerClass : _clsMonitorManager, clsMonitorManager {
         /// <summary>

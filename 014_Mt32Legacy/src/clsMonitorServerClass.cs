@@ -9,7 +9,7 @@ namespace Mt32Legacy
     /// the members below forward to it by DispId, so the Guid, ComSourceInterfaces string and
     /// DispIds must match the server's type library exactly.
     /// </summary>
-    [ComImport, ClassInterface((short) 0), TypeLibType((short) 2), ComSourceInterfaces("Mt32Legacy.__clsMonitorServer\0\0"), Guid("DE9B7F52-64F6-4EBD-8F54-599EA466A77E")]
+    [ComImport, ClassInterface((short) 0), TypeLibType(2), ComSourceInterfaces("Mt32Legacy.__clsMonitorServer\0\0"), Guid("DE9B7F52-64F6-4EBD-8F54-599EA466A77E")]
     public class clsMonitorServerClass : _clsMonitorServer, clsMonitorServer, __clsMonitorServer_Event
     {
         /// <summary>
