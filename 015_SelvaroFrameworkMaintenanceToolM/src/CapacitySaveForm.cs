@@ -321,7 +321,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             this.btnUp.BackgroundImage = global::Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties.Resources.arrow_up;
             this.btnUp.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.btnUp.Delay = 400;
-            this.btnUp.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.btnUp.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.btnUp.Interval = 200;
             this.btnUp.Location = new System.Drawing.Point(230, 12);
             this.btnUp.Name = "btnUp";
@@ -346,7 +346,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             this.Controls.Add(this.lblCaption1);
             this.Controls.Add(this.lblCaption2);
             this.Controls.Add(this.lblCaption3);
-            this.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.Margin = new System.Windows.Forms.Padding(4);
             this.MaximizeBox = false;

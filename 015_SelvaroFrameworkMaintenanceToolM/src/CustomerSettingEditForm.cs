@@ -481,7 +481,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 // The phone number is not held in the form; it is looked up again by file name.
                 // Row layout: [1] file name, [2] phone number, [3] dial type text, so each row
                 // needs at least four entries. The first matching name wins.
-                string settingFileName = (string)this.cbSettingFileName.Text;
+                string settingFileName = cbSettingFileName.Text;
 
                 // 電話番号を取得
                 CustomerFileDataModel cfModel = (new RemoteConnectCustomerFileLibrary()).GetSettingFileDataModel();

@@ -271,7 +271,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 // the condition is shown without a temperature unit, the target is a channel, and
                 // the operation column shows the output text. Every other entry shows the target
                 // as a two-digit address, for example 5 becomes "05".
-                if (b.InterlockOperationCmd.Category == MNetInterlockOperationCmdModel.MnetCmdCategory.Contact && dcAddress == (int)b.InterlockOperation.InterlockAddress)
+                if (b.InterlockOperationCmd.Category == MNetInterlockOperationCmdModel.MnetCmdCategory.Contact && dcAddress == b.InterlockOperation.InterlockAddress)
                 {
                     flexGrid[c, 2] = b.InterlockOperation.InterlockConditionToString();
                     flexGrid[c, 3] = Resources.CaptionCh + b.InterlockOperation.InterlockChNo.ToString();
@@ -283,7 +283,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 }
 
                 flexGrid[c, 4] = b.InterlockOperation.SendIntervalToString();
-                if (b.InterlockOperationCmd.Category == MNetInterlockOperationCmdModel.MnetCmdCategory.Contact && dcAddress == (int)b.InterlockOperation.InterlockAddress)
+                if (b.InterlockOperationCmd.Category == MNetInterlockOperationCmdModel.MnetCmdCategory.Contact && dcAddress == b.InterlockOperation.InterlockAddress)
                 {
                     flexGrid[c, 5] = b.InterlockOperation.InterlockOutputTextToString(); // 接点入力は「入力戻り動作」を表示
                 }
@@ -388,7 +388,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 }));
             };
             bw.RunWorkerAsync();
-            waitForm.ShowDialog((IWin32Window)this);
+            waitForm.ShowDialog(this);
 
             return result;
         }
@@ -643,7 +643,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 }
             };
             bw.RunWorkerAsync();
-            waitForm.ShowDialog((IWin32Window)this);
+            waitForm.ShowDialog(this);
 
             return result;
         }

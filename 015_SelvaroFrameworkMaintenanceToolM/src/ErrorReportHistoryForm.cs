@@ -1146,7 +1146,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 		{
 			// The first progress report switches the bar from marquee to a percentage bar.
 			this._waitMonitorForm.SetProgressBarStyle( ProgressBarStyle.Continuous );
-			this._waitMonitorForm.SetProgress( ( int )e.ProgressPercentage );
+			this._waitMonitorForm.SetProgress(e.ProgressPercentage);
 
 			// 1回だけ実行（データ読み込み中画面中は
 			if( this._formLoad == false )

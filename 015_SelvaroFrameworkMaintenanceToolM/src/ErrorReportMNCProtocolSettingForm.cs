@@ -116,7 +116,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         private SerialDataLength GetDataLength()
         {
             // This stays 0 if neither button is checked.
-            SerialDataLength RetData = (SerialDataLength)0;
+            SerialDataLength RetData = 0;
             if (this.radioButtond1.Checked)
             {
                 RetData = (SerialDataLength)7;

@@ -219,7 +219,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     s.DataAsNumber.AddRange(Enumerable.Range(0, DataCounter).Select(i => item.Get(i)).Select(v => v == item.NO_RANGE_DATA ? double.NaN : v));
                     series.Add(s);
                 }
-                MtNetLibrary.Graph.GraphSetting graphSetting = new MtNetLibrary.Graph.GraphSetting(auto ? (double?)null : setting.GraphMin[g], auto ? (double?)null : setting.GraphMax[g], auto ? (double?)null : setting.Scale[g],
+                MtNetLibrary.Graph.GraphSetting graphSetting = new MtNetLibrary.Graph.GraphSetting(auto ? null : setting.GraphMin[g], auto ? null : setting.GraphMax[g], auto ? null : setting.Scale[g],
                     series, auto ? null : Threshold(setting.ThresholdLower[g]), auto ? null : Threshold(setting.ThresholdUpper[g]));
                 graphSetting.XLabel.AddRange(group[g].DataLabel.Select(t => t.ToString("HH:mm:ss")));
                 group[g].Graph.Initialize(graphSetting);

@@ -561,7 +561,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			this.tableGroup1.Images.Add((System.Drawing.Image)resources.GetObject("tableGroup1.Images"));
 			this.tableGroup1.ItemHeight = 14;
 			this.tableGroup1.Location = new System.Drawing.Point(11, 33);
-			this.tableGroup1.MatchEntryTimeout = ((long)(2000));
+			this.tableGroup1.MatchEntryTimeout = 2000;
 			this.tableGroup1.Name = "tableGroup1";
 			this.tableGroup1.RowDivider.Style = C1.Win.C1List.LineStyleEnum.Single;
 			this.tableGroup1.RowSubDividerColor = System.Drawing.Color.DarkGray;
@@ -622,7 +622,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			this.tableGroup2.Images.Add((System.Drawing.Image)resources.GetObject("tableGroup2.Images"));
 			this.tableGroup2.ItemHeight = 14;
 			this.tableGroup2.Location = new System.Drawing.Point(11, 226);
-			this.tableGroup2.MatchEntryTimeout = ((long)(2000));
+			this.tableGroup2.MatchEntryTimeout = 2000;
 			this.tableGroup2.Name = "tableGroup2";
 			this.tableGroup2.RowDivider.Style = C1.Win.C1List.LineStyleEnum.Single;
 			this.tableGroup2.RowSubDividerColor = System.Drawing.Color.DarkGray;

@@ -21,7 +21,7 @@ internal partial class MainForm : Form
 	private void ShowCompMonitorComment(bool isChiller)
 	{
 		// The chiller variant is used only when isChiller is true.
-		AbstractCompMonitor compMonitor = ((!isChiller) ? ((AbstractCompMonitor)new CompMonitor(MainProcess.mtNetLibrary)) : ((AbstractCompMonitor)new ChillerCompMonitor(MainProcess.mtNetLibrary)));
+		AbstractCompMonitor compMonitor = ((!isChiller) ? new CompMonitor(MainProcess.mtNetLibrary) : new ChillerCompMonitor(MainProcess.mtNetLibrary));
 		CompMonitorCommentForm compMonitorCommentForm = new CompMonitorCommentForm(compMonitor);
 		compMonitorCommentForm.ShowDialog();
 	}

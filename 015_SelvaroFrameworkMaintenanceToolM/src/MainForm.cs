@@ -593,7 +593,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             {
                 for (int i = 0; i < _optionCheckBoxes.Count; i++)
                 {
-                    if ((object)_optionCheckBoxes[i] != (object)selected)
+                    if (_optionCheckBoxes[i] != selected)
                     {
                         _optionCheckBoxes[i].Enabled = false;
                     }

@@ -1344,8 +1344,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             if (versionDiff != 0)
             {
                 isMonitorTableExtracted = monitorTableExtractor.Extract();
-                ((ZipFileExtractor)refCircuitFilesExtractor).ClearDestinationDirectory();
-                isRefCircuitExtracted = ((ZipFileExtractor)refCircuitFilesExtractor).Extract();
+                refCircuitFilesExtractor.ClearDestinationDirectory();
+                isRefCircuitExtracted = refCircuitFilesExtractor.Extract();
                 logOutput.OutputLog(string.Format("ユーザー切替と自動返信 モニタ情報 &   冷媒回路図ファイル展開 (日時={0})", DateTime.Now));
             }
             else

@@ -470,7 +470,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // 
             // _textBoxAddress
             // 
-            this._textBoxAddress.Font = new System.Drawing.Font("ＭＳ ゴシック", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this._textBoxAddress.Font = new System.Drawing.Font("ＭＳ ゴシック", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this._textBoxAddress.ImeMode = System.Windows.Forms.ImeMode.Disable;
             this._textBoxAddress.Location = new System.Drawing.Point(100, 17);
             this._textBoxAddress.Margin = new System.Windows.Forms.Padding(4);
@@ -503,7 +503,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // 
             // _textBoxValue
             // 
-            this._textBoxValue.Font = new System.Drawing.Font("ＭＳ ゴシック", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this._textBoxValue.Font = new System.Drawing.Font("ＭＳ ゴシック", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this._textBoxValue.Location = new System.Drawing.Point(118, 134);
             this._textBoxValue.Margin = new System.Windows.Forms.Padding(4);
             this._textBoxValue.Name = "_textBoxValue";

@@ -254,7 +254,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             Dictionary<HWHPInitialSettingGroups, TabPage> tabDict = OcInitialSettingGroupsTabList();
             // This finds the group whose tab page is the selected one by comparing references. An
             // unmatched tab yields the enum's default value.
-            this._selectedGroup = tabDict.FirstOrDefault(x => (object)x.Value == this.OcTabControl.SelectedTab).Key; //タブページに紐づいているEnumを探索して値を取得する
+            this._selectedGroup = tabDict.FirstOrDefault(x => x.Value == this.OcTabControl.SelectedTab).Key; //タブページに紐づいているEnumを探索して値を取得する
             switch (this._selectedGroup)
             {
                 case HWHPInitialSettingGroups.SlaveUnitSetting:
@@ -808,7 +808,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 // The check column is ReadOnly, so a left click toggles the value by hand.
                 // RefreshEdit redraws the cell. The cell holds a bool because rows are added with
                 // dataItem.Selected.
-                this.HWHPInitializeSettingGrid[e.ColumnIndex, e.RowIndex].Value = (bool)!(bool)this.HWHPInitializeSettingGrid[e.ColumnIndex, e.RowIndex].Value;
+                this.HWHPInitializeSettingGrid[e.ColumnIndex, e.RowIndex].Value = !(bool)this.HWHPInitializeSettingGrid[e.ColumnIndex, e.RowIndex].Value;
                 this.HWHPInitializeSettingGrid.RefreshEdit();
             }
         }

@@ -932,7 +932,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     // when the predicate rejects it.
                     if (fn != 0)
                     {	// ファンクション番号エラー
-                        SetVAddrTextBackColorAsRed((C1TextBox)textBox1);
+                        SetVAddrTextBackColorAsRed(textBox1);
                         return false;
                     }
                 }

@@ -281,7 +281,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             this.Controls.Add(this.buttonBack);
             this.Controls.Add(this.buttonCentralDDCSettingOperation);
             this.Controls.Add(this.labelMessage);
-            this.Font = new Font("", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(128)));
+            this.Font = new Font("", 12F, FontStyle.Regular, GraphicsUnit.Point, 128);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
             this.Margin = new Padding(4);
             this.MaximizeBox = false;

@@ -761,7 +761,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // labelUnitName
             this.labelUnitName.BackColor = System.Drawing.SystemColors.Window;
             this.labelUnitName.BackColor2 = System.Drawing.SystemColors.ControlDark;
-            this.labelUnitName.Font = new System.Drawing.Font(System.Windows.Forms.Control.DefaultFont.FontFamily, 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.labelUnitName.Font = new System.Drawing.Font(System.Windows.Forms.Control.DefaultFont.FontFamily, 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.labelUnitName.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
             this.labelUnitName.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.labelUnitName.Location = new System.Drawing.Point(188, 20);
@@ -774,7 +774,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // labelAddress
             this.labelAddress.BackColor = System.Drawing.SystemColors.Window;
             this.labelAddress.BackColor2 = System.Drawing.SystemColors.ControlDark;
-            this.labelAddress.Font = new System.Drawing.Font(System.Windows.Forms.Control.DefaultFont.FontFamily, 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.labelAddress.Font = new System.Drawing.Font(System.Windows.Forms.Control.DefaultFont.FontFamily, 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.labelAddress.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
             this.labelAddress.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.labelAddress.Location = new System.Drawing.Point(32, 20);
@@ -809,7 +809,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             this.Controls.Add(this.labelAddress);
             this.Controls.Add(this.labelValueAddress);
             this.Controls.Add(this.buttonDisplayItemInt);
-            this.Font = new System.Drawing.Font(System.Windows.Forms.Control.DefaultFont.FontFamily, 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.Font = new System.Drawing.Font(System.Windows.Forms.Control.DefaultFont.FontFamily, 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Margin = new System.Windows.Forms.Padding(4);
             this.MaximizeBox = false;

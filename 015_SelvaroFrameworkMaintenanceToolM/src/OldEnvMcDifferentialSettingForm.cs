@@ -471,7 +471,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			this.txtFLow.DisplayFormat.Inherit = ((C1.Win.C1Input.FormatInfoInheritFlags)(220));
 			this.txtFLow.ErrorInfo.ErrorAction = C1.Win.C1Input.ErrorActionEnum.KeepValue;
 			this.txtFLow.ErrorInfo.ShowErrorMessage = false;
-			this.txtFLow.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+			this.txtFLow.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
 			this.txtFLow.Location = new System.Drawing.Point(159, 34);
 			this.txtFLow.MaxLength = 4;
 			this.txtFLow.Name = "txtFLow";
@@ -576,7 +576,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			this.button4.BackgroundImage = global::Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties.Resources.arrow_up;
 			this.button4.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
 			this.button4.Delay = 400;
-			this.button4.Font = new System.Drawing.Font("ＭＳ ゴシック", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+			this.button4.Font = new System.Drawing.Font("ＭＳ ゴシック", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
 			this.button4.Interval = 100;
 			this.button4.Location = new System.Drawing.Point(270, 8);
 			this.button4.Name = "button4";
@@ -616,7 +616,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			this.btnTempUp.BackgroundImage = global::Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties.Resources.arrow_up;
 			this.btnTempUp.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
 			this.btnTempUp.Delay = 400;
-			this.btnTempUp.Font = new System.Drawing.Font("ＭＳ ゴシック", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+			this.btnTempUp.Font = new System.Drawing.Font("ＭＳ ゴシック", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
 			this.btnTempUp.Interval = 100;
 			this.btnTempUp.Location = new System.Drawing.Point(227, 8);
 			this.btnTempUp.Name = "btnTempUp";
@@ -636,7 +636,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			this.txtTemp.DisplayFormat.Inherit = ((C1.Win.C1Input.FormatInfoInheritFlags)(220));
 			this.txtTemp.ErrorInfo.ErrorAction = C1.Win.C1Input.ErrorActionEnum.KeepValue;
 			this.txtTemp.ErrorInfo.ShowErrorMessage = false;
-			this.txtTemp.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+			this.txtTemp.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
 			this.txtTemp.Location = new System.Drawing.Point(147, 10);
 			this.txtTemp.MaxLength = 4;
 			this.txtTemp.Name = "txtTemp";
@@ -715,7 +715,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			this.button2.BackgroundImage = global::Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties.Resources.arrow_up;
 			this.button2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
 			this.button2.Delay = 400;
-			this.button2.Font = new System.Drawing.Font("ＭＳ ゴシック", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+			this.button2.Font = new System.Drawing.Font("ＭＳ ゴシック", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
 			this.button2.Interval = 100;
 			this.button2.Location = new System.Drawing.Point(282, 32);
 			this.button2.Name = "button2";
@@ -744,7 +744,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			this.btnFLowUp.BackgroundImage = global::Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties.Resources.arrow_up;
 			this.btnFLowUp.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
 			this.btnFLowUp.Delay = 400;
-			this.btnFLowUp.Font = new System.Drawing.Font("ＭＳ ゴシック", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+			this.btnFLowUp.Font = new System.Drawing.Font("ＭＳ ゴシック", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
 			this.btnFLowUp.Interval = 100;
 			this.btnFLowUp.Location = new System.Drawing.Point(239, 32);
 			this.btnFLowUp.Name = "btnFLowUp";
@@ -773,7 +773,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			this.Controls.Add(this.txtFLow);
 			this.Controls.Add(this.btnFLowDown);
 			this.Controls.Add(this.btnFLowUp);
-			this.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+			this.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
 			this.Margin = new System.Windows.Forms.Padding(4);
 			this.MaximizeBox = false;

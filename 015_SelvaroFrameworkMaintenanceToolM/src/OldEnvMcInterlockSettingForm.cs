@@ -51,7 +51,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             Text = nameof(OldEnvMcInterlockSettingForm);
             ClientSize = new Size(420, 200);
             item.Items.AddRange(state.EnabledItems().Cast<object>().ToArray());
-            item.SelectedItem = state.EnabledItems().Contains(manage.GetInterlockMonResult().ChNo) ? (object)manage.GetInterlockMonResult().ChNo : null;
+            item.SelectedItem = state.EnabledItems().Contains(manage.GetInterlockMonResult().ChNo) ? manage.GetInterlockMonResult().ChNo : null;
             mode.Items.AddRange(new object[] { 0, 1, 2, 3, 4 });
             mode.SelectedIndex = (int)manage.GetInterlockMonResult().InterlockMode < mode.Items.Count ? (int)manage.GetInterlockMonResult().InterlockMode : 0;
             TableLayoutPanel table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 5 };

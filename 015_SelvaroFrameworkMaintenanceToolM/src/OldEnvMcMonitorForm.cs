@@ -812,7 +812,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // 
             // btnChangeHeadInfo
             // 
-            this.btnChangeHeadInfo.Font = new System.Drawing.Font("メイリオ", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.btnChangeHeadInfo.Font = new System.Drawing.Font("メイリオ", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.btnChangeHeadInfo.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.btnChangeHeadInfo.Location = new System.Drawing.Point(343, 20);
             this.btnChangeHeadInfo.Margin = new System.Windows.Forms.Padding(4);
@@ -864,7 +864,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // 
             this.lblHeadAdd.BackColor = System.Drawing.SystemColors.Window;
             this.lblHeadAdd.BackColor2 = System.Drawing.SystemColors.ControlDark;
-            this.lblHeadAdd.Font = new System.Drawing.Font("メイリオ", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.lblHeadAdd.Font = new System.Drawing.Font("メイリオ", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.lblHeadAdd.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
             this.lblHeadAdd.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.lblHeadAdd.Location = new System.Drawing.Point(186, 20);
@@ -878,7 +878,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // 
             this.lblHeadName.BackColor = System.Drawing.SystemColors.Window;
             this.lblHeadName.BackColor2 = System.Drawing.SystemColors.ControlDark;
-            this.lblHeadName.Font = new System.Drawing.Font("メイリオ", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.lblHeadName.Font = new System.Drawing.Font("メイリオ", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.lblHeadName.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
             this.lblHeadName.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.lblHeadName.Location = new System.Drawing.Point(30, 20);
@@ -917,7 +917,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             this.Controls.Add(this.lblHeadAdd);
             this.Controls.Add(this.lblHeadName);
             this.Controls.Add(this.lblHeadAddr);
-            this.Font = new System.Drawing.Font("メイリオ", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.Font = new System.Drawing.Font("メイリオ", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Margin = new System.Windows.Forms.Padding(4);
             this.MaximizeBox = false;

@@ -215,7 +215,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             textSecond.DisplayFormat.Inherit = ((C1.Win.C1Input.FormatInfoInheritFlags)(220));
             textSecond.ErrorInfo.ErrorAction = ((C1.Win.C1Input.ErrorActionEnum)(2));
             textSecond.ErrorInfo.ShowErrorMessage = false;
-            textSecond.Font = new System.Drawing.Font("ＭＳ ゴシック", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            textSecond.Font = new System.Drawing.Font("ＭＳ ゴシック", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             textSecond.Location = new System.Drawing.Point(223, 52);
             textSecond.MaxLength = 4;
             textSecond.Name = "textSecond";
@@ -243,7 +243,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             textMinute.DisplayFormat.Inherit = ((C1.Win.C1Input.FormatInfoInheritFlags)(220));
             textMinute.ErrorInfo.ErrorAction = ((C1.Win.C1Input.ErrorActionEnum)(2));
             textMinute.ErrorInfo.ShowErrorMessage = false;
-            textMinute.Font = new System.Drawing.Font("ＭＳ ゴシック", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            textMinute.Font = new System.Drawing.Font("ＭＳ ゴシック", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             textMinute.Location = new System.Drawing.Point(67, 52);
             textMinute.MaxLength = 4;
             textMinute.Name = "textMinute";
@@ -321,7 +321,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             btnMinuteUp.BackgroundImage = Properties.Resources.arrow_up;
             btnMinuteUp.BackgroundImageLayout = ImageLayout.Center;
             btnMinuteUp.Delay = 400;
-            btnMinuteUp.Font = new System.Drawing.Font("ＭＳ ゴシック", 11.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            btnMinuteUp.Font = new System.Drawing.Font("ＭＳ ゴシック", 11.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             btnMinuteUp.Interval = 100;
             btnMinuteUp.Location = new Point(141, 50);
             btnMinuteUp.Name = "btnMinuteUp";
@@ -364,7 +364,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             btnSecondUp.BackgroundImage = Properties.Resources.arrow_up;
             btnSecondUp.BackgroundImageLayout = ImageLayout.Center;
             btnSecondUp.Delay = 400;
-            btnSecondUp.Font = new System.Drawing.Font("ＭＳ ゴシック", 11.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            btnSecondUp.Font = new System.Drawing.Font("ＭＳ ゴシック", 11.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             btnSecondUp.Interval = 100;
             btnSecondUp.Location = new Point(297, 50);
             btnSecondUp.Name = "btnSecondUp";
@@ -390,7 +390,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             this.Controls.Add(btnMinuteDown);
             this.Controls.Add(btnSecondUp);
             this.Controls.Add(label1);
-            this.Font = new System.Drawing.Font("ＭＳ ゴシック", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.Font = new System.Drawing.Font("ＭＳ ゴシック", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
             this.Margin = new System.Windows.Forms.Padding(4);
             this.MaximizeBox = false;

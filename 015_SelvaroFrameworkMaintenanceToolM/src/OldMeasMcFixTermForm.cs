@@ -195,7 +195,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
             // label1
             // 
             this.label1.AutoSize = true;
-            this.label1.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.label1.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.label1.Location = new System.Drawing.Point(82, 29);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(72, 16);
@@ -205,7 +205,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
             // label2
             // 
             this.label2.AutoSize = true;
-            this.label2.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.label2.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.label2.Location = new System.Drawing.Point(193, 64);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(24, 16);
@@ -214,7 +214,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
             // 
             // btnCancel
             // 
-            this.btnCancel.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.btnCancel.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.btnCancel.Location = new System.Drawing.Point(373, 121);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(106, 33);
@@ -225,7 +225,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
             // 
             // btnSet
             // 
-            this.btnSet.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.btnSet.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.btnSet.Location = new System.Drawing.Point(235, 121);
             this.btnSet.Name = "btnSet";
             this.btnSet.Size = new System.Drawing.Size(106, 33);
@@ -240,7 +240,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
             this.txtYear.DataType = typeof(int);
             this.txtYear.ErrorInfo.ErrorAction = C1.Win.C1Input.ErrorActionEnum.ResetValue;
             this.txtYear.ErrorInfo.ShowErrorMessage = false;
-            this.txtYear.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.txtYear.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.txtYear.InitialSelection = InitialSelectionEnum.CaretAtStart;
             this.txtYear.Location = new System.Drawing.Point(79, 53);
             this.txtYear.Name = "txtYear";
@@ -254,7 +254,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
             // label3
             // 
             this.label3.AutoSize = true;
-            this.label3.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.label3.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.label3.Location = new System.Drawing.Point(315, 64);
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(24, 16);
@@ -264,7 +264,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
             // label4
             // 
             this.label4.AutoSize = true;
-            this.label4.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.label4.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.label4.Location = new System.Drawing.Point(429, 64);
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(24, 16);
@@ -277,7 +277,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
             this.txtMonth.DataType = typeof(int);
             this.txtMonth.ErrorInfo.ErrorAction = C1.Win.C1Input.ErrorActionEnum.ResetValue;
             this.txtMonth.ErrorInfo.ShowErrorMessage = false;
-            this.txtMonth.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.txtMonth.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.txtMonth.InitialSelection = InitialSelectionEnum.CaretAtStart;
             this.txtMonth.Location = new System.Drawing.Point(235, 53);
             this.txtMonth.Name = "txtMonth";
@@ -294,7 +294,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet {
             this.txtDay.DataType = typeof(int);
             this.txtDay.ErrorInfo.ErrorAction = C1.Win.C1Input.ErrorActionEnum.ResetValue;
             this.txtDay.ErrorInfo.ShowErrorMessage = false;
-            this.txtDay.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.txtDay.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.txtDay.InitialSelection = InitialSelectionEnum.CaretAtStart;
             this.txtDay.Location = new System.Drawing.Point(355, 53);
             this.txtDay.Name = "txtDay";

@@ -519,7 +519,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // 
             this._lblFunctionNo.BackColor = System.Drawing.SystemColors.Window;
             this._lblFunctionNo.BackColor2 = System.Drawing.SystemColors.ControlDark;
-            this._lblFunctionNo.Font = new System.Drawing.Font("MS Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this._lblFunctionNo.Font = new System.Drawing.Font("MS Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this._lblFunctionNo.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
             this._lblFunctionNo.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this._lblFunctionNo.Location = new System.Drawing.Point(505, 46);
@@ -557,7 +557,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // 
             this._lblUnitNo.BackColor = System.Drawing.SystemColors.Window;
             this._lblUnitNo.BackColor2 = System.Drawing.SystemColors.ControlDark;
-            this._lblUnitNo.Font = new System.Drawing.Font("MS Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this._lblUnitNo.Font = new System.Drawing.Font("MS Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this._lblUnitNo.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
             this._lblUnitNo.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this._lblUnitNo.Location = new System.Drawing.Point(16, 46);
@@ -583,7 +583,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // 
             this._l_TopBlue.BackColor = System.Drawing.SystemColors.Window;
             this._l_TopBlue.BackColor2 = System.Drawing.SystemColors.ControlDark;
-            this._l_TopBlue.Font = new System.Drawing.Font("MS Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this._l_TopBlue.Font = new System.Drawing.Font("MS Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this._l_TopBlue.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
             this._l_TopBlue.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this._l_TopBlue.Location = new System.Drawing.Point(172, 46);
@@ -597,7 +597,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // 
             this._l_Equipment.BackColor = System.Drawing.SystemColors.Window;
             this._l_Equipment.BackColor2 = System.Drawing.SystemColors.ControlDark;
-            this._l_Equipment.Font = new System.Drawing.Font("MS Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this._l_Equipment.Font = new System.Drawing.Font("MS Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this._l_Equipment.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
             this._l_Equipment.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this._l_Equipment.Location = new System.Drawing.Point(328, 46);
@@ -648,7 +648,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             this.Controls.Add(this._l_VdNo);
             this.Controls.Add(this._menutop);
             this.Controls.Add(this._gridvdIOModel);
-            this.Font = new System.Drawing.Font("MS Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.Font = new System.Drawing.Font("MS Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Margin = new System.Windows.Forms.Padding(4);
             this.MaximizeBox = false;

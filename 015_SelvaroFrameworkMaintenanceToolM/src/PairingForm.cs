@@ -719,7 +719,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 			}
 
 			// 再利用されなかった旧コントロールを後で破棄するために保持しておく
-			List<Control> oldCtrls = this.m_HostedControll.Cast<HostedControl>().Select(p => p.GetControl as Control).ToList();
+			List<Control> oldCtrls = this.m_HostedControll.Cast<HostedControl>().Select(p => p.GetControl).ToList();
 			this.c1FlexGrid.Controls.Clear();
 			this.m_HostedControll.Clear();
 

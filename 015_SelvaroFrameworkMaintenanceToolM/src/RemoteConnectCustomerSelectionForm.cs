@@ -24,7 +24,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
 		private void Form_Load(object arg1, EventArgs arg2)
 		{
-		    DpiSetting.ResetFontSize((Form) this);
+		    DpiSetting.ResetFontSize(this);
 		}
 
 		private void Button_EntryNew_Click(object arg1, EventArgs arg2)

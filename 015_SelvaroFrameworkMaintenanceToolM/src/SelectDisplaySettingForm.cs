@@ -92,7 +92,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             // The field is replaced by the returned bar, and the link accessors read through it,
             // so the OK handler reads Tag from that object.
-            this.c1TopicBarLink = (C1.Win.C1Command.C1TopicBar)DpiSetting.GetTopicBarStyle(this, this.c1TopicBarLink);
+            this.c1TopicBarLink = DpiSetting.GetTopicBarStyle(this, this.c1TopicBarLink);
         
         }
 
@@ -237,21 +237,21 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             this.c1TopicBarLink.AutoScrollMinSize = new System.Drawing.Size( 0, 227 );
             this.c1TopicBarLink.BackColor = System.Drawing.SystemColors.ControlLight;
             this.c1TopicBarLink.ImageList = null;
-            this.c1TopicBarLink.LinkStyle.NormalPage.DisabledLink.Font = new System.Drawing.Font( FontFamilyName, 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ( (byte)( 204 ) ) );
+            this.c1TopicBarLink.LinkStyle.NormalPage.DisabledLink.Font = new System.Drawing.Font( FontFamilyName, 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.c1TopicBarLink.LinkStyle.NormalPage.DisabledLink.ForeColor = System.Drawing.SystemColors.HotTrack;
             this.c1TopicBarLink.LinkStyle.NormalPage.MouseOverLink.Font = new System.Drawing.Font( FontFamilyName, 12F, System.Drawing.FontStyle.Underline );
             this.c1TopicBarLink.LinkStyle.NormalPage.MouseOverLink.ForeColor = System.Drawing.SystemColors.HotTrack;
-            this.c1TopicBarLink.LinkStyle.NormalPage.NormalLink.Font = new System.Drawing.Font( FontFamilyName, 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ( (byte)( 204 ) ) );
+            this.c1TopicBarLink.LinkStyle.NormalPage.NormalLink.Font = new System.Drawing.Font( FontFamilyName, 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.c1TopicBarLink.LinkStyle.NormalPage.NormalLink.ForeColor = System.Drawing.SystemColors.HotTrack;
-            this.c1TopicBarLink.LinkStyle.NormalPage.PressedLink.Font = new System.Drawing.Font( FontFamilyName, 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ( (byte)( 204 ) ) );
+            this.c1TopicBarLink.LinkStyle.NormalPage.PressedLink.Font = new System.Drawing.Font( FontFamilyName, 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.c1TopicBarLink.LinkStyle.NormalPage.PressedLink.ForeColor = System.Drawing.SystemColors.HotTrack;
-            this.c1TopicBarLink.LinkStyle.SpecialPage.DisabledLink.Font = new System.Drawing.Font( FontFamilyName, 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ( (byte)( 204 ) ) );
+            this.c1TopicBarLink.LinkStyle.SpecialPage.DisabledLink.Font = new System.Drawing.Font( FontFamilyName, 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.c1TopicBarLink.LinkStyle.SpecialPage.DisabledLink.ForeColor = System.Drawing.SystemColors.HotTrack;
             this.c1TopicBarLink.LinkStyle.SpecialPage.MouseOverLink.Font = new System.Drawing.Font( FontFamilyName, 12F, System.Drawing.FontStyle.Underline );
             this.c1TopicBarLink.LinkStyle.SpecialPage.MouseOverLink.ForeColor = System.Drawing.SystemColors.HotTrack;
-            this.c1TopicBarLink.LinkStyle.SpecialPage.NormalLink.Font = new System.Drawing.Font( FontFamilyName, 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ( (byte)( 204 ) ) );
+            this.c1TopicBarLink.LinkStyle.SpecialPage.NormalLink.Font = new System.Drawing.Font( FontFamilyName, 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.c1TopicBarLink.LinkStyle.SpecialPage.NormalLink.ForeColor = System.Drawing.SystemColors.HotTrack;
-            this.c1TopicBarLink.LinkStyle.SpecialPage.PressedLink.Font = new System.Drawing.Font( FontFamilyName, 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ( (byte)( 204 ) ) );
+            this.c1TopicBarLink.LinkStyle.SpecialPage.PressedLink.Font = new System.Drawing.Font( FontFamilyName, 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.c1TopicBarLink.LinkStyle.SpecialPage.PressedLink.ForeColor = System.Drawing.SystemColors.HotTrack;
             this.c1TopicBarLink.Location = new System.Drawing.Point( 0, 0 );
             this.c1TopicBarLink.Name = "c1TopicBarLink";
@@ -297,7 +297,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // label2
             this.label2.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.label2.BackColor = System.Drawing.SystemColors.Control;
-            this.label2.Font = new System.Drawing.Font( FontFamilyName, 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ( (byte)( 128 ) ) );
+            this.label2.Font = new System.Drawing.Font( FontFamilyName, 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.label2.ForeColor = System.Drawing.Color.Black;
             this.label2.Location = new System.Drawing.Point( 20, 185 );
             this.label2.Name = "label2";
@@ -315,7 +315,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             this.Controls.Add( this.buttonClose );
             this.Controls.Add( this.checkBoxDisableConfirm );
             this.Controls.Add( this.c1TopicBarLink );
-            this.Font = new System.Drawing.Font( FontFamilyName, 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ( (byte)( 128 ) ) );
+            this.Font = new System.Drawing.Font( FontFamilyName, 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.Margin = new System.Windows.Forms.Padding( 4 );
             this.Name = "SelectDisplaySettingForm";

@@ -530,27 +530,27 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // 
             // c1TopicBar1
             // 
-            this.c1TopicBar1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.c1TopicBar1.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.c1TopicBar1.Animation = C1.Win.C1Command.C1AnimationEnum.Smooth;
             this.c1TopicBar1.AutoScrollMinSize = new System.Drawing.Size(0, 423);
             this.c1TopicBar1.BackColor = System.Drawing.SystemColors.ControlLight;
             this.c1TopicBar1.ImageList = null;
-            this.c1TopicBar1.LinkStyle.NormalPage.DisabledLink.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.c1TopicBar1.LinkStyle.NormalPage.DisabledLink.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.c1TopicBar1.LinkStyle.NormalPage.DisabledLink.ForeColor = System.Drawing.SystemColors.HotTrack;
             this.c1TopicBar1.LinkStyle.NormalPage.MouseOverLink.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 12F, System.Drawing.FontStyle.Underline);
             this.c1TopicBar1.LinkStyle.NormalPage.MouseOverLink.ForeColor = System.Drawing.SystemColors.HotTrack;
-            this.c1TopicBar1.LinkStyle.NormalPage.NormalLink.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.c1TopicBar1.LinkStyle.NormalPage.NormalLink.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.c1TopicBar1.LinkStyle.NormalPage.NormalLink.ForeColor = System.Drawing.SystemColors.HotTrack;
-            this.c1TopicBar1.LinkStyle.NormalPage.PressedLink.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.c1TopicBar1.LinkStyle.NormalPage.PressedLink.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.c1TopicBar1.LinkStyle.NormalPage.PressedLink.ForeColor = System.Drawing.SystemColors.HotTrack;
-            this.c1TopicBar1.LinkStyle.SpecialPage.DisabledLink.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.c1TopicBar1.LinkStyle.SpecialPage.DisabledLink.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.c1TopicBar1.LinkStyle.SpecialPage.DisabledLink.ForeColor = System.Drawing.SystemColors.HotTrack;
             this.c1TopicBar1.LinkStyle.SpecialPage.MouseOverLink.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 12F, System.Drawing.FontStyle.Underline);
             this.c1TopicBar1.LinkStyle.SpecialPage.MouseOverLink.ForeColor = System.Drawing.SystemColors.HotTrack;
-            this.c1TopicBar1.LinkStyle.SpecialPage.NormalLink.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.c1TopicBar1.LinkStyle.SpecialPage.NormalLink.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.c1TopicBar1.LinkStyle.SpecialPage.NormalLink.ForeColor = System.Drawing.SystemColors.HotTrack;
-            this.c1TopicBar1.LinkStyle.SpecialPage.PressedLink.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.c1TopicBar1.LinkStyle.SpecialPage.PressedLink.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.c1TopicBar1.LinkStyle.SpecialPage.PressedLink.ForeColor = System.Drawing.SystemColors.HotTrack;
             this.c1TopicBar1.Location = new System.Drawing.Point(0, 53);
             this.c1TopicBar1.Name = "c1TopicBar1";
@@ -622,7 +622,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             this.Controls.Add(this.buttonOK);
             this.Controls.Add(this.checkBox1);
             this.Controls.Add(this.msgText);
-            this.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.Margin = new System.Windows.Forms.Padding(4);
             this.MaximizeBox = false;
             this.MinimizeBox = false;

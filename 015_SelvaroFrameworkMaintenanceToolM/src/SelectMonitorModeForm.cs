@@ -669,7 +669,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // Cleared before every choice, so the customer branch starts without earlier settings.
             MainProcess.mtNetLibrary.CustomerSettingInfo = null;
             CustomerSettingForm form;   //顧客仕様
-            if (((object)m_currentPage).Equals(this.tbDisplaySetting.Pages[0])) //顧客仕様
+            if (m_currentPage.Equals(this.tbDisplaySetting.Pages[0])) //顧客仕様
             {
                 _opeMode.IsCustomerManageMode = true;
 
@@ -765,7 +765,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 _opeMode.IsCustomerManageMode = true;
                 this.DialogResult = DialogResult.OK;
             }
-            else if (((object)m_currentPage).Equals(this.tbSelectConnectType2Pg.Pages[0]))
+            else if (m_currentPage.Equals(this.tbSelectConnectType2Pg.Pages[0]))
             {
                 // A hidden relay page cannot be confirmed.
                 if (!m_currentPage.PageVisible)
@@ -958,13 +958,13 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
 
             // Every path that did not return above reaches this save, including Retry results from
             // a cancelled address or dialup entry.
-            if (((object)m_currentPage).Equals(this.tbDisplaySetting.Pages[0]))
+            if (m_currentPage.Equals(this.tbDisplaySetting.Pages[0]))
             {
                 setting.PutLastConnectionIndex((int)eConnectMethod.WideAreaAccess);
                 setting.PutTbDisplaySettingIndex(m_ComPropertySavelIndex);
 
             }
-            else if (((object)m_currentPage).Equals(this.tbSelectConnectType2Pg.Pages[0]))
+            else if (m_currentPage.Equals(this.tbSelectConnectType2Pg.Pages[0]))
             {
                 setting.PutLastConnectionIndex((int)eConnectMethod.ValteFen);
             }
@@ -1149,21 +1149,21 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             resources.ApplyResources(this.tbDisplaySetting, "tbDisplaySetting");
             this.tbDisplaySetting.BackColor = System.Drawing.SystemColors.ControlLight;
             this.tbDisplaySetting.ImageList = this.imageList1;
-            this.tbDisplaySetting.LinkStyle.NormalPage.DisabledLink.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.tbDisplaySetting.LinkStyle.NormalPage.DisabledLink.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.tbDisplaySetting.LinkStyle.NormalPage.DisabledLink.ForeColor = System.Drawing.SystemColors.HotTrack;
             this.tbDisplaySetting.LinkStyle.NormalPage.MouseOverLink.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Underline);
             this.tbDisplaySetting.LinkStyle.NormalPage.MouseOverLink.ForeColor = System.Drawing.SystemColors.HotTrack;
-            this.tbDisplaySetting.LinkStyle.NormalPage.NormalLink.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.tbDisplaySetting.LinkStyle.NormalPage.NormalLink.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.tbDisplaySetting.LinkStyle.NormalPage.NormalLink.ForeColor = System.Drawing.SystemColors.HotTrack;
-            this.tbDisplaySetting.LinkStyle.NormalPage.PressedLink.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.tbDisplaySetting.LinkStyle.NormalPage.PressedLink.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.tbDisplaySetting.LinkStyle.NormalPage.PressedLink.ForeColor = System.Drawing.SystemColors.HotTrack;
-            this.tbDisplaySetting.LinkStyle.SpecialPage.DisabledLink.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.tbDisplaySetting.LinkStyle.SpecialPage.DisabledLink.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.tbDisplaySetting.LinkStyle.SpecialPage.DisabledLink.ForeColor = System.Drawing.SystemColors.HotTrack;
             this.tbDisplaySetting.LinkStyle.SpecialPage.MouseOverLink.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Underline);
             this.tbDisplaySetting.LinkStyle.SpecialPage.MouseOverLink.ForeColor = System.Drawing.SystemColors.HotTrack;
-            this.tbDisplaySetting.LinkStyle.SpecialPage.NormalLink.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.tbDisplaySetting.LinkStyle.SpecialPage.NormalLink.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.tbDisplaySetting.LinkStyle.SpecialPage.NormalLink.ForeColor = System.Drawing.SystemColors.HotTrack;
-            this.tbDisplaySetting.LinkStyle.SpecialPage.PressedLink.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.tbDisplaySetting.LinkStyle.SpecialPage.PressedLink.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.tbDisplaySetting.LinkStyle.SpecialPage.PressedLink.ForeColor = System.Drawing.SystemColors.HotTrack;
             this.tbDisplaySetting.Name = "tbDisplaySetting";
             this.tbDisplaySetting.PagePadding = new System.Windows.Forms.Padding(10);
@@ -1238,21 +1238,21 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             resources.ApplyResources(this.tbSettings, "tbSettings");
             this.tbSettings.BackColor = System.Drawing.SystemColors.ControlLight;
             this.tbSettings.ImageList = this.imageList1;
-            this.tbSettings.LinkStyle.NormalPage.DisabledLink.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.tbSettings.LinkStyle.NormalPage.DisabledLink.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.tbSettings.LinkStyle.NormalPage.DisabledLink.ForeColor = System.Drawing.SystemColors.HotTrack;
             this.tbSettings.LinkStyle.NormalPage.MouseOverLink.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Underline);
             this.tbSettings.LinkStyle.NormalPage.MouseOverLink.ForeColor = System.Drawing.SystemColors.HotTrack;
-            this.tbSettings.LinkStyle.NormalPage.NormalLink.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.tbSettings.LinkStyle.NormalPage.NormalLink.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.tbSettings.LinkStyle.NormalPage.NormalLink.ForeColor = System.Drawing.SystemColors.HotTrack;
-            this.tbSettings.LinkStyle.NormalPage.PressedLink.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.tbSettings.LinkStyle.NormalPage.PressedLink.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.tbSettings.LinkStyle.NormalPage.PressedLink.ForeColor = System.Drawing.SystemColors.HotTrack;
-            this.tbSettings.LinkStyle.SpecialPage.DisabledLink.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.tbSettings.LinkStyle.SpecialPage.DisabledLink.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.tbSettings.LinkStyle.SpecialPage.DisabledLink.ForeColor = System.Drawing.SystemColors.HotTrack;
             this.tbSettings.LinkStyle.SpecialPage.MouseOverLink.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Underline);
             this.tbSettings.LinkStyle.SpecialPage.MouseOverLink.ForeColor = System.Drawing.SystemColors.HotTrack;
-            this.tbSettings.LinkStyle.SpecialPage.NormalLink.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.tbSettings.LinkStyle.SpecialPage.NormalLink.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.tbSettings.LinkStyle.SpecialPage.NormalLink.ForeColor = System.Drawing.SystemColors.HotTrack;
-            this.tbSettings.LinkStyle.SpecialPage.PressedLink.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.tbSettings.LinkStyle.SpecialPage.PressedLink.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.tbSettings.LinkStyle.SpecialPage.PressedLink.ForeColor = System.Drawing.SystemColors.HotTrack;
             this.tbSettings.Name = "tbSettings";
             this.tbSettings.PageOffset = 20;
@@ -1351,21 +1351,21 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             resources.ApplyResources(this.tbSelectConnectType2Pg, "tbSelectConnectType2Pg");
             this.tbSelectConnectType2Pg.BackColor = System.Drawing.SystemColors.ControlLight;
             this.tbSelectConnectType2Pg.ImageList = this.imageList1;
-            this.tbSelectConnectType2Pg.LinkStyle.NormalPage.DisabledLink.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.tbSelectConnectType2Pg.LinkStyle.NormalPage.DisabledLink.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.tbSelectConnectType2Pg.LinkStyle.NormalPage.DisabledLink.ForeColor = System.Drawing.SystemColors.HotTrack;
             this.tbSelectConnectType2Pg.LinkStyle.NormalPage.MouseOverLink.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Underline);
             this.tbSelectConnectType2Pg.LinkStyle.NormalPage.MouseOverLink.ForeColor = System.Drawing.SystemColors.HotTrack;
-            this.tbSelectConnectType2Pg.LinkStyle.NormalPage.NormalLink.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.tbSelectConnectType2Pg.LinkStyle.NormalPage.NormalLink.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.tbSelectConnectType2Pg.LinkStyle.NormalPage.NormalLink.ForeColor = System.Drawing.SystemColors.HotTrack;
-            this.tbSelectConnectType2Pg.LinkStyle.NormalPage.PressedLink.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.tbSelectConnectType2Pg.LinkStyle.NormalPage.PressedLink.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.tbSelectConnectType2Pg.LinkStyle.NormalPage.PressedLink.ForeColor = System.Drawing.SystemColors.HotTrack;
-            this.tbSelectConnectType2Pg.LinkStyle.SpecialPage.DisabledLink.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.tbSelectConnectType2Pg.LinkStyle.SpecialPage.DisabledLink.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.tbSelectConnectType2Pg.LinkStyle.SpecialPage.DisabledLink.ForeColor = System.Drawing.SystemColors.HotTrack;
             this.tbSelectConnectType2Pg.LinkStyle.SpecialPage.MouseOverLink.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Underline);
             this.tbSelectConnectType2Pg.LinkStyle.SpecialPage.MouseOverLink.ForeColor = System.Drawing.SystemColors.HotTrack;
-            this.tbSelectConnectType2Pg.LinkStyle.SpecialPage.NormalLink.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.tbSelectConnectType2Pg.LinkStyle.SpecialPage.NormalLink.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.tbSelectConnectType2Pg.LinkStyle.SpecialPage.NormalLink.ForeColor = System.Drawing.SystemColors.HotTrack;
-            this.tbSelectConnectType2Pg.LinkStyle.SpecialPage.PressedLink.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.tbSelectConnectType2Pg.LinkStyle.SpecialPage.PressedLink.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.tbSelectConnectType2Pg.LinkStyle.SpecialPage.PressedLink.ForeColor = System.Drawing.SystemColors.HotTrack;
             this.tbSelectConnectType2Pg.Name = "tbSelectConnectType2Pg";
             this.tbSelectConnectType2Pg.PagePadding = new System.Windows.Forms.Padding(10);

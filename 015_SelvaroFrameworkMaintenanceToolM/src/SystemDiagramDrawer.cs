@@ -269,11 +269,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     //長辺を表示サイズに合わせる
                     if (imageSize.Width > imageSize.Height)
                     {
-                        ratio = (double)(SystemDiagramDrawer.UNIT_BOX_IMAGE_SIZE.Width) / (double)imageSize.Width;
+                        ratio = UNIT_BOX_IMAGE_SIZE.Width / (double)imageSize.Width;
                     }
                     else
                     {
-                        ratio = (double)(SystemDiagramDrawer.UNIT_BOX_IMAGE_SIZE.Height) / (double)imageSize.Height;
+                        ratio = UNIT_BOX_IMAGE_SIZE.Height / (double)imageSize.Height;
                     }
 
                     Size newSize = new Size((int)(imageSize.Width * ratio), (int)(imageSize.Height * ratio));
@@ -525,7 +525,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                                  new Point(drawInfo.EndPoint.X + halfPenSize, drawInfo.EndPoint.Y),
                                  (drawInfo.StartPoint.X < drawInfo.EndPoint.X) ? drawInfo.HookDist + halfPenSize : drawInfo.HookDist - halfPenSize,
                                  LineInfo.LineType.Normal);
-                DrawLine(g, maskInfo, new Pen(Color.White, (float)H_CONNECT_LINE_BOLD));
+                DrawLine(g, maskInfo, new Pen(Color.White, H_CONNECT_LINE_BOLD));
                 maskInfo = new LineInfo(0,
                                  new Point(drawInfo.StartPoint.X - H_CONNECT_LINE_BOLD, drawInfo.StartPoint.Y),
                                  new Point(drawInfo.EndPoint.X + H_CONNECT_LINE_BOLD, drawInfo.EndPoint.Y),
@@ -646,11 +646,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             // Box 80×40 px, icons fit 30×30 px. Font sizes are scaled by the font ratio at draw
             // time.
             UNIT_BOX_SIZE = new Size(80, 40);
-            UNIT_BOX_DISP_FONT = (string)afc.usw();
+            UNIT_BOX_DISP_FONT = afc.usw();
             UNIT_BOX_DISP_FONT_SIZE = 9;
 
             UNIT_BOX_IMAGE_SIZE = new Size(30, 30);
-            UNIT_BOX_NAME_FONT = (string)afc.usw();
+            UNIT_BOX_NAME_FONT = afc.usw();
             UNIT_BOX_NAME_FONT_SIZE = 16;
         }
         /// <summary>
@@ -968,15 +968,15 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                                             {
                                                 if (i == 0)
                                                 {
-                                                    adrStr = series.NGICUnitAdrList[i].ToString((string)afc.uke());
+                                                    adrStr = series.NGICUnitAdrList[i].ToString(afc.uke());
                                                 }
                                                 else
                                                 {
-                                                    adrStr = adrStr + (string)afc.uif() + series.NGICUnitAdrList[i].ToString((string)afc.uke());
+                                                    adrStr = adrStr + afc.uif() + series.NGICUnitAdrList[i].ToString(afc.uke());
                                                 }
                                             }
 
-                                            tmpDrawMessage += string.Format((string)afc.vtg(), Environment.NewLine, Resources.ConnectInfoImageDrawer_001_InvalAdr, adrStr);
+                                            tmpDrawMessage += string.Format(afc.vtg(), Environment.NewLine, Resources.ConnectInfoImageDrawer_001_InvalAdr, adrStr);
                                         }
 
                                         tmpMessageSize = dummyGraphics.MeasureString(tmpDrawMessage, drawFont);
@@ -1836,15 +1836,15 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                             {
                                 if (i == 0)
                                 {
-                                    adrStr = series.NGICUnitAdrList[i].ToString((string)afc.uke());
+                                    adrStr = series.NGICUnitAdrList[i].ToString(afc.uke());
                                 }
                                 else
                                 {
-                                    adrStr = adrStr + (string)afc.uif() + series.NGICUnitAdrList[i].ToString((string)afc.uke());
+                                    adrStr = adrStr + afc.uif() + series.NGICUnitAdrList[i].ToString(afc.uke());
                                 }
                             }
 
-                            tmpDispMessage += string.Format((string)afc.vtg(), Environment.NewLine, Resources.ConnectInfoImageDrawer_001_InvalAdr, adrStr);
+                            tmpDispMessage += string.Format(afc.vtg(), Environment.NewLine, Resources.ConnectInfoImageDrawer_001_InvalAdr, adrStr);
                         }
                     }
 

@@ -421,7 +421,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 
                 // Index is the column's current position, so keys follow columns that shifted
                 // after a Remove.
-                int c = (calcItem2.Value as RowCol).Index;
+                int c = calcItem2.Value.Index;
                 int r = 1;
                 if (!cellInfo.ContainsKey(grid))
                     cellInfo[grid] = new Dictionary<Point, UnitChildForm.cellInfo>();
@@ -1598,7 +1598,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
         /// </summary>
         private float GetMaxSizeWidth()
         {
-            return (float)maxSizeWidth;
+            return maxSizeWidth;
         }
 
         /// <summary>
@@ -1953,7 +1953,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
             this.AutoScaleMode = AutoScaleMode.None;
             this.ClientSize = new Size(536, 245);
             this.ControlBox = false;
-            this.Font = new Font("FontFamilyName", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(128)));
+            this.Font = new Font("FontFamilyName", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 128);
             this.Margin = new Padding(4, 3, 4, 3);
             this.Name = "UnitChildForm";
             this.ShowIcon = false;

@@ -91,7 +91,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                 version = System.Diagnostics.FileVersionInfo.GetVersionInfo(assembly.Location);
             }
 
-            _FileVersion = (double)((decimal)version.FileMajorPart + ((decimal)version.FileMinorPart / 100) + ((decimal)version.FileBuildPart / 1000) + ((decimal)version.FilePrivatePart / 10000));
+            _FileVersion = (double)(version.FileMajorPart + ((decimal)version.FileMinorPart / 100) + ((decimal)version.FileBuildPart / 1000) + ((decimal)version.FilePrivatePart / 10000));
 
             _LicenseStartTime = startDate;
             _LicenseEndTime = endDate;

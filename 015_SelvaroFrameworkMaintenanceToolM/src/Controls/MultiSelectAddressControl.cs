@@ -697,7 +697,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.Controls.Add(this.panel);
-            this.Font = new System.Drawing.Font("", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.Font = new System.Drawing.Font("", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.Name = "MultiSelectAddressControl";
             this.Size = new System.Drawing.Size(583, 217);
             this.Load += new System.EventHandler(this.MaintenanceBreastFeedAddressButton_Load);

@@ -743,7 +743,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.Controls.Add(this.panelBase);
-            this.Font = new System.Drawing.Font(F_MAINTENANCETOOLFONT.LB_FNT.Name, 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.Font = new System.Drawing.Font(F_MAINTENANCETOOLFONT.LB_FNT.Name, 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.Name = "SelectItemControl";
             this.Size = new System.Drawing.Size(583, 217);
             this.ResumeLayout(false);

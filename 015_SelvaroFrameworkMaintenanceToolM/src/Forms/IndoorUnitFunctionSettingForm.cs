@@ -653,7 +653,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms
             this.grdDeviceList.AllowSorting = C1.Win.C1FlexGrid.AllowSortingEnum.None;
             this.grdDeviceList.ClipboardCopyMode = C1.Win.C1FlexGrid.ClipboardCopyModeEnum.DataAndAllHeaders;
             this.grdDeviceList.ColumnInfo = resources.GetString("grdDeviceList.ColumnInfo");
-            this.grdDeviceList.EditOptions = ((C1.Win.C1FlexGrid.EditFlags)((C1.Win.C1FlexGrid.EditFlags.AlwaysKeepEditor | C1.Win.C1FlexGrid.EditFlags.KeepEditorOnCursorMove)));
+            this.grdDeviceList.EditOptions = (C1.Win.C1FlexGrid.EditFlags.AlwaysKeepEditor | C1.Win.C1FlexGrid.EditFlags.KeepEditorOnCursorMove);
             this.grdDeviceList.Font = new System.Drawing.Font("Meiryo UI", 12F);
             this.grdDeviceList.KeyActionEnter = C1.Win.C1FlexGrid.KeyActionEnum.None;
             this.grdDeviceList.Location = new System.Drawing.Point(15, 59);
@@ -701,7 +701,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms
             this.Controls.Add(this.chkAllCheck);
             this.Controls.Add(this.cmbFunctionType);
             this.Controls.Add(this.lblFunctionMode);
-            this.Font = new System.Drawing.Font("Meiryo UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.Font = new System.Drawing.Font("Meiryo UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.Margin = new System.Windows.Forms.Padding(4);
             this.Name = "IndoorUnitFunctionSettingForm";

@@ -91,10 +91,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms
             }
             // Client size is grid + margins + panels: a 480x160 grid with a 40-high message panel
             // and a 30-high button panel gives 494 x 238.
-            this.ClientSize = new Size((int)(SideMargin * 2 + MultiSelectAddressControl1.Size.Width), (int)(MessagePanel.Height + VerticalMargin * 2 + MultiSelectAddressControl1.Size.Height + ButtonPanel.Height));
+            this.ClientSize = new Size(SideMargin * 2 + MultiSelectAddressControl1.Size.Width, MessagePanel.Height + VerticalMargin * 2 + MultiSelectAddressControl1.Size.Height + ButtonPanel.Height);
             // Centres the grid using mPanel's client size, so this runs after the form has been
             // resized above.
-            MultiSelectAddressControl1.Location = new Point((int)((mPanel.ClientSize.Width - MultiSelectAddressControl1.Width) / 2), (int)((mPanel.ClientSize.Height - MultiSelectAddressControl1.Height) / 2));
+            MultiSelectAddressControl1.Location = new Point((mPanel.ClientSize.Width - MultiSelectAddressControl1.Width) / 2, (mPanel.ClientSize.Height - MultiSelectAddressControl1.Height) / 2);
             WndMsg.EndUpdate(mPanel);
             mPanel.Invalidate();
             this.Refresh();

@@ -393,8 +393,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool
 					// 15分ということにした。
 					// また1グループ当たり5分を見積もっておくこととする。
 					// これはTestRunTool起動直後の情報のために、StatesByTimeを継承しなくても良い。
-					int minutes = (int)15
-								+ (int)(this.StatusList.Values.Select(k => k.RequiredTime.TotalMinutes).FirstOrDefault())
+					int minutes = 15
+                                + (int)(this.StatusList.Values.Select(k => k.RequiredTime.TotalMinutes).FirstOrDefault())
 										 * this.GroupNum;
 					return new TimeSpan(0, minutes, 0);
 				}

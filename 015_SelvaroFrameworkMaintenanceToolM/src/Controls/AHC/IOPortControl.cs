@@ -340,7 +340,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
             this.Controls.Add(this.cboFunction);
             this.Controls.Add(this.cboUse);
             this.Controls.Add(this.cboInOutDirection);
-            this.Font = new Font(SystemFonts.DefaultFont.FontFamily, 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(128)));
+            this.Font = new Font(SystemFonts.DefaultFont.FontFamily, 11.25F, FontStyle.Regular, GraphicsUnit.Point, 128);
             this.Size = new Size(395, 24);
             this.ResumeLayout(false);
         }

@@ -598,7 +598,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
             // 
             // groupBoxExpandModule
             // 
-            this.groupBoxExpandModule.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.groupBoxExpandModule.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.groupBoxExpandModule.Controls.Add(this.radioButtonIn);
             this.groupBoxExpandModule.Controls.Add(this.radioButtonOut);
             this.groupBoxExpandModule.Controls.Add(this.radioButtonEight);
@@ -660,7 +660,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
             // 
             // groupBoxOutput
             // 
-            this.groupBoxOutput.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.groupBoxOutput.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.groupBoxOutput.Controls.Add(this.labelControlAO2);
             this.groupBoxOutput.Controls.Add(this.labelControlAO1);
             this.groupBoxOutput.Controls.Add(this.labelControlEO4);
@@ -703,7 +703,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
             // 
             // labelControlAO2
             // 
-            this.labelControlAO2.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.labelControlAO2.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.labelControlAO2.Location = new System.Drawing.Point(76, 433);
             this.labelControlAO2.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.labelControlAO2.Name = "labelControlAO2";
@@ -712,7 +712,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
             // 
             // labelControlAO1
             // 
-            this.labelControlAO1.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.labelControlAO1.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.labelControlAO1.Location = new System.Drawing.Point(76, 405);
             this.labelControlAO1.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.labelControlAO1.Name = "labelControlAO1";
@@ -721,7 +721,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
             // 
             // labelControlEO4
             // 
-            this.labelControlEO4.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.labelControlEO4.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.labelControlEO4.Location = new System.Drawing.Point(76, 377);
             this.labelControlEO4.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.labelControlEO4.Name = "labelControlEO4";
@@ -730,7 +730,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
             // 
             // labelControlEO3
             // 
-            this.labelControlEO3.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.labelControlEO3.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.labelControlEO3.Location = new System.Drawing.Point(76, 349);
             this.labelControlEO3.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.labelControlEO3.Name = "labelControlEO3";
@@ -739,7 +739,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
             // 
             // labelControlEO2
             // 
-            this.labelControlEO2.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.labelControlEO2.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.labelControlEO2.Location = new System.Drawing.Point(76, 321);
             this.labelControlEO2.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.labelControlEO2.Name = "labelControlEO2";
@@ -748,7 +748,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
             // 
             // labelControlEO1
             // 
-            this.labelControlEO1.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.labelControlEO1.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.labelControlEO1.Location = new System.Drawing.Point(76, 293);
             this.labelControlEO1.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.labelControlEO1.Name = "labelControlEO1";
@@ -757,7 +757,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
             // 
             // labelControlDO9
             // 
-            this.labelControlDO9.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.labelControlDO9.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.labelControlDO9.Location = new System.Drawing.Point(76, 265);
             this.labelControlDO9.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.labelControlDO9.Name = "labelControlDO9";
@@ -766,7 +766,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
             // 
             // labelControlDO8
             // 
-            this.labelControlDO8.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.labelControlDO8.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.labelControlDO8.Location = new System.Drawing.Point(76, 237);
             this.labelControlDO8.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.labelControlDO8.Name = "labelControlDO8";
@@ -775,7 +775,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
             // 
             // labelControlDO7
             // 
-            this.labelControlDO7.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.labelControlDO7.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.labelControlDO7.Location = new System.Drawing.Point(76, 209);
             this.labelControlDO7.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.labelControlDO7.Name = "labelControlDO7";
@@ -784,7 +784,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
             // 
             // labelControlDO6
             // 
-            this.labelControlDO6.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.labelControlDO6.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.labelControlDO6.Location = new System.Drawing.Point(76, 181);
             this.labelControlDO6.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.labelControlDO6.Name = "labelControlDO6";
@@ -793,7 +793,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
             // 
             // labelControlDO5
             // 
-            this.labelControlDO5.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.labelControlDO5.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.labelControlDO5.Location = new System.Drawing.Point(76, 153);
             this.labelControlDO5.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.labelControlDO5.Name = "labelControlDO5";
@@ -802,7 +802,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
             // 
             // labelControlDO4
             // 
-            this.labelControlDO4.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.labelControlDO4.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.labelControlDO4.Location = new System.Drawing.Point(76, 125);
             this.labelControlDO4.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.labelControlDO4.Name = "labelControlDO4";
@@ -811,7 +811,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
             // 
             // labelControlDO3
             // 
-            this.labelControlDO3.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.labelControlDO3.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.labelControlDO3.Location = new System.Drawing.Point(76, 97);
             this.labelControlDO3.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.labelControlDO3.Name = "labelControlDO3";
@@ -820,7 +820,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
             // 
             // labelControlDO2
             // 
-            this.labelControlDO2.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.labelControlDO2.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.labelControlDO2.Location = new System.Drawing.Point(76, 69);
             this.labelControlDO2.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.labelControlDO2.Name = "labelControlDO2";
@@ -829,7 +829,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
             // 
             // labelControlDO1
             // 
-            this.labelControlDO1.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.labelControlDO1.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.labelControlDO1.Location = new System.Drawing.Point(76, 41);
             this.labelControlDO1.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.labelControlDO1.Name = "labelControlDO1";
@@ -1050,7 +1050,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
             // 
             // labelControlEI4
             // 
-            this.labelControlEI4.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.labelControlEI4.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.labelControlEI4.Location = new System.Drawing.Point(76, 545);
             this.labelControlEI4.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.labelControlEI4.Name = "labelControlEI4";
@@ -1059,7 +1059,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
             // 
             // labelControlEI3
             // 
-            this.labelControlEI3.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.labelControlEI3.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.labelControlEI3.Location = new System.Drawing.Point(76, 517);
             this.labelControlEI3.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.labelControlEI3.Name = "labelControlEI3";
@@ -1068,7 +1068,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
             // 
             // labelControlEI2
             // 
-            this.labelControlEI2.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.labelControlEI2.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.labelControlEI2.Location = new System.Drawing.Point(76, 489);
             this.labelControlEI2.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.labelControlEI2.Name = "labelControlEI2";
@@ -1077,7 +1077,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
             // 
             // labelControlEI1
             // 
-            this.labelControlEI1.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.labelControlEI1.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.labelControlEI1.Location = new System.Drawing.Point(76, 461);
             this.labelControlEI1.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.labelControlEI1.Name = "labelControlEI1";
@@ -1086,7 +1086,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
             // 
             // labelControlDI7
             // 
-            this.labelControlDI7.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.labelControlDI7.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.labelControlDI7.Location = new System.Drawing.Point(76, 433);
             this.labelControlDI7.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.labelControlDI7.Name = "labelControlDI7";
@@ -1095,7 +1095,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
             // 
             // labelControlDI6
             // 
-            this.labelControlDI6.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.labelControlDI6.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.labelControlDI6.Location = new System.Drawing.Point(76, 405);
             this.labelControlDI6.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.labelControlDI6.Name = "labelControlDI6";
@@ -1104,7 +1104,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
             // 
             // labelControlDI5
             // 
-            this.labelControlDI5.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.labelControlDI5.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.labelControlDI5.Location = new System.Drawing.Point(76, 377);
             this.labelControlDI5.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.labelControlDI5.Name = "labelControlDI5";
@@ -1113,7 +1113,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
             // 
             // labelControlDI4
             // 
-            this.labelControlDI4.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.labelControlDI4.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.labelControlDI4.Location = new System.Drawing.Point(76, 349);
             this.labelControlDI4.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.labelControlDI4.Name = "labelControlDI4";
@@ -1122,7 +1122,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
             // 
             // labelControlDI3
             // 
-            this.labelControlDI3.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.labelControlDI3.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.labelControlDI3.Location = new System.Drawing.Point(76, 321);
             this.labelControlDI3.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.labelControlDI3.Name = "labelControlDI3";
@@ -1131,7 +1131,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
             // 
             // labelControlDI2
             // 
-            this.labelControlDI2.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.labelControlDI2.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.labelControlDI2.Location = new System.Drawing.Point(76, 293);
             this.labelControlDI2.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.labelControlDI2.Name = "labelControlDI2";
@@ -1140,7 +1140,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
             // 
             // labelControlDI1
             // 
-            this.labelControlDI1.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.labelControlDI1.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.labelControlDI1.Location = new System.Drawing.Point(76, 265);
             this.labelControlDI1.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.labelControlDI1.Name = "labelControlDI1";
@@ -1149,7 +1149,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
             // 
             // labelControlAI8
             // 
-            this.labelControlAI8.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.labelControlAI8.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.labelControlAI8.Location = new System.Drawing.Point(76, 237);
             this.labelControlAI8.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.labelControlAI8.Name = "labelControlAI8";
@@ -1158,7 +1158,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
             // 
             // labelControlAI7
             // 
-            this.labelControlAI7.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.labelControlAI7.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.labelControlAI7.Location = new System.Drawing.Point(76, 209);
             this.labelControlAI7.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.labelControlAI7.Name = "labelControlAI7";
@@ -1167,7 +1167,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
             // 
             // labelControlAI6
             // 
-            this.labelControlAI6.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.labelControlAI6.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.labelControlAI6.Location = new System.Drawing.Point(76, 181);
             this.labelControlAI6.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.labelControlAI6.Name = "labelControlAI6";
@@ -1176,7 +1176,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
             // 
             // labelControlAI5
             // 
-            this.labelControlAI5.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.labelControlAI5.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.labelControlAI5.Location = new System.Drawing.Point(76, 153);
             this.labelControlAI5.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.labelControlAI5.Name = "labelControlAI5";
@@ -1185,7 +1185,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
             // 
             // labelControlAI4
             // 
-            this.labelControlAI4.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.labelControlAI4.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.labelControlAI4.Location = new System.Drawing.Point(76, 125);
             this.labelControlAI4.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.labelControlAI4.Name = "labelControlAI4";
@@ -1194,7 +1194,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
             // 
             // labelControlAI3
             // 
-            this.labelControlAI3.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.labelControlAI3.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.labelControlAI3.Location = new System.Drawing.Point(76, 97);
             this.labelControlAI3.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.labelControlAI3.Name = "labelControlAI3";
@@ -1203,7 +1203,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
             // 
             // labelControlAI2
             // 
-            this.labelControlAI2.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.labelControlAI2.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.labelControlAI2.Location = new System.Drawing.Point(76, 69);
             this.labelControlAI2.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.labelControlAI2.Name = "labelControlAI2";
@@ -1212,7 +1212,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
             // 
             // labelControlAI1
             // 
-            this.labelControlAI1.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.labelControlAI1.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.labelControlAI1.Location = new System.Drawing.Point(76, 41);
             this.labelControlAI1.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.labelControlAI1.Name = "labelControlAI1";
@@ -1423,7 +1423,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
             this.Controls.Add(this.groupBoxExpandModule);
             this.Controls.Add(this.groupBoxOutput);
             this.Controls.Add(this.groupBoxInput);
-            this.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.Name = "IOPortSettingControl";
             this.Size = new System.Drawing.Size(1002, 592);
             this.groupBoxExpandModule.ResumeLayout(false);

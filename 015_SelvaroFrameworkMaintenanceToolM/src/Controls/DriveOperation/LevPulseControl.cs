@@ -315,7 +315,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
             this.Controls.Add(this.buttonPlus100);
             this.Controls.Add(this.buttonMinus1);
             this.Controls.Add(this.buttonPlus1);
-            this.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.Name = "LevPulseControl";
             this.Size = new System.Drawing.Size(434, 49);
             this.ResumeLayout(false);

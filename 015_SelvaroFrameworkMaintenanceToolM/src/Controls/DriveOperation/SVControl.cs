@@ -337,7 +337,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
             this.Controls.Add(this.btnFixed);
             this.Controls.Add(this.nudFCVLevel);
             this.Controls.Add(this.btnMV);
-            this.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.Name = "SVControl";
             this.Size = new System.Drawing.Size(84, 140);
             ((System.ComponentModel.ISupportInitialize)(this.nudFCVLevel)).EndInit();

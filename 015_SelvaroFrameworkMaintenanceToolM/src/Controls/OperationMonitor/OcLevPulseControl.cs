@@ -276,7 +276,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.Operatio
             // IsFreeControl
             // 
             this.IsFreeControl.Appearance = System.Windows.Forms.Appearance.Button;
-            this.IsFreeControl.Font = new System.Drawing.Font(DefaultFont.FontFamily, 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.IsFreeControl.Font = new System.Drawing.Font(DefaultFont.FontFamily, 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.IsFreeControl.Location = new System.Drawing.Point(110, 0);
             this.IsFreeControl.Name = "IsFreeControl";
             this.IsFreeControl.Size = new System.Drawing.Size(110, 40);
@@ -291,7 +291,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.Operatio
             // IsFixedControl
             // 
             this.IsFixedControl.Appearance = System.Windows.Forms.Appearance.Button;
-            this.IsFixedControl.Font = new System.Drawing.Font(DefaultFont.FontFamily, 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.IsFixedControl.Font = new System.Drawing.Font(DefaultFont.FontFamily, 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.IsFixedControl.Location = new System.Drawing.Point(0, 0);
             this.IsFixedControl.Name = "IsFixedControl";
             this.IsFixedControl.Size = new System.Drawing.Size(110, 40);
@@ -337,7 +337,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.Operatio
             // 
             this.LevNameContorl.BackColor = System.Drawing.SystemColors.Window;
             this.LevNameContorl.BackColor2 = System.Drawing.SystemColors.ControlDark;
-            this.LevNameContorl.Font = new System.Drawing.Font(DefaultFont.FontFamily, 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.LevNameContorl.Font = new System.Drawing.Font(DefaultFont.FontFamily, 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.LevNameContorl.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
             this.LevNameContorl.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.LevNameContorl.Location = new System.Drawing.Point(34, 0);
@@ -350,7 +350,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.Operatio
             // 
             this.LevContorl.BackColor = System.Drawing.SystemColors.Window;
             this.LevContorl.BackColor2 = System.Drawing.SystemColors.Window;
-            this.LevContorl.Font = new System.Drawing.Font(DefaultFont.FontFamily, 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.LevContorl.Font = new System.Drawing.Font(DefaultFont.FontFamily, 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.LevContorl.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
             this.LevContorl.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.LevContorl.Location = new System.Drawing.Point(114, 0);
@@ -433,7 +433,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.Operatio
             this.Controls.Add(this.PulseTop2Button);
             this.Controls.Add(this.PulseBottom1Button);
             this.Controls.Add(this.PulseTop1Button);
-            this.Font = new System.Drawing.Font(DefaultFont.FontFamily, 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.Font = new System.Drawing.Font(DefaultFont.FontFamily, 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.Name = "OcLevPulseControl";
             this.Size = new System.Drawing.Size(507, 40);
             this.EnabledChanged += new System.EventHandler(this.OcLevPulse_EnabledChanged);

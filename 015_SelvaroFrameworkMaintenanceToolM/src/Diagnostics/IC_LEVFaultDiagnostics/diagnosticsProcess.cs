@@ -574,7 +574,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Diagnostics.IC_LE
 		{
 			// A group is added to every outdoor unit that owns one of its usable indoors, so a
 			// cross-system group appears in several lists.
-			diagTargetOcInfo.indoorGroupInfos.AddRange(groupingResults.Where(a => a.TargetIndoorsErrorStatusNone.Any(ic => ((UnitAttribute)ic.OC).Address == ((UnitAttribute)diagTargetOcInfo.Me).Address)));
+			diagTargetOcInfo.indoorGroupInfos.AddRange(groupingResults.Where(a => a.TargetIndoorsErrorStatusNone.Any(ic => ic.OC.Address == diagTargetOcInfo.Me.Address)));
 		}
 
 		/// <summary>
@@ -623,20 +623,20 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Diagnostics.IC_LE
 			{
 				// Groups the usable indoors by outdoor address; two or more keys means the group
 				// spans systems.
-				var ocGroups = group.TargetIndoorsErrorStatusNone.GroupBy(a => ((UnitAttribute)a.OC).Address);
+				var ocGroups = group.TargetIndoorsErrorStatusNone.GroupBy(a => a.OC.Address);
 				if(ocGroups.Count() >= 2)
 				{
 					ngOcAddresses.AddRange(ocGroups.Select(a => a.Key));
 				}
 			}
 			//混在チェック
-			foreach(var diagOcInfo in targetOcList.Where(a => ngOcAddresses.Contains(((UnitAttribute)a.Me).Address)))
+			foreach(var diagOcInfo in targetOcList.Where(a => ngOcAddresses.Contains(a.Me.Address)))
 			{
 				// Every outdoor unit touched by such a group is flagged, not just one of them.
 				// Only units in targetOcList are changed.
 				diagOcInfo.Status.State = eState.MultiSystemGrouping;
 
-				m_processLog.OutputLog(String.Format(LanguageResources.サイクルログ_複数室外機エラー_室外機_アドレス, ((UnitAttribute)diagOcInfo.Me).Address));
+				m_processLog.OutputLog(String.Format(LanguageResources.サイクルログ_複数室外機エラー_室外機_アドレス, diagOcInfo.Me.Address));
 			}
 
 

@@ -128,7 +128,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Diagnostics.IC_LE
 			setContainer(diagGroup, opedata_diag1, out cUse_diag1_replay, out cUse_diag1_Open);
 
 			//室外機の機種により切り替える
-			if(!isR2Model(((UnitAttribute)ocInfo.Me).KisyuCode))
+			if(!isR2Model(ocInfo.Me.KisyuCode))
 			{
 				// Non-R2 outdoor units compare item 3 between the two snapshots; R2 units go
 				// through Open_R.
@@ -355,7 +355,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Diagnostics.IC_LE
 			double thres_Close_C;
 
 			//室外機の機種による切り替え
-			if(isR2Model(((UnitAttribute)ocInfo.Me).KisyuCode))
+			if(isR2Model(ocInfo.Me.KisyuCode))
 			{
 				// R2 models read from the first connected 132 unit; if there is none, the indoor
 				// is marked CommError.

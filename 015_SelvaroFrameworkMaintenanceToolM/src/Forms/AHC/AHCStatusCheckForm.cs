@@ -631,7 +631,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.AHC
 			//
 			// cancelButton
 			//
-			this.cancelButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+			this.cancelButton.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
 			this.cancelButton.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			this.cancelButton.Location = new System.Drawing.Point(248, 429);
 			this.cancelButton.Name = "cancelButton";

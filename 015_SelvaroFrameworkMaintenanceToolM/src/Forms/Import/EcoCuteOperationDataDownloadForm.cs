@@ -53,11 +53,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.Import
 			InitializeComponent();
 			// If the app version does not match the pattern, the default string is passed to the
 			// library.
-			string s = (string)afc.vyp();
-			Match match = Regex.Match(MainProcess.appInfo.AppVersion, (string)afc.vyq(), RegexOptions.IgnoreCase);
+			string s = afc.vyp();
+			Match match = Regex.Match(MainProcess.appInfo.AppVersion, afc.vyq(), RegexOptions.IgnoreCase);
 			if (match.Success)
 			{
-				s = match.Groups[(string)afc.vyr()].Value;
+				s = match.Groups[afc.vyr()].Value;
 			}
 			Library = new EcoCuteOperationDataDownloadLib(MainProcess.mtNetLibrary, (Edition)MainProcess.FunctionBehavior.IFunctionDriveMonitor.GetOperationalMode(), Thread.CurrentThread.CurrentUICulture, s);
 			Library.OnProgressChanged += new ProgressChangedEventHandler(Library_ProgressChanged);
@@ -174,27 +174,27 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.Import
 			messageLabel = new System.Windows.Forms.Label();
 			backgroundWorker = new System.ComponentModel.BackgroundWorker();
 			SuspendLayout();
-			resources.ApplyResources(cancelButton, (string)afc.vrq());
-			cancelButton.Name = (string)afc.vrq();
+			resources.ApplyResources(cancelButton, afc.vrq());
+			cancelButton.Name = afc.vrq();
 			cancelButton.UseVisualStyleBackColor = true;
 			cancelButton.Click += new System.EventHandler(CancelButton_Click);
-			resources.ApplyResources(progressBar, (string)afc.upx());
-			progressBar.Name = (string)afc.upx();
-			resources.ApplyResources(messageLabel, (string)afc.vvw());
-			messageLabel.Name = (string)afc.vvw();
+			resources.ApplyResources(progressBar, afc.upx());
+			progressBar.Name = afc.upx();
+			resources.ApplyResources(messageLabel, afc.vvw());
+			messageLabel.Name = afc.vvw();
 			backgroundWorker.WorkerReportsProgress = true;
 			backgroundWorker.WorkerSupportsCancellation = true;
 			backgroundWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(BackgroundWorker_DoWork);
 			backgroundWorker.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(BackgroundWorker_ProgressChanged);
 			backgroundWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(BackgroundWorker_RunWorkerCompleted);
 			AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-			resources.ApplyResources(this, (string)afc.uol());
+			resources.ApplyResources(this, afc.uol());
 			Controls.Add(messageLabel);
 			Controls.Add(progressBar);
 			Controls.Add(cancelButton);
 			DoubleBuffered = true;
 			FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-			Name = (string)afc.vyo();
+			Name = afc.vyo();
 			Shown += new System.EventHandler(Form_Shown);
 			ResumeLayout(false);
 		}

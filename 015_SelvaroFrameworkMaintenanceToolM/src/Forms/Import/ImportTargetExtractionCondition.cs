@@ -264,7 +264,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.Import
 				// When the target combo is hidden, INV implies Second and every other attribute
 				// implies None.
 				return cbxTarget.Visible ? (Nullable<DriveRecorderFileAnalysis.Condition.eTargets>)cbxTarget.SelectedValue
-														: (Nullable<DriveRecorderFileAnalysis.Condition.eTargets>)( ( (Nullable<AttributeCodes>)cbxTableAttrName.SelectedValue == AttributeCodes.INV ) ? DriveRecorderFileAnalysis.Condition.eTargets.Second : DriveRecorderFileAnalysis.Condition.eTargets.None );
+														: ((Nullable<AttributeCodes>)cbxTableAttrName.SelectedValue == AttributeCodes.INV) ? DriveRecorderFileAnalysis.Condition.eTargets.Second : DriveRecorderFileAnalysis.Condition.eTargets.None;
 			}
 		}
 

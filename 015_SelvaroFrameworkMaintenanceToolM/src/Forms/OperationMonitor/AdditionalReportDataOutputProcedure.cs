@@ -139,7 +139,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
                         foreach (var unitAddress in unitAddressList)
                         {
                             cm.CompressorOperatingDataMonitor(unitAddress, out tt);
-                            ((AbstractCompMonitor)cm).CompressorStartupNumberMonitor(unitAddress, out tc);
+                            cm.CompressorStartupNumberMonitor(unitAddress, out tc);
 
                             // Comp3だけMnet 7にならないと取得できない
                             tc.Comp3 = null;

@@ -457,7 +457,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
                 }
 
                 // 見出しから、選択した監視の配列を作成する
-                Selvaro.Framework.MaintenanceTool.MtNetLibrary.Graph.Series series = this.MonitorRowDictionary.First(x => ((RowCol)x.Value).Index == rowidx).Key;
+                Selvaro.Framework.MaintenanceTool.MtNetLibrary.Graph.Series series = this.MonitorRowDictionary.First(x => x.Value.Index == rowidx).Key;
                 if (!isseld)
                 {
                     if (!this.selItemList.Contains(series))
@@ -549,7 +549,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
             maxCol = 0;
             foreach (var item in this.selItemList)
             {
-                int row = ((RowCol)this.MonitorRowDictionary[item]).Index;
+                int row = this.MonitorRowDictionary[item].Index;
                 for (int colidx = 2; colidx < C1FlexGrid1.Cols.Count; colidx++)
                 {
                     if (GetCellStyle(row, colidx))
@@ -584,7 +584,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
                 {
                     continue;
                 }
-                int row = ((RowCol)this.MonitorRowDictionary[item]).Index;
+                int row = this.MonitorRowDictionary[item].Index;
                 if (this.CheckSelRowInColSelectSwitchCase(row))
                 {
                     // Every column from minCol to maxCol is emitted for a row that has any
@@ -628,7 +628,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
             if (ht.Row > 0 && ht.Column == 1)
             {
                 // 項目列
-                var item = this.MonitorRowDictionary.First(x => ((RowCol)x.Value).Index == ht.Row);
+                var item = this.MonitorRowDictionary.First(x => x.Value.Index == ht.Row);
 
                 // 単位情報取得
                 int address = item.Key.Address;
@@ -654,7 +654,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
         {
             // The query is deferred, so it reflects the rows present when it is enumerated. Rows
             // come in grid order.
-            return this.MonitorRowDictionary.OrderBy(x => ((RowCol)x.Value).Index).Select(x => x.Key);
+            return this.MonitorRowDictionary.OrderBy(x => x.Value.Index).Select(x => x.Key);
         }
         /// <summary>
         /// ハイライト条件を更新する
@@ -694,7 +694,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
                 foreach (Selvaro.Framework.MaintenanceTool.MtNetLibrary.Graph.Series series in this.MonitorRowDictionary.Keys.Where(
                     s => s.TableAttr == setItem.TableAttr && s.TableNo == setItem.TableNo && s.ItemNo == setItem.ItemNo))
                 {
-                    int row = ((RowCol)this.MonitorRowDictionary[series]).Index;
+                    int row = this.MonitorRowDictionary[series].Index;
 
                     for (int col = startCol; col < endCol; col++)
                     {

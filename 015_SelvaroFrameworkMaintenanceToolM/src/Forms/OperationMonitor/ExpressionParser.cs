@@ -167,7 +167,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
                 var s = str;
                 // A null from strToValue marks an unknown operand and is reported as the parse
                 // error.
-                var res = (Tbase)strToValue(s);
+                var res = strToValue(s);
                 if (res == null)
                 {
                     throw new Exception("条件式が誤っています。");

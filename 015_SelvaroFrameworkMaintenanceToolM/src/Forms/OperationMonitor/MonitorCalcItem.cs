@@ -246,7 +246,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
                 v2 = Values[1].Calc(getValue);
                 // A null on either side makes the whole result null, so one missing reading blanks
                 // the item.
-                return ((v1 == null || v2 == null) ? (decimal?)null : (v1 + v2));
+                return ((v1 == null || v2 == null) ? null : (v1 + v2));
             }
             catch
             {
@@ -272,11 +272,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
                 {
                     // 符号反転
                     v1 = Values[0].Calc(vetValue);
-                    return ((v1 == null) ? (decimal?)null : (-v1));
+                    return ((v1 == null) ? null : (-v1));
                 }
                 v1 = Values[0].Calc(vetValue);
                 v2 = Values[1].Calc(vetValue);
-                return ((v1 == null || v2 == null) ? (decimal?)null : (v1 - v2));
+                return ((v1 == null || v2 == null) ? null : (v1 - v2));
             }
             catch
             {
@@ -296,7 +296,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
             {
                 v1 = Values[0].Calc(vetValue);
                 v2 = Values[1].Calc(vetValue);
-                return ((v1 == null || v2 == null) ? (decimal?)null : (v1 * v2));
+                return ((v1 == null || v2 == null) ? null : (v1 * v2));
             }
             catch
             {

@@ -1028,7 +1028,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 				}
 				// Progress runs from 0 to 100 over the cycles; 5 cycles report 0, 25, 50, 75 and
 				// 100. A single cycle reports 100 directly, which avoids a division by zero.
-				progress.Invoke((num <= 1) ? 100 : ((int)((double)num2 / (double)(num - 1) * 100.0)));
+				progress.Invoke((num <= 1) ? 100 : ((int)(num2 / (double)(num - 1) * 100.0)));
 			}
 			txTime = array;
 			values = array2;
@@ -1091,7 +1091,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 		{
 			if (MainProcess.mtNetLibrary.OpeMode.OnOffModeInfo == OperateMode.OnOffModeInfomation.OnlineMode)
 			{
-				if (MessageBox.Show((IWin32Window)this.monForm, Resources.MonitorMain_004, "", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+				if (MessageBox.Show(monForm, Resources.MonitorMain_004, "", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
 				{
 					this.waitForm.SetMessage(Resources.MonitorMain_005);
 					this.waitForm.SetOwner((Form)this.monForm);
@@ -2689,7 +2689,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 							new MonitorFinishDialogForm(MonitorFinishDialog.MonitorTypeEnum.Monitor, ref monitorFinishInfoModel)
 							{
 								CancelEnabled = false
-							}.ShowDialog((IWin32Window)this.monForm);
+							}.ShowDialog(monForm);
 							this.monitorLib.SaveMonitorSetting(monitorFinishInfoModel.MonitorName, monitorFinishInfoModel.Comment, monitorFinishInfoModel.AreaName, monitorFinishInfoModel.CustomerName, monitorFinishInfoModel.SystemName, string.Format("{0}({1})", MainProcess.appInfo.AppVersion, MainProcess.appInfo.AppDispVersion), MainProcess.appInfo.OSVersion, MainProcess.appInfo.AppOperateMode, false);
 						}
 						this.endMonitor();
@@ -2827,7 +2827,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			monitorFinishDialogForm.ErrorHistoryEnabled = true;
 			// Runs after the two flags are enabled so it can switch them off.
 			this.BeforeOpenMonitorFinishDialog(monitorFinishDialogForm);
-			monitorFinishDialogForm.ShowDialog((IWin32Window)this.monForm);
+			monitorFinishDialogForm.ShowDialog(monForm);
 			if (this.monFinishModel.SaveMonitor)
 			{
 				this.monitorLib.SaveMonitorSetting(this.monFinishModel.MonitorName, this.monFinishModel.Comment, this.monFinishModel.AreaName, this.monFinishModel.CustomerName, this.monFinishModel.SystemName, string.Format("{0}({1})", MainProcess.appInfo.AppVersion, MainProcess.appInfo.AppDispVersion), MainProcess.appInfo.OSVersion, MainProcess.appInfo.AppOperateMode, true);
@@ -3222,7 +3222,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 					this.driveOperationLib = new DriveOperationLibrary(MainProcess.mtNetLibrary);
 				}
 				Forms.DriveOperation.DriveOperationForm driveOperationForm = new Forms.DriveOperation.DriveOperationForm(dispadr, true, ref this.driveOperationLib);
-				driveOperationForm.ShowDialog((IWin32Window)this.monForm);
+				driveOperationForm.ShowDialog(monForm);
 				driveOperationForm.Dispose();
 			}
 		}
@@ -3262,7 +3262,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			if (dispadr != -1)
 			{
 				Forms.DriveOperation.DriveOperationForm driveOperationForm = new Forms.DriveOperation.DriveOperationForm(dispadr, true);
-				driveOperationForm.ShowDialog((IWin32Window)this.monForm);
+				driveOperationForm.ShowDialog(monForm);
 				driveOperationForm.Dispose();
 			}
 		}
@@ -3286,13 +3286,13 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 				{
 					using (DriveOperationNewBcForm driveOperationNewBcForm = new DriveOperationNewBcForm(num, true, this.owner))
 					{
-						driveOperationNewBcForm.ShowDialog((IWin32Window)this.monForm);
+						driveOperationNewBcForm.ShowDialog(monForm);
 						this.bcRestoreUnitList.AddRange(driveOperationNewBcForm.GetRestoreUnit());
 						return;
 					}
 				}
 				Forms.DriveOperation.DriveOperationBcForm driveOperationBcForm = new Forms.DriveOperation.DriveOperationBcForm(num, true);
-				driveOperationBcForm.ShowDialog((IWin32Window)this.monForm);
+				driveOperationBcForm.ShowDialog(monForm);
 				this.bcRestoreUnitList.AddRange(driveOperationBcForm.GetRestoreUnits());
 				driveOperationBcForm.Dispose();
 			}
@@ -3315,13 +3315,13 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 				{
 					using (DriveOperationNewBcForm driveOperationNewBcForm = new DriveOperationNewBcForm(num, true, this.owner))
 					{
-						driveOperationNewBcForm.ShowDialog((IWin32Window)this.monForm);
+						driveOperationNewBcForm.ShowDialog(monForm);
 						this.bcRestoreUnitList.AddRange(driveOperationNewBcForm.GetRestoreUnit());
 						return;
 					}
 				}
 				Forms.DriveOperation.DriveOperationBcForm driveOperationBcForm = new Forms.DriveOperation.DriveOperationBcForm(num, true);
-				driveOperationBcForm.ShowDialog((IWin32Window)this.monForm);
+				driveOperationBcForm.ShowDialog(monForm);
 				this.bcRestoreUnitList.AddRange(driveOperationBcForm.GetRestoreUnits());
 				driveOperationBcForm.Dispose();
 			}
@@ -3341,7 +3341,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			if (dispadr != -1)
 			{
 				Forms.DriveOperation.DriveOperationHVRFForm driveOperationHVRFForm = new Forms.DriveOperation.DriveOperationHVRFForm(dispadr);
-				driveOperationHVRFForm.ShowDialog((IWin32Window)this.monForm);
+				driveOperationHVRFForm.ShowDialog(monForm);
 				driveOperationHVRFForm.Dispose();
 			}
 		}
@@ -3360,7 +3360,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			if (num != -1)
 			{
 				DriveOperationCeForm driveOperationCeForm = new DriveOperationCeForm(num);
-				driveOperationCeForm.ShowDialog((IWin32Window)this.monForm);
+				driveOperationCeForm.ShowDialog(monForm);
 				driveOperationCeForm.Dispose();
 				return;
 			}
@@ -3387,7 +3387,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 				}
 				using (DriveOperationHuForm driveOperationHuForm = new DriveOperationHuForm(num, this.driveOperationHVRFLib, false))
 				{
-					driveOperationHuForm.ShowDialog((IWin32Window)this.monForm);
+					driveOperationHuForm.ShowDialog(monForm);
 					return;
 				}
 			}
@@ -3404,7 +3404,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 				// and frequency states replace the stored ones, which monitor end restores.
 				if (ocLevOperationForm.CheckCompFrequencyMonitor(num))
 				{
-					ocLevOperationForm.ShowDialog((IWin32Window)this.monForm);
+					ocLevOperationForm.ShowDialog(monForm);
 					this.levStatusModel = ocLevOperationForm.GetSendedFixedStatus();
 					this.compFrequencyOperationModel = ocLevOperationForm.GetCompFrequencyStatus();
 					ocLevOperationForm.Dispose();
@@ -3416,7 +3416,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 		{
 			using (LevDiagnosisConditionForm levDiagnosisConditionForm = new LevDiagnosisConditionForm(LevDiagnosisConditionForm.eDisplayType.Editable))
 			{
-				levDiagnosisConditionForm.ShowDialog((IWin32Window)this.monForm);
+				levDiagnosisConditionForm.ShowDialog(monForm);
 			}
 		}
 
@@ -3447,7 +3447,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			this.monForm.ReleaseOperationWaiting();
 			this.monForm.SetOperationWaiting();
 			// Shown modeless so cycles keep arriving while it is open.
-			this.levDiagnosisForm.Show((IWin32Window)this.monForm);
+			this.levDiagnosisForm.Show(monForm);
 		}
 
 		private void OpeManualCommand()
@@ -3456,7 +3456,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 			if (this.unitAddress.Length != 0)
 			{
 				SendManualCommandForm sendManualCommandForm = new SendManualCommandForm(this.unitAddress[0]);
-				sendManualCommandForm.ShowDialog((IWin32Window)this.monForm);
+				sendManualCommandForm.ShowDialog(monForm);
 				sendManualCommandForm.Dispose();
 			}
 		}
@@ -3611,7 +3611,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
 								{
 									// With a LowerLimitTH1 of 10, a value of "9.5" fails and "10"
 									// passes.
-									if (!(Conversion.Val(monitorDispTbl3.ItemValue) >= (double)lowerLimitTH))
+									if (!(Conversion.Val(monitorDispTbl3.ItemValue) >= lowerLimitTH))
 									{
 										break;
 									}

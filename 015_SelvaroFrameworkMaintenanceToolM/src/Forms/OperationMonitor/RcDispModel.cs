@@ -122,7 +122,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
                     RcDispUnitInfoModel info = UnitInfo.FirstOrDefault((u) => u.Address != unit.Address && u.ContentFilePath == unit.ContentFilePath && u.Content != null);
                     if (info != null)
                     {
-                        unit.Content = info.Content.Clone() as rcCanvas;
+                        unit.Content = info.Content.Clone();
                         unit.Content.Address = unit.Address;
                         continue;
                     }

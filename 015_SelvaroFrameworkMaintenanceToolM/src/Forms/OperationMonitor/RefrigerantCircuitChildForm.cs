@@ -201,7 +201,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMo
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             ClientSize = new System.Drawing.Size(331, 284);
             ControlBox = true;
-            this.Font = new System.Drawing.Font(afc.usw(), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.Font = new System.Drawing.Font(afc.usw(), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             MaximizeBox = true;
             MinimizeBox = true;
             this.Name = afc.wei();

@@ -559,7 +559,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OptionalCon
 
 		private void comboBoxFunctionNo_Normal_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			SettingCombo((int)(comboBoxFunctionNo_Nor.SelectedValue ?? ((object)0)));
+			SettingCombo((int)(comboBoxFunctionNo_Nor.SelectedValue ?? 0));
 		}
 
 		private void DispMode_CheckedChanged(object sender, EventArgs e)
@@ -929,7 +929,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OptionalCon
 				}
 				// Percent done before this address. With 8 addresses and 3 finished, (3 / 8) * 100
 				// = 37.5, which truncates to 37.
-				backgroundWorker.ReportProgress((int)((double)num / (double)settingArgs.Address.Count * 100.0), current);
+				backgroundWorker.ReportProgress((int)(num / (double)settingArgs.Address.Count * 100.0), current);
 				// Each unit's attribute is checked before writing. A non-OK result is recorded as
 				// the outcome for that address, and its write is skipped.
 				MtNetLibrary.OptionalConfiguration.ICFunctionItemSetting.EICFunctionItemSettingResult eICFunctionItemSettingResult = MonitorUnitAttribute(current);
@@ -937,13 +937,13 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OptionalCon
 				{
 					result.SettingResultList.Find((ICFunctionItemSettingResult.SettingResult a) => a.Address == current).Result = eICFunctionItemSettingResult;
 					num++;
-					backgroundWorker.ReportProgress((int)((double)num / (double)settingArgs.Address.Count * 100.0), current);
+					backgroundWorker.ReportProgress((int)(num / (double)settingArgs.Address.Count * 100.0), current);
 					continue;
 				}
 				MtNetLibrary.OptionalConfiguration.ICFunctionItemSetting.EICFunctionItemSettingResult eICFunctionItemSettingResult2 = SetFunctionItemSetting(current, settingArgs.FunctionNo, settingArgs.FunctionValue);
 				result.SettingResultList.Find((ICFunctionItemSettingResult.SettingResult a) => a.Address == current).Result = eICFunctionItemSettingResult2;
 				num++;
-				backgroundWorker.ReportProgress((int)((double)num / (double)settingArgs.Address.Count * 100.0), current);
+				backgroundWorker.ReportProgress((int)(num / (double)settingArgs.Address.Count * 100.0), current);
 			}
 			backgroundWorker.ReportProgress(100, null);
 		}
@@ -1128,7 +1128,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OptionalCon
 			if (mode == eDisplayMode.Normal)
 			{
 				// With no selection, item 0 is used.
-				return (int)(comboBoxFunctionNo_Nor.SelectedValue ?? ((object)0));
+				return (int)(comboBoxFunctionNo_Nor.SelectedValue ?? 0);
 			}
 			// This relies on FunctionNoVal having kept the text numeric.
 			return int.Parse(textBoxFunctionNo_Adv.Text);

@@ -780,7 +780,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OptionalCon
                 }
 
                 // 設定対象のアドレスをセット
-                backgroundWorker.ReportProgress((int)(((double)(CurrentAdress) / (double)(arg.Address.Count)) * 100), settingTargetAddress);
+                backgroundWorker.ReportProgress((int)((CurrentAdress / (double)(arg.Address.Count)) * 100), settingTargetAddress);
 
                 // 一括動作 機器属性読込 
                 var monitorRes = IcFunctionItemSettingLib.MonitorAndCheckUnitAttribute(settingTargetAddress, out oSettingTargetAttribute, LCFunctionItemSetting.IsTargetUnit);
@@ -805,7 +805,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OptionalCon
                 // Counted after the result is stored, so the percentage reflects finished
                 // addresses.
                 CurrentAdress++;
-                backgroundWorker.ReportProgress((int)(((double)(CurrentAdress) / (double)(arg.Address.Count)) * 100), settingTargetAddress);
+                backgroundWorker.ReportProgress((int)((CurrentAdress / (double)(arg.Address.Count)) * 100), settingTargetAddress);
             }
 
             // 機器属性読込完了

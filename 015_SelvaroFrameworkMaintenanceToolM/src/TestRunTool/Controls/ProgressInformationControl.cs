@@ -262,8 +262,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Contr
             // 
             // progressBarProgress
             // 
-            this.progressBarProgress.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.progressBarProgress.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.progressBarProgress.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.progressBarProgress.Location = new System.Drawing.Point(680, 8);
             this.progressBarProgress.Margin = new System.Windows.Forms.Padding(0);
@@ -273,7 +273,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Contr
             // 
             // panelSpacer
             // 
-            this.panelSpacer.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.panelSpacer.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.panelSpacer.Location = new System.Drawing.Point(770, 0);
             this.panelSpacer.Margin = new System.Windows.Forms.Padding(0);
             this.panelSpacer.Name = "panelSpacer";
@@ -308,7 +308,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Contr
             this.Controls.Add(this.pictBoxMark);
             this.Controls.Add(this.labelProgressValue);
             this.Controls.Add(this.panelSpacer);
-            this.Font = new System.Drawing.Font(System.Windows.Forms.Control.DefaultFont.FontFamily, 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.Font = new System.Drawing.Font(System.Windows.Forms.Control.DefaultFont.FontFamily, 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.Margin = new System.Windows.Forms.Padding(0);
             this.Name = "ProgressInformationControl";
             this.Size = new System.Drawing.Size(780, 30);

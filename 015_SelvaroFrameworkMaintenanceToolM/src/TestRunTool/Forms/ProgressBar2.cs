@@ -14,7 +14,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Forms
         {
             // Inner width scaled by Value/Maximum: width 102, Value 25, Maximum 100 gives a 25 px
             // fill inside a 1 px border.
-            Rectangle r = new Rectangle(1, 1, (int)((this.ClientSize.Width - 2) * ((double)Value / (double)Maximum)), this.ClientSize.Height - 2);
+            Rectangle r = new Rectangle(1, 1, (int)((this.ClientSize.Width - 2) * (Value / (double)Maximum)), this.ClientSize.Height - 2);
             if (ProgressBarRenderer.IsSupported)
             {
                 ProgressBarRenderer.DrawHorizontalBar(e.Graphics, this.ClientRectangle);

@@ -540,8 +540,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Forms
 			// 
 			// verticalPanel_TestRunItem
 			// 
-			this.verticalPanel_TestRunItem.Anchor = ( (System.Windows.Forms.AnchorStyles)( ( ( System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left )
-						| System.Windows.Forms.AnchorStyles.Right ) ) );
+			this.verticalPanel_TestRunItem.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right);
 			this.verticalPanel_TestRunItem.Controls.Add( this.label_IncorrectAddressCheck );
 			this.verticalPanel_TestRunItem.Controls.Add( this.checkBox_IncorrectAddressCheck );
 			this.verticalPanel_TestRunItem.Controls.Add( this.label_DriveDataCollection );
@@ -635,8 +635,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Forms
 			// 
 			// verticalPanel_SaveDestination
 			// 
-			this.verticalPanel_SaveDestination.Anchor = ( (System.Windows.Forms.AnchorStyles)( ( ( System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left )
-						| System.Windows.Forms.AnchorStyles.Right ) ) );
+			this.verticalPanel_SaveDestination.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right);
 			this.verticalPanel_SaveDestination.Controls.Add( this.button_SelectSavePath );
 			this.verticalPanel_SaveDestination.Controls.Add( this.label_SaveFolderPath );
 			this.verticalPanel_SaveDestination.Controls.Add( this.label_DestinationName );
@@ -716,8 +716,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Forms
 			// 
 			// verticalPanel_DataCollectionDetails
 			// 
-			this.verticalPanel_DataCollectionDetails.Anchor = ( (System.Windows.Forms.AnchorStyles)( ( ( System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left )
-						| System.Windows.Forms.AnchorStyles.Right ) ) );
+			this.verticalPanel_DataCollectionDetails.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right);
 			this.verticalPanel_DataCollectionDetails.Controls.Add( this.panel_DriveHeating );
 			this.verticalPanel_DataCollectionDetails.Controls.Add( this.panel_DriveCooling );
 			this.verticalPanel_DataCollectionDetails.Controls.Add( this.label_Header_DriveDataCollection );
@@ -729,8 +729,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Forms
 			// 
 			// panel_DriveHeating
 			// 
-			this.panel_DriveHeating.Anchor = ( (System.Windows.Forms.AnchorStyles)( ( ( System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left )
-						| System.Windows.Forms.AnchorStyles.Right ) ) );
+			this.panel_DriveHeating.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right);
 			this.panel_DriveHeating.Controls.Add( this.radioButton_Heating2hRun );
 			this.panel_DriveHeating.Controls.Add( this.radioButton_Heating1hRun );
 			this.panel_DriveHeating.Controls.Add( this.checkBox_DriveHeating );
@@ -776,8 +776,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Forms
 			// 
 			// panel_DriveCooling
 			// 
-			this.panel_DriveCooling.Anchor = ( (System.Windows.Forms.AnchorStyles)( ( ( System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left )
-						| System.Windows.Forms.AnchorStyles.Right ) ) );
+			this.panel_DriveCooling.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right);
 			this.panel_DriveCooling.Controls.Add( this.radioButton_Cooling2hRun );
 			this.panel_DriveCooling.Controls.Add( this.radioButton_Cooling1hRun );
 			this.panel_DriveCooling.Controls.Add( this.checkBox_DriveCooling );
@@ -840,8 +840,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Forms
 			// 
 			// verticalPanel_AddressItem
 			// 
-			this.verticalPanel_AddressItem.Anchor = ( (System.Windows.Forms.AnchorStyles)( ( ( System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left )
-						| System.Windows.Forms.AnchorStyles.Right ) ) );
+			this.verticalPanel_AddressItem.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right);
 			this.verticalPanel_AddressItem.Controls.Add( this.verticalAccent_AddressItem );
 			this.verticalPanel_AddressItem.Controls.Add( this.MultiSelectAddressControl );
 			this.verticalPanel_AddressItem.Controls.Add( this.label_Header_Address );
@@ -868,7 +868,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Forms
 			this.MultiSelectAddressControl.ButtonMargin = new System.Drawing.Size( 2, 2 );
 			this.MultiSelectAddressControl.ButtonSize = new System.Drawing.Size( 40, 25 );
 			this.MultiSelectAddressControl.ButtonStart = 51;
-			this.MultiSelectAddressControl.Font = new System.Drawing.Font( "MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ( (byte)( 128 ) ) );
+			this.MultiSelectAddressControl.Font = new System.Drawing.Font( "MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
 			this.MultiSelectAddressControl.Location = new System.Drawing.Point( 210, 83 );
 			this.MultiSelectAddressControl.Name = "MultiSelectAddressControl";
 			this.MultiSelectAddressControl.Size = new System.Drawing.Size( 418, 133 );
@@ -909,7 +909,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Forms
 			// 
 			// button_Cancel
 			// 
-			this.button_Cancel.Anchor = ( (System.Windows.Forms.AnchorStyles)( ( System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right ) ) );
+			this.button_Cancel.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
 			this.button_Cancel.Location = new System.Drawing.Point( 482, 5 );
 			this.button_Cancel.Name = "button_Cancel";
 			this.button_Cancel.Size = new System.Drawing.Size( 120, 40 );
@@ -920,7 +920,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Forms
 			// 
 			// button_OK
 			// 
-			this.button_OK.Anchor = ( (System.Windows.Forms.AnchorStyles)( ( System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right ) ) );
+			this.button_OK.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
 			this.button_OK.Location = new System.Drawing.Point( 608, 5 );
 			this.button_OK.Name = "button_OK";
 			this.button_OK.Size = new System.Drawing.Size( 120, 40 );
@@ -947,7 +947,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Forms
 			this.Controls.Add( this.verticalPanel_DataCollectionDetails );
 			this.Controls.Add( this.panel_OKCancelButton );
 			this.Controls.Add( this.verticalPanel_SaveDestination );
-			this.Font = new System.Drawing.Font( "MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ( (byte)( 128 ) ) );
+			this.Font = new System.Drawing.Font( "MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
 			this.Name = "TestRunSettingForm";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;

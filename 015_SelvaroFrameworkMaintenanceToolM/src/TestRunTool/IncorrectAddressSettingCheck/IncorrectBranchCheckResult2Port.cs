@@ -50,7 +50,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Incor
 
                     // Error mode drops the expected unit itself. A port whose expected unit showed
                     // no flow is returned with an empty list.
-                    if (errorOnly) { ics.RemoveAll(ic => (object)ic == (object)ic_logical); }
+                    if (errorOnly) { ics.RemoveAll(ic => ic == ic_logical); }
 
                     if ((!errorOnly || isCorrectValue))
                     {

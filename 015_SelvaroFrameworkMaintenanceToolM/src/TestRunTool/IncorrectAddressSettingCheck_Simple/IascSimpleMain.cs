@@ -285,7 +285,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.TestRunTool.Incor
         private void operateGrouping(OCInfo ocInfo)
         {
             var targetIndoors = new Dictionary<int, IEnumerable<int>>();
-            targetIndoors.Add(ocInfo.Address, ocInfo.ICInfoList.Select(a => (int)a.Address).ToArray());
+            targetIndoors.Add(ocInfo.Address, ocInfo.ICInfoList.Select(a => a.Address).ToArray());
             var grouping = new MtNetLibrary.Diagnostics.Common.Grouping(m_mtNetLibrary, m_waitObj);
             grouping.checkAbortion += checkAbortion;
             var groupingResult = grouping.Start(targetIndoors);

@@ -399,15 +399,15 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.UnitReboot.Forms
                 {
                     // The reboot phase fills the bar from 0 to 50%. For example, tick 20 of a
                     // 40-tick budget gives 20 / 40 × 50 = 25%.
-                    percentProgress = (int)((double)this._interval / (double)this._totalCnt * 50.0);
-                    totalCnt = (int)this._totalCnt;
+                    percentProgress = (int)(_interval / (double)this._totalCnt * 50.0);
+                    totalCnt = _totalCnt;
                 }
                 else
                 {
                     // The power recovery phase fills the bar from 50 to 100% over _UNITTIME ticks.
                     // For example, tick 180 of 360 gives 50 + 180 / 360 × 50 = 75%.
-                    percentProgress = (int)(50.0 + (double)this._interval / (double)this._UNITTIME * 50.0);
-                    totalCnt = (int)this._UNITTIME;
+                    percentProgress = (int)(50.0 + _interval / (double)this._UNITTIME * 50.0);
+                    totalCnt = _UNITTIME;
                 }
 
                 this.primarySendProgress(percentProgress);

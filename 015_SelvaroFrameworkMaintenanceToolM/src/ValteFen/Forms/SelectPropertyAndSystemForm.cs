@@ -90,7 +90,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.ValteFen.Forms
             var work = new System.ComponentModel.BackgroundWorker();
             // The worker only marshals back through Invoke, so the loading still runs on the UI
             // thread, but it starts after the Shown handler has returned.
-            work.DoWork += (_, __) => this.Invoke((Action)BackgroundProcess);
+            work.DoWork += (_, __) => this.Invoke(BackgroundProcess);
             work.RunWorkerAsync();
 
         }
@@ -379,7 +379,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.ValteFen.Forms
             // 
             // 
             // 
-            this.topicBar1.LinkStyle.NormalPage.DisabledLink.Font = new System.Drawing.Font("試用版 FGENJUNGOTHIC-X11-TT", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.topicBar1.LinkStyle.NormalPage.DisabledLink.Font = new System.Drawing.Font("試用版 FGENJUNGOTHIC-X11-TT", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.topicBar1.LinkStyle.NormalPage.DisabledLink.ForeColor = System.Drawing.SystemColors.HotTrack;
             // 
             // 
@@ -389,17 +389,17 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.ValteFen.Forms
             // 
             // 
             // 
-            this.topicBar1.LinkStyle.NormalPage.NormalLink.Font = new System.Drawing.Font("試用版 FGENJUNGOTHIC-X11-TT", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.topicBar1.LinkStyle.NormalPage.NormalLink.Font = new System.Drawing.Font("試用版 FGENJUNGOTHIC-X11-TT", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.topicBar1.LinkStyle.NormalPage.NormalLink.ForeColor = System.Drawing.SystemColors.HotTrack;
             // 
             // 
             // 
-            this.topicBar1.LinkStyle.NormalPage.PressedLink.Font = new System.Drawing.Font("試用版 FGENJUNGOTHIC-X11-TT", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.topicBar1.LinkStyle.NormalPage.PressedLink.Font = new System.Drawing.Font("試用版 FGENJUNGOTHIC-X11-TT", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.topicBar1.LinkStyle.NormalPage.PressedLink.ForeColor = System.Drawing.SystemColors.HotTrack;
             // 
             // 
             // 
-            this.topicBar1.LinkStyle.SpecialPage.DisabledLink.Font = new System.Drawing.Font("試用版 FGENJUNGOTHIC-X11-TT", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.topicBar1.LinkStyle.SpecialPage.DisabledLink.Font = new System.Drawing.Font("試用版 FGENJUNGOTHIC-X11-TT", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.topicBar1.LinkStyle.SpecialPage.DisabledLink.ForeColor = System.Drawing.SystemColors.HotTrack;
             // 
             // 
@@ -409,12 +409,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.ValteFen.Forms
             // 
             // 
             // 
-            this.topicBar1.LinkStyle.SpecialPage.NormalLink.Font = new System.Drawing.Font("試用版 FGENJUNGOTHIC-X11-TT", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.topicBar1.LinkStyle.SpecialPage.NormalLink.Font = new System.Drawing.Font("試用版 FGENJUNGOTHIC-X11-TT", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.topicBar1.LinkStyle.SpecialPage.NormalLink.ForeColor = System.Drawing.SystemColors.HotTrack;
             // 
             // 
             // 
-            this.topicBar1.LinkStyle.SpecialPage.PressedLink.Font = new System.Drawing.Font("試用版 FGENJUNGOTHIC-X11-TT", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.topicBar1.LinkStyle.SpecialPage.PressedLink.Font = new System.Drawing.Font("試用版 FGENJUNGOTHIC-X11-TT", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.topicBar1.LinkStyle.SpecialPage.PressedLink.ForeColor = System.Drawing.SystemColors.HotTrack;
             this.topicBar1.Name = "topicBar1";
             this.topicBar1.PagePadding = new System.Windows.Forms.Padding(10);

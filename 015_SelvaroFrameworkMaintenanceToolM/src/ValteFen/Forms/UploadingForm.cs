@@ -46,7 +46,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.ValteFen.Forms
                 // Computed in double, so current * 100 cannot overflow int. For current = 3 and
                 // all = 8 the result is 37.5, shown as 37. It is then clamped to the bar's range;
                 // all = 0 leaves 0.
-                val = (int)((double)current * 100.0 / all);
+                val = (int)(current * 100.0 / all);
                 val = Math.Max(progressBar1.Minimum, val);
                 val = Math.Min(progressBar1.Maximum, val);
             }
