@@ -755,11 +755,11 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                         int? cntItem = null;
                         if (int.TryParse(optStr, out opt))
                         {
-                            optItem = (int?)opt;
+                            optItem = opt;
                         }
                         if (int.TryParse(cntStr, out cnt))
                         {
-                            cntItem = (int?)cnt;
+                            cntItem = cnt;
                         }
                         //--運転積算情報モデルに設定して登録用リストに追加
                         DrivingTotalDataModel dbRec = new DrivingTotalDataModel()

@@ -28,7 +28,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         /// </summary>
         public static AbstractCompMonitor GetMonitorLibrary(MainteToolNetLibrary mtNetPack, UnitAttribute unitAttr)
         {
-            return ChillerCompMonitor.IsTargetUnit(unitAttr.AttributeCode) ? (AbstractCompMonitor)new ChillerCompMonitor(mtNetPack) : new CompMonitor(mtNetPack);
+            return ChillerCompMonitor.IsTargetUnit(unitAttr.AttributeCode) ? new ChillerCompMonitor(mtNetPack) : new CompMonitor(mtNetPack);
         }
 
         /// <summary>

@@ -2379,7 +2379,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperation
             retValue.Append(MainteToolNetLibrary.MN_FIX_MODE_CHANGE_NONE);
 
             // 設定温度
-            int settemp = (int)Math.Round((double)model.SetTemp * 10, 0);
+            int settemp = (int)Math.Round(model.SetTemp * 10, 0);
             retValue.Append(Strings.Right(settemp.ToString("9999"), 4));
 
             // 後続固定値

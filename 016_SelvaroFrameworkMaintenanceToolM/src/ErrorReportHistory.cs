@@ -167,19 +167,19 @@ public enum ErrorType
                 if (strSysFlg != "")
                 {
                     // 発生時刻表示可否を取得
-                    if (((int)Conversion.Val((string)aw.ayt() + strSysFlg) & Convert.ToInt32((string)aw.clj(), 2)) != 0)
+                    if (((int)Conversion.Val(aw.ayt() + strSysFlg) & Convert.ToInt32(aw.clj(), 2)) != 0)
                     {
                         errHistModel.CanDateTimeMon = true;
                     }
 
                     // 発生状態表示可否を取得
-                    if (((int)Conversion.Val((string)aw.ayt() + strSysFlg) & Convert.ToInt32((string)aw.clk(), 2)) != 0)
+                    if (((int)Conversion.Val(aw.ayt() + strSysFlg) & Convert.ToInt32(aw.clk(), 2)) != 0)
                     {
                         errHistModel.CanStatusMon = true;
                     }
 
                     // システムエラー表示可否を取得
-                    if (((int)Conversion.Val((string)aw.ayt() + strSysFlg) & Convert.ToInt32((string)aw.cll(), 2)) != 0)
+                    if (((int)Conversion.Val(aw.ayt() + strSysFlg) & Convert.ToInt32(aw.cll(), 2)) != 0)
                     {
                         errHistModel.CanSystemMon = true;
                     }
@@ -187,7 +187,7 @@ public enum ErrorType
 
                 // Only a value other than the two reserved byte values is taken as the row count.
                 // It is read as hex, so for example "0A" gives 10 rows.
-                if (strAlarmLog != "" && strAlarmLog != (string)aw.azm() && strAlarmLog != (string)aw.bwl())
+                if (strAlarmLog != "" && strAlarmLog != aw.azm() && strAlarmLog != aw.bwl())
                 {
                     errHistModel.ErrorHistoryCount = Convert.ToInt32(strAlarmLog, 16);
                 }
@@ -297,7 +297,7 @@ public enum ErrorType
             // The clear counts as successful only when byte 1 of the reply equals the expected
             // acknowledge value. No reply, or any other value, returns false.
             if ((cmds.Commands[0].ResponseCommands.Count > 0)
-                && (GetResponseData(cmds.Commands[0].ResponseCommands[0], 1, 1) == (string)aw.azm()))
+                && (GetResponseData(cmds.Commands[0].ResponseCommands[0], 1, 1) == aw.azm()))
             {
                 return true;
             }
@@ -347,13 +347,13 @@ public enum ErrorType
                 if (cmds.Commands[0].ResponseCommands.Count > 0
                     && cmds.Commands[0].ResponseCommands[0] != ""
                     && cmds.Commands[0].ResponseCommands[0]
-                    != MnetRecieveCommands.MtCommandMon + (string)aw.bwl())
+                    != MnetRecieveCommands.MtCommandMon + aw.bwl())
                 {
                     string strLog = cmds.Commands[0].ResponseCommands[0];
                     ErrorReportHistoryDispInfo dispInfo
                         = new ErrorReportHistoryDispInfo();
                     // アドレス
-                    dispInfo.Address = adr.ToString((string)aw.clf());
+                    dispInfo.Address = adr.ToString(aw.clf());
                     // 属性
                     dispInfo.Attribute = mtNetLibrary.UnitAttributeInfo[adr].AttributeName;
                     // 機種(システム)
@@ -383,14 +383,14 @@ public enum ErrorType
                         // fixed separators. Bytes 6 to 9 give the start time and bytes 10 to 13
                         // the recovery time.
                         dispInfo.Outbreak
-                            = GetResponseData(strLog, 6, 1).PadLeft(2, '0') + (string)aw.axm()
-                              + GetResponseData(strLog, 7, 1).PadLeft(2, '0') + (string)aw.bcv()
-                              + GetResponseData(strLog, 8, 1).PadLeft(2, '0') + (string)aw.axs()
+                            = GetResponseData(strLog, 6, 1).PadLeft(2, '0') + aw.axm()
+                              + GetResponseData(strLog, 7, 1).PadLeft(2, '0') + aw.bcv()
+                              + GetResponseData(strLog, 8, 1).PadLeft(2, '0') + aw.axs()
                               + GetResponseData(strLog, 9, 1).PadLeft(2, '0');
                          dispInfo.Restoration
-                            = GetResponseData(strLog, 10, 1).PadLeft(2, '0') + (string)aw.axm()
-                              + GetResponseData(strLog, 11, 1).PadLeft(2, '0') + (string)aw.bcv()
-                              + GetResponseData(strLog, 12, 1).PadLeft(2, '0') + (string)aw.axs()
+                            = GetResponseData(strLog, 10, 1).PadLeft(2, '0') + aw.axm()
+                              + GetResponseData(strLog, 11, 1).PadLeft(2, '0') + aw.bcv()
+                              + GetResponseData(strLog, 12, 1).PadLeft(2, '0') + aw.axs()
                               + GetResponseData(strLog, 13, 1).PadLeft(2, '0');
                         // 詳細
                         if (mtNetLibrary.UnitAttributeInfo[adr].TypeCode == (int)TypeCodes.PDC_MV96)
@@ -403,7 +403,7 @@ public enum ErrorType
                     errHistModel.AddDispRecord(dispInfo);
                     // Progress is i+1 over the slot count as a percent. For example, slot index 4
                     // of 10 reports 50.
-                    ProgressChanged(Math.Min(100, (int)((double)(i + 1) / (double)intMaxLog * 100d)));
+                    ProgressChanged(Math.Min(100, (int)((i + 1) / (double)intMaxLog * 100d)));
                 }
                 else
                 {
@@ -419,7 +419,7 @@ public enum ErrorType
                     {
                         ErrorReportHistoryDispInfo dispInfo
                             = new ErrorReportHistoryDispInfo();
-                        dispInfo.Code = (string)aw.bxf();
+                        dispInfo.Code = aw.bxf();
 
                         errHistModel.AddDispRecord(dispInfo);
                     }
@@ -450,7 +450,7 @@ public enum ErrorType
                 {
                     // アドレス
                     dispInfo.Address = Convert.ToInt32(GetResponseData(strLog, 4, 1))
-                                            .ToString((string)aw.clf());
+                                            .ToString(aw.clf());
                     // 属性
                     dispInfo.Attribute = GetAttributeName(Convert.ToInt32(GetResponseData(strLog, 3, 1)));
                     // コード
@@ -476,7 +476,7 @@ public enum ErrorType
                 clockInfo.Year, clockInfo.Month, clockInfo.Day,
                 clockInfo.Hour, clockInfo.Minute, clockInfo.Second);
 
-            errHistModel.UnitDatetime = dated.ToString((string)aw.cli());
+            errHistModel.UnitDatetime = dated.ToString(aw.cli());
             // エラー情報
             G50AlarmListDataModel errList = mtNetLibrary.XmlMng.GetAlarmListData();
 
@@ -485,7 +485,7 @@ public enum ErrorType
                 ErrorReportHistoryDispInfo dispInfo = new ErrorReportHistoryDispInfo();
 
                 // アドレス
-                dispInfo.Address = alarm.Address.ToString((string)aw.clf());
+                dispInfo.Address = alarm.Address.ToString(aw.clf());
                 // コード
                 dispInfo.Code = alarm.ErrCode;
                 // 説明
@@ -493,7 +493,7 @@ public enum ErrorType
                 // 発生時刻
                 dispInfo.Datatime = new DateTime(alarm.Year, alarm.Month, alarm.Day,
                                                  alarm.Hour, alarm.Minute, alarm.Second)
-                                         .ToString((string)aw.cli());
+                                         .ToString(aw.cli());
                 // G50 alarms go into the per-type lists keyed by the alarm's priority level, not
                 // into the plain row list.
                 errHistModel.AddDispRecord(dispInfo, (ErrorType)alarm.priorityLevel);
@@ -553,11 +553,11 @@ public enum ErrorType
                     errHistModel.AddDispRecord(dispInfo);
                     // While start times are still to be read, the first pass reports only up to
                     // 50. For example, row 5 of 10 reports 25.
-                    ProgressChanged(Math.Min(100, (int)((double)(i + 1) / (double)errHistModel.ErrorHistoryCount * 100d
+                    ProgressChanged(Math.Min(100, (int)((i + 1) / (double)errHistModel.ErrorHistoryCount * 100d
                                                         / (errHistModel.CanDateTimeMon ? 2 : 1))));
                     // intValidCount counts rows whose code is not the constructor's default, and
                     // only those rows get a start-time request below.
-                    if (dispInfo.Code != (string)aw.bwv())
+                    if (dispInfo.Code != aw.bwv())
                     {
                         intValidCount++;
                     }
@@ -570,7 +570,7 @@ public enum ErrorType
                     {
                         // DispInfo[i] has to be the row added in the loop above, so the model must
                         // have had no rows before this call.
-                        if (errHistModel.DispInfo[i].Code != (string)aw.bwv())
+                        if (errHistModel.DispInfo[i].Code != aw.bwv())
                         {
                             CommandSet cmds = new CommandSet();
                             cmds.Add(timeCmds[i]);
@@ -579,7 +579,7 @@ public enum ErrorType
                             if (cmds.Commands[0].ResponseCommands.Count > 0)
                             {
                                 string strLog = cmds.Commands[0].ResponseCommands[0];
-                                if (strLog != "" && GetResponseData(strLog, 1, 1) != (string)aw.bwl())
+                                if (strLog != "" && GetResponseData(strLog, 1, 1) != aw.bwl())
                                 {
                                     GetErrorDatetimeResponseData(strLog, errHistModel.DispInfo[i]);
                                 }
@@ -623,7 +623,7 @@ public enum ErrorType
                             GetG50ErrorHistoryInfoResponseData(strLog, errHistModel.CanSystemMon,
                                                                errHistModel.CanStatusMon, dispInfo);
                         }
-                        if (errHistModel.CanDateTimeMon && dispInfo.Code != (string)aw.bwv())
+                        if (errHistModel.CanDateTimeMon && dispInfo.Code != aw.bwv())
                         {
                             string strTimeLog
                                 = cmds.Commands[errHistModel.ErrorHistoryCount + i].ResponseCommands[0];
@@ -658,13 +658,13 @@ public enum ErrorType
                     // There are two clock formats. When byte 8 is present and byte 2 holds the
                     // marker value, the text is assembled as it stands; otherwise the fields are
                     // treated as a date with the year offset from 2000.
-                    if (GetResponseData(strLog, 8, 1) != "" && GetResponseData(strLog, 2, 1) == (string)aw.azm())
+                    if (GetResponseData(strLog, 8, 1) != "" && GetResponseData(strLog, 2, 1) == aw.azm())
                     {
                         errHistModel.UnitDatetime = 
                                         GetResponseData(strLog, 8, 1) 
-                                        + GetResponseData(strLog, 3, 1) + (string)aw.bcv()
-                                        + GetResponseData(strLog, 5, 1) + (string)aw.axs()
-                                        + GetResponseData(strLog, 6, 1) + (string)aw.axs()
+                                        + GetResponseData(strLog, 3, 1) + aw.bcv()
+                                        + GetResponseData(strLog, 5, 1) + aw.axs()
+                                        + GetResponseData(strLog, 6, 1) + aw.axs()
                                         + GetResponseData(strLog, 7, 1);
                     }
                     else if (GetResponseData(strLog, 7, 1) != "")
@@ -677,7 +677,7 @@ public enum ErrorType
                                                       (int)Conversion.Val(GetResponseData(strLog, 5, 1)),
                                                       (int)Conversion.Val(GetResponseData(strLog, 6, 1)),
                                                       (int)Conversion.Val(GetResponseData(strLog, 7, 1)));
-                        errHistModel.UnitDatetime = dated.ToString((string)aw.cli());
+                        errHistModel.UnitDatetime = dated.ToString(aw.cli());
                     }
                 }
             }
@@ -699,13 +699,13 @@ public enum ErrorType
             try
             {
                 // 発生時刻
-                if ((int)Conversion.Val((string)aw.ayt() + GetResponseData(strResponseData, 4, 1)) == 0)
+                if ((int)Conversion.Val(aw.ayt() + GetResponseData(strResponseData, 4, 1)) == 0)
                 {
                     dispInfo.Datatime
-                        = ((int)Conversion.Val(GetResponseData(strResponseData, 5, 2))).ToString((string)aw.clg())
-                          + ((int)Conversion.Val(GetResponseData(strResponseData, 8, 1))).ToString((string)aw.clh())
-                          + ((int)Conversion.Val(GetResponseData(strResponseData, 9, 1))).ToString((string)aw.clh())
-                          + ((int)Conversion.Val(GetResponseData(strResponseData, 10, 1))).ToString((string)aw.azm());
+                        = ((int)Conversion.Val(GetResponseData(strResponseData, 5, 2))).ToString(aw.clg())
+                          + ((int)Conversion.Val(GetResponseData(strResponseData, 8, 1))).ToString(aw.clh())
+                          + ((int)Conversion.Val(GetResponseData(strResponseData, 9, 1))).ToString(aw.clh())
+                          + ((int)Conversion.Val(GetResponseData(strResponseData, 10, 1))).ToString(aw.azm());
                 }
                 else
                 {
@@ -715,19 +715,19 @@ public enum ErrorType
                                                   (int)Conversion.Val(GetResponseData(strResponseData, 8, 1)),
                                                   (int)Conversion.Val(GetResponseData(strResponseData, 9, 1)),
                                                   (int)Conversion.Val(GetResponseData(strResponseData, 10, 1)));
-                    dispInfo.Datatime = dated.ToString((string)aw.cli());
+                    dispInfo.Datatime = dated.ToString(aw.cli());
                 }
 
                 // 発生状態
                 if (GetResponseData(strResponseData, 11, 1) != ""
-                    && GetResponseData(strResponseData, 11, 1) != (string)aw.azm()
-                    && GetResponseData(strResponseData, 11, 1) != (string)aw.bwl())
+                    && GetResponseData(strResponseData, 11, 1) != aw.azm()
+                    && GetResponseData(strResponseData, 11, 1) != aw.bwl())
                 {
-                    dispInfo.Flag = (string)aw.ayl();
+                    dispInfo.Flag = aw.ayl();
                 }
                 else
                 {
-                    dispInfo.Flag = (string)aw.ays();
+                    dispInfo.Flag = aw.ays();
                 }
             }
             catch
@@ -763,11 +763,11 @@ public enum ErrorType
                     blUMakeFlg = true;
                     // アドレス
                     dispInfo.Address
-                        = ((int)Conversion.Val((string)aw.ayt() + GetResponseData(strResponseData, 5, 1)))
-                              .ToString((string)aw.clf());
+                        = ((int)Conversion.Val(aw.ayt() + GetResponseData(strResponseData, 5, 1)))
+                              .ToString(aw.clf());
                     // 属性
                     dispInfo.Attribute
-                        = GetAttributeName((int)Conversion.Val((string)aw.ayt() + GetResponseData(strResponseData, 4, 1)));
+                        = GetAttributeName((int)Conversion.Val(aw.ayt() + GetResponseData(strResponseData, 4, 1)));
                     // コード
                     dispInfo.Code = GetResponseData(strResponseData, 6, 2);
                     // 説明
@@ -776,7 +776,7 @@ public enum ErrorType
                     if (GetResponseData(strResponseData, 9, 1) != "")
                     {
                         dispInfo.Detail
-                            = ((int)Conversion.Val((string)aw.ayt() + GetResponseData(strResponseData, 9, 1))).ToString();
+                            = ((int)Conversion.Val(aw.ayt() + GetResponseData(strResponseData, 9, 1))).ToString();
                     }
                 }
                 // UM製造部個別システム
@@ -792,7 +792,7 @@ public enum ErrorType
                     if (GetResponseData(strResponseData, 7, 1) != "")
                     {
                         dispInfo.Detail
-                            = ((int)Conversion.Val((string)aw.ayt() + GetResponseData(strResponseData, 7, 1))).ToString();
+                            = ((int)Conversion.Val(aw.ayt() + GetResponseData(strResponseData, 7, 1))).ToString();
                     }
                 }
 
@@ -824,32 +824,32 @@ public enum ErrorType
             if (blUMakeFlg)
             {
                 intSysFlg
-                    = (int)Conversion.Val((string)aw.ayt() + GetResponseData(strResponseData, 8, 1));
+                    = (int)Conversion.Val(aw.ayt() + GetResponseData(strResponseData, 8, 1));
             }
             else
             {
                 intSysFlg
-                    = (int)Conversion.Val((string)aw.ayt() + GetResponseData(strResponseData, 6, 1));
+                    = (int)Conversion.Val(aw.ayt() + GetResponseData(strResponseData, 6, 1));
             }
 
             // The whole byte is compared with 0x30, 0x20 and 0x10. Any other value, including set
             // low bits, falls through to the last text.
             if (intSysFlg == 48)
             {
-                return (string)aw.cld();
+                return aw.cld();
             }
 
             if (intSysFlg == 32)
             {
-                return (string)aw.cle();
+                return aw.cle();
             }
 
             if (intSysFlg == 16)
             {
-                return (string)aw.ayl();
+                return aw.ayl();
             }
 
-            return (string)aw.ays();
+            return aw.ays();
         }
 
         /// <summary>
@@ -860,15 +860,15 @@ public enum ErrorType
         private string GetG50StatusData(string strResponseData)
         {
             // 状態(RST)
-            int intFlg = (int)Conversion.Val((string)aw.ayt() + GetResponseData(strResponseData, 1, 1));
+            int intFlg = (int)Conversion.Val(aw.ayt() + GetResponseData(strResponseData, 1, 1));
             // Status uses bit 0x04 of the flag byte at offset 1, which is the same byte that
             // carries the layout bits.
             if ((intFlg & 4) > 0)
             {
-                return (string)aw.ayl();
+                return aw.ayl();
             }
 
-            return (string)aw.ays();
+            return aw.ays();
         }
 
         /// <summary>
@@ -904,7 +904,7 @@ public enum ErrorType
                         // only a description token of the same width gets replaced.
                         for (int j = 0; j < intContentsLen; j++)
                         {
-                            strBufferChar = string.Format((string)aw.chw(), strBufferChar, (string)aw.clc());
+                            strBufferChar = string.Format(aw.chw(), strBufferChar, aw.clc());
                         }
                         strBuffer = st.Description.Replace(strBufferChar, strContentsData);
                         break;

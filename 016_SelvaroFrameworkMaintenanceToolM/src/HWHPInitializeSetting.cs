@@ -132,7 +132,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 var model1 = targets.Dequeue();
                 var model2 = targets.Any() ? targets.Dequeue() : null;
                 int monCmdNo1 = _monItemCode2CmdNo[model1.ItemCode];
-                int? monCmdNo2 = model2 != null ? _monItemCode2CmdNo[model2.ItemCode] : (int?)null;
+                int? monCmdNo2 = model2 != null ? _monItemCode2CmdNo[model2.ItemCode] : null;
                 var session = MnetCommandsGenerator.ParameterMonReq(address, monCmdNo1, monCmdNo2);
                 string retVal1, retVal2;
                 bool isOk = MnetCommandsAnalyzer.ParameterSettingMonRes(_mtNetPack.MonManager.Polling(session.RequestCommand, address), monCmdNo1, monCmdNo2, out retVal1, out retVal2) == MnetCommandAnalyzerResult.OK;

@@ -67,7 +67,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 int pver = (int)(Conversion.Val(this.UnitAtr.MainteToolNetLibrary.G50SystemData.Version) * 100);
                 // PadRight only lengthens the string. A four-character result gains two trailing
                 // zeros, and a result of six or more characters is left as it is.
-                string ver = pver.ToString((string)Mnet.yu.ezd()).PadRight(6, '0');
+                string ver = pver.ToString(Mnet.yu.ezd()).PadRight(6, '0');
                 atr.ModelName = model;
                 atr.Version = ver;
                 // モデルが判定できない場合は何もしない

@@ -47,7 +47,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             // These are preset to 999 and empty, so any value GetUnitInformation leaves untouched
             // still reads as unidentified.
             string model = "", ver = "";
-            this.UnitAtr.GetUnitInformation(adr, (int)this.UnitAtr.AttributeCode, this.UnitAtr.KisyuCode, ref type_code, ref factory_code, ref kisyu_code, ref ver, ref model);
+            this.UnitAtr.GetUnitInformation(adr, UnitAtr.AttributeCode, this.UnitAtr.KisyuCode, ref type_code, ref factory_code, ref kisyu_code, ref ver, ref model);
             this.UnitAtr.SetUnitInformation(kisyu_code, factory_code, model, "", "", ver);
 
             CommandSet a_set = new CommandSet();

@@ -436,8 +436,8 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             var dummyDb = new DummyDbManager();
             // Both storages fall back to a dummy when there is no database or the database points
             // at a setting directory.
-            IMnetMNStorage mnetMNStorage = (DBManager != null && !DBManager.IsSettingDirectory) ? (IMnetMNStorage)DBManager : dummyDb;
-            IMnetMailStorage mnetMailStorage = (DBManager != null && !DBManager.IsSettingDirectory) ? (IMnetMailStorage)DBManager : dummyDb;
+            IMnetMNStorage mnetMNStorage = (DBManager != null && !DBManager.IsSettingDirectory) ? DBManager : dummyDb;
+            IMnetMailStorage mnetMailStorage = (DBManager != null && !DBManager.IsSettingDirectory) ? DBManager : dummyDb;
 
             string logFileName = "";
             // Each driver type gets its own log-name prefix plus a timestamp. DataStorage gets no

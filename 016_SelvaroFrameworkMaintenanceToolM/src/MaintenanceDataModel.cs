@@ -300,15 +300,15 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 {
                     // 999 means no value: it becomes null, and with EmitDefaultValue off the key
                     // is left out of the JSON.
-                    CapacityCode = u2.Capacity == 999 ? null : (int?)u2.Capacity;
+                    CapacityCode = u2.Capacity == 999 ? null : u2.Capacity;
                 }
 
                 // Only indoor-series units carry branch and group numbers; for other units both
                 // keys are omitted.
                 if (unitAtr is IIndoorSeries u3)
                 {
-                    BranchPair = u3.BranchNo == 999 ? null : (int?)u3.BranchNo;
-                    Group = u3.GroupNo == 999 ? null : (int?)u3.GroupNo;
+                    BranchPair = u3.BranchNo == 999 ? null : u3.BranchNo;
+                    Group = u3.GroupNo == 999 ? null : u3.GroupNo;
                 }
             }
         }

@@ -158,7 +158,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                     value.MeasuredValue[ch] = measured;
                 }
             }
-            return value.MeasuredValue.Count > 0 ? true : (bool?)null;
+            return value.MeasuredValue.Count > 0 ? true : null;
         }
 
         private string Poll(int address, SessionInfo session)

@@ -548,10 +548,10 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             targetAddr = unitInfoModel.UnitAdrs;
 
             this.MtNetPack.UnitInfoManager.CreateUnit(
-                (int)unitInfoModel.UnitAdrs,
-                (int)unitInfoModel.UnitAttrCode,
-                (int)unitInfoModel.UnitKisyuCode,
-                (int)unitInfoModel.LocationCode);
+                unitInfoModel.UnitAdrs,
+                unitInfoModel.UnitAttrCode,
+                unitInfoModel.UnitKisyuCode,
+                unitInfoModel.LocationCode);
 
             // DBからの情報を機器情報にセット
             this.MtNetPack.UnitInfoManager.UnitAttributeInfo[targetAddr].FromDB(unitInfoModel);
@@ -816,7 +816,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                     break;
                 }
 
-                txFrameList.Add(string.Format(MnetSendCommands.MonitorCommandReq3, (string)txFrameTbl.TxCommand, startAddr));
+                txFrameList.Add(string.Format(MnetSendCommands.MonitorCommandReq3, txFrameTbl.TxCommand, startAddr));
                 // convTBL holds the expected reply prefix for each request, at the same index as
                 // txFrame.
                 convTBLList.Add(string.Format(MnetSendCommands.MonitorCommandReq4, this.GetResponsePrefix(txFrameTbl.TxCommand), startAddr));
@@ -1047,7 +1047,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 for (int j = 0; j < txFrameTbl.TxFrameCnt; j++)
                 {
                     TxRxDataModel txRxData = new TxRxDataModel();
-                    txRxData.MoniRecordNo = (short)1;
+                    txRxData.MoniRecordNo = 1;
                     txRxData.TxDateTime = txFrameTbl.MonDate;
                     // Offline reading matches records by prefix, not by position, so the saving
                     // order does not affect which reply fills a cell.
@@ -1313,7 +1313,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 
                         if (this.ProgressChanged != null)
                         {
-                            int progress = (int)(((double)progressNow / (double)progressMaximum) * 100);
+                            int progress = (int)((progressNow / (double)progressMaximum) * 100);
                             this.ProgressChanged(progress);
                         }
                     }

@@ -239,7 +239,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                     }
                     // Padded entries start as on, with empty name fields. For a new OC unit the
                     // monitored value overwrites them below.
-                    funcSetValueList.Insert(nCPOS, new FuncSetValueSet((int)itemNo, true, "", "", false, _funcReleaseLevel));
+                    funcSetValueList.Insert(nCPOS, new FuncSetValueSet(itemNo, true, "", "", false, _funcReleaseLevel));
                     ++nCPOS;
                 }
 
@@ -340,7 +340,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         public bool monitorFuncSetting(int unitAddr, int op1, Dictionary<int, bool> itemOnOffTbl)
         {
             SessionInfo sessionInfo = MnetCommandsGenerator.SetOCFunctionMonReq(unitAddr, op1 | OcOsBit4(unitAddr));
-            if ((int)MnetCommandsAnalyzer.SetOCFunctionMonitorRes_NewOC(_mtNetPack.MonManager.Polling(sessionInfo.RequestCommand, unitAddr), op1 | OcOsBit4(unitAddr), itemOnOffTbl) != 0) return false;
+            if (MnetCommandsAnalyzer.SetOCFunctionMonitorRes_NewOC(_mtNetPack.MonManager.Polling(sessionInfo.RequestCommand, unitAddr), op1 | OcOsBit4(unitAddr), itemOnOffTbl) != 0) return false;
             return true;
         }
         
@@ -479,7 +479,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             // 0x40 marks a setting request. For example block 13 goes out as 0x5D on most units
             // and as 0x4D on attribute code 131.
             SessionInfo sessionInfo = MnetCommandsGenerator.SetOCFunctionSettingReq(unitAddr, op1 | 0x40 | OcOsBit4(unitAddr), _lastItemOnOffTbl);
-            if ((int)MnetCommandsAnalyzer.SetOCFunctionSettingRes(_mtNetPack.MonManager.Polling(sessionInfo.RequestCommand, unitAddr)) != 0) return false;
+            if (MnetCommandsAnalyzer.SetOCFunctionSettingRes(_mtNetPack.MonManager.Polling(sessionInfo.RequestCommand, unitAddr)) != 0) return false;
             return true;
         }
 
@@ -654,7 +654,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 
             // The analyzer sets _isNewOC even when it reports failure. The struct is passed by ref
             // so the caller sees it.
-            if ((int)MnetCommandsAnalyzer.ControllerBackUpExtensionMonRes(_mtNetPack.MonManager.Polling(session.RequestCommand, address), out info._isNewOC) != 0)
+            if (MnetCommandsAnalyzer.ControllerBackUpExtensionMonRes(_mtNetPack.MonManager.Polling(session.RequestCommand, address), out info._isNewOC) != 0)
             {
                 return false;
             }

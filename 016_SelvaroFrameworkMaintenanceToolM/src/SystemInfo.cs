@@ -270,15 +270,15 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             // by request ID and address.
             foreach (var unitInfo in unitInfoList)
             {
-                loadedUnitIDs.Add((int)unitInfo.UnitAdrs);
-                _mtNetPack.UnitInfoManager.CreateUnit((int)unitInfo.UnitAdrs, (Int32)unitInfo.UnitAttrCode,
-                                  (Int32)unitInfo.UnitKisyuCode, (Int32)unitInfo.LocationCode);
+                loadedUnitIDs.Add(unitInfo.UnitAdrs);
+                _mtNetPack.UnitInfoManager.CreateUnit(unitInfo.UnitAdrs, unitInfo.UnitAttrCode,
+                                  unitInfo.UnitKisyuCode, unitInfo.LocationCode);
 
                 // ユニット情報
-                _mtNetPack.UnitInfoManager.UnitAttributeInfo[(int)unitInfo.UnitAdrs].FromDB(unitInfo);
+                _mtNetPack.UnitInfoManager.UnitAttributeInfo[unitInfo.UnitAdrs].FromDB(unitInfo);
 
-                var unitAttribute = _mtNetPack.UnitInfoManager.UnitAttributeInfo[(int)unitInfo.UnitAdrs];
-                var indirectUnitInfoModels = _mtNetPack.DBManager.IndirectUnitInfo.Get(requestID, (Int32)unitInfo.UnitAdrs);
+                var unitAttribute = _mtNetPack.UnitInfoManager.UnitAttributeInfo[unitInfo.UnitAdrs];
+                var indirectUnitInfoModels = _mtNetPack.DBManager.IndirectUnitInfo.Get(requestID, unitInfo.UnitAdrs);
                 unitAttribute.IndirectUnits.FromDBModel(indirectUnitInfoModels);
             }
         }

@@ -315,11 +315,11 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 			{
 				// This registers each unit and loads its attributes from the database. Other
 				// methods index UnitAttributeInfo by address and depend on this having run.
-				MtNetPack.UnitInfoManager.CreateUnit((int)unitInfoModel.UnitAdrs, (int)unitInfoModel.UnitAttrCode, (int)unitInfoModel.UnitKisyuCode, (int)unitInfoModel.LocationCode);
-				MtNetPack.UnitInfoManager.UnitAttributeInfo[(int)unitInfoModel.UnitAdrs].FromDB(unitInfoModel);
+				MtNetPack.UnitInfoManager.CreateUnit(unitInfoModel.UnitAdrs, unitInfoModel.UnitAttrCode, unitInfoModel.UnitKisyuCode, unitInfoModel.LocationCode);
+				MtNetPack.UnitInfoManager.UnitAttributeInfo[unitInfoModel.UnitAdrs].FromDB(unitInfoModel);
 
 				var lib = new OperationMonitorLibrary(MtNetPack, Edition, RequestID);
-				var fname = MtNetPack.MonDataFile.GetMonFileName(MtNetPack.UnitAttributeInfo[(int)unitInfoModel.UnitAdrs]);
+				var fname = MtNetPack.MonDataFile.GetMonFileName(MtNetPack.UnitAttributeInfo[unitInfoModel.UnitAdrs]);
 				// A unit is included when its DDP table exists in the requested mode or in the
 				// Default directory. Otherwise only a trend-display unit qualifies, either through
 				// lump-monitor support or through an alive table.
@@ -329,27 +329,27 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 				{
 					TextConverUnitModel data = new TextConverUnitModel();
 					data.Address = unitInfoModel.UnitAdrs;
-					data.AttributeName = MtNetPack.UnitInfoManager.UnitAttributeInfo[(int)unitInfoModel.UnitAdrs].AttributeName;
+					data.AttributeName = MtNetPack.UnitInfoManager.UnitAttributeInfo[unitInfoModel.UnitAdrs].AttributeName;
 					result.Add(data);
 				}
-				else if (lib.JudgeTrendDispEnabled(MtNetPack.UnitInfoManager.UnitAttributeInfo[(int)unitInfoModel.UnitAdrs]))
+				else if (lib.JudgeTrendDispEnabled(MtNetPack.UnitInfoManager.UnitAttributeInfo[unitInfoModel.UnitAdrs]))
 				{
-					if (MtNetPack.UnitInfoManager.UnitAttributeInfo[(int)unitInfoModel.UnitAdrs].CanUseLumpMonitor)
+					if (MtNetPack.UnitInfoManager.UnitAttributeInfo[unitInfoModel.UnitAdrs].CanUseLumpMonitor)
 					{
 						TextConverUnitModel data = new TextConverUnitModel();
 						data.Address = unitInfoModel.UnitAdrs;
-						data.AttributeName = MtNetPack.UnitInfoManager.UnitAttributeInfo[(int)unitInfoModel.UnitAdrs].AttributeName;
+						data.AttributeName = MtNetPack.UnitInfoManager.UnitAttributeInfo[unitInfoModel.UnitAdrs].AttributeName;
 						result.Add(data);
 					}
 					else
 					{
 						string aliveTable = "";
 						MonitorTableLoader.CheckTableResult checkResult;
-						if (MtNetPack.MonDataFile.BCheckMonitorTableFiles(MtNetPack.UnitInfoManager.UnitAttributeInfo[(int)unitInfoModel.UnitAdrs], out aliveTable, out checkResult))
+						if (MtNetPack.MonDataFile.BCheckMonitorTableFiles(MtNetPack.UnitInfoManager.UnitAttributeInfo[unitInfoModel.UnitAdrs], out aliveTable, out checkResult))
 						{
 							TextConverUnitModel data = new TextConverUnitModel();
 							data.Address = unitInfoModel.UnitAdrs;
-							data.AttributeName = MtNetPack.UnitInfoManager.UnitAttributeInfo[(int)unitInfoModel.UnitAdrs].AttributeName;
+							data.AttributeName = MtNetPack.UnitInfoManager.UnitAttributeInfo[unitInfoModel.UnitAdrs].AttributeName;
 							result.Add(data);
 						}
 					}
@@ -632,7 +632,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 
 							dataList.Add(txt);
 
-							lastRecord = (int)a;
+							lastRecord = a;
 						});
 					}
 
@@ -686,7 +686,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 
 					// Progress runs from 20 towards 100 over the windows. With 4 windows the
 					// reports are 20, 40, 60 and 80, followed by 100 after the loop.
-					ProgressChanged(20 + (int)((double)k / (double)((endTime - startTime).Days + 1) * 80));
+					ProgressChanged(20 + (int)(k / (double)((endTime - startTime).Days + 1) * 80));
 					CheckCancelOrThrowCancelException();
 				}
 				ProgressChanged(100);     //完了
@@ -774,7 +774,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 							// Progress is reported on every tenth record of a day and on its last
 							// record. Example: with 2 days, on day 1 with 50 of 100 records done,
 							// this gives 20 + (1/2) × (50/100) × 80 = 40.
-							ProgressChanged(20 + (int)((double)k / (double)dataDayLange * ((double)cntRec / (double)allCnt * 80)));
+							ProgressChanged(20 + (int)(k / (double)dataDayLange * (cntRec / (double)allCnt * 80)));
 							CheckCancelOrThrowCancelException();
 						}
 
@@ -866,7 +866,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 
 						jsonData.MonitorData.Cycles.Add(cycle);
 
-						lastRecord = (int)a;
+						lastRecord = a;
 						cntRec++;
 					});
 				}
@@ -1306,7 +1306,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 				dataList.Add(txt);
 				// Progress ends at 90, since a full pass gives 20 + 1 × 70. For example, 50 of 200
 				// records gives 20 + 0.25 × 70 = 37.
-				ProgressChanged(20 + (int)(((double)j2 / (double)recordTable.Count) * 70));
+				ProgressChanged(20 + (int)((j2 / (double)recordTable.Count) * 70));
 			}
 			outTitle = titleList.ToArray();
 			outData = dataList.ToArray();
@@ -1891,7 +1891,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 						}
 					}
 					stw.Write(stb.ToString());
-					ProgressChanged(20 + (int)(((double)j / (double)b) * 80));
+					ProgressChanged(20 + (int)((j / (double)b) * 80));
 				}
 				ProgressChanged(100);
 			}
@@ -1963,7 +1963,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 			{
 				// 文字列の最初のy以降の整数文字列を取り出して単位配列に入れる
 				var t = System.Text.RegularExpressions.Regex.Match(a.Trim(), @"[yY](-?\d{1,})");
-				list.Add(t.Success ? (int?)int.Parse(t.Groups[1].Value) : null);
+				list.Add(t.Success ? int.Parse(t.Groups[1].Value) : null);
 			}
 			return list;
 		}

@@ -133,7 +133,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         {
             //アドレス指定でオフライン情報としてロードしてるのに
             //失敗してる可能性は考えてない
-            return _offlineMtNetPack.UnitAttributeInfo[(int)unitModel.UnitAdrs];
+            return _offlineMtNetPack.UnitAttributeInfo[unitModel.UnitAdrs];
         }
     }
 }

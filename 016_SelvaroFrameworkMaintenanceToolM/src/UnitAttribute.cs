@@ -976,7 +976,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 			string tempFilePath = System.IO.Path.GetTempFileName();
 			try
 			{
-				string outFilepath = dipSw.OutputText(tempFilePath, this, DipSwitchInfo.Board.BoardKindToString(), DipSwitchInfo, (MonitorDOASDipSwitchModel)null);
+				string outFilepath = dipSw.OutputText(tempFilePath, this, DipSwitchInfo.Board.BoardKindToString(), DipSwitchInfo, null);
 				if (String.IsNullOrEmpty(outFilepath)
 					|| !File.Exists(outFilepath))
 				{

@@ -27,131 +27,131 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         /// <summary>
         /// G50
         /// </summary>
-        private readonly string MODEL_G50 = (string)Mnet.yu.hqa();
+        private readonly string MODEL_G50 = Mnet.yu.hqa();
         /// <summary>
         /// G50A
         /// </summary>
-        private readonly string MODEL_G50A = (string)Mnet.yu.hqb();
+        private readonly string MODEL_G50A = Mnet.yu.hqb();
         /// <summary>
         /// GB50
         /// </summary>
-        private readonly string MODEL_GB50 = (string)Mnet.yu.hqc();
+        private readonly string MODEL_GB50 = Mnet.yu.hqc();
         /// <summary>
         /// GB50A
         /// </summary>
-        private readonly string MODEL_GB50A = (string)Mnet.yu.hqd();
+        private readonly string MODEL_GB50A = Mnet.yu.hqd();
 
         /// <summary>
         /// NEWGB50
         /// </summary>
-        private readonly string MODEL_NEWGB50 = (string)Mnet.yu.hqe();
+        private readonly string MODEL_NEWGB50 = Mnet.yu.hqe();
         /// <summary>
         /// NEWGB50J
         /// </summary>
-        private readonly string MODEL_NEWGB50J = (string)Mnet.yu.hqf();
+        private readonly string MODEL_NEWGB50J = Mnet.yu.hqf();
         /// <summary>
         /// NEWGB50A
         /// </summary>
-        private readonly string MODEL_NEWGB50A = (string)Mnet.yu.hqg();
+        private readonly string MODEL_NEWGB50A = Mnet.yu.hqg();
 
         /// <summary>
         /// EC
         /// </summary>
-        private readonly string MODEL_EC = (string)Mnet.yu.hqh();
+        private readonly string MODEL_EC = Mnet.yu.hqh();
         /// <summary>
         /// ECA
         /// </summary>
-        private readonly string MODEL_ECA = (string)Mnet.yu.hqi();
+        private readonly string MODEL_ECA = Mnet.yu.hqi();
 
         /// <summary>
         /// AG150
         /// </summary>
-        private readonly string MODEL_AG150 = (string)Mnet.yu.hqj();
+        private readonly string MODEL_AG150 = Mnet.yu.hqj();
         /// <summary>
         /// AG150A
         /// </summary>
-        private readonly string MODEL_AG150A = (string)Mnet.yu.hqk();
+        private readonly string MODEL_AG150A = Mnet.yu.hqk();
         /// <summary>
         /// AG150AA
         /// </summary>
-        private readonly string MODEL_AG150AA = (string)Mnet.yu.hql();
+        private readonly string MODEL_AG150AA = Mnet.yu.hql();
 
         /// <summary>
         /// EB50
         /// </summary>
-        private readonly string MODEL_EB50 = (string)Mnet.yu.hqm();
+        private readonly string MODEL_EB50 = Mnet.yu.hqm();
         /// <summary>
         /// EB50J
         /// </summary>
-        private readonly string MODEL_EB50J = (string)Mnet.yu.hqn();
+        private readonly string MODEL_EB50J = Mnet.yu.hqn();
         /// <summary>
         /// EB50A
         /// </summary>
-        private readonly string MODEL_EB50A = (string)Mnet.yu.hqo();
+        private readonly string MODEL_EB50A = Mnet.yu.hqo();
 
         /// <summary>
         /// AE200J
         /// </summary>
-        private readonly string MODEL_AE200J = (string)Mnet.yu.ftf();
+        private readonly string MODEL_AE200J = Mnet.yu.ftf();
         /// <summary>
         /// AE200E
         /// </summary>
-        private readonly string MODEL_AE200E = (string)Mnet.yu.fti();
+        private readonly string MODEL_AE200E = Mnet.yu.fti();
         /// <summary>
         /// AE200A
         /// </summary>
-        private readonly string MODEL_AE200A = (string)Mnet.yu.ftj();
+        private readonly string MODEL_AE200A = Mnet.yu.ftj();
         /// <summary>
         /// AE200C
         /// </summary>
-        private readonly string MODEL_AE200C = (string)Mnet.yu.fto();
+        private readonly string MODEL_AE200C = Mnet.yu.fto();
 
         /// <summary>
         /// AE50J
         /// </summary>
-        private readonly string MODEL_AE50J = (string)Mnet.yu.ftg();
+        private readonly string MODEL_AE50J = Mnet.yu.ftg();
         /// <summary>
         /// AE50E
         /// </summary>
-        private readonly string MODEL_AE50E = (string)Mnet.yu.ftk();
+        private readonly string MODEL_AE50E = Mnet.yu.ftk();
         /// <summary>
         /// AE50A
         /// </summary>
-        private readonly string MODEL_AE50A = (string)Mnet.yu.ftl();
+        private readonly string MODEL_AE50A = Mnet.yu.ftl();
         /// <summary>
         /// AE50C
         /// </summary>
-        private readonly string MODEL_AE50C = (string)Mnet.yu.ftp();
+        private readonly string MODEL_AE50C = Mnet.yu.ftp();
 
         /// <summary>
         /// EW50J
         /// </summary>
-        private readonly string MODEL_EW50J = (string)Mnet.yu.fth();
+        private readonly string MODEL_EW50J = Mnet.yu.fth();
         /// <summary>
         /// EW50E
         /// </summary>
-        private readonly string MODEL_EW50E = (string)Mnet.yu.ftm();
+        private readonly string MODEL_EW50E = Mnet.yu.ftm();
         /// <summary>
         /// EW50A
         /// </summary>
-        private readonly string MODEL_EW50A = (string)Mnet.yu.ftn();
+        private readonly string MODEL_EW50A = Mnet.yu.ftn();
         /// <summary>
         /// EW50C
         /// </summary>
-        private readonly string MODEL_EW50C = (string)Mnet.yu.ftq();
+        private readonly string MODEL_EW50C = Mnet.yu.ftq();
 
         /// <summary>
         /// MCC50J
         /// </summary>
-        private readonly string MODEL_MCC50J = (string)Mnet.yu.ftt();
+        private readonly string MODEL_MCC50J = Mnet.yu.ftt();
         /// <summary>
         /// MCC50E
         /// </summary>
-        private readonly string MODEL_MCC50E = (string)Mnet.yu.ftu();
+        private readonly string MODEL_MCC50E = Mnet.yu.ftu();
         /// <summary>
         /// MCC50A
         /// </summary>
-        private readonly string MODEL_MCC50A = (string)Mnet.yu.ftv();
+        private readonly string MODEL_MCC50A = Mnet.yu.ftv();
 
         /// <summary>
         /// These public constants hold literal model names, unlike the readonly fields above, whose
@@ -178,7 +178,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         /// <summary>
         /// 属性名称（以降、読み取り専用プロパティの実装）
         /// </summary>
-        public override string AttributeName { get { return (string)Mnet.yu.hqp(); } }
+        public override string AttributeName { get { return Mnet.yu.hqp(); } }
 
         /// <summary>
         /// GetStatusBasicで取得したDME上のモデル名
@@ -251,9 +251,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             this._capacity = 999;
             this._monitorCommGeneration = 0.0F;
             this._mSpec = 999;
-            this._softwareVersion = (string)Mnet.yu.evu();
-            this._subSoftwareVersion = (string)Mnet.yu.evu();
-            this._unitType = (string)Mnet.yu.evu();
+            this._softwareVersion = Mnet.yu.evu();
+            this._subSoftwareVersion = Mnet.yu.evu();
+            this._unitType = Mnet.yu.evu();
             this._unitTypeName = "";
             this._mtNetPackage = mtNetPackage;
             // Stop is the starting status. Only SetOperationStatus changes it.
@@ -564,23 +564,23 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             // Static, so IndividualMonitorTR can call it through the type. Each comparison calls
             // Mnet.yu again instead of reading a field, and GetAttributeAEC400 must compare
             // against the same calls.
-            if (modelString == (string)Mnet.yu.ftr())
+            if (modelString == Mnet.yu.ftr())
             {
                 return true;
             }
-            else if (modelString == (string)Mnet.yu.ftw())
+            else if (modelString == Mnet.yu.ftw())
             {
                 return true;
             }
-            else if (modelString == (string)Mnet.yu.fty())
+            else if (modelString == Mnet.yu.fty())
             {
                 return true;
             }
-            else if (modelString == (string)Mnet.yu.ftz())
+            else if (modelString == Mnet.yu.ftz())
             {
                 return true;
             }
-            else if (modelString == (string)Mnet.yu.ftx())
+            else if (modelString == Mnet.yu.ftx())
             {
                 return true;
             }
@@ -597,23 +597,23 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         internal static bool IsEWC50(string modelString)
         {
             // Keep these calls identical to those in GetAttributeEWC50.
-            if (modelString == (string)Mnet.yu.fts())
+            if (modelString == Mnet.yu.fts())
             {
                 return true;
             }
-            else if (modelString == (string)Mnet.yu.fua())
+            else if (modelString == Mnet.yu.fua())
             {
                 return true;
             }
-            else if (modelString == (string)Mnet.yu.fuc())
+            else if (modelString == Mnet.yu.fuc())
             {
                 return true;
             }
-            else if (modelString == (string)Mnet.yu.fud())
+            else if (modelString == Mnet.yu.fud())
             {
                 return true;
             }
-            else if (modelString == (string)Mnet.yu.fub())
+            else if (modelString == Mnet.yu.fub())
             {
                 return true;
             }
@@ -797,23 +797,23 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             // IsAEC400(string), so keep both lists aligned when a name is added.
             int ret = 999;
 
-            if (modelString == (string)Mnet.yu.ftr())
+            if (modelString == Mnet.yu.ftr())
             {
                 ret = 30;
             }
-            else if (modelString == (string)Mnet.yu.ftw())
+            else if (modelString == Mnet.yu.ftw())
             {
                 ret = 31;
             }
-            else if (modelString == (string)Mnet.yu.fty())
+            else if (modelString == Mnet.yu.fty())
             {
                 ret = 32;
             }
-            else if (modelString == (string)Mnet.yu.ftz())
+            else if (modelString == Mnet.yu.ftz())
             {
                 ret = 33;
             }
-            else if (modelString == (string)Mnet.yu.ftx())
+            else if (modelString == Mnet.yu.ftx())
             {
                 ret = 34;
             }
@@ -833,23 +833,23 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             // their type-code ranges (10–13, 30–34, 80–84) must not overlap.
             int ret = 999;
 
-            if (modelString == (string)Mnet.yu.fts())
+            if (modelString == Mnet.yu.fts())
             {
                 ret = 80;
             }
-            else if (modelString == (string)Mnet.yu.fua())
+            else if (modelString == Mnet.yu.fua())
             {
                 ret = 81;
             }
-            else if (modelString == (string)Mnet.yu.fuc())
+            else if (modelString == Mnet.yu.fuc())
             {
                 ret = 82;
             }
-            else if (modelString == (string)Mnet.yu.fud())
+            else if (modelString == Mnet.yu.fud())
             {
                 ret = 83;
             }
-            else if (modelString == (string)Mnet.yu.fub())
+            else if (modelString == Mnet.yu.fub())
             {
                 ret = 84;
             }

@@ -14,7 +14,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         /// <summary>
         /// 属性名称（以降、読み取り専用プロパティの実装）
         /// </summary>
-        public override string AttributeName { get { return (string)Mnet.yu.hpz(); } }
+        public override string AttributeName { get { return Mnet.yu.hpz(); } }
 
         #endregion
 
@@ -38,9 +38,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             this._connectInfo = new ConnectInfo();
             this._monitorCommGeneration = 0.0F;
             this._mSpec = 999;
-            this._softwareVersion = (string)Mnet.yu.evu();
-            this._subSoftwareVersion = (string)Mnet.yu.evu();
-            this._unitType = (string)Mnet.yu.evu();
+            this._softwareVersion = Mnet.yu.evu();
+            this._subSoftwareVersion = Mnet.yu.evu();
+            this._unitType = Mnet.yu.evu();
             this._unitTypeName = "";
             this._mtNetPackage = mtNetPackage;
         }

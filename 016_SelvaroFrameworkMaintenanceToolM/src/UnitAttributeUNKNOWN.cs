@@ -8,7 +8,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
     /// </summary>
     public class UnitAttributeUNKNOWN : UnitAttribute
     {
-        public override string AttributeName { get { return (string)Mnet.yu.hpy(); } }
+        public override string AttributeName { get { return Mnet.yu.hpy(); } }
         /// <summary>
         /// IndividualMonitorUNKNOWN sends no type request, so nothing it does directly replaces
         /// these 999 codes or the placeholder versions.
@@ -23,9 +23,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             this._connectInfo = new ConnectInfo();
             this._monitorCommGeneration = 0.0F;
             this._mSpec = 999;
-            this._softwareVersion = (string)Mnet.yu.evu();
-            this._subSoftwareVersion = (string)Mnet.yu.evu();
-            this._unitType = (string)Mnet.yu.evu();
+            this._softwareVersion = Mnet.yu.evu();
+            this._subSoftwareVersion = Mnet.yu.evu();
+            this._unitType = Mnet.yu.evu();
             this._unitTypeName = "";
             this._mtNetPackage = mtNetPackage;
         }

@@ -26,7 +26,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
         /// <summary>
         /// 属性名称
         /// </summary>
-        public override string AttributeName { get { return (string)Mnet.yu.hpx(); } }
+        public override string AttributeName { get { return Mnet.yu.hpx(); } }
         
         /// <summary>
         /// 能力
@@ -95,9 +95,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             this._capacity = 999;
             this._monitorCommGeneration = 0.0F;
             this._mSpec = 999;
-            this._softwareVersion = (string)Mnet.yu.evu();
-            this._subSoftwareVersion = (string)Mnet.yu.evu();
-            this._unitType = (string)Mnet.yu.evu();
+            this._softwareVersion = Mnet.yu.evu();
+            this._subSoftwareVersion = Mnet.yu.evu();
+            this._unitType = Mnet.yu.evu();
             this._unitTypeName = "";
             this._mtNetPackage = mtNetPackage;
             this._operationStatus = UpdateOperationStatus.OperationStatus.Stop; 

@@ -964,8 +964,8 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
             {
                 modbus = Convert.ToInt32(rcvMnetCommand.OP[3] + rcvMnetCommand.OP[4], 16)
             };
-            var judge = (FXIODataTable.Model.MoniOpeEnum)((Convert.ToInt32(rcvMnetCommand.OP[5], 16) & 0x01) == 0x01 ?
-                FXIODataTable.Model.MoniOpeEnum.Operation : FXIODataTable.Model.MoniOpeEnum.Monitor);
+            var judge = (Convert.ToInt32(rcvMnetCommand.OP[5], 16) & 0x01) == 0x01 ?
+                FXIODataTable.Model.MoniOpeEnum.Operation : FXIODataTable.Model.MoniOpeEnum.Monitor;
 
 
             int fxPortTargetNumber = Convert.ToInt32(rcvMnetCommand.OP[8], 16);

@@ -47,7 +47,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command {
 			MnetCommand cmd = new MnetCommand(rcvCmdStr.ToUpper());
 			if (cmd.HD + cmd.CM == MnetRecieveCommands.OldEnvMcMeasurementMon) {
 				value = (int)Microsoft.VisualBasic.Conversion.Val(cmd.OP[4] + cmd.OP[5]);
-				unitCode = (int)Microsoft.VisualBasic.Conversion.Val((string)MnetStrings.evs() + cmd.OP[6]);
+				unitCode = (int)Microsoft.VisualBasic.Conversion.Val(MnetStrings.evs() + cmd.OP[6]);
 				return true;
 			} else {
 				return false;
@@ -73,9 +73,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command {
 			MnetCommand cmd = new MnetCommand(rcvCmdStr.ToUpper());
 			if (cmd.HD + cmd.CM == MnetRecieveCommands.OperationStatusMon) {
 				// An unrecognised OP[1] still counts as a successful parse, with state None.
-				if (cmd.OP[1] == (string)MnetStrings.dvh()) {
+				if (cmd.OP[1] == MnetStrings.dvh()) {
 					state = OldVdInputOutputModel.ContactState.Stop;
-				} else if (cmd.OP[1] == (string)MnetStrings.ews()) {
+				} else if (cmd.OP[1] == MnetStrings.ews()) {
 					state = OldVdInputOutputModel.ContactState.Run;
 				} else {
 					state = OldVdInputOutputModel.ContactState.None;
@@ -105,8 +105,8 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command {
 
 			MnetCommand cmd = new MnetCommand(rcvCommand.ToUpper());
 			if (cmd.HD + cmd.CM == MnetRecieveCommands.LimitAlarmHistoryMon) {
-				if (cmd.OP[2] == (string)MnetStrings.esj()
-					|| ((cmd.OP[2] == (string)MnetStrings.dvh()) && (cmd.OP[3] == (string)MnetStrings.dvh()))) {
+				if (cmd.OP[2] == MnetStrings.esj()
+                    || ((cmd.OP[2] == MnetStrings.dvh()) && (cmd.OP[3] == MnetStrings.dvh()))) {
 					// No record for this slot: the caller's reference is replaced with null and
 					// chNo is left unchanged.
 					data = null;
@@ -127,7 +127,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command {
 					// other code fields. Low nibble: bit 0 detection/release, bits 1-2 level, bit
 					// 3 min/max; bit 4 is output. E.g. 0x1D gives Detection, Level2, Maximum,
 					// Output.
-					int tmpCodeTable = (int)Microsoft.VisualBasic.Conversion.Val((string)MnetStrings.evs() + cmd.OP[3]);
+					int tmpCodeTable = (int)Microsoft.VisualBasic.Conversion.Val(MnetStrings.evs() + cmd.OP[3]);
 					int tmpDRLevelMinMax = tmpCodeTable & 0xF;
 					// A zero nibble means no category at all, not Release, Level None and Minimum.
 					if (tmpDRLevelMinMax == 0) {
@@ -168,9 +168,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command {
 						data.OutputCategory = LimitAlarmHistoryModel.SwitchOutput.Output;
 					}
 
-					if (cmd.OP[4] == (string)MnetStrings.evb()) {
+					if (cmd.OP[4] == MnetStrings.evb()) {
 						data.MeasureCategory = EnvMcMeasurementCategory.Humidity;
-					} else if (cmd.OP[4] == (string)MnetStrings.dum()) {
+					} else if (cmd.OP[4] == MnetStrings.dum()) {
 						data.MeasureCategory = EnvMcMeasurementCategory.Temperature;
 					} else {
 						data.MeasureCategory = EnvMcMeasurementCategory.None;
@@ -178,15 +178,15 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command {
 
 					string tmpVal = cmd.OP[11] + cmd.OP[12];
 					// This value marks "no measurement"; it is checked before any numeric parse.
-					if (tmpVal == (string)MnetStrings.dwb()) {
+					if (tmpVal == MnetStrings.dwb()) {
 						data.MeasuredValue = null;
 					} else {
 						double dSaveValue;
 						// The signed value is in tenths, e.g. 235 gives 23.5.
 						dSaveValue = EnvMcUtility.ParseSignedStr(tmpVal) * 0.1;
-						if (cmd.OP[4] == (string)MnetStrings.evb()) {
+						if (cmd.OP[4] == MnetStrings.evb()) {
 							data.MeasuredValue = dSaveValue;
-						} else if (cmd.OP[4] == (string)MnetStrings.dum()) {
+						} else if (cmd.OP[4] == MnetStrings.dum()) {
 							// Only temperature is converted for the display type; humidity is kept
 							// as measured, and an unknown category gives null.
 							data.MeasuredValue = EnvMcUtility.ConvertCelToFahUseDispType(currentType, dSaveValue);
@@ -212,10 +212,10 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command {
 
 			MnetCommand cmd = new MnetCommand(rcvCommand.ToUpper());
 			if (cmd.HD + cmd.CM == MnetRecieveCommands.InterlockHistoryMon) {
-				if (cmd.OP[2] == (string)MnetStrings.esj()) {
+				if (cmd.OP[2] == MnetStrings.esj()) {
 					data = null;
 				} else {
-					data.No = (int)Microsoft.VisualBasic.Conversion.Val((string)MnetStrings.evs() + cmd.OP[2]);
+					data.No = (int)Microsoft.VisualBasic.Conversion.Val(MnetStrings.evs() + cmd.OP[2]);
 					data.Time = new System.DateTime(
 						(int)Microsoft.VisualBasic.Conversion.Val(cmd.OP[3]) + 2000,
 						(int)Microsoft.VisualBasic.Conversion.Val(cmd.OP[4]),
@@ -228,7 +228,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command {
 					// Bit 4 clear means M-NET output, with bit 3 giving the response; bit 4 set
 					// means Point output, which has no response. E.g. 0x0A gives MNET, Abnormal,
 					// Link.
-					int tmpCodeTable = (int)Microsoft.VisualBasic.Conversion.Val((string)MnetStrings.evs() + cmd.OP[9]);
+					int tmpCodeTable = (int)Microsoft.VisualBasic.Conversion.Val(MnetStrings.evs() + cmd.OP[9]);
 					if ((tmpCodeTable & 0x00000010) == 0) {
 						data.OutputCategory = InterlockHistoryModel.InterlockOutputCategory.MNET;
 						if ((tmpCodeTable & 0x000000008) == 0) {
@@ -274,7 +274,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command {
 
 			MnetCommand cmd = new MnetCommand(rcvCmdStr.ToUpper());
 			if (cmd.HD + cmd.CM == MnetRecieveCommands.OldMeasMcPhotocalorieMon) {
-				if (cmd.OP[4] == (string)MnetStrings.dvh()) {
+				if (cmd.OP[4] == MnetStrings.dvh()) {
 					powerData.FlagHistoryPower = false;
 				} else {
 					powerData.FlagHistoryPower = true;
@@ -288,9 +288,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command {
 
 				// The integer part is built from OP[10] to OP[12] with the fcs format, and OP[13]
 				// holds hundredths. E.g. 123 and 45 give 123.45.
-				int beforePoint = (int)Microsoft.VisualBasic.Conversion.Val(string.Format((string)MnetStrings.fcs(), cmd.OP[10],
+				int beforePoint = (int)Microsoft.VisualBasic.Conversion.Val(string.Format(MnetStrings.fcs(), cmd.OP[10],
 					cmd.OP[11], cmd.OP[12]));
-				int afterPointt = (int)Microsoft.VisualBasic.Conversion.Val((string)MnetStrings.evs() + cmd.OP[13]);
+				int afterPointt = (int)Microsoft.VisualBasic.Conversion.Val(MnetStrings.evs() + cmd.OP[13]);
 
 				// The divisor is 100.0 so that the int division does not truncate to zero.
 				powerData.PowerValue = beforePoint + afterPointt / 100.0;
@@ -323,9 +323,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command {
 			// different enum.
 			if (cmd.HD + cmd.CM == MnetRecieveCommands.OperationStatusMon) {
 				string opState = cmd.OP[1];
-				if (opState == (string)MnetStrings.dvh()) {
+				if (opState == MnetStrings.dvh()) {
 					runState = OldDCOnsiteAdjusetmentModel.RunStateKind.Stop;
-				} else if (opState == (string)MnetStrings.ews()) {
+				} else if (opState == MnetStrings.ews()) {
 					runState = OldDCOnsiteAdjusetmentModel.RunStateKind.Run;
 				} else {
 					runState = OldDCOnsiteAdjusetmentModel.RunStateKind.None;
@@ -368,13 +368,13 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command {
 			string opState = cmd.OP[1];
 			// Checked in order: dvh is stopped, evl is a synchronisation fault, empty or esj is
 			// unsupported, and any other value counts as operating.
-			if (opState == (string)MnetStrings.dvh()) {
+			if (opState == MnetStrings.dvh()) {
 				//運転状態停止中
 				retval = UpdateOperationStatus.OperationStatus.Stop;
-			} else if (opState == (string)MnetStrings.evl()) {
+			} else if (opState == MnetStrings.evl()) {
 				//同期異常
 				retval = UpdateOperationStatus.OperationStatus.Abnomal;
-			} else if (opState == "" || opState == (string)MnetStrings.esj()) {
+			} else if (opState == "" || opState == MnetStrings.esj()) {
 				retval = UpdateOperationStatus.OperationStatus.Unsupported;
 			} else {
 				retval = UpdateOperationStatus.OperationStatus.Operation;
@@ -514,7 +514,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command {
 				}
 				//機番情報を取得
 				while (idStartIndex <= cmd.OP.OpCount) {
-					if (cmd.OP[idStartIndex] == (string)MnetStrings.esj()) {
+					if (cmd.OP[idStartIndex] == MnetStrings.esj()) {
 						break;
 					}
 					unitTypeName += AsciiCodeToString(cmd.OP[idStartIndex]);
@@ -557,9 +557,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command {
 			string opFlag = new MnetCommand(rcvCommand).OP[1];
 			// esk means the write failed and dvh means complete; any other flag is still OK but
 			// not yet complete.
-			if (opFlag == (string)MnetStrings.esk()) {
+			if (opFlag == MnetStrings.esk()) {
 				return MnetCommandAnalyzerResult.NG_BadAnswer;
-			} else if (opFlag == (string)MnetStrings.dvh()) {
+			} else if (opFlag == MnetStrings.dvh()) {
 				isWritingComplete = true;
 			}
 
@@ -584,11 +584,11 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command {
 				return MnetCommandAnalyzerResult.NG_NoAnswer;
 			}
 			//リージョンNo. チェック
-			if (cmd.OP[1] != region.ToString((string)MnetStrings.dqt())) {
+			if (cmd.OP[1] != region.ToString(MnetStrings.dqt())) {
 				return MnetCommandAnalyzerResult.NG_BadAnswer;
 			}
 			//枝番チェック
-			if (cmd.OP[2] != branchNo.ToString((string)MnetStrings.dru())) {
+			if (cmd.OP[2] != branchNo.ToString(MnetStrings.dru())) {
 				return MnetCommandAnalyzerResult.NG_BadAnswer;
 			}
 
@@ -648,7 +648,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command {
 		public static MnetCommandAnalyzerResult MonitorBcTh15Res(string rcvCmdStr, out double th15) {
 			th15 = 0;
 
-			if (!IsExpectedCommand(rcvCmdStr, (string)MnetStrings.fcr())) {
+			if (!IsExpectedCommand(rcvCmdStr, MnetStrings.fcr())) {
 				return MnetCommandAnalyzerResult.NG_NoAnswer;
 			}
 
@@ -682,7 +682,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command {
 					return MnetCommandAnalyzerResult.NG_BadAnswer;
 				}
 				//バージョン取得
-				swVer = string.Format((string)MnetStrings.ezg(), cmd.OP[2],
+				swVer = string.Format(MnetStrings.ezg(), cmd.OP[2],
 				cmd.OP[3], cmd.OP[4]).PadRight(6, ' ');
 			} catch {
 				return MnetCommandAnalyzerResult.NG_BadAnswer;
@@ -775,7 +775,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command {
 			saKitStatus = new List<eSensorStatus>();
 
 			//コマンドチェック
-			if (!IsExpectedCommand(rcvCmdStr, MnetRecieveCommands.BcGeneralPurposeMon + branchNo.ToString((string)MnetStrings.dru()))) {
+			if (!IsExpectedCommand(rcvCmdStr, MnetRecieveCommands.BcGeneralPurposeMon + branchNo.ToString(MnetStrings.dru()))) {
 				return MnetCommandAnalyzerResult.NG_NoAnswer;
 			}
 
@@ -813,7 +813,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command {
 				checkKind = MonitorCommandResponseCheckKind.NoResponse;
 			}
 			//U型式名称情報モニタリング応答
-			if (rcvCommand != null && rcvCommand.StartsWith((string)MnetStrings.ezh())) {
+			if (rcvCommand != null && rcvCommand.StartsWith(MnetStrings.ezh())) {
 				checkKind = MonitorCommandResponseCheckKind.Invalid;
 			}
 
@@ -827,8 +827,8 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command {
 
 			// Fixed 1-based Mid positions: 9-10 line, 11-14 code, 15-22 occurrence
 			// month/day/hour/minute, 23-30 restoration, 31-32 detail code.
-			error_history_ch_info.ErrLine = int.Parse(Microsoft.VisualBasic.Conversion.Val((string)MnetStrings.evs() + Microsoft.VisualBasic.Strings.Mid(rcvCommand, 9, 2)).ToString());
-			error_history_ch_info.ErrorCode = int.Parse(Microsoft.VisualBasic.Conversion.Val((string)MnetStrings.evs() + Microsoft.VisualBasic.Strings.Mid(rcvCommand, 11, 4)).ToString());
+			error_history_ch_info.ErrLine = int.Parse(Microsoft.VisualBasic.Conversion.Val(MnetStrings.evs() + Microsoft.VisualBasic.Strings.Mid(rcvCommand, 9, 2)).ToString());
+			error_history_ch_info.ErrorCode = int.Parse(Microsoft.VisualBasic.Conversion.Val(MnetStrings.evs() + Microsoft.VisualBasic.Strings.Mid(rcvCommand, 11, 4)).ToString());
 
 			//発生時刻取得 - 月日
 			System.DateTime occurDate = Microsoft.VisualBasic.DateAndTime.DateSerial(0,
@@ -859,7 +859,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command {
 				, restoreTime.Hour, restoreTime.Minute, restoreTime.Second
 			);
 
-			error_history_ch_info.ErrorDetailCode = int.Parse(Microsoft.VisualBasic.Conversion.Val((string)MnetStrings.evs() + Microsoft.VisualBasic.Strings.Mid(rcvCommand, 31, 2)).ToString());
+			error_history_ch_info.ErrorDetailCode = int.Parse(Microsoft.VisualBasic.Conversion.Val(MnetStrings.evs() + Microsoft.VisualBasic.Strings.Mid(rcvCommand, 31, 2)).ToString());
 
 			errorHistoryCHInfo = error_history_ch_info;
 		}

@@ -476,8 +476,8 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
 
             // Each opening is null when its BCD pair does not parse, so callers can tell an unread
             // valve from an opening of 0.
-            levOpenList[1] = TryParseBcd(mCmd, 1, 2, out int opening) ? opening : (int?)null;
-            levOpenList[2] = TryParseBcd(mCmd, 3, 4, out int opening2) ? opening2 : (int?)null;
+            levOpenList[1] = TryParseBcd(mCmd, 1, 2, out int opening) ? opening : null;
+            levOpenList[2] = TryParseBcd(mCmd, 3, 4, out int opening2) ? opening2 : null;
             svStatus = (eSvStatus)Convert.ToInt32(mCmd.OP[5], 16);
             // Each of OP[6] to OP[9] holds two sensors, low nibble first, giving 8 entries.
             // Example: "21" adds 1 then 2. Convert.ToInt32 with base 16 throws on non-hex text.

@@ -938,8 +938,8 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
                 double powerOf10 = dataLen - (((i - opStart) * 2 + 1) * 1);
                 double powerOf10_half = dataLen - (((i - opStart) * 2 + 2) * 1);
 
-                double upperResult = (double)((double)upperNibble * Math.Pow(10, powerOf10));
-                double lowerResult = (double)((double)lowerNibble * Math.Pow(10, powerOf10_half));
+                double upperResult = (double)(upperNibble * Math.Pow(10, powerOf10));
+                double lowerResult = (double)(lowerNibble * Math.Pow(10, powerOf10_half));
 
                 result += upperResult + lowerResult;
             }

@@ -96,7 +96,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Commissioning
         /// <summary>このツールの知らない新しい HB があるか（応答のないユニットがあれば null）。The model list is not in the tree: none is taken as new.</summary>
         public bool? CheckExistsNewHB(IEnumerable<UnitInfo> units)
         {
-            return units.Any(u => u == null) ? (bool?)null : false;
+            return units.Any(u => u == null) ? null : false;
         }
 
         /// <summary>HB/HS の能力を読む。通信異常は null</summary>

@@ -46,7 +46,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Common
         {
             // Truncates toward zero: place 2 turns 1.239 into 1.23 and -1.239 into -1.23. The
             // decimal casts throw for NaN, infinity or values outside the decimal range.
-            Double multiplier = Math.Pow(10.0, (Double)place);
+            Double multiplier = Math.Pow(10.0, place);
 
             return (Double)Math.Truncate((decimal)value * (decimal)multiplier) / multiplier;
         }

@@ -70,7 +70,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperation
                     sb.Append(lev.LevValue.ToString("D3"));
                     sb.Append(",");
                     // 開放制御フラグ
-                    sb.Append(((int)TranslateFix(lev.FixState)).ToString("D3"));
+                    sb.Append(TranslateFix(lev.FixState).ToString("D3"));
 
                     cmds.Add(MnetCommandsGenerator.BcLevSet(model.ToAddress, sb.ToString()));
                 }
@@ -241,7 +241,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.DriveOperation
                     sb.Append(lev.LevValue.ToString("D3"));
                     sb.Append(",");
                     // 開放制御フラグ
-                    sb.Append(((int)TranslateFix(lev.FixState)).ToString("D3"));
+                    sb.Append(TranslateFix(lev.FixState).ToString("D3"));
 
                     cmds.Add(MnetCommandsGenerator.BcLevSet(model.ToAddress, sb.ToString()));
                 }

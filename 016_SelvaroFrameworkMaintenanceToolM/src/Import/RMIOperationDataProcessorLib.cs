@@ -54,7 +54,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Import
             // Only units with attribute code 131 are collected. The list is empty when the request
             // has none.
             this.dataMtNetPack.DBManager.UnitInfo.Get(requestID).FindAll(item => (item.UnitAttrCode == 131))
-                .ForEach(item => ocAdrsList.Add((int)item.UnitAdrs));
+                .ForEach(item => ocAdrsList.Add(item.UnitAdrs));
             return ocAdrsList;
         }
 
@@ -85,7 +85,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Import
 
                     // Progress is taken before unit i is handled, e.g. unit index 3 of 4 reports
                     // 75. The final 100 comes from the finally block.
-                    RaiseProgressChanged((int)((double)i / (double)unitInfoList.Count * 100));
+                    RaiseProgressChanged((int)(i / (double)unitInfoList.Count * 100));
 
                     UnitAttribute ua;
 
@@ -94,16 +94,16 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Import
                         case 132: //LOSSNAY
                         case 166: //H-LOSSNAY
 
-                            ua = this.commMtNetPack.UnitAttributeInfo[(int)unitInfo.UnitAdrs];
+                            ua = this.commMtNetPack.UnitAttributeInfo[unitInfo.UnitAdrs];
 
                             if (ua.IsIndividualMonitorRequired(IndividualMonitorMode.Normal))
                             {
                                 //モニタ開始。ここから。基本モニタ(通常)
                                 //LOSSNAYユニットの情報をUnitInfoManagerクラスに生成する
-                                commMtNetPack.UnitInfoManager.CreateUnit((int)unitInfo.UnitAdrs);
+                                commMtNetPack.UnitInfoManager.CreateUnit(unitInfo.UnitAdrs);
                                 // The entry is read again so the checks below see it as it stands
                                 // after CreateUnit.
-                                ua = this.commMtNetPack.UnitAttributeInfo[(int)unitInfo.UnitAdrs];
+                                ua = this.commMtNetPack.UnitAttributeInfo[unitInfo.UnitAdrs];
                                 //モニタ開始。ここまで。基本モニタ(通常)
                                 if (isCancel)
                                 {
@@ -221,7 +221,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Import
                     }
                     UnitInfoModel unitInfo = tmpUnitInfoList[i];
 
-                    RaiseProgressChanged((int)((double)i / (double)tmpUnitInfoList.Count * 100));
+                    RaiseProgressChanged((int)(i / (double)tmpUnitInfoList.Count * 100));
 
                     // モニタ情報登録
                     bRet = RegMonitorInfo(requestID, unitInfo);
@@ -241,7 +241,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Import
                     List<int> connectUnitList = ConvertConnectInfoToUnitList(unitInfo);
                     // The interface address and its connected addresses select which stored
                     // traffic is copied into the sub-request.
-                    this.dataMtNetPack.DBManager.TxRxData.ExtractSystemMonitorData(requestID, (int)unitInfo.UnitAdrs, connectUnitList.ToArray());
+                    this.dataMtNetPack.DBManager.TxRxData.ExtractSystemMonitorData(requestID, unitInfo.UnitAdrs, connectUnitList.ToArray());
                 }
             }
             catch (Exception ex)
@@ -304,9 +304,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Import
                 List<int> connectList = ConvertConnectInfoToUnitList(unitInfo);
                 // The interface unit is put first so its own record joins the sub-request with its
                 // connected units.
-                connectList.Insert(0, (int)unitInfo.UnitAdrs);
+                connectList.Insert(0, unitInfo.UnitAdrs);
 
-                List<UnitInfoModel> unitInfoList = this.dataMtNetPack.DBManager.UnitInfo.Get(parentRequestID).FindAll(item => connectList.Contains((int)item.UnitAdrs));
+                List<UnitInfoModel> unitInfoList = this.dataMtNetPack.DBManager.UnitInfo.Get(parentRequestID).FindAll(item => connectList.Contains(item.UnitAdrs));
 
                 unitInfoList.ForEach(item => { item.RequestID = tmpRequestID; });
                 bRet = (dataMtNetPack.DBManager.UnitInfo.Create(unitInfoList) != -1);

@@ -1775,7 +1775,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor
                 {
                     var mnt = new Selvaro.Framework.MaintenanceTool.MtNetLibrary.OptionalConfiguration.MonitorDipSwitch(_mtNetPack);
                     var boardKind = unitAtr.DipSwitchInfo.Board;
-                    var path = mnt.OutputText(unitAtr.Address, unitAtr, boardKind.BoardKindToString(), unitAtr.DipSwitchInfo, (MonitorDOASDipSwitchModel)null, outDirectory, unitAtr.DipSwitchInfo.MonitorDateTime);
+                    var path = mnt.OutputText(unitAtr.Address, unitAtr, boardKind.BoardKindToString(), unitAtr.DipSwitchInfo, null, outDirectory, unitAtr.DipSwitchInfo.MonitorDateTime);
 
                     string data = null;
                     // The text file just written by OutputText is read back and stored in the

@@ -112,7 +112,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor
                     // per path loads from file and later ones copy it.
                     if (info != null)
                     {
-                        unit.Content = info.Content.Clone() as rcCanvas;
+                        unit.Content = info.Content.Clone();
 
                         #region アドレス関係設定
 

@@ -41,7 +41,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.ShutOffValveTool
         private IEnumerable<int> _allIcListInSystem;
 
         // 無効文字
-        public static readonly string DISABLED_DISP_STRING = (string)CommunicationEngine.Mnet.yu.drf();
+        public static readonly string DISABLED_DISP_STRING = CommunicationEngine.Mnet.yu.drf();
         public static readonly string ERROR_DISP_STRING = "";
 
         /// <summary>
@@ -292,7 +292,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.ShutOffValveTool
             private string _serialNo = ShutOffValveData.DISABLED_DISP_STRING;
 
             public int IcAddress { get { return _icAdr; } }
-            public string DispIcAddress { get { return _icAdr.ToString((string)CommunicationEngine.Mnet.yu.duf()); } }
+            public string DispIcAddress { get { return _icAdr.ToString(CommunicationEngine.Mnet.yu.duf()); } }
             public string SerialNo { get { return _serialNo; } }
             public string InterlockStatus { get; set; }
             public string OutdoorSv { get; set; }
@@ -302,7 +302,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.ShutOffValveTool
             /// <summary>
             /// -1 means the IC is under no SV and shows the invalid text.
             /// </summary>
-            public string DispSvAddress { get { return _svAdr == -1 ? Resources.ShutOffValveTool_Invalid : _svAdr.ToString((string)CommunicationEngine.Mnet.yu.duf()); } }
+            public string DispSvAddress { get { return _svAdr == -1 ? Resources.ShutOffValveTool_Invalid : _svAdr.ToString(CommunicationEngine.Mnet.yu.duf()); } }
             public string RefSensor { get; set; }
             public string RcAlarm { get; set; }
             public List<string> FreonGasAlarm { get; set; }
@@ -322,7 +322,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.ShutOffValveTool
                 if (lib.UnitAttributeInfo[icAdr].WriteResponseSts_SerialNumber == UnitIdFunc_WriteResponseSts.NotAvailable)
                 {
                     // An unwritable serial takes precedence over an unset one.
-                    this._serialNo = (string)CommunicationEngine.Mnet.yu.frg();
+                    this._serialNo = CommunicationEngine.Mnet.yu.frg();
                 }
                 // 号機情報未設定か
                 else if (lib.UnitAttributeInfo[icAdr].WriteSts_SerialNumber == UnitIdFunc_WriteSts.No)
@@ -414,10 +414,10 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.ShutOffValveTool
             private int _svAdr = 0;
             private string _serialNo = ShutOffValveData.DISABLED_DISP_STRING;
             public int IcAddress { get { return _icAdr; } }
-            public string DispIcAddress { get { return _icAdr.ToString((string)CommunicationEngine.Mnet.yu.duf()); } }
+            public string DispIcAddress { get { return _icAdr.ToString(CommunicationEngine.Mnet.yu.duf()); } }
             public string SerialNo { get { return _serialNo; } }
             public int SvAddress { get { return _svAdr; } }
-            public string DispSvAddress { get { return _svAdr.ToString((string)CommunicationEngine.Mnet.yu.duf()); } }
+            public string DispSvAddress { get { return _svAdr.ToString(CommunicationEngine.Mnet.yu.duf()); } }
             public List<string> FreonGasAlarms { get; set; }
             public bool[] PairedAlarms { get; set; }
             public bool IsComError { get; set; }
@@ -431,7 +431,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.ShutOffValveTool
                 // 号機情報が書込み非対応か
                 if (lib.UnitAttributeInfo[icAdr].WriteResponseSts_SerialNumber == UnitIdFunc_WriteResponseSts.NotAvailable)
                 {
-                    this._serialNo = (string)CommunicationEngine.Mnet.yu.frg();
+                    this._serialNo = CommunicationEngine.Mnet.yu.frg();
                 }
                 // 号機情報未設定か
                 else if (lib.UnitAttributeInfo[icAdr].WriteSts_SerialNumber == UnitIdFunc_WriteSts.No)
@@ -516,9 +516,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.ShutOffValveTool
         /// </summary>
         private IEnumerable<string> circuitInspectErrorCode = new List<string>()
         {
-            (string)CommunicationEngine.Mnet.yu.gul(),
-            (string)CommunicationEngine.Mnet.yu.gum(),
-            (string)CommunicationEngine.Mnet.yu.gun()
+            CommunicationEngine.Mnet.yu.gul(),
+            CommunicationEngine.Mnet.yu.gum(),
+            CommunicationEngine.Mnet.yu.gun()
         };
 
         // 点検中SV
@@ -583,7 +583,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.ShutOffValveTool
             {
                 // _address stays -1 until GetConnectInfo runs.
                 if (_address < 0) return DISABLED_DISP_STRING;
-                return _address.ToString((string)CommunicationEngine.Mnet.yu.frg());
+                return _address.ToString(CommunicationEngine.Mnet.yu.frg());
             }
         }
 
@@ -1018,13 +1018,13 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.ShutOffValveTool
                             leakInfo.SensorKind = Resources.ShutOffValveTool_SensorType_RefSensor;
                             // The leak and lifespan rows share this number, so the CSV puts them
                             // on one line.
-                            leakInfo.No = icAdr.ToString((string)CommunicationEngine.Mnet.yu.duf());
+                            leakInfo.No = icAdr.ToString(CommunicationEngine.Mnet.yu.duf());
                             leakInfo.Info = Resources.ShutOffValveTool_SensorInfo_Leak;
                             // 寿命情報
                             var lifeInfo = new SensorInfo();
                             lifeInfo.Address = svAdr.Key;
                             lifeInfo.SensorKind = Resources.ShutOffValveTool_SensorType_RefSensor;
-                            lifeInfo.No = icAdr.ToString((string)CommunicationEngine.Mnet.yu.duf());
+                            lifeInfo.No = icAdr.ToString(CommunicationEngine.Mnet.yu.duf());
                             lifeInfo.Info = Resources.ShutOffValveTool_SensorInfo_Lifespan;
 
                             // センサーの状態情報を取得
@@ -2146,11 +2146,11 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.ShutOffValveTool
         /// <param name="isEnglish">英語設定</param>
         public void CsvOutPut(string filePath, DateTime date, bool isEnglish)
         {
-            using (var sw = new StreamWriter(filePath, false, Encoding.GetEncoding((string)CommunicationEngine.Mnet.yu.dso())))
+            using (var sw = new StreamWriter(filePath, false, Encoding.GetEncoding(CommunicationEngine.Mnet.yu.dso())))
             {
                 #region 採取日時
 
-                sw.WriteLine(string.Join((string)CommunicationEngine.Mnet.yu.dsa(), new List<string>()
+                sw.WriteLine(string.Join(CommunicationEngine.Mnet.yu.dsa(), new List<string>()
                 {
                     Resources.ShutOffValveTool_CSV_SaveDate,
                     MntCommon.ToDateString(isEnglish, date, null),
@@ -2181,7 +2181,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.ShutOffValveTool
                 line.Add(Resources.ShutOffValveTool_CSV_Guide_Exist);
                 line.Add(Resources.ShutOffValveTool_CSV_Guide_Nothing);
                 line.Add(Resources.ShutOffValveTool_CSV_Guide_Unknown);
-                sw.WriteLine(string.Join((string)CommunicationEngine.Mnet.yu.dsa(), line));
+                sw.WriteLine(string.Join(CommunicationEngine.Mnet.yu.dsa(), line));
 
                 var line2 = new List<string>();
                 line2.Add(Resources.ShutOffValveTool_CSV_InterLock_IcAddress);
@@ -2206,7 +2206,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.ShutOffValveTool
                 line2.Add(Resources.ShutOffValveTool_CSV_InterLock_FreonGasAlarmF);
                 line2.Add(Resources.ShutOffValveTool_CSV_InterLock_FreonGasAlarmG);
                 line2.Add(Resources.ShutOffValveTool_CSV_InterLock_FreonGasAlarmH);
-                sw.WriteLine(string.Join((string)CommunicationEngine.Mnet.yu.dsa(), line2));
+                sw.WriteLine(string.Join(CommunicationEngine.Mnet.yu.dsa(), line2));
 
                 List<string> line3;
                 foreach (var info in this._interlockInfoList)
@@ -2236,7 +2236,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.ShutOffValveTool
                     {
                         line3.Add(f);
                     }
-                    sw.WriteLine(string.Join((string)CommunicationEngine.Mnet.yu.dsa(), line3));
+                    sw.WriteLine(string.Join(CommunicationEngine.Mnet.yu.dsa(), line3));
                 }
                 sw.WriteLine("");
 
@@ -2247,7 +2247,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.ShutOffValveTool
 
                 var line4 = new List<string>();
                 line4.Add(Resources.ShutOffValveTool_CSV_SvInfo_Title);
-                sw.WriteLine(string.Join((string)CommunicationEngine.Mnet.yu.dsa(), line4));
+                sw.WriteLine(string.Join(CommunicationEngine.Mnet.yu.dsa(), line4));
 
                 var line5 = new List<string>();
                 line5.Add(Resources.ShutOffValveTool_CSV_SvInfo_SvAddress);
@@ -2267,7 +2267,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.ShutOffValveTool
                 line5.Add(Resources.ShutOffValveTool_CSV_SvInfo_Status1);
                 line5.Add(Resources.ShutOffValveTool_CSV_SvInfo_InfoKind2);
                 line5.Add(Resources.ShutOffValveTool_CSV_SvInfo_Status2);
-                sw.WriteLine(string.Join((string)CommunicationEngine.Mnet.yu.dsa(), line5));
+                sw.WriteLine(string.Join(CommunicationEngine.Mnet.yu.dsa(), line5));
                 sw.WriteLine("");
 
                 // SvKit
@@ -2306,7 +2306,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.ShutOffValveTool
                             var line7 = new List<string>();
                             sensorGroups.AddRange(sensors.Where(x => x.No == info.No));
                             // センサ-アラーム等の文言は無視
-                            line7.Add(info.SensorKind.Replace((string)CommunicationEngine.Mnet.yu.guj(), "").Replace((string)CommunicationEngine.Mnet.yu.guk(), ""));
+                            line7.Add(info.SensorKind.Replace(CommunicationEngine.Mnet.yu.guj(), "").Replace(CommunicationEngine.Mnet.yu.guk(), ""));
                             line7.Add(info.No);
                             // A gas-alarm SV with a single row for this No writes one info/status
                             // pair; otherwise every row with this No is written in turn. Example:
@@ -2330,7 +2330,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.ShutOffValveTool
                             line6.AddRange(line7);
                             // The SV columns repeat on every sensor line; the sensor columns are
                             // removed after writing so the next No reuses the same prefix.
-                            sw.WriteLine(string.Join((string)CommunicationEngine.Mnet.yu.dsa(), line6));
+                            sw.WriteLine(string.Join(CommunicationEngine.Mnet.yu.dsa(), line6));
                             // SV情報のみ残す
                             line6.RemoveRange(line6.Count - line7.Count, line7.Count);
                         }
@@ -2343,14 +2343,14 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.ShutOffValveTool
                 // the SV rows: 8 SV columns, or 7 in English without the interlock column.
                 List<string> line8 = new List<string>()
                 {
-                    (string)CommunicationEngine.Mnet.yu.drf(),
-                    (string)CommunicationEngine.Mnet.yu.drf(),
-                    (string)CommunicationEngine.Mnet.yu.drf(),
-                    (string)CommunicationEngine.Mnet.yu.drf(),
-                    (string)CommunicationEngine.Mnet.yu.drf(),
-                    (string)CommunicationEngine.Mnet.yu.drf(),
-                    (string)CommunicationEngine.Mnet.yu.drf(),
-                    (string)CommunicationEngine.Mnet.yu.drf(),
+                    CommunicationEngine.Mnet.yu.drf(),
+                    CommunicationEngine.Mnet.yu.drf(),
+                    CommunicationEngine.Mnet.yu.drf(),
+                    CommunicationEngine.Mnet.yu.drf(),
+                    CommunicationEngine.Mnet.yu.drf(),
+                    CommunicationEngine.Mnet.yu.drf(),
+                    CommunicationEngine.Mnet.yu.drf(),
+                    CommunicationEngine.Mnet.yu.drf(),
                 };
                 if (isEnglish)
                 {
@@ -2368,12 +2368,12 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.ShutOffValveTool
                         // changes and once more after the loop.
                         if (unitNo != "")
                         {
-                            sw.WriteLine(string.Join((string)CommunicationEngine.Mnet.yu.dsa(), line8));
+                            sw.WriteLine(string.Join(CommunicationEngine.Mnet.yu.dsa(), line8));
                             // Trimming back to listOffset keeps only the filler cells.
                             line8.RemoveRange(listOffset, line8.Count - listOffset);
                         }
                         // センサ-アラーム等の文言は無し
-                        line8.Add(sensor.SensorKind.Replace((string)CommunicationEngine.Mnet.yu.guj(), "").Replace((string)CommunicationEngine.Mnet.yu.guk(), ""));
+                        line8.Add(sensor.SensorKind.Replace(CommunicationEngine.Mnet.yu.guj(), "").Replace(CommunicationEngine.Mnet.yu.guk(), ""));
                         line8.Add(sensor.No);
                         unitNo = sensor.No;
                     }
@@ -2382,7 +2382,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.ShutOffValveTool
                 }
                 if (unitNo != "")
                 {
-                    sw.WriteLine(string.Join((string)CommunicationEngine.Mnet.yu.dsa(), line8));
+                    sw.WriteLine(string.Join(CommunicationEngine.Mnet.yu.dsa(), line8));
                 }
                 #endregion シャットオフバルブ情報
 
@@ -2514,9 +2514,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.ShutOffValveTool
                 return false;
             }
             // 全閉
-            setLevValveState((string)CommunicationEngine.Mnet.yu.dqv());
+            setLevValveState(CommunicationEngine.Mnet.yu.dqv());
             // 全開
-            setLevValveState((string)CommunicationEngine.Mnet.yu.gdd());
+            setLevValveState(CommunicationEngine.Mnet.yu.gdd());
 
             return true;
         }
@@ -2592,9 +2592,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.ShutOffValveTool
                 if (ret)
                 {
                     // 全閉
-                    setLevValveOpen((string)CommunicationEngine.Mnet.yu.dqv());
+                    setLevValveOpen(CommunicationEngine.Mnet.yu.dqv());
                     // 全開
-                    setLevValveOpen((string)CommunicationEngine.Mnet.yu.gdd());
+                    setLevValveOpen(CommunicationEngine.Mnet.yu.gdd());
                 }
             }
 
@@ -2757,11 +2757,11 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.ShutOffValveTool
             if (ret && sv.CanWriteDeviceInfo)
             {
                 // 正規表現に合う場合のみ表示する
-                if (!string.IsNullOrEmpty(unit.ProductBrandUnitTypeName) && Regex.IsMatch(unit.ProductBrandUnitTypeName.ToUpper(), (string)CommunicationEngine.Mnet.yu.guh()))
+                if (!string.IsNullOrEmpty(unit.ProductBrandUnitTypeName) && Regex.IsMatch(unit.ProductBrandUnitTypeName.ToUpper(), CommunicationEngine.Mnet.yu.guh()))
                 {
                     typeName = unit.ProductBrandUnitTypeName.ToUpper();
                 }
-                if (!string.IsNullOrEmpty(unit.SerialNumber) && Regex.IsMatch(unit.SerialNumber.ToUpper(), (string)CommunicationEngine.Mnet.yu.gui()))
+                if (!string.IsNullOrEmpty(unit.SerialNumber) && Regex.IsMatch(unit.SerialNumber.ToUpper(), CommunicationEngine.Mnet.yu.gui()))
                 {
                     serialNo = unit.SerialNumber.ToUpper();
                 }

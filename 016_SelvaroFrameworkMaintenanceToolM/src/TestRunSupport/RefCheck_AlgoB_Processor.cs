@@ -181,10 +181,10 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.TestRunSupport {
 
         private void overrideMonitorItemNames(UnitAttribute unit) {
             var props = OperationMonitorExtendedData.GetMonitorItemProperties(((RefCheckUnitInfo_Algo2)unit.ExtendedData).GetCycleData(1)).AsAttributeCachedProperty(unit.ExtendedData);
-            var mcondMaxName = string.Format((string)Selvaro.Framework.CommunicationEngine.Mnet.yu.hlo(), m_testParam.MCOND_STABLE_MAX_RATE);
-            var mcondMinName = string.Format((string)Selvaro.Framework.CommunicationEngine.Mnet.yu.hlo(), m_testParam.MCOND_STABLE_MIN_RATE);
-            var f1MaxName = string.Format((string)Selvaro.Framework.CommunicationEngine.Mnet.yu.hlp(), m_testParam.F1_MAX_RATE);
-            var f1MinName = string.Format((string)Selvaro.Framework.CommunicationEngine.Mnet.yu.hlp(), m_testParam.F1_MIN_RATE);
+            var mcondMaxName = string.Format(Selvaro.Framework.CommunicationEngine.Mnet.yu.hlo(), m_testParam.MCOND_STABLE_MAX_RATE);
+            var mcondMinName = string.Format(Selvaro.Framework.CommunicationEngine.Mnet.yu.hlo(), m_testParam.MCOND_STABLE_MIN_RATE);
+            var f1MaxName = string.Format(Selvaro.Framework.CommunicationEngine.Mnet.yu.hlp(), m_testParam.F1_MAX_RATE);
+            var f1MinName = string.Format(Selvaro.Framework.CommunicationEngine.Mnet.yu.hlp(), m_testParam.F1_MIN_RATE);
 
             // Items missing from the property set are skipped by the null-conditional call.
             props.GetAttribute<MonitorItemAttribute>("判定凝縮平均A")?.OverrideName(mcondMaxName);
@@ -200,13 +200,13 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.TestRunSupport {
                 // Each command result is only logged. A refusal does not stop the remaining
                 // commands or units.
                 var queryResult = _sender.SetDriveState(ii.Address, eDriveState.TestRun);
-                logWrite(string.Format((string)Selvaro.Framework.CommunicationEngine.Mnet.yu.hlk(), ii.Address, TestRunSupportLib.toOkNg(queryResult), 3, eDriveState.TestRun.ToString()));
+                logWrite(string.Format(Selvaro.Framework.CommunicationEngine.Mnet.yu.hlk(), ii.Address, TestRunSupportLib.toOkNg(queryResult), 3, eDriveState.TestRun.ToString()));
 
                 queryResult = _sender.SetDriveMode(ii.Address, _driveMode);
-                logWrite(string.Format((string)Selvaro.Framework.CommunicationEngine.Mnet.yu.hlm(), ii.Address, TestRunSupportLib.toOkNg(queryResult), (int)_driveMode, _driveMode.ToString()));
+                logWrite(string.Format(Selvaro.Framework.CommunicationEngine.Mnet.yu.hlm(), ii.Address, TestRunSupportLib.toOkNg(queryResult), (int)_driveMode, _driveMode.ToString()));
 
                 queryResult = _sender.SetFanSpeedValue(ii.Address, eFanSpeedValue.High2);
-                logWrite(string.Format((string)Selvaro.Framework.CommunicationEngine.Mnet.yu.hln(), ii.Address, TestRunSupportLib.toOkNg(queryResult), 7, eFanSpeedValue.High2.ToString()));
+                logWrite(string.Format(Selvaro.Framework.CommunicationEngine.Mnet.yu.hln(), ii.Address, TestRunSupportLib.toOkNg(queryResult), 7, eFanSpeedValue.High2.ToString()));
             }
         }
 
@@ -222,7 +222,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.TestRunSupport {
             foreach (var u in getTargets(AttributeCodes.OC, AttributeCodes.OS)) {
                 int capacity;
                 bool isOk = sender.MonitorCapacity(u.Address, out capacity);
-                logWrite(string.Format((string)Selvaro.Framework.CommunicationEngine.Mnet.yu.hll(), u.Address, TestRunSupportLib.toOkNg(isOk), TestRunSupportLib.toDbStr(capacity)));
+                logWrite(string.Format(Selvaro.Framework.CommunicationEngine.Mnet.yu.hll(), u.Address, TestRunSupportLib.toOkNg(isOk), TestRunSupportLib.toDbStr(capacity)));
                 if (!isOk) { return false; }
                 ((RefCheckUnitInfo_Algo2)u.ExtendedData).Capacity = capacity;
             }
@@ -240,7 +240,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.TestRunSupport {
             CommandSender.CommandSender sender = new CommandSender.CommandSender(m_lib);
             foreach (var u in getTargets(AttributeCodes.IC)) {
                 bool isOk = sender.SetDriveState(u.Address, eDriveState.Off);
-                logWrite(string.Format((string)Selvaro.Framework.CommunicationEngine.Mnet.yu.hlk(), u.Address, TestRunSupportLib.toOkNg(isOk), 0, eDriveState.Off.ToString()));
+                logWrite(string.Format(Selvaro.Framework.CommunicationEngine.Mnet.yu.hlk(), u.Address, TestRunSupportLib.toOkNg(isOk), 0, eDriveState.Off.ToString()));
             }
         }
 
@@ -321,7 +321,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.TestRunSupport {
                 logWrite("");
 
                 logWrite($"Sc = {TestRunEx.Str(v.Sc, digits)}");
-                logWrite(string.Concat((string)Selvaro.Framework.CommunicationEngine.Mnet.yu.hjt(), isScCorrection(v) ? "Sc=6のときの計算を続けている。" : "Sc=6のときの計算ではない。"));
+                logWrite(string.Concat(Selvaro.Framework.CommunicationEngine.Mnet.yu.hjt(), isScCorrection(v) ? "Sc=6のときの計算を続けている。" : "Sc=6のときの計算ではない。"));
                 logWrite("");
 
                 logWrite($"Sc = {TestRunEx.Str(v.Sc, digits)}");
@@ -771,7 +771,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.TestRunSupport {
             logWrite($"[xcoの計算を行う]");
 
             var taisekikouritsu = m_refCheckLib.GetTaisekikouritsuTbl(c.Address).Calc(c.F1);
-            var TH3_absP = (decimal)Lerp.Calc(new R410APhysics_PressureTable(), (double)c.TH3);
+            var TH3_absP = (decimal)Lerp.Calc(new R410APhysics_PressureTable(), c.TH3);
             logWrite($"TH3_absP= {TestRunEx.Str(TH3_absP, 0)} = Lerp[R410APhysics_PressureTable]({TestRunEx.Str(c.TH3, 0)})");
             // Pressure difference between the pressure looked up from TH3 and the absolute
             // pressure from 63LS.
@@ -782,7 +782,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.TestRunSupport {
             foreach (var ii in getTargets(AttributeCodes.IC)) {
                 // This stores Cvn on the indoor unit's entry of calcVal. When several outdoor
                 // units run calcXco in one cycle, each pass overwrites it with the same lookup.
-                calcVal[ii.Address].Cvn = (decimal)Lerp.Calc(d.Cvn.GetTable(ii), (decimal)calcVal[ii.Address].Li);
+                calcVal[ii.Address].Cvn = Lerp.Calc(d.Cvn.GetTable(ii), (decimal)calcVal[ii.Address].Li);
                 logWrite($"Cvn[IC{ii.Address}] = Lib({TestRunEx.Str(calcVal[ii.Address].Cvn, 0)}) = Lib(Cvn, {TestRunEx.Str(calcVal[ii.Address].Li, 0)})");
                 cvn_array.Add(calcVal[ii.Address].Cvn);
             }
@@ -936,7 +936,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.TestRunSupport {
                 // with ControlStartCountB = 13: at cycle 20 the range is 8..20, the filter keeps
                 // 8..19 (12 saved values), and the current one makes 13. At cycle 3 the range
                 // -9..3 shrinks to 1..2, so only 3 values are averaged.
-                logs.Add((double)v.F1);
+                logs.Add(v.F1);
                 logWrite($"F1演算利用サイクル値(x=順に13回)={string.Join("/", logs.Select(it => TestRunEx.Str(it, 0)))}");
                 v.F1_ave = (decimal)averageF1(logs);
                 logWrite($"F1開度平均 = {TestRunEx.Str(v.F1_ave, 0)}");
@@ -944,9 +944,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.TestRunSupport {
                 // Math.Abs keeps both bounds non-negative even if the average goes negative. The
                 // lower bound uses the MIN rate and the upper bound the MAX rate.
                 v.abs_F1_ave_min = System.Math.Abs(v.F1_ave * (decimal)m_testParam.F1_MIN_RATE);
-                logWrite(string.Format((string)Selvaro.Framework.CommunicationEngine.Mnet.yu.hcf(), m_testParam.F1_MIN_RATE, TestRunEx.Str(v.abs_F1_ave_min, 0), TestRunEx.Str(v.F1_ave, 0), m_testParam.F1_MIN_RATE));
+                logWrite(string.Format(Selvaro.Framework.CommunicationEngine.Mnet.yu.hcf(), m_testParam.F1_MIN_RATE, TestRunEx.Str(v.abs_F1_ave_min, 0), TestRunEx.Str(v.F1_ave, 0), m_testParam.F1_MIN_RATE));
                 v.abs_F1_ave = System.Math.Abs(v.F1_ave * (decimal)m_testParam.F1_MAX_RATE);
-                logWrite(string.Format((string)Selvaro.Framework.CommunicationEngine.Mnet.yu.hcf(), m_testParam.F1_MAX_RATE, TestRunEx.Str(v.abs_F1_ave, 0), TestRunEx.Str(v.F1_ave, 0), m_testParam.F1_MAX_RATE));
+                logWrite(string.Format(Selvaro.Framework.CommunicationEngine.Mnet.yu.hcf(), m_testParam.F1_MAX_RATE, TestRunEx.Str(v.abs_F1_ave, 0), TestRunEx.Str(v.F1_ave, 0), m_testParam.F1_MAX_RATE));
 
                 if (!m_f1_stableCount.ContainsKey(ii.Address)) {
                     m_f1_stableCount[ii.Address] = 0;
@@ -986,9 +986,9 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.TestRunSupport {
                 logWrite($"Mcond平均 = {TestRunEx.Str(v.Mcond_ave, 0)}");
 
                 v.abs_Mcond_ave_min = System.Math.Abs(v.Mcond_ave * (decimal)m_testParam.MCOND_STABLE_MIN_RATE);
-                logWrite(string.Format((string)Selvaro.Framework.CommunicationEngine.Mnet.yu.hcb(), m_testParam.MCOND_STABLE_MIN_RATE, TestRunEx.Str(v.abs_Mcond_ave_min, 0), TestRunEx.Str(v.Mcond_ave, 0), m_testParam.MCOND_STABLE_MIN_RATE));
+                logWrite(string.Format(Selvaro.Framework.CommunicationEngine.Mnet.yu.hcb(), m_testParam.MCOND_STABLE_MIN_RATE, TestRunEx.Str(v.abs_Mcond_ave_min, 0), TestRunEx.Str(v.Mcond_ave, 0), m_testParam.MCOND_STABLE_MIN_RATE));
                 v.abs_Mcond_ave_max = System.Math.Abs(v.Mcond_ave * (decimal)m_testParam.MCOND_STABLE_MAX_RATE);
-                logWrite(string.Format((string)Selvaro.Framework.CommunicationEngine.Mnet.yu.hcb(), m_testParam.MCOND_STABLE_MAX_RATE, TestRunEx.Str(v.abs_Mcond_ave_max, 0), TestRunEx.Str(v.Mcond_ave, 0), m_testParam.MCOND_STABLE_MAX_RATE));
+                logWrite(string.Format(Selvaro.Framework.CommunicationEngine.Mnet.yu.hcb(), m_testParam.MCOND_STABLE_MAX_RATE, TestRunEx.Str(v.abs_Mcond_ave_max, 0), TestRunEx.Str(v.Mcond_ave, 0), m_testParam.MCOND_STABLE_MAX_RATE));
 
                 if (!m_Mcond_stableCount.ContainsKey(ii.Address)) {
                     m_Mcond_stableCount[ii.Address] = 0;
@@ -1011,7 +1011,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.TestRunSupport {
                 var r = calcVal[ii.Address];
 
                 var tbl = m_refCheckLib.GetTacc_baseTbl(ii.Address);
-                r.ΔTacc_base = (decimal)Lerp.Calc(tbl, (double)r.TH5, (double)r.Ps, r.F1);
+                r.ΔTacc_base = (decimal)Lerp.Calc(tbl, r.TH5, (double)r.Ps, r.F1);
                 logWrite($"ΔTacc_base = {TestRunEx.Str(r.ΔTacc_base, 0)} = Lib({TestRunEx.Str(r.Ps, 0)}, {TestRunEx.Str(r.TH5, 0)}, {TestRunEx.Str(r.F1, 0)})");
 
                 // Retention is judged absent when ΔTacc is below the table base. saveCycleData

@@ -458,7 +458,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.TestRunSupport
 				{
 					return false;
 				}
-				((TestRunUnitInfo)atr.ExtendedData).Capacity = (int)capaRes;
+				((TestRunUnitInfo)atr.ExtendedData).Capacity = capaRes;
 			}
 			return true;
 		}
@@ -565,7 +565,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.TestRunSupport
 			var als = attrs.Select(a => calcAL(a, dspTbl) * 100)
 							.TakeWhile(b => !double.IsNaN(b))
 							.ToList();
-			var caps = attrs.Select(a => ((TestRunUnitInfo)a.ExtendedData).Capacity.HasValue ? (double)((TestRunUnitInfo)a.ExtendedData).Capacity.Value : double.NaN).ToArray();
+			var caps = attrs.Select(a => ((TestRunUnitInfo)a.ExtendedData).Capacity.HasValue ? ((TestRunUnitInfo)a.ExtendedData).Capacity.Value : double.NaN).ToArray();
 			var res = double.NaN;
 			try
 			{
@@ -889,7 +889,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.TestRunSupport
 				var corRes = MntCommon.Between(Math.Ceiling(res + corValue), 10, 20);
 				log(string.Format(CommonStringResources.Instance.TrainTestInterfaceRefFormatUpdateSh9, corRes, res, corValue));
 
-				var success = cmdSnd.OperateTargetShScFix(atr.Address, eFixRelease.Fix, (double)(int)corRes, null);
+				var success = cmdSnd.OperateTargetShScFix(atr.Address, eFixRelease.Fix, (int)corRes, null);
 				log(string.Format(CommonStringResources.Instance.TrainTestInterfaceRefFormatUpdateSh10, atr.Address, toOkNg(success)));
 			}
 		}
@@ -989,7 +989,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.TestRunSupport
 				// The titles are taken from cycle 1 data for every unit.
 				foreach(var prop in OperationMonitorExtendedData.GetMonitorItemProperties(((IOperationMonitorUnitAttrExtended)unitAtr.ExtendedData).GetAbsCycleData(1), (AttributeCodes)unitAtr.AttributeCode).AsAttributeCachedProperty(unitAtr.ExtendedData))
 				{
-					var propInfo = (MonitorItemAttribute)prop.GetAttribute<MonitorItemAttribute>();
+					var propInfo = prop.GetAttribute<MonitorItemAttribute>();
 					if(propInfo == null)
 					{
 						continue;

@@ -349,7 +349,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Diagnostics.Common
             if (m_opeMonLib.MakeMonitorComamnds())
             {
                 //モニタリング周期を算出する
-                int cyc = (int)m_opeMonLib.CalculateMonitorCycle(true);
+                int cyc = m_opeMonLib.CalculateMonitorCycle(true);
                 m_opeMonLib.MonitorCycle = cyc;
                 // The handler is subscribed before MonitorStart so that the first completed cycle
                 // cannot be missed.

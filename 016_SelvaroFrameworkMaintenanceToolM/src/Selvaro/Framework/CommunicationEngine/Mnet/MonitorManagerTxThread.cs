@@ -238,7 +238,7 @@ namespace Selvaro.Framework.CommunicationEngine.Mnet
 								isVirtualCmdList.Add(buff.Cmds[i].IsVirtualCommand);
 							}
 							string[] res = null;
-							_mnet.MultiPoll(targetList.ToArray(), reqCmdList.ToArray(), isMultiResponseList.ToArray(), isVirtualCmdList.ToArray(), buff.Cmds.RequestID, ref res, (CommOption)buff.Cmds[0].Option);
+							_mnet.MultiPoll(targetList.ToArray(), reqCmdList.ToArray(), isMultiResponseList.ToArray(), isVirtualCmdList.ToArray(), buff.Cmds.RequestID, ref res, buff.Cmds[0].Option);
 							string[] resCmds = res;
 							int targetIndex = 0;
 							int startIndex = 0;
@@ -312,7 +312,7 @@ namespace Selvaro.Framework.CommunicationEngine.Mnet
 								else
 								{
 									string[] res = null;
-									_mnet.MultiPoll(new int[] { buff.Cmds[i].SendAddress }, new string[] { buff.Cmds[i].RequestCommand }, new bool[] { buff.Cmds[i].IsMultiResponse }, new bool[] { buff.Cmds[i].IsVirtualCommand }, buff.Cmds.RequestID, ref res, (CommOption)buff.Cmds[i].Option);
+									_mnet.MultiPoll(new int[] { buff.Cmds[i].SendAddress }, new string[] { buff.Cmds[i].RequestCommand }, new bool[] { buff.Cmds[i].IsMultiResponse }, new bool[] { buff.Cmds[i].IsVirtualCommand }, buff.Cmds.RequestID, ref res, buff.Cmds[i].Option);
 									string[] resCmds = res;
 									foreach (string resCmd in resCmds)
 									{
