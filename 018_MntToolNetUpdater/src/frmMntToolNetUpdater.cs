@@ -115,7 +115,7 @@ namespace MntToolNetUpdater
                 }
                 finally
                 {
-                    BeginInvoke((Action)Close);
+                    BeginInvoke(Close);
                 }
             });
         }

@@ -277,7 +277,7 @@ namespace MntToolNetUpdater.Database
                 insParam.InsertRows.Add(lite.ToObjects(rows));
 
                 //進捗率
-                if (callback(progressMax == 0 ? 1 : (double)++progressCnt / (double)progressMax)) { throw new OperationCanceledException(); }
+                if (callback(progressMax == 0 ? 1 : ++progressCnt / (double)progressMax)) { throw new OperationCanceledException(); }
 
 
                 // Rows are flushed in batches of about 5000 to limit memory use.
@@ -356,7 +356,7 @@ namespace MntToolNetUpdater.Database
                 insParam.InsertRows.Add(liteObject);
 
                 //進捗率
-                if (callback(progressMax == 0 ? 1 : (double)++progressCnt / (double)progressMax)) { throw new OperationCanceledException(); }
+                if (callback(progressMax == 0 ? 1 : ++progressCnt / (double)progressMax)) { throw new OperationCanceledException(); }
 
 
                 if (insParam.InsertRows.Count > 5000)
