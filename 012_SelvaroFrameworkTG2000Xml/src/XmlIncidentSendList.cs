@@ -304,17 +304,14 @@ namespace Selvaro.Framework.TG_2000.Xml
             catch (ArgumentNullException e)
             {
                 throw new G50XmlException(ResourceStrings.GetArgumentNullMessage(), e);
-                return;
             }
             catch (XmlException e)
             {
                 throw new G50XmlException(ResourceStrings.GetInvalidFormatMessage(), e);
-                return;
             }
             catch (Exception e)
             {
                 throw new G50XmlException(ResourceStrings.GetInternalErrorMessage(), e);
-                return;
             }
         }
 
