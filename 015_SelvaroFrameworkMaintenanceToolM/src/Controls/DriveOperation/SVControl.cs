@@ -151,9 +151,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.DriveOpe
 
             this.btnMV.StateText = new List<string>()
             {
-                Properties.Resources.SVControl_ValveStateOpenLabel,
+                Properties.Resources.SVControl_ValveStateCloseLabel,
                 Properties.Resources.SVControl_ValveStateMidLabel,
-                Properties.Resources.SVControl_ValveStateCloseLabel
+                Properties.Resources.SVControl_ValveStateOpenLabel
             };
 
             this.btnFixed.StateText = new List<string>()
