@@ -59,5 +59,18 @@ namespace MaintenanceTool.Tests.FormsControls
                 Assert.True(((GroupBox)FormDriver.Field(form, "refSensorGroupBox")).Visible);
             }
         }
+
+        [Fact]
+        public void PickingAListedBsWithoutKitInfoListsTheSensorTargets()
+        {
+            var svData = new Selvaro.Framework.MaintenanceTool.MtNetLibrary.ShutOffValveTool.ShutOffValveData(null);
+            ((SortedDictionary<int, List<int>>)FormDriver.Field(svData, "_svAdrDict")).Add(151, new List<int>());
+            using (var form = new CircuitInspectForm(svData))
+            {
+                form.Show();
+                Descendants((Control)FormDriver.Field(form, "circuitSelectItem")).OfType<CheckBox>().Single(b => b.Text == "151").Checked = true;
+                Assert.True(((GroupBox)FormDriver.Field(form, "refSensorGroupBox")).Visible);
+            }
+        }
     }
 }

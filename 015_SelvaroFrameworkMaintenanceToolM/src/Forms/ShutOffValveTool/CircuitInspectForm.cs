@@ -365,10 +365,10 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.ShutOffValv
             if (_selectedCircuit != AllCircuit)
             {
                 // 選択した循環系統の点検対象イウンタフェース情報を得ます
-                kitInfo          = _svData.ShutOffValveKitInfoList.First(a => a.Address == _selectedCircuit);
+                kitInfo          = _svData.ShutOffValveKitInfoList.FirstOrDefault(a => a.Address == _selectedCircuit);
                 // A BC-BS kit is a freon alarm target even when its own alarm flag is off.
-                _isFreonGasAlarmTarget = kitInfo.IsFreonGasAlarm || kitInfo.IsBcBs;
-                _isRefSensorTarget = kitInfo.IsRefSensor;
+                _isFreonGasAlarmTarget = kitInfo != null && (kitInfo.IsFreonGasAlarm || kitInfo.IsBcBs);
+                _isRefSensorTarget = kitInfo != null && kitInfo.IsRefSensor;
             }
             else
             {
