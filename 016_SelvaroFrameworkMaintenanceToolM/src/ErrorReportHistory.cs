@@ -623,7 +623,8 @@ public enum ErrorType
                             GetG50ErrorHistoryInfoResponseData(strLog, errHistModel.CanSystemMon,
                                                                errHistModel.CanStatusMon, dispInfo);
                         }
-                        if (errHistModel.CanDateTimeMon && dispInfo.Code != aw.bwv())
+                        if (errHistModel.CanDateTimeMon && dispInfo.Code != aw.bwv()
+                            && cmds.Commands[errHistModel.ErrorHistoryCount + i].ResponseCommands.Count > 0)
                         {
                             string strTimeLog
                                 = cmds.Commands[errHistModel.ErrorHistoryCount + i].ResponseCommands[0];
