@@ -492,15 +492,15 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                         if (fileDataModel[1] == settingFileName)
                         {
                             opeModel.MnConverterInfo.ModemTelNo = fileDataModel[2];
-                            // Only this exact text gives PULSE. Any other value, null included,
-                            // gives TONE.
+                            // Only this exact text gives TONE. Any other value, null included,
+                            // gives PULSE.
                             if (fileDataModel[3] == "プッシュ信号")
                             {
-                                opeModel.MnConverterInfo.ModemTone = MNConverterModemTone.DP;
+                                opeModel.MnConverterInfo.ModemTone = MNConverterModemTone.PB;
                             }
                             else
                             {
-                                opeModel.MnConverterInfo.ModemTone = MNConverterModemTone.PB;
+                                opeModel.MnConverterInfo.ModemTone = MNConverterModemTone.DP;
                             }
 
                             break;

@@ -203,6 +203,47 @@ namespace MaintenanceTool.Tests.Customer
             Assert.Equal("127.0.0.2", stored.Mode.G50Info.G50IPAddress);
         }
 
+        /// <summary>A modem route whose remote-connection customer file states push-button dialling is stored as tone dialling.</summary>
+        [Fact]
+        public void EditFormStoresAPushButtonModemRouteAsTone()
+        {
+            string folder = Path.Combine(Application.StartupPath, "RemoteConnectCustomer");
+            bool existed = Directory.Exists(folder);
+            string file = Path.Combine(folder, "998.txt");
+            Directory.CreateDirectory(folder);
+            File.WriteAllLines(file, new[] { "Push line", "0311112222", "プッシュ信号" }, System.Text.Encoding.UTF8);
+            try
+            {
+                RunOnSta(() =>
+                {
+                    var customers = new CustomerSettingForm();
+                    customers.Shown += (sender, e) =>
+                    {
+                        WhenOpen<CustomerSettingEditForm>(edit =>
+                        {
+                            Field<TextBox>(edit, "textBoxCustomerNamePopup").Text = "Depot";
+                            Field<TextBox>(edit, "textBoxSystemName").Text = "Yard";
+                            Field<RadioButton>(edit, "radioMnModemG2020").Checked = true;
+                            Field<ComboBox>(edit, "cbSettingFileName").SelectedItem = "Push line";
+                            Click(edit, "buttonOk");
+                            customers.BeginInvoke(new Action(customers.Close));
+                        });
+                        Click(customers, "addButton");
+                    };
+                    customers.ShowDialog();
+                    customers.Dispose();
+                });
+            }
+            finally
+            {
+                if (existed) File.Delete(file); else Directory.Delete(folder, true);
+            }
+
+            MnConverterInfomation stored = new CustomerSetting(lib).GetAll().Single().Mode.MnConverterInfo;
+            Assert.Equal("0311112222", stored.ModemTelNo);
+            Assert.Equal(MNConverterModemTone.PB, stored.ModemTone);
+        }
+
         /// <summary>The customer page's link as its handler sees it: the page expanded, the link clicked, OK (btRestoreSetting).</summary>
         private static void ChooseCustomerLink(SelectMonitorModeForm form, int link)
         {
