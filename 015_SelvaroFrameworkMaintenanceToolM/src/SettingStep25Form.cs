@@ -872,6 +872,9 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                         // the restored address.
                         this.gradientLabel3.Text = this.nowTargetUnitAddress.ToString(CultureInfo.CurrentCulture);
                         this.gradientLabel1.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[this.nowTargetUnitAddress].AttributeName;
+                        // The attribute and the table path go back with the address.
+                        this.nowTargetUnitAttribute = MainProcess.mtNetLibrary.UnitAttributeInfo[this.nowTargetUnitAddress];
+                        this.nowSettingTableFilePath = this.step25.GetFuncSetFileName(this.nowTargetUnitAttribute);
 
                         //対象ユニット情報を元に戻す
                         this.unitInfo = this.unitInfoLast;
