@@ -358,8 +358,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 
             // NotTarget and any value not defined in SvStatusList both become None.
             this.SvStatus = Enum.IsDefined(typeof(SvStatusList), (int)svStatus) && svStatus != eSvStatus.NotTarget ? (SvStatusList)svStatus : SvStatusList.None;
-            // This adds to SensorStatus without clearing it, so each call appends a further set of
-            // statuses.
+            this.SensorStatus = new List<SensorStatusList>();
             sensorStatusList.ForEach(a => this.SensorStatus.Add(Enum.IsDefined(typeof(SensorStatusList), (int)a) ? (SensorStatusList)a : SensorStatusList.None));
 
             return ret;
@@ -395,6 +394,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 this.SensorAlarmExistList = new List<bool>();
                 // BSの場合、SV-BC間の伝送ステータスを取得するため、BCのステータスは使わない
                 this.SvStatus = Enum.IsDefined(typeof(SvStatusList), (int)svStatus) ? (SvStatusList)svStatus : SvStatusList.None;
+                this.SensorStatus = new List<SensorStatusList>();
                 sensorStatusList.ForEach(a => this.SensorStatus.Add(Enum.IsDefined(typeof(SensorStatusList), (int)a) ? (SensorStatusList)a : SensorStatusList.None));
                 // ComError and None count as no sensor fitted; every other status counts as
                 // fitted.
