@@ -188,6 +188,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Common
             M02228,
             M02229,
             M02230,
+            M02231,
             M02232,
             M02233,
             M02234,

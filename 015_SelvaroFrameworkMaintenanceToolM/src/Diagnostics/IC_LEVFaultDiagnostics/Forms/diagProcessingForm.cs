@@ -387,7 +387,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Diagnostics.IC_LE
 
             // Four parts are passed in this order: on/off, mode, temperature, fan. Empty parts are
             // passed as they are, not removed.
-            return MessageManager.GetMessage(MessageManager.MessageCode.M02205, rcvData.ToArray());
+            return MessageManager.GetMessage(MessageManager.MessageCode.M02231, rcvData.ToArray());
         }
 
         /// <summary>
