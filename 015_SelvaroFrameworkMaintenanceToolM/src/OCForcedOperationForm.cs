@@ -131,13 +131,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     {
                         if (ocForcedOperation.SendMonitor(addr, ref unitNumber))
                         {
-                            lioUnitNumberList.Add(unitNumber);
-
                             // The same address can appear more than once, for example when the
                             // target is also listed in its own UnitList. Adding a duplicate key
                             // would throw, so only the first unit number for each address is kept.
                             if (!addrUnitNumberSet.ContainsKey(addr))
                             {
+                                lioUnitNumberList.Add(unitNumber);
                                 addrUnitNumberSet.Add(addr, unitNumber);
                             }
                         }

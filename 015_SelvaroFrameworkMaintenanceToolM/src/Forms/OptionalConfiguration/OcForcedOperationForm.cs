@@ -273,12 +273,11 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OptionalCon
                 // fail are left out of the compressor choices.
                 if ( this.OcForcedOperationLib.SendMonitor( address, out unitNumber ) )
                 {
-                    //　OS用接続台数配列
-                    this.UnitNumberList.Add( unitNumber );
-
                     //　OC用接続台数配列
                     if ( !data.ContainsKey( address ) )
                     {
+                        //　OS用接続台数配列
+                        this.UnitNumberList.Add( unitNumber );
                         data.Add( address, unitNumber );
                     }
                 }
@@ -405,9 +404,8 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OptionalCon
             }
 
             int selectedIndex = args.SelectedCompressorIndex;
-            // The compressor combo index is reused as a UnitNumberList index. This only lines up
-            // while each address answered once, because the combo items come from the
-            // address-keyed dictionary while this list gets one entry per successful reply.
+            // The compressor combo index is reused as a UnitNumberList index: the combo items
+            // come from the address-keyed dictionary, and this list gets one entry per address.
             OcForcedOperation.EOcForcedOperationSendErrorResponse responseState = this.OcForcedOperationLib.SendForcedRotationSetting( this.OCAddress, this.UnitNumberList[selectedIndex] );
             if ( responseState != OcForcedOperation.EOcForcedOperationSendErrorResponse.Completed && !result.ErrorAddressList.Contains( this.OCAddress ) )
             {
