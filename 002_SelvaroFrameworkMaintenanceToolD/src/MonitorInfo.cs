@@ -1809,11 +1809,11 @@ namespace Selvaro.Framework.MaintenanceTool.Database
                         {
                             requestID = buf[1];
                         }
-                        else if (buf[0].Equals(PACKAGE_INFO_TIMEZONE))
+                        else if (buf[0].Equals(PACKAGE_INFO_TANKYU_TYPE))
                         {
                             dataRequestId = buf[1];
                         }
-                        else if (buf[0].Equals(PACKAGE_INFO_TANKYU_TYPE))
+                        else if (buf[0].Equals(PACKAGE_INFO_TIMEZONE))
                         {
                             timeZone = buf[1];
                         }

@@ -81,6 +81,21 @@ namespace MaintenanceTool.Tests.Database
         }
 
         [Fact]
+        public void PreProblemPackage_IsImportedUnderTheHeadersDataRequestID()
+        {
+            DatabaseManager db = NewDb();
+            string dir = Path.Combine(Path.GetTempPath(), "dbimport" + Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "PackageInfo.txt"), "File.Version=2\r\nREQUESTID=P1\r\nFile.TimeZone=+09:00\r\nFile.TANKYUTYPE=D1\r\n");
+            File.WriteAllText(Path.Combine(dir, "MonitorInfo.tbl"), "[REQUESTID]\t[MONITORNAME]\t[STARTDATETIME]\r\nD1\tname\t2024/05/01 10:00:00\r\n");
+            db.MonitorInfo.CancelAvailableChanged += available => { };
+            db.MonitorInfo.ProgressChanged += (value, state) => { };
+            Assert.True(db.MonitorInfo.Import(dir, out string requestID));
+            Assert.Equal("D1", requestID);
+            Assert.Equal("name", db.MonitorInfo.Get("D1").MonitorName);
+        }
+
+        [Fact]
         public void FrameAndMasterTables_AreWrittenReplacedReadAndDeleted()
         {
             DatabaseManager db = NewDb();
