@@ -94,7 +94,7 @@ namespace Selvaro.Framework.MaintenanceTool.Database
             Texts["ReplaceUnitInfo"] = "UPDATE UnitInfo SET " + string.Join(", ", Split(unitInfo).Where(c => c != "LK_REQUEST_ID" && c != "UNIT_ADRS").Select(c => c + " = @" + c))
                 + " WHERE LK_REQUEST_ID = @LK_REQUEST_ID AND UNIT_ADRS = @UNIT_ADRS";
             Texts["UpdateLumpMonitorEnabled"] = "UPDATE UnitInfo SET LUMP_MONITOR_ENABLED = @LUMP_MONITOR_ENABLED WHERE LK_REQUEST_ID = @LK_REQUEST_ID AND UNIT_ADRS = @UNIT_ADRS";
-            Texts["UpdateUnitInfo_ErrorIncident"] = "UPDATE UnitInfo SET COMMENT = @COMMENT, UPDATED = @UPDATED WHERE LK_REQUEST_ID = @LK_REQUEST_ID AND UNIT_ADRS = @UNIT_ADRS";
+            Texts["UpdateUnitInfo_ErrorIncident"] = "UPDATE UnitInfo SET COMMENT = @COMMENT, UPDATED = @UPDATED, INCIDENT_STATUS = @INCIDENT_STATUS WHERE LK_REQUEST_ID = @LK_REQUEST_ID AND UNIT_ADRS = @UNIT_ADRS";
             Texts["SelectUnitInfo"] = "SELECT " + unitInfo + " FROM UnitInfo WHERE LK_REQUEST_ID = @LK_REQUEST_ID ORDER BY UNIT_ADRS";
             Texts["SelectUnitInfoForExport"] = "SELECT @EXPORT_REQUEST_ID AS LK_REQUEST_ID, " + string.Join(", ", Split(unitInfo).Skip(1))
                 + " FROM UnitInfo WHERE LK_REQUEST_ID = @LK_REQUEST_ID ORDER BY UNIT_ADRS";

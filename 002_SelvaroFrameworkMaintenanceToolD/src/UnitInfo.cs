@@ -202,14 +202,15 @@ namespace Selvaro.Framework.MaintenanceTool.Database
 					foreach (UnitInfoModel unitModell in unitModellList)
 					{
 						string commandTextByName = ResourcesSQL.GetCommandTextByName("UpdateUnitInfo_ErrorIncident");
-						// Only the comment and update time are written, keyed by request ID and
-						// unit address; IncidentStatus is not sent.
-						DbParameter[] values = new DbParameter[4]
+						// Only the comment, update time and incident status are written, keyed by
+						// request ID and unit address.
+						DbParameter[] values = new DbParameter[5]
 						{
 							dbMgr.CreateParam("@LK_REQUEST_ID", unitModell.RequestID),
 							dbMgr.CreateParam("@UNIT_ADRS", unitModell.UnitAdrs),
 							dbMgr.CreateParam("@COMMENT", unitModell.Comment),
-							dbMgr.CreateParam("@UPDATED", unitModell.Updated)
+							dbMgr.CreateParam("@UPDATED", unitModell.Updated),
+							dbMgr.CreateParam("@INCIDENT_STATUS", unitModell.IncidentStatus)
 						};
 						num += dbMgr.ExecuteNonQuery(commandTextByName, values, cn);
 					}

@@ -81,6 +81,17 @@ namespace MaintenanceTool.Tests.Database
         }
 
         [Fact]
+        public void UnitInfo_IncidentStatusUpdate_IsStored()
+        {
+            DatabaseManager db = NewDb();
+            db.UnitInfo.Create(new List<UnitInfoModel> { Unit(1, 0) });
+            UnitInfoModel changed = Unit(1, 0);
+            changed.IncidentStatus = "2";
+            Assert.Equal(1, db.UnitInfo.UpdateIncidentStatus(new List<UnitInfoModel> { changed }));
+            Assert.Equal("2", db.UnitInfo.Get("R1").Single().IncidentStatus);
+        }
+
+        [Fact]
         public void PreProblemPackage_IsImportedUnderTheHeadersDataRequestID()
         {
             DatabaseManager db = NewDb();
