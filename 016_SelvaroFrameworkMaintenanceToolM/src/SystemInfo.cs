@@ -118,8 +118,8 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             // mode and password, not those of the source record.
             if (_mtNetPack.IsPasswordMode)
             {
-                // 復号化した情報をDBに登録する
-                monitorInfo.LoginPassword = LoginPasswordManager.Decrypt(_mtNetPack.LoginPassword);
+                // 暗号化したままの情報をDBに登録する
+                monitorInfo.LoginPassword = _mtNetPack.LoginPassword;
             }
             else
             {

@@ -45,6 +45,19 @@ namespace MaintenanceTool.Tests.MonitorRecord
         }
 
         [Fact]
+        public void MonitorRecords_KeepTheLoginPasswordInTheFormItIsHeld()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "monrec" + Path.GetRandomFileName());
+            var lib = new MainteToolNetLibrary("MT" + DateTime.Now.ToString("yyyyMMddHH"), dir, dir, false, false, false, false, MtNetModeKind.MainteTool);
+            lib.IsPasswordMode = true;
+            lib.LoginPassword = "held";
+
+            new SystemInfo(lib) { RequestID = "S1" }.Save("name", "", "", "", "", null, null, null, new int[0]);
+
+            Assert.Equal("held", new DatabaseManager(dir, dir, "MonitorRecordTests").MonitorInfo.Get("S1").LoginPassword);
+        }
+
+        [Fact]
         public void OperationData_SameItemReplacesAndIndoorUnitFindsItsBranchController()
         {
             var data = new OperationDataDictionary();
