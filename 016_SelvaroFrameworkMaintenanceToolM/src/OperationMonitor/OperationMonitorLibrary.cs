@@ -2285,7 +2285,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor
             monitorInfo.SupportComment = null; // ＣＳなよサポート用コメント
             if (this._mtNetPack.IsPasswordMode)
             {
-                monitorInfo.LoginPassword = LoginPasswordManager.Decrypt(_mtNetPack.LoginPassword);
+                monitorInfo.LoginPassword = _mtNetPack.LoginPassword;
             }
             else
             {
