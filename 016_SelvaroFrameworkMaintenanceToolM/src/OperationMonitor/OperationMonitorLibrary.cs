@@ -2454,7 +2454,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.OperationMonitor
 
             if (this._mtNetPack.IsPasswordMode)
             {
-                monitorInfo.LoginPassword = LoginPasswordManager.Decrypt(_mtNetPack.LoginPassword);
+                monitorInfo.LoginPassword = _mtNetPack.LoginPassword;
             }
             else
             {
