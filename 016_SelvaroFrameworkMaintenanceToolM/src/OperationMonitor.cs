@@ -1402,8 +1402,8 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             // ログインパスワードが設定されているか
             if (this.mtNetPac.IsPasswordMode)
             {
-                // 平文のログインパスワードを作成
-                monitorInfoDBModel.LoginPassword = LoginPasswordManager.Decrypt(this.mtNetPac.LoginPassword);
+                // 暗号化したままのログインパスワードを登録
+                monitorInfoDBModel.LoginPassword = this.mtNetPac.LoginPassword;
             }
             else
             {
@@ -1586,8 +1586,8 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             // ログインパスワードが設定されているか
             if (this.mtNetPac.IsPasswordMode)
             {
-                // 平文のログインパスワードを作成
-                monitorInfoDBModel.LoginPassword = LoginPasswordManager.Decrypt(this.mtNetPac.LoginPassword);
+                // 暗号化したままのログインパスワードを登録
+                monitorInfoDBModel.LoginPassword = this.mtNetPac.LoginPassword;
             }
             else
             {
