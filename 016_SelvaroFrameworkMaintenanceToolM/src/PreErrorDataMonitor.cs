@@ -951,7 +951,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
             // ログインパスワード(パスワードモードの場合のみ)
             if (this.MtNetPack.IsPasswordMode)
             {
-                monitorInfo.LoginPassword = LoginPasswordManager.Decrypt(this.MtNetPack.LoginPassword);
+                monitorInfo.LoginPassword = this.MtNetPack.LoginPassword;
             }
             else
             {
