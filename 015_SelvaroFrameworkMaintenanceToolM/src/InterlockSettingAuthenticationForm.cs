@@ -10,11 +10,12 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
     {
         /// <summary>
         /// Input is matched exactly against these codes, case included. Any other text falls to
-        /// default and does nothing: no message, and the dialog stays open.
+        /// default and does nothing: no message, and the dialog stays open. The two codes are read
+        /// from the settings file when the form is constructed; without an entry the code given here applies.
         /// </summary>
-        private const String DISABLE_SETTING = "intrlckdctv";
+        private readonly String DISABLE_SETTING = new MtNetLibrary.IniFileAccessManager(MtNetLibrary.Common.DefineData.iniFilePath).GetString(Values.INTERLOCKOPTION_SECTION, "INTERLOCKOPTION_DISABLE_SETTING_CODE_KEY", "intrlckdctv");
         private const String CANCEL = "cancel";
-        private const String OPEN_OPTION_FORM = "intloccontopt";
+        private readonly String OPEN_OPTION_FORM = new MtNetLibrary.IniFileAccessManager(MtNetLibrary.Common.DefineData.iniFilePath).GetString(Values.INTERLOCKOPTION_SECTION, "INTERLOCKOPTION_OPEN_OPTION_FORM_CODE_KEY", "intloccontopt");
 
         /// <summary>
         /// インターロック設定切換えの結果
@@ -80,7 +81,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             String input = this.txtPassword.Text;
             switch (input)
             {
-                case DISABLE_SETTING:
+                case var code when code == DISABLE_SETTING:
                     // This code passes true to SetInterlockOptionStatus and sets InterlockSettingEnabled
                     // to true. Answering No leaves both the stored setting and
                     // InterlockSettingEnabled unchanged.
@@ -118,7 +119,7 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
                     }
                     break;
 
-                case OPEN_OPTION_FORM:
+                case var code when code == OPEN_OPTION_FORM:
                     // オプション機能ダイアログを開く
                     InterlockOptionForm frm = new InterlockOptionForm();
                     // A form shown with ShowDialog is not disposed when it closes, so it is
