@@ -1320,8 +1320,8 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                 zip.CompressionLevel = CompressionLevel.BestCompression;
                 // ファイル内でエラーになった場合はそのファイルをスキップ
                 zip.ZipErrorAction = ZipErrorAction.Skip;
-                // パスワード
-                zip.Password = "31@m2er27Wq6@1$USBRefresh";
+                // パスワード（設定ファイルに無ければ既定値）
+                zip.Password = new IniFileAccessManager(Common.DefineData.iniFilePath).GetString("RMI_OPERATION_DATA_SECTION", "MTDS_PASSWORD_KEY", "31@m2er27Wq6@1$USBRefresh");
                 // 圧縮先（選択した保存先ファイル）に入力元ディレクトリを追加
                 zip.AddDirectory(zipInFile);
                 // ファイル保存
