@@ -16,10 +16,12 @@ namespace MaintenanceTool.Tests.Library
         {
             public readonly HashSet<int> Answering = new HashSet<int>();
             public readonly List<string> Sent = new List<string>();
+            public int SlowAddress = -1;
 
             string Answer(int address, string command)
             {
-                Sent.Add(address + ":" + command);
+                lock (Sent) Sent.Add(address + ":" + command);
+                if (address == SlowAddress) System.Threading.Thread.Sleep(15500);
                 return Answering.Contains(address) ? command.Substring(0, 2) + ((Convert.ToInt32(command.Substring(2, 2), 16) + 0x80) & 0xFF).ToString("X2") + command.Substring(4) : "";
             }
             public string Poll(int txAddress, string txCommand, string requestID, bool isVirtualCommand) { return Answer(txAddress, txCommand); }
@@ -136,6 +138,38 @@ namespace MaintenanceTool.Tests.Library
             {
                 new DcTimeSetting(lib).SendTimeSetting(5, new DateTime(2026, 1, 2, 3, 4, 0));
                 Assert.Contains("202601020304", mnet.Sent.Single());
+            }
+            finally
+            {
+                manager.Close();
+            }
+        }
+
+        /// <summary>
+        /// NextGenSC loop: an entry whose reply outlasts the 15 s wait (no reply received yet) does not end the cycle's sends.
+        /// </summary>
+        [Fact]
+        public void NextGenScCycleGoesOnAfterAnEntryTimesOut()
+        {
+            var mnet = new FakeMnet { SlowAddress = 5 };
+            mnet.Answering.Add(6);
+            var manager = new MonitorManager(mnet, null, OperateMode.ConnectDeviceType.G50, null);
+            manager.Start();
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "mtng" + System.IO.Path.GetRandomFileName());
+            var lib = new MainteToolNetLibrary("MT" + DateTime.Now.ToString("yyyyMMddHH"), dir, dir, false, false, false, false, MtNetModeKind.MainteTool);
+            lib.OpeMode = new OperateMode { IsG50LanAndHTTPS = true };
+            // The monitor thread's posts go to the thread pool, not to xunit's context (which would wait for them to end).
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new System.Threading.SynchronizationContext());
+            try
+            {
+                manager.StartMonitor(new[] { 5, 6 }.Select(a => new MonitorCommandSet { Address = a, RequestID = "1", TxCommand = new[] { "0123" }, RxCommand = new[] { "01A3" } }).ToArray(),
+                    60000, false, (s, e) => { }, (s, e) => { }, lib);
+                DateTime until = DateTime.Now.AddSeconds(20);
+                while (DateTime.Now < until && !mnet.Sent.Contains("6:0123"))
+                {
+                    System.Threading.Thread.Sleep(100);
+                }
+                Assert.Contains("6:0123", mnet.Sent);
             }
             finally
             {

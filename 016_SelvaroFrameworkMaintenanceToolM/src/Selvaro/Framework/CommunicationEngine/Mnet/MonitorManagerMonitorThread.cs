@@ -1949,7 +1949,9 @@ namespace Selvaro.Framework.CommunicationEngine.Mnet
                 }
 
                 // A callback is attached here, so replies arrive through TxCommandResponseMethod
-                // rather than polling.
+                // rather than polling. As in the bulk loop, the field is preset to an empty set
+                // before queuing, so a timeout reads no replies rather than the previous entry's.
+                this._rcvCommandList = new CommandSet();
                 TxBufferInfo tmpBufTxCmd = new TxBufferInfo(commands, this.TxCommandResponseMethod, TxFunctionKind.Polling);
                 this._txThreadObject._SetTxBuffers(tmpBufTxCmd, TxPriority.High);
 
