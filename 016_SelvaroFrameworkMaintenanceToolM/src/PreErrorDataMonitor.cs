@@ -118,8 +118,17 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
 
         static PreErrorDataMonitor()
         {
+            // The table extensions and markers are not in the tree: they hold their own names. The
+            // frame format is that of the file-based frames (command, address, data number in two
+            // hex digits); the unit info puts the code caption and the code after the model name.
+            EXT_TXFILE = "." + nameof(EXT_TXFILE);
+            EXT_DSPFILE = "." + nameof(EXT_DSPFILE);
             COMMENT_CHAR = '\'';
             DELIMITER = ',';
+            START_STRING = nameof(START_STRING);
+            END_STRING = nameof(END_STRING);
+            TX_FRAME_FORMAT = "{0}{1}{2:X2}";
+            UNIT_INFO_FORMAT = "{0} {1}:{2}";
         }
 
         public PreErrorDataMonitor(MainteToolNetLibrary mtNetPack, int edition, bool isOnlineMode)
