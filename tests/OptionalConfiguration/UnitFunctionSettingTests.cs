@@ -43,8 +43,8 @@ namespace MaintenanceTool.Tests.OptionalConfiguration
                     WhileOpen(() => typeof(SettingStep25Form).GetMethod("OnCompletedMonitor", Instance)
                             .Invoke(form, new object[] { form, new RunWorkerCompletedEventArgs(false, null, false) }),
                         () => Answer(DialogResult.OK) != null);
-                    Assert.Equal(1, (int)typeof(SettingStep25Form).GetField("nowTargetUnitAddress", Instance).GetValue(form));
-                    attribute = (UnitAttribute)typeof(SettingStep25Form).GetField("nowTargetUnitAttribute", Instance).GetValue(form);
+                    Assert.Equal(1, (int)FormDriver.Field(form, "nowTargetUnitAddress"));
+                    attribute = (UnitAttribute)FormDriver.Field(form, "nowTargetUnitAttribute");
                 }
             }
             finally
