@@ -15,7 +15,12 @@ pid=$!
 # once the run has finished, the runner gets a minute to exit, then it is stopped and the result is read from its output.
 # A native crash of the runtime (its crash report can hang the runner) ends the run at once, as a failure.
 # Only the runner this script started (xvfb-run's child, $pid) is stopped, not another run on the same machine.
-while kill -0 "$pid" 2>/dev/null && ! grep -q '^  Finished:' "$log" && ! grep -q 'Native Crash Reporting' "$log"; do sleep 2; done
+# A runner that writes nothing for 15 minutes hangs (no test takes that long): it is stopped and the run fails, with its output.
+size=-1; still=0
+while kill -0 "$pid" 2>/dev/null && ! grep -q '^  Finished:' "$log" && ! grep -q 'Native Crash Reporting' "$log" && [ "$still" -lt 450 ]; do
+  sleep 2; now=$(stat -c %s "$log"); [ "$now" -eq "$size" ] && still=$((still + 1)) || still=0; size=$now
+done
+[ "$still" -ge 450 ] && echo "=== the test runner wrote nothing for 15 minutes: stopped ===" >> "$log" && pkill -9 -P "$pid" -f 'xunit.console.exe MaintenanceTool.Tests.dll'
 grep -q 'Native Crash Reporting' "$log" && sleep 10 && pkill -9 -P "$pid" -f 'xunit.console.exe MaintenanceTool.Tests.dll'
 for i in $(seq 60); do kill -0 "$pid" 2>/dev/null || break; sleep 1; done
 if kill -0 "$pid" 2>/dev/null; then
@@ -30,5 +35,6 @@ if ! grep -qE 'Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+' "
   [ "$total" -gt 0 ] && [ "$failed" -eq 0 ] && rc=0 || rc=1
 fi
 grep -q 'Native Crash Reporting' "$log" && { echo "=== the test runner crashed in native code ==="; rc=1; }
+[ "$still" -ge 450 ] && rc=1
 rm -f "$log"
 exit $rc

@@ -151,6 +151,8 @@ namespace MaintenanceTool.Tests.MainWindow
                         ((Button)dialog.AcceptButton).PerformClick();
                     }));
                     Assert.True(SpinWait.SpinUntil(() => File.Exists(saved) && new FileInfo(saved).Length > 0, Wait), "the screen was not saved");
+                    // The file is written on the window's thread: a call there returns once the handler (and the write) has ended.
+                    main.Invoke(new Action(() => { }));
                     using (var image = new System.Drawing.Bitmap(saved))
                     {
                         int first = image.GetPixel(0, 0).ToArgb();
