@@ -25,6 +25,9 @@ grep -q 'Native Crash Reporting' "$log" && sleep 10 && pkill -9 -P "$pid" -f 'xu
 for i in $(seq 60); do kill -0 "$pid" 2>/dev/null || break; sleep 1; done
 if kill -0 "$pid" 2>/dev/null; then
   pkill -P "$pid" -f 'xunit.console.exe MaintenanceTool.Tests.dll'
+  # a runner that does not end on the stop signal is killed
+  for i in $(seq 10); do kill -0 "$pid" 2>/dev/null || break; sleep 1; done
+  pkill -9 -P "$pid" -f 'xunit.console.exe MaintenanceTool.Tests.dll'
 fi
 wait "$pid"; rc=$?
 cat "$log"
