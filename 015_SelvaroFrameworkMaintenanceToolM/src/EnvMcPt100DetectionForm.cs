@@ -202,20 +202,27 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
             BackgroundWorker worker = new BackgroundWorker();
             worker.DoWork += (s, eva) =>
             {
-                // Runs on the worker thread and fills the shared array through ref. The UI thread
-                // reads the array only after the wait dialog below has returned.
-                monResult = this.detection.SendPt100DetectionMonitor(address, ref envMcPt100DetectedTemperature);
-                // Closing the wait form has to be marshalled to the UI thread. Closing it is what
-                // ends the modal ShowDialog call and lets the caller continue.
-                this.BeginInvoke(new MethodInvoker(delegate () { waitForm.Close(); waitForm.Dispose(); }));
+                try
+                {
+                    // Runs on the worker thread and fills the shared array through ref. The UI thread
+                    // reads the array only after the wait dialog below has returned.
+                    monResult = this.detection.SendPt100DetectionMonitor(address, ref envMcPt100DetectedTemperature);
+                }
+                finally
+                {
+                    // Closing the wait form has to be marshalled to the UI thread. Closing it is what
+                    // ends the modal ShowDialog call and lets the caller continue, also when the send
+                    // throws (monResult then stays false and the failure is shown).
+                    this.BeginInvoke(new MethodInvoker(delegate () { waitForm.Close(); waitForm.Dispose(); }));
+                }
             };
             worker.RunWorkerAsync();
 
             // WaitForm画面を表示する
             waitForm.ShowDialog(this);
 
-            // Reached only after the wait form has closed, which happens after monResult is
-            // assigned on the worker.
+            // Reached only after the wait form has closed, which happens after the worker's send
+            // has ended.
             if (monResult)
             {
                 SetDateEnvMcPt100DetectionMonitorGrid();

@@ -828,9 +828,19 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet
         private void OnCompletedMonitor(object sender, RunWorkerCompletedEventArgs e)
         {
             // When the worker threw, reading e.Result would throw, so only the error is reported
-            // here.
+            // here, after a changed unit has been put back.
             if (e.Error != null)
             {
+                // After a unit change the previous unit is put back, as when monitoring fails.
+                if (!this.initializeStep25ConfigInfo)
+                {
+                    this.nowTargetUnitAddress = this.lastTargetUnitAddress;
+                    this.gradientLabel3.Text = this.nowTargetUnitAddress.ToString(CultureInfo.CurrentCulture);
+                    this.gradientLabel1.Text = MainProcess.mtNetLibrary.UnitAttributeInfo[this.nowTargetUnitAddress].AttributeName;
+                    this.nowTargetUnitAttribute = MainProcess.mtNetLibrary.UnitAttributeInfo[this.nowTargetUnitAddress];
+                    this.nowSettingTableFilePath = this.step25.GetFuncSetFileName(this.nowTargetUnitAttribute);
+                    this.unitInfo = this.unitInfoLast;
+                }
                 //エラー発生時の処理
                 MessageBox.Show
                     (

@@ -1059,7 +1059,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary
                         }
                         break;
                     case BoardKind.MAIN07:
-                        if (rcvCommand.Length >= 10)
+                        if (rcvCommand.Length >= 12)
                         {
                             // This board has one switch block, and here row 3 is overwritten
                             // rather than combined with OR.

@@ -41,11 +41,12 @@ namespace Selvaro.Framework.CommunicationEngine.G50Xml
             // トークンのリクエスト本文は無し
             g50Set.AddXmlString("");
 
+            // 通信完了待ち用シグナル状態初期化
+            // Created before the send, as the reply can come before the send thread is joined.
+            signal = new ManualResetEvent(false);
+
             // G50Xml通信スレッド
             StartThread(g50Set);
-
-            // 通信完了待ち用シグナル状態初期化
-            signal = new ManualResetEvent(false);
 
             // 受信完了を3秒待ち
             int result;

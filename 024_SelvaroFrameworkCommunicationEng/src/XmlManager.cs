@@ -29,7 +29,7 @@ namespace Selvaro.Framework.CommunicationEngine.G50Xml
         /// <summary>
         /// AuthToken取得（初回）
         /// </summary>
-        /// <param name="getSpan">取得スパン(分)</param>
+        /// <param name="getSpan">取得スパン(ミリ秒)</param>
         /// <param name="serialNo">PLC機番</param>
         /// <returns>AuthToken</returns>
         string GetAuthTokenData(int getSpan, string serialNo);

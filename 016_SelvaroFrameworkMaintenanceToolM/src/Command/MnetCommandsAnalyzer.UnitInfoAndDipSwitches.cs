@@ -294,7 +294,7 @@ namespace Selvaro.Framework.MaintenanceTool.MtNetLibrary.Command
                     case BoardKind.MAIN07:
                     case BoardKind.MAIN13:
                         {
-                            if (rcvCommand.Length >= 10)
+                            if (rcvCommand.Length >= 12)
                             {
                                 // リモッコン 001：詳細情報
                                 //' SW1-1〜SW1-10

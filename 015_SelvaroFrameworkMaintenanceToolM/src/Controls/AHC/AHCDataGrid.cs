@@ -841,13 +841,13 @@ namespace Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC
                     }
                     break;
                 case PropertyKind.ExternalInput:
-                    this.SetOUTPortComboBox(rowIndex, remoteIOSettingInfo.Contents.ContentsNameDisp);
+                    this.SetINPortComboBox(rowIndex, remoteIOSettingInfo.Contents.ContentsNameDisp);
                     break;
                 case PropertyKind.ExternalOutput:
                     this.SetOUTPortAOComboBox(rowIndex, remoteIOSettingInfo.Contents.ContentsNameDisp);
                     break;
                 case PropertyKind.AnalogOutDegreeOfOpening:
-                    this.SetINPortComboBox(rowIndex, remoteIOSettingInfo.Contents.ContentsNameDisp);
+                    this.SetOUTPortComboBox(rowIndex, remoteIOSettingInfo.Contents.ContentsNameDisp);
                     break;
                 case PropertyKind.ControlConnector:
                     this.SetPortComboBox(rowIndex, remoteIOSettingInfo.Contents.ContentsNameDisp);

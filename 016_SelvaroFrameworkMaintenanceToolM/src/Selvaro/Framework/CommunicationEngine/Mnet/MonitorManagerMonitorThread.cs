@@ -2113,8 +2113,8 @@ namespace Selvaro.Framework.CommunicationEngine.Mnet
         private void _monitorPausedHandler(object test)
         {
             // Runs on the captured context. A Continue that clears the handlers before this post
-            // is processed leaves the event null here.
-            OnMonitorPaused(this, new EventArgs());
+            // is processed leaves the event null here: the pause is then no longer awaited.
+            OnMonitorPaused?.Invoke(this, new EventArgs());
         }
 
         /// <summary>
