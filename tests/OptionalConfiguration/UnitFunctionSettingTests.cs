@@ -16,9 +16,14 @@ namespace MaintenanceTool.Tests.OptionalConfiguration
         private const BindingFlags Instance = BindingFlags.Instance | BindingFlags.NonPublic;
         private const BindingFlags Static = BindingFlags.Static | BindingFlags.NonPublic;
 
-        /// <summary>The unit address changed from 1 to 2 and monitoring unit 2 failed: the address, its attribute and its table go back to unit 1.</summary>
-        [Fact]
-        public void FailedMonitorAfterAnAddressChangePutsTheOldUnitsAttributeBack()
+        /// <summary>
+        /// The unit address changed from 1 to 2 and monitoring unit 2 failed, or its setting table could not be read (the worker
+        /// threw): the address, its attribute and its table go back to unit 1.
+        /// </summary>
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void FailedMonitorAfterAnAddressChangePutsTheOldUnitsAttributeBack(bool tableUnreadable)
         {
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             string dir = Path.Combine(Path.GetTempPath(), "mtstep25" + Path.GetRandomFileName());
@@ -41,7 +46,9 @@ namespace MaintenanceTool.Tests.OptionalConfiguration
                     Set(form, "initializeStep25ConfigInfo", false);
                     Set(form, "waitMonitorForm", new WaitMonitorForm(false));
                     WhileOpen(() => typeof(SettingStep25Form).GetMethod("OnCompletedMonitor", Instance)
-                            .Invoke(form, new object[] { form, new RunWorkerCompletedEventArgs(false, null, false) }),
+                            .Invoke(form, new object[] { form, tableUnreadable
+                                ? new RunWorkerCompletedEventArgs(null, new FileNotFoundException(), false)
+                                : new RunWorkerCompletedEventArgs(false, null, false) }),
                         () => Answer(DialogResult.OK) != null);
                     Assert.Equal(1, (int)FormDriver.Field(form, "nowTargetUnitAddress"));
                     attribute = (UnitAttribute)FormDriver.Field(form, "nowTargetUnitAttribute");
