@@ -1,8 +1,11 @@
 using System.Collections.Generic;
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using Selvaro.Framework.CommunicationEngine.Mnet;
+using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Controls.AHC;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHC;
 using static Selvaro.Framework.MaintenanceTool.MtNetLibrary.AHC.AHCMonitor;
@@ -92,6 +95,30 @@ namespace MaintenanceTool.Tests.AHC
             // The address box and the combo box go by this name, so the code must not share its value with another name.
             Assert.Equal("NonApplicable", connection.AttributeName);
             Assert.Equal((int)AttributeCodes.NONE_UNIT, connection.GetAttributeCode(AttributeCodes.Choice.ToString()));
+        }
+
+        /// <summary>The grid, filled as the setting screen fills it, offers an external input the IN connectors and an analog output the OUT connectors as its port.</summary>
+        [Theory]
+        [InlineData(PropertyKind.ExternalInput, "IN1", "IN2")]
+        [InlineData(PropertyKind.AnalogOutDegreeOfOpening, "OUT1", "OUT2")]
+        public void PortComboOffersTheConnectorsOfTheRowsOwnDirection(PropertyKind kind, params string[] connectors)
+        {
+            var (inputs, outputs) = (INConnectorList, OUTConnectorList);
+            INConnectorList = new List<ContentsModel> { new ContentsModel(PropertyKind.ExternalInput, 1, "IN1"), new ContentsModel(PropertyKind.ExternalInput, 2, "IN2") };
+            OUTConnectorList = new List<ContentsModel> { new ContentsModel(PropertyKind.AnalogOutDegreeOfOpening, 1, "OUT1"), new ContentsModel(PropertyKind.AnalogOutDegreeOfOpening, 2, "OUT2") };
+            try
+            {
+                var row = new RemoteIOTableModel { IONo = 1, KeyNo = 5, Contents = new ContentsModel(kind, 1, connectors[0]) };
+                using (var grid = new AHCDataGrid())
+                {
+                    grid.SetGrid(new List<RemoteIOTableModel> { row }, true, false);
+                    Assert.Equal(connectors, ((DataGridViewComboBoxCell)grid[(int)AHCDataGrid.ColumName.PortNo, 0]).Items.Cast<string>());
+                }
+            }
+            finally
+            {
+                (INConnectorList, OUTConnectorList) = (inputs, outputs);
+            }
         }
     }
 }
