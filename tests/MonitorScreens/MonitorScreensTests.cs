@@ -6,11 +6,13 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
+using Selvaro.Framework.CommunicationEngine.Mnet;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet;
 using Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Forms.OperationMonitor;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary;
 using Selvaro.Framework.MaintenanceTool.MtNetLibrary.Common;
 using Xunit;
+using Jobs = MaintenanceTool.Tests.MainWindowJobs.MainWindowJobsTests;
 
 namespace MaintenanceTool.Tests.MonitorScreens
 {
@@ -295,6 +297,46 @@ namespace MaintenanceTool.Tests.MonitorScreens
             {
                 MainProcess.mtNetLibrary = startedLibrary;
             }
+        }
+
+        /// <summary>M-NET whose send fails with a communication error.</summary>
+        class FailingManager : MonitorManager
+        {
+            public FailingManager() : base(null, null, OperateMode.ConnectDeviceType.MnConverter, null) { }
+            public override string Polling(string cmd, int address) => throw new IOException("line down");
+        }
+
+        /// <summary>
+        /// The PT100 detection screen whose monitor send throws on the worker closes its wait window, shows the failure message
+        /// and, once that is answered, is open to be closed (no hang).
+        /// </summary>
+        [Fact]
+        public void Pt100DetectionScreenShowsTheFailureWhenTheSendThrows()
+        {
+            var lib = NewLibrary(Path.Combine(Path.GetTempPath(), "pt100" + Path.GetRandomFileName()));
+            typeof(MainteToolNetLibrary).GetField("MonManager", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(lib, new FailingManager());
+            MainteToolNetLibrary startedLibrary = MainProcess.mtNetLibrary;
+            MainProcess.mtNetLibrary = lib;
+            FieldInfo behavior = typeof(MainProcess).GetField("functionBehavior", BindingFlags.Static | BindingFlags.NonPublic);
+            object startedBehavior = behavior.GetValue(null);
+            behavior.SetValue(null, startedBehavior ?? new FunctionBehaviorFactory().dfk());
+            string message = null;
+            Form form = null;
+            try
+            {
+                // As the environment monitor's PT100 menu opens it.
+                Jobs.WhileOpen(() => { using (var pt100 = new EnvMcPt100DetectionForm(30)) pt100.ShowDialog(); },
+                    () => (message = Jobs.Answer(DialogResult.OK)) != null,
+                    () => (form = Jobs.Open("EnvMcPt100DetectionForm")) != null && Jobs.Open("WaitMonitorForm") == null,
+                    () => { FormDriver.Click(form, "btnCancel"); return true; });
+            }
+            finally
+            {
+                MainProcess.mtNetLibrary = startedLibrary;
+                behavior.SetValue(null, startedBehavior);
+            }
+
+            Assert.Equal(Selvaro.Framework.MaintenanceTool.MaintenanceToolNet.Properties.Resources.EnvMcPt100DetectionForm_MonitorFailed, message);
         }
     }
 }
