@@ -145,6 +145,48 @@ namespace MaintenanceTool.Tests.Library
             }
         }
 
+        /// <summary>Records the posts of the monitor thread instead of running them, as a UI thread that is still busy would.</summary>
+        class RecordingContext : System.Threading.SynchronizationContext
+        {
+            public readonly List<KeyValuePair<System.Threading.SendOrPostCallback, object>> Posts = new List<KeyValuePair<System.Threading.SendOrPostCallback, object>>();
+            public override void Post(System.Threading.SendOrPostCallback d, object state) { lock (Posts) Posts.Add(new KeyValuePair<System.Threading.SendOrPostCallback, object>(d, state)); }
+            public int Count(string method) { lock (Posts) return Posts.Count(p => p.Key.Method.Name == method); }
+        }
+
+        /// <summary>
+        /// Converter loop: a Continue that comes before the posted pause report runs leaves no handler to call; the report then
+        /// does nothing (it threw a NullReferenceException on the UI thread) and monitoring goes on.
+        /// </summary>
+        [Fact]
+        public void PauseReportPostedBeforeAContinueDoesNothingAndMonitoringGoesOn()
+        {
+            var manager = StartManager(new FakeMnet());
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "mtpa" + System.IO.Path.GetRandomFileName());
+            var lib = new MainteToolNetLibrary("MT" + DateTime.Now.ToString("yyyyMMddHH"), dir, dir, false, false, false, false, MtNetModeKind.MainteTool);
+            var context = new RecordingContext();
+            System.Threading.SynchronizationContext.SetSynchronizationContext(context);
+            bool paused = false;
+            try
+            {
+                // A 1000 ms interval leaves no time after the 1000 ms display margin, so the cycles send nothing.
+                manager.StartMonitor(new[] { new MonitorCommandSet { Address = 5, RequestID = "1", TxCommand = new[] { "0123" }, RxCommand = new[] { "01A3" } } },
+                    1000, false, (s, e) => { }, (s, e) => { }, lib);
+                manager.PauseMonitor((s, e) => paused = true);
+                Assert.True(System.Threading.SpinWait.SpinUntil(() => context.Count("_monitorPausedHandler") == 1, 10000));
+                int cycles = context.Count("_monitorIntervalProgressHandler");
+                List<KeyValuePair<System.Threading.SendOrPostCallback, object>> posts;
+                lock (context.Posts) posts = context.Posts.ToList();
+                manager.ResumeMonitor();
+                Assert.Null(Record.Exception(() => posts.ForEach(p => p.Key(p.Value))));
+                Assert.False(paused);
+                Assert.True(System.Threading.SpinWait.SpinUntil(() => context.Count("_monitorIntervalProgressHandler") > cycles, 5000));
+            }
+            finally
+            {
+                manager.Close();
+            }
+        }
+
         /// <summary>
         /// NextGenSC loop: an entry whose reply outlasts the 15 s wait (no reply received yet) does not end the cycle's sends.
         /// </summary>
