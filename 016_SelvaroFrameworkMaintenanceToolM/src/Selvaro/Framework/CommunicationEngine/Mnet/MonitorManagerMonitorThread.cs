@@ -839,6 +839,8 @@ namespace Selvaro.Framework.CommunicationEngine.Mnet
                     // The field is preset to a placeholder before queuing. On timeout, the check
                     // below reads this placeholder rather than the previous unit's answer.
                     this._rcvCommandList = tmpRxCommandList;
+                    // Made before queuing, as the reply can come before the wait below.
+                    _rcvWaitEvents = new ManualResetEvent(false);
                     // TxCommandResponseMethod stores the reply set and releases the wait below.
                     _txThreadObject._SetTxBuffers(new TxBufferInfo(commands, TxCommandResponseMethod, TxFunctionKind.Polling), TxPriority.High);
 
@@ -847,7 +849,6 @@ namespace Selvaro.Framework.CommunicationEngine.Mnet
                         pointer.TxDateTime[i] = _txDateTime;
                     }
 
-                    _rcvWaitEvents = new ManualResetEvent(false);
                     // The result of the wait is ignored. A timeout and a reply are handled by the
                     // same code, which tells them apart by address and HasResponse.
                     WaitHandle.WaitAny(new WaitHandle[] { _rcvWaitEvents }, MON_MNC_LUMPMON_TIMEOUT_TIME);
@@ -1952,6 +1953,9 @@ namespace Selvaro.Framework.CommunicationEngine.Mnet
                 // rather than polling. As in the bulk loop, the field is preset to an empty set
                 // before queuing, so a timeout reads no replies rather than the previous entry's.
                 this._rcvCommandList = new CommandSet();
+                // Each entry waits up to 15000 ms, and the result of the wait is not checked. The
+                // event is made before queuing, as the reply can come before the wait below.
+                _rcvWaitEvents = new ManualResetEvent(false);
                 TxBufferInfo tmpBufTxCmd = new TxBufferInfo(commands, this.TxCommandResponseMethod, TxFunctionKind.Polling);
                 this._txThreadObject._SetTxBuffers(tmpBufTxCmd, TxPriority.High);
 
@@ -1965,9 +1969,6 @@ namespace Selvaro.Framework.CommunicationEngine.Mnet
                         targetTx.TxDateTime[i] = _txDateTime;
                     }
                 }
-
-                // Each entry waits up to 15000 ms, and the result of the wait is not checked.
-                _rcvWaitEvents = new ManualResetEvent(false);
 
                 // 応答を待機する
                 WaitHandle.WaitAny(new WaitHandle[] { _rcvWaitEvents }, MON_MNC_LUMPMON_TIMEOUT_TIME);
